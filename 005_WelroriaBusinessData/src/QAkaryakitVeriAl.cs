@@ -1,0 +1,10 @@
+namespace Welroria.Business.Data
+{
+    public class QAkaryakitVeriAl
+    {
+        /// <summary>
+        /// Holds the raw XML text to import, unparsed.
+        /// </summary>
+        public string Xml { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Welroria.Business.Operation
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    public class CustomerType
+    {
+    }
+}

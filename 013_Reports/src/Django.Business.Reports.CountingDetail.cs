@@ -1,0 +1,56 @@
+using Welroria.Localization;
+
+/// <summary>
+/// One stock count line per product, warehouse, lot and size; Lot and Beden carry no display name
+/// attribute.
+/// </summary>
+public class CountingDetail
+{
+    [LocalizedDisplayName("Sepet_CountingDetail_StokKodu")]
+    public string StokKodu { get; set; }
+
+    [LocalizedDisplayName("Sepet_CountingDetail_Aciklama")]
+    public string UrunAdi { get; set; }
+
+    [LocalizedDisplayName("Sepet_CountingDetail_Birim")]
+    public string Birim { get; set; }
+
+    [LocalizedDisplayName("Sepet_CountingDetail_SayimMiktar")]
+    public double SayimMiktar { get; set; }
+
+    [LocalizedDisplayName("Sepet_CountingDetail_Fark")]
+    public double Fark { get; set; }
+
+    [LocalizedDisplayName("Sepet_CountingDetail_SatisFiyatFarki")]
+    public double SatisFiyatFarki { get; set; }
+
+    [LocalizedDisplayName("Sepet_CountingDetail_AlisFiyatFarki")]
+    public double AlisFiyatFarki { get; set; }
+
+    [LocalizedDisplayName("Sepet_CountingDetail_Group")]
+    public string Grup { get; set; }
+
+    [LocalizedDisplayName("Sepet_ProductDetail_Depo")]
+    public string Depo { get; set; }
+
+    public string Lot { get; set; }
+
+    public string Beden { get; set; }
+
+    [LocalizedDisplayName("Sepet_ProductDetail_SayimStok")]
+    public double SayimStok
+    {
+        get
+        {
+            // SayimStok is derived, never stored: count minus difference, so a count of 12 with a
+            // difference of 2 gives 10. Changing the sign convention of Fark flips this result.
+            return SayimMiktar - Fark;
+        }
+    }
+
+    [LocalizedDisplayName("Sepet_ProductDetail_SatisFiyatDeger")]
+    public double SatisFiyatDeger { get; set; }
+
+    [LocalizedDisplayName("Sepet_ProductDetail_AlisFiyatDeger")]
+    public double AlisFiyatDeger { get; set; }
+}

@@ -1,0 +1,9 @@
+namespace Welroria.Business.Types {
+    /// <summary>
+    /// Discount mode; zero keeps it on the invoice total, one spreads it.
+    /// </summary>
+    public enum DiscountType {
+        FaturaAlti = 0,
+        UrunTutaraDagitma = 1
+    }
+}

@@ -1,0 +1,12 @@
+using Welroria.Domain.Model.Model.DateControlModule;
+
+namespace Welroria.Domain.Model
+{
+    /// <summary>
+    /// Date control dialog that returns a response for the given query.
+    /// </summary>
+    public interface IDateControlView
+    {
+        QDateControlResponse Show(QDateControlQuery dateControlQuery);
+    }
+}

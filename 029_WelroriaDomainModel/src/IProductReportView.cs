@@ -1,0 +1,10 @@
+namespace Welroria.Domain.Model
+{
+    /// <summary>
+    /// Opens the product report screen.
+    /// </summary>
+    public interface IProductReportView
+    {
+        void OpenView();
+    }
+}

@@ -1,0 +1,14 @@
+using Welroria.Domain.Model.Model.ProductZReport;
+
+namespace Welroria.Domain.Model
+{
+    /// <summary>
+    /// OpenModule with no arguments or with a prepared view query.
+    /// </summary>
+    public interface IProductReportZView
+    {
+        void OpenModule();
+
+        void OpenModule(QZReportView zReportView);
+    }
+}

@@ -1,0 +1,38 @@
+using Welroria.Domain.Model.Model.ProductSearch;
+using Welroria.Infrastructure.Data.Model.Ayar;
+
+namespace Welroria.Domain.Model
+{
+    /// <summary>
+    /// Product search and product card screens.
+    /// </summary>
+    public interface IProductView
+    {
+        /// <summary>
+        /// By default the list type is Tümü and productCardType is -1.
+        /// </summary>
+        RProductSearch ProductList(string search, QListType listType = QListType.Tümü, int productCardType = -1);
+
+        bool NewProduct(string stokKod);
+
+        string Beden(string ProductCode);
+
+        /// <summary>
+        /// Overload of Beden that also takes a nullable store id.
+        /// </summary>
+        string Beden(string ProductCode, int? Depo_Id);
+
+        void UrunPromosyonEkran(QUrunPromosyonEkran promosyonEkran);
+    }
+
+    /// <summary>
+    /// Filter for ProductList; Tümü (0) is the default.
+    /// </summary>
+    public enum QListType
+    {
+        Tümü = 0,
+        SadeceReçeteliÜrünler = 1,
+        LotÜrünler = 2,
+        SeriNumaraliUrunler = 3,
+    }
+}

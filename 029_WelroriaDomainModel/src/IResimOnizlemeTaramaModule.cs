@@ -1,0 +1,12 @@
+using Welroria.Domain.Model.Model.ResimOnizlemeTarama;
+
+namespace Welroria.Domain.Model
+{
+    /// <summary>
+    /// Scans or previews an image and returns the result.
+    /// </summary>
+    public interface IResimOnizlemeTaramaModule
+    {
+        RResimOnizleme ResimTaramaOnIzleme();
+    }
+}

@@ -1,0 +1,12 @@
+using Welroria.Domain.Model.Model.SMS;
+
+namespace Welroria.Domain.Model
+{
+    /// <summary>
+    /// Sends an SMS and returns the response.
+    /// </summary>
+    public interface ISMSModule
+    {
+        RSendSMSResponse SendSMS(QSendSMSInfo sendSMSInfo);
+    }
+}

@@ -1,0 +1,12 @@
+using Welroria.Domain.Model.Model.SalesRepresentative;
+
+namespace Welroria.Domain.Model
+{
+    /// <summary>
+    /// Sales representative picker.
+    /// </summary>
+    public interface ISalesRepresentativeView
+    {
+        SalesRepresentativeResponse Show();
+    }
+}

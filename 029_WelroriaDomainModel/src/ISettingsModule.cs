@@ -1,0 +1,14 @@
+using Welroria.Domain.Model.Model.Settings;
+
+namespace Welroria.Domain.Model
+{
+    /// <summary>
+    /// Settings screen and printer settings.
+    /// </summary>
+    public interface ISettingsModule
+    {
+        void OpenModule();
+
+        RYaziciAyarlar YaziciAyarlar(QYaziciAyarlar yaziciAyarlar);
+    }
+}

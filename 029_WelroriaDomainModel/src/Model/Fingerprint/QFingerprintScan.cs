@@ -1,0 +1,9 @@
+namespace Welroria.Domain.Model.Model.Fingerprint
+{
+    /// <summary>
+    /// Scan request; no parameters are needed.
+    /// </summary>
+    public class QFingerprintScan
+    {
+    }
+}

@@ -1,0 +1,17 @@
+namespace Welroria.Domain.Model
+{
+    /// <summary>
+    /// Whether the detail is by product or by group.
+    /// </summary>
+    public enum EProductDetailCardType
+    {
+        Product = 0,
+        Group = 1
+    }
+    public enum EProductDetailDateType
+    {
+        Gunluk = 0,
+        Aylik = 1,
+        Yillik = 2
+    }
+}

@@ -1,0 +1,18 @@
+namespace Welroria.Domain.Model
+{
+    public class RTeknikServisDurumHareketSil
+    {
+        public string HataMesaj { get; set; }
+
+        /// <summary>
+        /// True exactly when HataMesaj is null.
+        /// </summary>
+        public bool Basarili
+        {
+            get
+            {
+                return HataMesaj == null;
+            }
+        }
+    }
+}

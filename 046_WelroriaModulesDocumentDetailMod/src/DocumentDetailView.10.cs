@@ -1,0 +1,8 @@
+using MetroFramework.Forms;
+
+namespace Welroria.Modules.DocumentDetailModule
+{
+    public partial class DocumentDetailView : MetroForm
+    {
+    }
+}

@@ -1,0 +1,484 @@
+using Welroria.Business.Convert;
+using Welroria.Business.Data;
+using Welroria.Business.DevExpressTemplate;
+using Welroria.Business.DevExpressTemplate.ReportDesign;
+using Welroria.Business.Templates;
+using Welroria.Business.Workflows;
+using Welroria.Domain.Model;
+using Welroria.Infrastructure;
+using Welroria.Infrastructure.Data.Model;
+using Welroria.Localization;
+using Welroria.Persistance.Data.EXPORTDATA;
+using Welroria.Persistance.Data.PARAMETRE;
+using Welroria.Persistance.Data.RAPOR;
+using Welroria.Services;
+using Welroria.Services.AddonService;
+using Welroria.Services.LoggingService;
+using Welroria.Services.Message;
+using MetroFramework;
+using MetroFramework.Forms;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+namespace Welroria.Modules.ProductModule
+{
+    internal partial class ProductSearch : MetroForm
+    {
+        bool AltTusuBasildi = false;
+        public QListType listType = QListType.Standart;
+        private System.Windows.Forms.Timer Timer1 { get; set; }
+        private Task TaskP { get; set; }
+        private List<QProductView> Products { get; set; }
+        public int productCardType = -1;
+        public List<string> _selectedProductsCode;
+
+        public string SearchText
+        {
+            set
+            {
+                metroTextBox.Text = value;
+            }
+        }
+        public string SelectedProductCode
+        {
+            get
+            {
+                if (metroProductList.CurrentRow == null)
+                {
+                    return "";
+                }
+                // These single-row getters read CurrentRow, the row with the caret, not the
+                // selection; with no current row they return an empty or default value instead of
+                // throwing.
+                return ((metroProductList.CurrentRow.DataBoundItem as QProductView).StokKod);
+            }
+        }
+        public string SelectedProductName
+        {
+            get
+            {
+                if (metroProductList.CurrentRow == null)
+                {
+                    return "";
+                }
+                return ((metroProductList.CurrentRow.DataBoundItem as QProductView).UrunAdi);
+            }
+        }
+        /// <summary>
+        /// Serial numbers come from every selected row, but the empty result depends only on
+        /// CurrentRow being null.
+        /// </summary>
+        public List<string> SelectedProductSerial
+        {
+            get
+            {
+                if (metroProductList.CurrentRow == null)
+                {
+                    return new List<string>();
+                }
+
+                var list = new List<string>();
+
+                foreach (var row in metroProductList.SelectedRows)
+                {
+                    var pr = ((row as DataGridViewRow).DataBoundItem as QProductView);
+
+                    list.Add(pr.SeriNumarasi);
+
+                }
+                return list;
+            }
+        }
+        /// <summary>
+        /// Unlike the getters above, this list and the code and id lists below have no null-row
+        /// check and return an empty list when nothing is selected. Order follows the grid's
+        /// SelectedRows collection, not display order.
+        /// </summary>
+        public List<QProductView> SelectedProductList
+        {
+            get
+            {
+                var liste = new List<QProductView>();
+                foreach (var row in metroProductList.SelectedRows)
+                {
+                    var pr = ((row as DataGridViewRow).DataBoundItem as QProductView);
+                    liste.Add(pr);
+                }
+                return liste;
+            }
+        }
+        public bool SelectedProductStatus
+        {
+            get
+            {
+                if (metroProductList.CurrentRow == null)
+                {
+                    return false;
+                }
+                return ((metroProductList.CurrentRow.DataBoundItem as QProductView).Aktif);
+            }
+        }
+        public List<string> SelectedProductCodes()
+        {
+            var list = new List<string>();
+
+            foreach (var row in metroProductList.SelectedRows)
+            {
+                var pr = ((row as DataGridViewRow).DataBoundItem as QProductView);
+
+                list.Add(pr.StokKod);
+
+            }
+
+            return list;
+        }
+        public List<int> SelectedProductsId()
+        {
+            var list = new List<int>();
+
+            foreach (var row in metroProductList.SelectedRows)
+            {
+                var pr = ((row as DataGridViewRow).DataBoundItem as QProductView);
+
+                list.Add(pr.Id);
+
+            }
+
+            return list;
+        }
+
+        public string SelectedLotCode
+        {
+            get
+            {
+                if (metroProductList.CurrentRow == null)
+                {
+                    return "";
+                }
+                return ((metroProductList.CurrentRow.DataBoundItem as QProductView).LotNumarasi);
+            }
+        }
+
+        public string SelectedLotDescription
+        {
+            get
+            {
+                if (metroProductList.CurrentRow == null)
+                {
+                    return "";
+                }
+                return ((metroProductList.CurrentRow.DataBoundItem as QProductView).LotAciklama);
+            }
+        }
+        public DateTime? SelectedLotDate
+        {
+            get
+            {
+                if (metroProductList.CurrentRow == null)
+                {
+                    return null;
+                }
+                return ((metroProductList.CurrentRow.DataBoundItem as QProductView).SonKullanmaTarih);
+            }
+        }
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            // Escape closes the window from any control, before any barcode buffering.
+            if (keyData == Keys.Escape)
+            {
+                Close();
+                return true;
+            }
+
+
+            // When the search box itself has focus, keys go to it untouched, so barcode buffering
+            // only applies while focus is elsewhere on the form.
+            if (metroTextBox.Focused)
+            {
+                return false;
+            }
+
+            // Keys arriving further apart than the barcode-detection window are treated as typing,
+            // not a scan: the partial buffer is dropped and the key is left to normal processing.
+            // A scanner sends its characters faster than this threshold, so they accumulate in
+            // _barcode.
+            if ((DateTime.Now - _lastKeystroke).TotalMilliseconds > AppServices.ParametreService.BarkodAlgilamaMilliSeconds)
+            {
+                _barcode = string.Empty;
+                return false;
+            }
+
+            _barcode += Translate.KeysToString(null, keyData);
+            _lastKeystroke = DateTime.Now;
+
+            // A buffered sequence ending in Enter is taken as a completed scan only if it holds at
+            // least one character besides the carriage returns, so a lone Enter press still
+            // reaches the grid or buttons.
+            if (FocusWorkflows.KeyEnter(keyData) && _barcode.Replace("\r", "").Length > 1)
+            {
+                // While the grid has focus, short sequences under 6 characters keep their normal
+                // grid key handling instead of being taken as a scan; longer ones are moved into
+                // the search box.
+                if (metroProductList.Focused && _barcode.Length < 6)
+                {
+                    return false;
+                }
+                string b = new string(_barcode.ToArray());
+                string newStr = b.Replace("\r", "");//satır sonunu kaldır
+                // Putting the scanned code into the search box reuses the same search path as
+                // typing; the buffer is cleared so the next scan starts empty.
+                metroTextBox.Text = newStr;
+                _barcode = string.Empty;
+                metroTextBox.Focus();
+                metroTextBox.SelectAll();
+                return true;
+            }
+
+            // Every other key also goes through the form's own key handler, since the form-level
+            // override runs before child controls would raise it.
+            ProductSearch_KeyDown(this, new KeyEventArgs(keyData));
+
+
+            // Function keys are reported as handled so the focused control does not also act on
+            // them after the form's handler has.
+            if ((int)keyData >= (int)Keys.F1 && (int)keyData <= (int)Keys.F24)
+            {
+                return true;
+            }
+            return false;
+        }
+        /// <summary>
+        /// Starting at DateTime ticks zero makes the first keystroke always look older than the
+        /// detection window, so buffering begins empty.
+        /// </summary>
+        private DateTime _lastKeystroke = new DateTime(0);
+        private string _barcode = string.Empty;
+
+        public int SelectedProductId
+        {
+            get
+            {
+                if (metroProductList.CurrentRow == null)
+                {
+                    return -1;
+                }
+                return ((metroProductList.CurrentRow.DataBoundItem as QProductView).Id);
+            }
+        }
+
+        private int StoreId = -1;
+
+        /// <summary>
+        /// listType is passed as an int and cast to QListType; the Lot and SeriNumarali types
+        /// change the title and add a suffix to Name so each list type is kept apart by name.
+        /// </summary>
+        public ProductSearch(int cardType, int listType)
+        {
+            InitializeComponent();
+            DisplayLanguageOptions.Try(this);
+            this.listType = (QListType)listType;
+            if (this.listType == QListType.Lot)
+            {
+                this.Text = "LOT ÜRÜN LİSTESİ";
+                this.Name = this.Name + "-LOT";
+                this.Refresh();
+            }
+            if (this.listType == QListType.SeriNumarali)
+            {
+                this.Text = "SERİ NUMARALI ÜRÜN LİSTESİ";
+                this.Name = this.Name + "-SERI";
+                this.Refresh();
+            }
+            this.productCardType = cardType;
+            // Load work is deferred until the form is shown, so callers can set SearchText and
+            // other public fields after construction and still have them used.
+            this.Load += ProductSearch_Load;
+        }
+        private void ProductSearch_Load(object sender, EventArgs e)
+        {
+
+            // The card type is appended to Name after the list-type suffix added in the
+            // constructor, giving a separate name per list type and card type, e.g.
+            // "ProductSearch-LOT-2".
+            if (this.productCardType > -1)
+            {
+                this.Name = this.Name + "-" + this.productCardType;
+            }
+
+            // The grid is bound once to the Products list; the list is created here if nothing set
+            // it earlier, so later refreshes fill this same instance.
+            metroProductList.Binding(
+               Products ?? (Products = new List<QProductView>())
+                , this);
+
+            this.KeyDown += ProductSearch_KeyDown;
+            if (this.productCardType > -1)
+            {
+                // The card name lookup takes productCardType - 1, so card types are 1-based here
+                // while the lookup is 0-based.
+                this.Text = URUNLER.GetProductCardName(this.productCardType - 1) + " Ara";
+            }
+
+            // With no preset search text, the full list is loaded only when the configured
+            // all-product limit exceeds the product count, by searching with "*" and then clearing
+            // the box so the user sees an empty search field. With preset text (set through
+            // SearchText before showing), that text is searched directly.
+            if (metroTextBox.Text.Length == 0)
+            {
+                if (AppServices.ParametreService.AllProductListCount > URUNLER.Count)
+                {
+                    metroTextBox.Text = "*";
+                    this.RefreshData();
+                    metroTextBox.Text = "";
+                }
+            }
+            else
+            {
+                this.RefreshData();
+            }
+
+
+            // The timer is created only when smart search is enabled; otherwise Timer1 stays null,
+            // so code using it must check for that.
+            if (AppServices.ParametreService.UrunAkilliArama)
+            {
+                Timer1 = new System.Windows.Forms.Timer();
+                Timer1.Interval = 600;
+                Timer1.Tick += new EventHandler(Timer1_Tick);
+            }
+
+            // The search box's TextChanged handler is attached only when the user has the review
+            // permission for IadeYonetim; without it, typing does not trigger that handler.
+            if (PermissionService.IadeYonetim.Value.Incele)
+            {
+                this.metroTextBox.TextChanged += new System.EventHandler(this.metroTextBox_TextChanged);
+            }
+
+            this._kumulatifDepoSatisRaporu = AddonService.ReportView.Where(a => a.Name == "!DEPO ÜRÜN ANALİZ RAPORU").FirstOrDefault();
+
+
+            
+            // The cumulative depot sales report item needs both the named report to exist and a
+            // non-empty cloud security key on the active company.
+            this.dEPOKÜMÜLATİFSATIŞRAPORUToolStripMenuItem.Visible = _kumulatifDepoSatisRaporu != null && LocalSettings.EnabledCompany.BulutGuvenlikAnahtari.NullToString().Length>0;
+
+            metroNewButton.Visible = PermissionService.UrunYonetim.Value.Ekle;
+            metroEditButton.Visible = PermissionService.UrunYonetim.Value.Guncelle;
+            metroDeleteButton.Visible = PermissionService.UrunYonetim.Value.Sil;
+            // metroRecete visibility is set again below from the export permission, and that later
+            // assignment is the one that stays in effect.
+            metroRecete.Visible = PermissionService.IadeYonetim.Value.Incele;
+            
+            // The tile menu is shown if any one of the three report or recipe review permissions
+            // is granted.
+            metroTileMenu.Visible = PermissionService.ZRaporYonetim.Value.Incele  || PermissionService.ReceteYonetimi.Value.Incele || PermissionService.UrunAnalizRaporYonetim.Value.Incele;
+            
+            metroRecete.Visible = PermissionService.DisariyaAktarmaYetkisi;
+
+            // Focus is given to the search box last, after permission-driven visibility changes,
+            // so it is the active control when the window opens.
+            metroTextBox.Focus();
+        }
+
+
+        bool IsMenuOpen = false;
+        Welroria.Domain.Model.IReportView _kumulatifDepoSatisRaporu = null;
+        int? CurrentRowIndex = null;
+        DateTime? stockDate = null;
+        CancellationTokenSource ts;
+        bool CloseContextMenu;
+
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
+        private MetroFramework.Controls.MetroTile metroSelect;
+        private MetroFramework.Controls.MetroTile metroNewButton;
+        private MetroFramework.Controls.MetroTile metroEditButton;
+        private MetroFramework.Controls.MetroTile metroDeleteButton;
+        private MetroFramework.Controls.MetroTile metroRecete;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ContextMenuStrip EkleStripMenu;
+        private System.Windows.Forms.ToolStripMenuItem üRÜNLERToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem gRUPToolStripMenuItem;
+        private System.Windows.Forms.ContextMenuStrip contextExcelMenu;
+        private System.Windows.Forms.ToolStripMenuItem rEÇETEToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem rEÇETELİÜRÜNLİSTESİToolStripMenuItem;
+        private MetroFramework.Controls.MetroTile metroTileMenu;
+        private System.Windows.Forms.ContextMenuStrip contextMenu;
+        private System.Windows.Forms.ToolStripMenuItem toolDepo;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem üRÜNHAREKETRAPORUToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sERİHAREKETRAPORUToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem rEÇETEToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem rEÇETELİÜRÜNLİSTESİToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem rEÇETEGİRİŞToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem gRUPLARToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem eNVARTERRAPORUToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pASİFETToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem öLÇÜBİRİMLERİToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem fİLTREToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aNAGRUPFİLTRELEToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aLTGRUPFİLTRELEToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mARKAToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem üRETİCİToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem bEDENDETAYIToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem fİYATLARIALToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dEPOSTOKRAPORUToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem hAREKETGÖRMEYENLERToolStripMenuItem;
+        private MetroFramework.Controls.MetroPanel metroPanel1;
+        private MetroFramework.Controls.MetroTile metroTile3;
+        private System.Windows.Forms.ToolStripMenuItem sTOKTÜRÜToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sATIŞHAREKETİOLMAYANLARToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem sifirUrunleriKaldir;
+        private System.Windows.Forms.ToolStripMenuItem mİNİMUMSTOKRAPORUVERToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mİNİMUMSTOKLİSTESİALToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tOPLUİŞLEMToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aNAGRUBAGÖREİSKONTOTANIMLAToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aLTGRUBAGÖREİSKONTOTANIMLAToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aNAGRUBAGÖREKARORANITANIMLAToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aLTGRUBAGÖREKARORANITANIMLAToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem yAZDIRToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pROMOSYONALToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pROMOSYONVERToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem fİYATONAYLAToolStripMenuItem;
+        private MetroFramework.Controls.MetroTextBox metroTextBox;
+        private MetroFramework.Controls.MetroToggle metroEkraniYenile;
+        private System.Windows.Forms.ToolStripMenuItem urunFiyatListeleriTool;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
+        private System.Windows.Forms.ToolStripMenuItem toolBirlestir;
+        private System.Windows.Forms.ToolStripMenuItem ıBMALToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem üRÜNKARTIALToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem gRUPLİSTESİToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem6;
+        private System.Windows.Forms.ToolStripMenuItem aLAN1FİLTRELEToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aLAN2FİLTRELEToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aLAN3FİLTRELEToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aLAN4FİLTRELEToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem7;
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel2;
+        private MetroFramework.Controls.MetroLabel metroLabel6;
+        private MetroFramework.Controls.MetroLabel lblToplamCesitSayisi;
+        private MetroFramework.Controls.MetroLabel metroLabel3;
+        private MetroFramework.Controls.MetroLabel lblToplamStok;
+        private MetroFramework.Controls.MetroLabel metroLabel1;
+        private MetroFramework.Controls.MetroLabel lblSatisDeger;
+        private MetroFramework.Controls.MetroLabel metroLabel2;
+        private MetroFramework.Controls.MetroLabel lblMaliyetDeger;
+        private MetroFramework.Controls.MetroGrid metroProductList;
+        private MetroFramework.Controls.MetroLabel metroLabel4;
+        private MetroFramework.Controls.MetroLabel lblVergilerHaricMaliyet;
+        private System.Windows.Forms.ToolStripMenuItem toolPromosyon;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem8;
+        private System.Windows.Forms.ToolStripMenuItem toolSayimHareketiOlmayanUrunler;
+        private System.Windows.Forms.ToolStripMenuItem pARABİRİMİFİLTRELEToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem kDVFİLTRELEToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dEPOKÜMÜLATİFSATIŞRAPORUToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem rEÇETEDIŞARIYAAKTARToolStripMenuItem;
+    }
+}

@@ -1,0 +1,114 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using Dapper;
+using MySql.Data.MySqlClient;
+
+namespace Welroria.Persistance.Data.Dapper
+{
+    public class DAL
+    {
+        /// <summary>
+        /// One static connection is shared by every caller of the first overload and is never
+        /// closed here.
+        /// </summary>
+        private static IDbConnection db = null;
+        public static string conStr = null;
+
+
+        public static IEnumerable<T> Query<T>(string query, QDapperBaglantiBilgi dapperBaglantiBilgi)
+        {
+            var bagtYol = dapperBaglantiBilgi.VeritabaniBaglantiYolu;
+            // The shared connection is rebuilt only when the connection string changes; a call
+            // with the same string but a different database type keeps the old connection type.
+            if (bagtYol != conStr || conStr == null)
+            {
+                conStr = bagtYol;
+                db = null;
+                if (dapperBaglantiBilgi.VeritabaniTuru == EVeritabaniBaglantiTuru.MySQL)
+                {
+                    db = new MySqlConnection(conStr);
+                }
+                else
+                {
+                    db = new SqlConnection(conStr);
+                }
+                db.Open();
+            }
+            // The type check is repeated because the cached connection may have been built on an
+            // earlier call.
+            if (dapperBaglantiBilgi.VeritabaniTuru == EVeritabaniBaglantiTuru.MySQL)
+            {
+                // Dapper's commandTimeout is in seconds, so 60000 here is 60000 seconds, not one
+                // minute.
+                return db.Query<T>(query, commandTimeout: 60000 * 1);
+            }
+            else
+            {
+                return db.Query<T>(query);
+            }
+        }
+
+        public static IEnumerable<T> Query<T>(string query, object param, QDapperBaglantiBilgi dapperBaglantiBilgi)
+        {
+
+            var bagtYol = dapperBaglantiBilgi.VeritabaniBaglantiYolu;
+            if (dapperBaglantiBilgi.VeritabaniTuru == EVeritabaniBaglantiTuru.MySQL)
+            {
+                // Each call opens its own connection from the given string and disposes it on
+                // return; Dapper opens a closed connection itself for the query.
+                using (IDbConnection dbCon = new MySqlConnection(bagtYol))
+                {
+                    return dbCon.Query<T>(query, param, commandTimeout: 60000 * 1);
+                }
+            }
+            else
+            {
+                using (IDbConnection dbCon = new SqlConnection(bagtYol))
+                {
+                    return dbCon.Query<T>(query, param);
+                }
+            }
+        }
+
+        /// <summary>
+        /// splitOn names the column where the row is cut into TFirst and TSecond; by default that
+        /// is the second "Id" column.
+        /// </summary>
+        public static IEnumerable<TReturn> Query<TFirst, TSecond, TReturn>(string query, System.Func<TFirst, TSecond, TReturn> map, QDapperBaglantiBilgi dapperBaglantiBilgi, object param = (object)null, IDbTransaction transaction = (IDbTransaction)null, bool buffered = true, string splitOn = "Id", int? commandTimeout = new int?(), CommandType? commandType = new CommandType?())
+        {
+
+            var bagtYol = dapperBaglantiBilgi.VeritabaniBaglantiYolu;
+            if (dapperBaglantiBilgi.VeritabaniTuru == EVeritabaniBaglantiTuru.MySQL)
+            {
+                using (IDbConnection dbCon = new MySqlConnection(bagtYol))
+                {
+
+                    return dbCon.Query<TFirst, TSecond, TReturn>(query, map, param, transaction, buffered, splitOn, commandTimeout, commandType);
+                }
+            }
+            else
+            {
+                using (IDbConnection dbCon = new SqlConnection(bagtYol))
+                {
+                    return dbCon.Query<TFirst, TSecond, TReturn>(query, map, param, transaction, buffered, splitOn, commandTimeout, commandType);
+                }
+            }
+        }
+    }
+
+    public class QDapperBaglantiBilgi
+    {
+        public string VeritabaniBaglantiYolu { get; set; }
+        public EVeritabaniBaglantiTuru VeritabaniTuru { get; set; }
+    }
+    /// <summary>
+    /// SQLCE, like SQL, falls to the SqlConnection branch.
+    /// </summary>
+    public enum EVeritabaniBaglantiTuru
+    {
+        SQL,
+        MySQL,
+        SQLCE
+    }
+}

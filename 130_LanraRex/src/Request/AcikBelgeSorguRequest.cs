@@ -1,0 +1,9 @@
+namespace LanraRex.Request
+{
+    /// <summary>
+    /// Has no fields; the type alone selects the command.
+    /// </summary>
+    public class AcikBelgeSorguRequest : RequestBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace LanraRex.Request
+{
+    /// <summary>
+    /// Has no fields of its own.
+    /// </summary>
+    public class FrsReportRequest : ReportRequest
+    {
+    }
+}

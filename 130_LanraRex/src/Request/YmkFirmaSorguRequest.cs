@@ -1,0 +1,10 @@
+namespace LanraRex.Request
+{
+    /// <summary>
+    /// Carries no fields; the type alone selects the company query.
+    /// </summary>
+    public class YmkFirmaSorguRequest:RequestBase
+    {
+         
+    }
+}

@@ -1,0 +1,10 @@
+namespace LanraRex.Request
+{
+    /// <summary>
+    /// Adds nothing to YoneticiRequest; the type alone selects the Z report.
+    /// </summary>
+    public class ZReportRequest : YoneticiRequest
+    {  
+        
+    }
+}

@@ -1,0 +1,9 @@
+namespace LanraRex.Response
+{
+    /// <summary>
+    /// Carries only the base error code and message.
+    /// </summary>
+    public class OdemeResponse : ResponseBase
+    {
+        }
+}

@@ -1,0 +1,10 @@
+namespace Welroria.Domain.UpdateModel
+{
+  public interface IUpdateBusiness
+  {
+    /// <summary>
+    /// Returns the simpler result, carrying only a success flag and error message.
+    /// </summary>
+    Result UpdateApplication();
+  }
+}
