@@ -36,4 +36,12 @@ namespace Pridetra.Okc.External
     yes = 1,
     no = 2
   }
+
+  /// <summary>
+  /// Device state of a terminal, as the SDK reports it in the int status of TERMINAL_STATUS;
+  /// TerminalStatus carries it as (DeviceStatus)status. No value is named here.
+  /// </summary>
+  public enum DeviceStatus
+  {
+  }
 }

@@ -4,6 +4,9 @@ namespace Welroria.Business.Types {
     /// </summary>
     public enum DiscountType {
         FaturaAlti = 0,
-        UrunTutaraDagitma = 1
+        UrunTutaraDagitma = 1,
+
+        TOPLAM = FaturaAlti,
+        DAĞITMA = UrunTutaraDagitma,
     }
 }

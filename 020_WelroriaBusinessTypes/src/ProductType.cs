@@ -9,6 +9,10 @@ namespace Welroria.Business.Types
         Masraf  = 1,
         Paket = 2,
         Hizmet = 3,
-        Sayac = 4
+        Sayac = 4,
+
+        NormalCard = Stok,
+        // 5 is the technical-service device card that the first-run data creates.
+        YARI_MAMUL = 6,
     }
 }

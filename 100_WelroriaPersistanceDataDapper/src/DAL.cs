@@ -109,6 +109,12 @@ namespace Welroria.Persistance.Data.Dapper
     {
         SQL,
         MySQL,
-        SQLCE
+        SQLCE,
+        // Other spellings of the same servers, as the callers write them.
+        MsSql = SQL, SqlServer = SQL, MSSQLTuru = SQL, MSSQLServer = SQL, SQLSERVER = SQL, MSSQL = SQL, MicrosoftSQLSeverDataProvider = SQL,
+        MySql = MySQL, MySQLTuru = MySQL, MySQLServer = MySQL, MYSQL = MySQL,
+        // Providers of their own: DAL has no connection for them, so they fall to the SqlConnection branch.
+        OleDBDataProvider = 3,
+        PostgreSQL = 4
     }
 }

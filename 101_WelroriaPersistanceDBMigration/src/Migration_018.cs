@@ -1,9 +1,6 @@
 using FluentMigrator;
-using Welroria.Entity;
 using Welroria.Infrastructure;
-using Welroria.Data;
 using System.Data;
-using Welroria.Business;
 using System;
 
 namespace Welroria.Persistance.DBMigration

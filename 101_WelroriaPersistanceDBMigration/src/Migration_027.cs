@@ -1,11 +1,8 @@
 using System.Linq;
 using FluentMigrator;
 using System.Linq;
-using Welroria.Entity;
 using Welroria.Infrastructure;
-using Welroria.Data;
 using System.Data;
-using Welroria.Business;
 using System;
 
 namespace Welroria.Persistance.DBMigration

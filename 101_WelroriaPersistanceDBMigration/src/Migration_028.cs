@@ -1,8 +1,5 @@
 using FluentMigrator;
-using Welroria.Entity;
 using Welroria.Infrastructure;
-using Welroria.Data;
-using Welroria.Business;
 
 namespace Welroria.Persistance.DBMigration
 {

@@ -1,5 +1,4 @@
 using Welroria.Infrastructure;
-using Welroria.Infrastructure.Class;
 using FluentMigrator;
 
 namespace Welroria.Persistance.DBMigration

@@ -304,7 +304,7 @@ namespace Welroria.Services.ControlService
             {
                 DateTime tarih1 = DateTime.Now,
                                 tarih2 = ((DateTime)Kontrol_Tarih);
-                TimeSpan? fark = tarih1 - tarih2;
+                System.TimeSpan? fark = tarih1 - tarih2;
 
                 if (fark.Value.TotalMinutes>60 )
                     MakineKontrol();

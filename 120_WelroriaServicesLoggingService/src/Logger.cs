@@ -30,7 +30,7 @@ namespace Welroria.Services.LoggingService
             System.IO.File.AppendAllText((LocalSettings.DocumentPath + "\\WelroriaLog.txt"), message);
         }
 
-        public static void WriteLog(Exception ex, string placeName, string userMessage, bool showMessage = true)
+        public static void WriteLog(Exception ex, string section = "", string additionalInfo = "", bool sendMessage = true)
         {
             try
             {
@@ -42,15 +42,15 @@ namespace Welroria.Services.LoggingService
                         if (endException.Message != null)
                             if (endException.Message == ex.Message)
                                 if (Tarih != null && (DateTime.Now - Tarih.Value).TotalSeconds < 10)
-                                    if (userMessage == endMessage && placeName == endPlaceName)
+                                    if (additionalInfo == endMessage && section == endPlaceName)
                                         if (System.IO.File.Exists(LocalSettings.DocumentPath + "\\WelroriaLog.txt"))
                                             return;
 
                 // The last-error state is updated before writing, so a write that fails below
                 // still suppresses an identical error that follows within 10 seconds.
                 endException = ex;
-                endPlaceName = placeName;
-                endMessage = userMessage;
+                endPlaceName = section;
+                endMessage = additionalInfo;
                 Tarih = DateTime.Now;
 
                 ExceptionReportInfo rInfo;
@@ -66,7 +66,7 @@ namespace Welroria.Services.LoggingService
 
                     if (ex != null)
                     {
-                        text.AppendLine(placeName);
+                        text.AppendLine(section);
                         text.AppendLine("-----------------------------------------------------");
                         text.AppendLine("Date  : " + DateTime.Now.ToLongDateString());
                         text.AppendLine("Time  : " + DateTime.Now.ToLongTimeString());
@@ -106,19 +106,19 @@ namespace Welroria.Services.LoggingService
                         text.AppendLine("-----------------------------------------------------");
                     }
 
-                    if (!string.IsNullOrEmpty(userMessage))
+                    if (!string.IsNullOrEmpty(additionalInfo))
                     {
-                        text.AppendLine(userMessage);
+                        text.AppendLine(additionalInfo);
 
-                        if (showMessage)
-                            WelroriaMessage.PopUpMessage(Resources.PopupBilgi, userMessage);
+                        if (sendMessage)
+                            WelroriaMessage.PopUpMessage(Resources.PopupBilgi, additionalInfo);
                     }
 
-                    // The event ID is the sum of the character codes in placeName, e.g. "Ab" gives
+                    // The event ID is the sum of the character codes in section, e.g. "Ab" gives
                     // 65 + 98 = 163. WriteEntry accepts IDs from 0 to 65535, and anything it
                     // throws lands in the catch below.
                     int sayi = 0;
-                    foreach (char item in placeName)
+                    foreach (char item in section)
                         sayi += item;
 
                     log.WriteEntry(text.ToString(), EventLogEntryType.Information, sayi);

@@ -6,7 +6,7 @@ namespace Welroria.Infrastructure.Data.Model.Ayar
     /// <summary>
     /// Document status. Each status has a required printer, since Yazici_Id is not nullable.
     /// </summary>
-    [Table(tableName: "EVRAK_DURUMLAR")]
+    [Table(name: "EVRAK_DURUMLAR")]
     public class TBL_EVRAK_DURUM : IEntity
     {
         public int Id { get; set; }

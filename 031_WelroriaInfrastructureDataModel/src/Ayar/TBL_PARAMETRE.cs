@@ -7,7 +7,7 @@ namespace Welroria.Infrastructure.Data.Model.Ayar
    /// Name/value setting stored per branch, so the same Name can hold a different Value in each
    /// branch.
    /// </summary>
-   [Table(tableName: "PROGRAM_PARAMETRELER")]
+   [Table(name: "PROGRAM_PARAMETRELER")]
     public class TBL_PARAMETRE : IEntity,ISube
     {
         public int Id { get; set; }

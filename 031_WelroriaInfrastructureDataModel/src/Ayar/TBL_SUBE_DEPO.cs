@@ -7,7 +7,7 @@ namespace Welroria.Infrastructure.Data.Model.Ayar
     /// <summary>
     /// Link row assigning a warehouse to a branch by plain ids, with no navigation properties.
     /// </summary>
-    [Table(tableName: "SUBE_DEPOLAR")]
+    [Table(name: "SUBE_DEPOLAR")]
     public class TBL_SUBE_DEPO : IEntity
     {
         public int Id { get; set; }

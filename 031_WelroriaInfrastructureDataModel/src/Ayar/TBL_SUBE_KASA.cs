@@ -6,7 +6,7 @@ namespace Welroria.Infrastructure.Data.Model.Ayar
     /// <summary>
     /// Link row assigning a till to a branch by plain ids, with no navigation properties.
     /// </summary>
-    [Table(tableName: "SUBE_KASALAR")]
+    [Table(name: "SUBE_KASALAR")]
     public class TBL_SUBE_KASA : IEntity
     {
         public int Id { get; set; }

@@ -7,7 +7,7 @@ namespace Welroria.Infrastructure.Data.Model.Ayar
     /// Printer entity. Yazici_Turu holds the kind as an integer from 0 to 7, read through the Is*
     /// properties below.
     /// </summary>
-    [Table(tableName: "YAZICILAR")]
+    [Table(name: "YAZICILAR")]
     public class TBL_YAZICI : IEntity
     {
         public int Id { get; set; }

@@ -8,7 +8,7 @@ namespace Welroria.Infrastructure.Data.Model.Ayar
     /// Printer template made of header, line and footer layouts. Printers use it through
     /// Aktif_Sablon.
     /// </summary>
-    [Table(tableName: "YAZICI_SABLONLAR")]
+    [Table(name: "YAZICI_SABLONLAR")]
     public class TBL_YAZICI_SABLON : IEntity
     {
         public int Id { get; set; }

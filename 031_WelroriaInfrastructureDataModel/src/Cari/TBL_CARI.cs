@@ -14,7 +14,7 @@ namespace Welroria.Infrastructure.Data.Model.Cari
     /// Customer account entity. Balance, debit, credit and point totals are not stored; they are
     /// summed from the loaded movement list each time they are read.
     /// </summary>
-    [Table(tableName: "CARILER")]
+    [Table(name: "CARILER")]
     public class TBL_CARI : IEntity, ISube
     {
         public int Id { get; set; }

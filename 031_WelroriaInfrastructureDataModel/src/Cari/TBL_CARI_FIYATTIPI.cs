@@ -7,7 +7,7 @@ namespace Welroria.Infrastructure.Data.Model.Cari
     /// <summary>
     /// Price type owned by a branch. Accounts point to it through FiyatTipi_Id.
     /// </summary>
-    [Table(tableName: "CARI_FIYATTIPLERI")]
+    [Table(name: "CARI_FIYATTIPLERI")]
     public class TBL_CARI_FIYATTIPI : IEntity, ISube
     {
         public int Id { get; set; }

@@ -7,7 +7,7 @@ namespace Welroria.Infrastructure.Data.Model.Cari
     /// Special price of one product under one price type, per branch. Cari_Id is optional, so a row
     /// can also be tied to a single account.
     /// </summary>
-    [Table(tableName: "CARI_FIYATTIPI_URUNLER")]
+    [Table(name: "CARI_FIYATTIPI_URUNLER")]
     public class TBL_CARI_FIYATTIPI_URUN : IEntity, ISube
     {
         public int Id { get; set; }

@@ -1,0 +1,9 @@
+namespace Welroria.Domain.Model
+{
+    /// <summary>
+    /// Result of the e-invoice screen.
+    /// </summary>
+    public class REInvoiceView
+    {
+    }
+}

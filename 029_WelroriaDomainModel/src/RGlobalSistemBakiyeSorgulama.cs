@@ -1,0 +1,9 @@
+namespace Welroria.Domain.Model
+{
+    /// <summary>
+    /// Reply to a GSistem balance query.
+    /// </summary>
+    public class RGlobalSistemBakiyeSorgulama
+    {
+    }
+}

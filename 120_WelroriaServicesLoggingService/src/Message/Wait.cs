@@ -1,0 +1,131 @@
+using System;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+using Welroria.Localization.Properties;
+
+namespace Welroria.Services.Message
+{
+    /// <summary>
+    /// The "please wait" window shown while a long job runs. It lives on its own thread, so it
+    /// keeps drawing while the caller's thread is busy. Message is its text; Total and Line show
+    /// progress ("Line/Total" and a bar) while Total is above zero. Close hides it and clears the
+    /// values.
+    /// </summary>
+    public static class Wait
+    {
+        static readonly object sync = new object();
+        static WaitForm form;
+        static string message = "";
+        static int total;
+        static int line;
+
+        public static string Message
+        {
+            get { return message; }
+            set { message = value ?? ""; Refresh(); }
+        }
+
+        public static int Total
+        {
+            get { return total; }
+            set { total = value; Refresh(); }
+        }
+
+        public static int Line
+        {
+            get { return line; }
+            set { line = value; Refresh(); }
+        }
+
+        public static void Show()
+        {
+            lock (sync)
+            {
+                if (form != null)
+                    return;
+
+                ManualResetEvent ready = new ManualResetEvent(false);
+                Thread thread = new Thread(() =>
+                {
+                    try
+                    {
+                        WaitForm waitForm = new WaitForm();
+                        waitForm.Shown += (s, e) => ready.Set();
+                        form = waitForm;
+                        Application.Run(waitForm);
+                    }
+                    catch
+                    {
+                        // No window can be shown (no display): the job goes on without one.
+                        form = null;
+                        ready.Set();
+                    }
+                });
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.IsBackground = true;
+                thread.Start();
+                // The window is up before the caller goes on, so a quick Close finds it.
+                ready.WaitOne(5000);
+            }
+        }
+
+        public static void Close()
+        {
+            lock (sync)
+            {
+                WaitForm waitForm = form;
+                form = null;
+                message = "";
+                total = 0;
+                line = 0;
+                if (waitForm != null && waitForm.IsHandleCreated)
+                    waitForm.BeginInvoke(new Action(waitForm.Close));
+            }
+        }
+
+        static void Refresh()
+        {
+            WaitForm waitForm = form;
+            if (waitForm != null && waitForm.IsHandleCreated)
+                waitForm.BeginInvoke(new Action(waitForm.ShowValues));
+        }
+
+        class WaitForm : Form
+        {
+            readonly Label label = new Label();
+            readonly ProgressBar progressBar = new ProgressBar();
+
+            public WaitForm()
+            {
+                FormBorderStyle = FormBorderStyle.FixedSingle;
+                ControlBox = false;
+                ShowInTaskbar = false;
+                TopMost = true;
+                StartPosition = FormStartPosition.CenterScreen;
+                Size = new Size(360, 110);
+
+                label.Dock = DockStyle.Fill;
+                label.TextAlign = ContentAlignment.MiddleCenter;
+                progressBar.Dock = DockStyle.Bottom;
+                Controls.Add(label);
+                Controls.Add(progressBar);
+
+                Load += (s, e) => ShowValues();
+            }
+
+            public void ShowValues()
+            {
+                string text = Wait.message.Length > 0 ? Wait.message : Resources.LutfenBekleyiniz;
+                progressBar.Visible = Wait.total > 0;
+                if (Wait.total > 0)
+                {
+                    progressBar.Maximum = Wait.total;
+                    progressBar.Value = Math.Max(0, Math.Min(Wait.line, Wait.total));
+                    text += Environment.NewLine + Wait.line + "/" + Wait.total;
+                }
+                label.Text = text;
+            }
+        }
+    }
+}

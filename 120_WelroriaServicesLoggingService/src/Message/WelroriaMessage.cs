@@ -1,0 +1,105 @@
+using System;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+using Welroria.Localization.Properties;
+
+namespace Welroria.Services.Message
+{
+    /// <summary>
+    /// The program's message dialogs. Show is modal: with a caption it asks (OK / Cancel),
+    /// without one it informs (OK). PopUpMessage is a small note that closes by itself and does
+    /// not wait for the user.
+    /// </summary>
+    public static class WelroriaMessage
+    {
+        public static DialogResult Show(IWin32Window owner, string text)
+        {
+            return Show(owner, text, Resources.PopupBilgi, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        public static DialogResult Show(IWin32Window owner, string text, string caption)
+        {
+            return Show(owner, text, caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+        }
+
+        static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            // A call from another thread is shown on the owner's thread.
+            Control control = owner as Control;
+            if (control != null && control.InvokeRequired)
+                return (DialogResult)control.Invoke(new Func<DialogResult>(() => MessageBox.Show(owner, text, caption, buttons, icon)));
+
+            return MessageBox.Show(owner, text, caption, buttons, icon);
+        }
+
+        public static void PopUpMessage(string message)
+        {
+            PopUpMessage(Resources.PopupBilgi, message);
+        }
+
+        /// <summary>
+        /// Shows the note for 3 seconds, or for 6 seconds when longer is set. It runs on its own
+        /// thread, so it closes on time whatever the calling thread does.
+        /// </summary>
+        public static void PopUpMessage(string caption, string message, bool longer = false)
+        {
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    Application.Run(new PopUpForm(caption, message, longer ? 6000 : 3000));
+                }
+                catch
+                {
+                    // No window can be shown (no display): the note is dropped.
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        class PopUpForm : Form
+        {
+            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+
+            public PopUpForm(string caption, string message, int interval)
+            {
+                FormBorderStyle = FormBorderStyle.FixedToolWindow;
+                ShowInTaskbar = false;
+                TopMost = true;
+                StartPosition = FormStartPosition.Manual;
+                Text = caption;
+                Size = new Size(320, 120);
+
+                Label label = new Label();
+                label.Dock = DockStyle.Fill;
+                label.Padding = new Padding(8);
+                label.TextAlign = ContentAlignment.MiddleLeft;
+                label.Text = message;
+                label.Click += (s, e) => Close();
+                Controls.Add(label);
+
+                Rectangle area = Screen.PrimaryScreen.WorkingArea;
+                Location = new Point(area.Right - Width - 10, area.Bottom - Height - 10);
+
+                timer.Interval = interval;
+                timer.Tick += (s, e) => Close();
+                timer.Start();
+            }
+
+            protected override bool ShowWithoutActivation
+            {
+                get { return true; }
+            }
+
+            protected override void Dispose(bool disposing)
+            {
+                if (disposing)
+                    timer.Dispose();
+                base.Dispose(disposing);
+            }
+        }
+    }
+}
