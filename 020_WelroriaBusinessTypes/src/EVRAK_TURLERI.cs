@@ -1,7 +1,7 @@
 namespace Welroria.Business.Types {
     /// <summary>
     /// Document kind for every voucher type; each number is explicitly assigned and stored, so
-    /// never reorder or reuse a value. New kinds must take the next unused number, currently 87,
+    /// never reorder or reuse a value. New kinds must take the next unused number, currently 83,
     /// and existing names must keep their values.
     /// </summary>
     public enum EVRAK_TURLERI {
@@ -112,20 +112,21 @@ namespace Welroria.Business.Types {
         ABONELIK = Abonelik, PERAKENDE_ABONELIK = Abonelik,
 
         // Kinds that have no number above.
-        Perakende_Satis_Irsaliye = 32, Perakende_Satis_Iade = 33, Parekende_Satis_Iade = 34,
-        Sevk_Irsaliyesi = 35, Mal_Kabul_Irsaliye = 36, Borc_Dekontu = 37, Alacak_Dekontu = 38,
-        CariAlacakDekont = 39, IRSALIYE = 40, SIPARIS_KAPAT = 41, WEBSIPARIS = 42, Konsinye = 43,
-        SiparisKonsinye = 44, SiparisOnayi = 45, SiparisIptal = 46, KilitliSiparis = 47, AlisIade = 48,
-        SatisIade = 49, AlisIadeIrsaliye = 50, SatisIadeIrsaliyesi = 51, IADE = 52,
-        TEDARIKCI_IADE_IRSALIYESI = 53, ALIS_IADE_FATURASI = 54, PurchaseReturn = 55, SalesReturn = 56,
-        SuppliesReturn = 57, REKLAM_SARF = 58, REKLAM_SARF_IADE = 59, PERAKENDE_ALIS = 60, Montaj = 61,
-        OtomatikTahsilat = 62, KasaNakitGiris = 63, KasaNakitCikis = 64, KasaKrediKartiCikis = 65,
-        DigerUcretApp = 66, CEPTE_ODEME = 67, FIRE_FISI = 68, SifreliSatis = 69, Urun_Recete = 70,
-        CAGRI_KARTI = 71, MAKBUZ_MASRAFI = 72, ORTAK = 73, RestaurantOrders = 74,
-        SalesAndCustomer = 75, PaymentsAndReceipts = 76, CustomerTemporaryStorage = 77,
-        CustomerTradeOrder = 78, SuppliersTemporaryStorage = 79, TechnicalService = 80,
-        ServiceDocument = 81, ServiceReceipt = 82, InsuranceReceipts = 83, PersonalOperation = 84,
-        EmployeePayment = 85, EmployeeCollection = 86,
+        Perakende_Satis_Irsaliye = 32, Perakende_Satis_Iade = 33,
+        Parekende_Satis_Iade = Perakende_Satis_Iade, Sevk_Irsaliyesi = 34, Mal_Kabul_Irsaliye = 35,
+        Borc_Dekontu = 36, Alacak_Dekontu = 37, CariAlacakDekont = Alacak_Dekontu, IRSALIYE = 38,
+        SIPARIS_KAPAT = 39, WEBSIPARIS = 40, Konsinye = 41, SiparisKonsinye = 42, SiparisOnayi = 43,
+        SiparisIptal = 44, KilitliSiparis = 45, AlisIade = 46, SatisIade = 47, AlisIadeIrsaliye = 48,
+        SatisIadeIrsaliyesi = 49, IADE = 50, TEDARIKCI_IADE_IRSALIYESI = 51, ALIS_IADE_FATURASI = 52,
+        PurchaseReturn = AlisIade, SalesReturn = SatisIade, SuppliesReturn = 53, REKLAM_SARF = 54,
+        REKLAM_SARF_IADE = 55, PERAKENDE_ALIS = 56, Montaj = 57, OtomatikTahsilat = 58,
+        KasaNakitGiris = 59, KasaNakitCikis = 60, KasaKrediKartiCikis = 61, DigerUcretApp = 62,
+        CEPTE_ODEME = 63, FIRE_FISI = 64, SifreliSatis = 65, Urun_Recete = 66, CAGRI_KARTI = 67,
+        MAKBUZ_MASRAFI = 68, ORTAK = 69, RestaurantOrders = 70, SalesAndCustomer = 71,
+        PaymentsAndReceipts = 72, CustomerTemporaryStorage = 73, CustomerTradeOrder = 74,
+        SuppliersTemporaryStorage = 75, TechnicalService = 76, ServiceDocument = 77,
+        ServiceReceipt = 78, InsuranceReceipts = 79, PersonalOperation = 80, EmployeePayment = 81,
+        EmployeeCollection = 82,
 
         // What Document.GetDocument returns for a name it does not know.
         SON_EVRAK = -1, BOS = -1,

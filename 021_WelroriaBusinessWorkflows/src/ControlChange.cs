@@ -10,7 +10,7 @@ namespace Welroria.Business.Workflows
     /// Static helpers that apply a change to a Windows Forms or WPF control from any thread,
     /// marshalling onto the control's UI thread when the caller is not already on it.
     /// </summary>
-    public class ControlChange
+    public static partial class ControlChange
     {
         public static void FlowPanelControlsClear(FlowLayoutPanel flp)
         {
@@ -228,48 +228,9 @@ namespace Welroria.Business.Workflows
                 SetGridColumnVisible(gw, columnIndex, visible);
             }
         }
-
-        /// <summary>
-        /// WPF control: access is checked through its Dispatcher rather than InvokeRequired, and
-        /// Dispatcher.Invoke blocks until the assignment has run.
-        /// </summary>
-        public static void ChangeGridViewDataSource<T>(System.Windows.Controls.DataGrid gw, List<T> data)
-        {
-            if (gw.Dispatcher.CheckAccess())
-            {
-                SetGridViewDataSource(gw, data);
-            }
-            else {
-
-                gw.Dispatcher.Invoke(new Action(() => SetGridViewDataSource(gw, data)));
-            }
-        }
-        private static void SetGridViewDataSource<T>(System.Windows.Controls.DataGrid gw, List<T> data)
-        {
-            gw.ItemsSource = data;
-            // Refresh forces the view to rebuild, needed when the same list instance is assigned
-            // again after its contents changed, since reassigning an equal reference does not
-            // notify the grid.
-            gw.Items.Refresh();
-        }
-        /// <summary>
-        /// BeginInvoke queues the update and returns at once, even on the UI thread, so the text is
-        /// not yet set when this method returns.
-        /// </summary>
-        public static void ChangeText(System.Windows.Controls.TextBox textBox, string data)
-        {
-            textBox.Dispatcher.BeginInvoke((System.Threading.ThreadStart)delegate ()
-            {
-                textBox.Text = data;
-            });
-        }
-        static void SetTextBox(System.Windows.Controls.TextBox textBox, string data)
-        {
-
-        }
         private delegate void ChangeControlEnableDelegate(Control cl, bool enable);
 
-        public static void ChangeControlEnable(Control cl, bool enable)
+        public static void ChangeControlEnable(this Control cl, bool enable)
         {
             if (cl.InvokeRequired)
             {
@@ -308,7 +269,7 @@ namespace Welroria.Business.Workflows
         /// The argument is typed object; anything that is not a Control becomes null and fails at
         /// the InvokeRequired check.
         /// </summary>
-        public static void ChangeFocusState(object control)
+        public static void ChangeFocusState(this object control)
         {
             var cl = control as Control;
 
@@ -416,7 +377,7 @@ namespace Welroria.Business.Workflows
         }
         private delegate void ChangeControlTextDelegate(Control cl, string text);
 
-        public static void ChangeControlText(Control cl, string text)
+        public static void ChangeControlText(this Control cl, string text)
         {
             var Control = cl as Control;
 

@@ -179,7 +179,7 @@ namespace Welroria.Domain
                 // firstURL is cleared here so that the following condition starts the full
                 // background import. The login-only Import assigned here is later replaced by the
                 // full container when the background task finishes.
-                firstURL = null; Import = new IImport(url: "Welroria.Modules.LoginModule.dll");
+                firstURL = null; Import = new IImport(firstURL: "Welroria.Modules.LoginModule.dll");
                 loginView = Import.LoginView.FirstOrDefault();
 
             }
@@ -187,7 +187,7 @@ namespace Welroria.Domain
             // point. The only way to skip the background import would be for firstURL to still
             // hold the login module name, which the block above prevents.
             if (firstURL != "Welroria.Modules.LoginModule.dll")
-                System.Threading.Tasks.Task.Factory.StartNew(() => Import = new IImport(url: null)).ContinueWith(t =>
+                System.Threading.Tasks.Task.Factory.StartNew(() => Import = new IImport(firstURL: null)).ContinueWith(t =>
                 {
                     ContinueImport();
                 });

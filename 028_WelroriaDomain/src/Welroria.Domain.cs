@@ -334,8 +334,8 @@ namespace Welroria.Domain
                 {
 
                     // The trailing separator is added so the Replace below strips the folder and
-                    // the backslash together, leaving only the bare file name for each match.
-                    string pathTemp = extPath + "\\";
+                    // the separator together, leaving only the bare file name for each match.
+                    string pathTemp = extPath + Path.DirectorySeparatorChar;
 
                     // Only the top level is searched, for files whose names start with "Welroria"
                     // and end in ".dll". Any file whose path contains

@@ -1,5 +1,3 @@
-using Welroria.Domain.Model.Model.Backup;
-
 namespace Welroria.Domain.Model
 {
     public interface IBackupModule

@@ -1,5 +1,3 @@
-using Welroria.Domain.Model.Model.CallerId;
-
 namespace Welroria.Domain.Model
 {
     /// <summary>

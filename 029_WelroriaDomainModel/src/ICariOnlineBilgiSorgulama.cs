@@ -1,5 +1,3 @@
-using Welroria.Domain.Model.Model.CariOnlineBilgiSorgulama;
-
 namespace Welroria.Domain.Model
 {
     /// <summary>

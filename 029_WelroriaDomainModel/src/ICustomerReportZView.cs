@@ -1,5 +1,3 @@
-using Welroria.Domain.Model.Model.CustomerZReport;
-
 namespace Welroria.Domain.Model
 {
     /// <summary>

@@ -1,5 +1,3 @@
-using Welroria.Domain.Model.Model.MusteriEkrani.Teraziden_Bildiri;
-
 namespace Welroria.Domain.Model
 {
     /// <summary>

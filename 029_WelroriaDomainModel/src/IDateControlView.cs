@@ -1,5 +1,3 @@
-using Welroria.Domain.Model.Model.DateControlModule;
-
 namespace Welroria.Domain.Model
 {
     /// <summary>
@@ -7,6 +5,6 @@ namespace Welroria.Domain.Model
     /// </summary>
     public interface IDateControlView
     {
-        QDateControlResponse Show(QDateControlQuery dateControlQuery);
+        QDateControlResponse Show(QDateControlQuery dateControlQuery = null);
     }
 }

@@ -1,5 +1,3 @@
-using Welroria.Domain.Model.Model.DynamicPrint;
-
 namespace Welroria.Domain.Model
 {
     /// <summary>

@@ -1,5 +1,3 @@
-using Welroria.Domain.Model.Model.GSistem;
-
 namespace Welroria.Domain.Model
 {
     /// <summary>

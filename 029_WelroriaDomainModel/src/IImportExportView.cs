@@ -10,7 +10,7 @@ namespace Welroria.Domain.Model
     {
         QImportResult Import();
         QExportResult Export<T>(List<T> list, string id, List<string> listViewColumnsName, params string[] title);
-        QExportResult Export(DataTable list, string id, params string[] title);
+        QExportResult Export(DataTable list, string id = "", params string[] title);
         QExportResult Export(string html, string filePath);
         QExportResult ExportMergeMultiple(List<string> Files, string filePath);
     }

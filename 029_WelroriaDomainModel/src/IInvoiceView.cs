@@ -7,6 +7,6 @@ namespace Welroria.Domain.Model
     /// </summary>
     public interface IInvoiceView
     {
-        QInvoice OpenInvoiceModule(QInvoice property);
+        QInvoice OpenInvoiceModule(QInvoice property = null);
     }
 }

@@ -1,5 +1,3 @@
-using Welroria.Domain.Model.Model.PriceListView;
-
 namespace Welroria.Domain.Model
 {
     /// <summary>

@@ -1,5 +1,3 @@
-using Welroria.Domain.Model.Model.ReportPrinting;
-
 namespace Welroria.Domain.Model
 {
     /// <summary>

@@ -1,5 +1,3 @@
-using Welroria.Domain.Model.Model.ProductZReport;
-
 namespace Welroria.Domain.Model
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using Welroria.Domain.Model.Model.ProductSearch;
 using Welroria.Infrastructure.Data.Model.Ayar;
 
 namespace Welroria.Domain.Model
@@ -11,7 +10,7 @@ namespace Welroria.Domain.Model
         /// <summary>
         /// By default the list type is Tümü and productCardType is -1.
         /// </summary>
-        RProductSearch ProductList(string search, QListType listType = QListType.Tümü, int productCardType = -1);
+        RProductSearch ProductList(string search = null, QListType listType = QListType.Tümü, int productCardType = -1);
 
         bool NewProduct(string stokKod);
 

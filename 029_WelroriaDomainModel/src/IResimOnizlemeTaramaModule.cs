@@ -1,5 +1,3 @@
-using Welroria.Domain.Model.Model.ResimOnizlemeTarama;
-
 namespace Welroria.Domain.Model
 {
     /// <summary>

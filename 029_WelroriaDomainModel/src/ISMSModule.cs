@@ -1,5 +1,3 @@
-using Welroria.Domain.Model.Model.SMS;
-
 namespace Welroria.Domain.Model
 {
     /// <summary>

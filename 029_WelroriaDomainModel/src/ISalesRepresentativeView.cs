@@ -1,5 +1,3 @@
-using Welroria.Domain.Model.Model.SalesRepresentative;
-
 namespace Welroria.Domain.Model
 {
     /// <summary>

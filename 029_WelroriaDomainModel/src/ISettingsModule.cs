@@ -1,5 +1,3 @@
-using Welroria.Domain.Model.Model.Settings;
-
 namespace Welroria.Domain.Model
 {
     /// <summary>

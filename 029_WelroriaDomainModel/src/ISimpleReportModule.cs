@@ -1,5 +1,3 @@
-using Welroria.Domain.Model.Model.ReportModule;
-
 namespace Welroria.Domain.Model
 {
     /// <summary>

@@ -5,6 +5,6 @@ namespace Welroria.Domain.Model
     /// </summary>
     public interface ISorumlulukMerkeziView
     {
-        RSorumlulukMerkezi Show(QSorumlulukMerkeziQuery sorumlulukMerkeziQuery);
+        RSorumlulukMerkezi Show(QSorumlulukMerkeziQuery sorumlulukMerkeziQuery = null);
     }
 }

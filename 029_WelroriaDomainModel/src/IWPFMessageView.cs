@@ -5,14 +5,14 @@ namespace Welroria.Domain.Model
     /// </summary>
     public interface IWPFMessageView
     {
-        bool Show(string message, object messageContainer);
+        bool Show(string message, object messageContainer = null);
 
         bool Show2(object messageContainer, string message);
 
         /// <summary>
         /// ShowLoading, EditLoadingMessage and CloseLoading manage a loading message.
         /// </summary>
-        void ShowLoading(string message);
+        void ShowLoading(string message = "");
 
         void EditLoadingMessage(string message);
 

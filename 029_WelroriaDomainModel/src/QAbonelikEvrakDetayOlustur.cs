@@ -7,7 +7,7 @@ namespace Welroria.Domain.Model
     /// </summary>
     public class QAbonelikEvrakDetayOlustur
     {
-        public Model.Model.Login.QBulutGirisBilgileri GirisBilgileri { get; set; }
+        public Model.Login.QBulutGirisBilgileri GirisBilgileri { get; set; }
 
         public Guid Evrak_Guid { get; set; }
 

@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel;
-using Welroria.Domain.Model.Service;
-using Welroria.Domain.Model.Service.Query;
 
 namespace Welroria.Domain.Model
 {

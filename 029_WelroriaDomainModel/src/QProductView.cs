@@ -1,8 +1,6 @@
 using System;
 using Welroria.Infrastructure.Data.Model.Urun;
-using Welroria.Domain.Model.Common;
 using System.ComponentModel;
-using Welroria.Infrastructure.Data.Model.Stok;
 using Welroria.Localization;
 
 namespace Welroria.Domain.Model

@@ -13,6 +13,12 @@ namespace Welroria.Localization.Properties {
             }
         }
         
+        public static string ErrorMessage_ProductCodeNotFound {
+            get {
+                return ResourceManager.GetString("ErrorMessage_ProductCodeNotFound", resourceCulture);
+            }
+        }
+        
         public static string ErrorMessage_ProductQuantityChangedTaxOnlineCall {
             get {
                 return ResourceManager.GetString("ErrorMessage_ProductQuantityChangedTaxOnlineCall", resourceCulture);
@@ -154,6 +160,12 @@ namespace Welroria.Localization.Properties {
         public static string ErrorMessage_SirketSecilmemis {
             get {
                 return ResourceManager.GetString("ErrorMessage_SirketSecilmemis", resourceCulture);
+            }
+        }
+        
+        public static string ErrorMessage_SizeCodeNotFound {
+            get {
+                return ResourceManager.GetString("ErrorMessage_SizeCodeNotFound", resourceCulture);
             }
         }
         

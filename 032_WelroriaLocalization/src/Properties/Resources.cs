@@ -718,6 +718,12 @@ namespace Welroria.Localization.Properties {
             }
         }
         
+        public static string ErrorMessage_ColorCodeNotFound {
+            get {
+                return ResourceManager.GetString("ErrorMessage_ColorCodeNotFound", resourceCulture);
+            }
+        }
+        
         public static string ErrorMessage_CekNumarasiMevcut {
             get {
                 return ResourceManager.GetString("ErrorMessage_CekNumarasiMevcut", resourceCulture);

@@ -22,7 +22,7 @@ namespace Welroria.Services.ControlService.WelroriaService
 
         WebException Unreachable()
         {
-            return new WebException("Unable to connect to the remote server (" + Url + ")", WebExceptionStatus.ConnectFailure);
+            return new WebException("Unable to connect to the remote server", WebExceptionStatus.ConnectFailure);
         }
 
         public string CariProgramLisansAlApplication(string makineKodu)
