@@ -19,6 +19,18 @@ namespace Welroria.Infrastructure.Data.SQL
             : base(connectionStringOrName)
         {
         }
+
+        protected override void OnModelCreating(DbModelBuilder modelBuilder)
+        {
+            // On MySQL a unicode string column is made as NVARCHAR, which MariaDB 10.6+ stores as
+            // utf8mb3, a character set that Connector/NET 6.9.5 cannot read. As VARCHAR the
+            // column takes the database's own character set (utf8mb4).
+            if (Database.Connection is MySqlConnection)
+            {
+                modelBuilder.Properties<string>().Configure(p => p.IsUnicode(false));
+            }
+            base.OnModelCreating(modelBuilder);
+        }
     }
 
     /// <summary>
@@ -33,7 +45,6 @@ namespace Welroria.Infrastructure.Data.SQL
             SetProviderFactory(MySqlProviderInvariantName.ProviderName, new MySqlClientFactory());
             SetProviderServices(MySqlProviderInvariantName.ProviderName, new MySqlProviderServices());
             SetMigrationSqlGenerator(MySqlProviderInvariantName.ProviderName, () => new MySqlMigrationSqlGenerator());
-            SetHistoryContext(MySqlProviderInvariantName.ProviderName, (connection, schema) => new MySqlHistoryContext(connection, schema));
             SetProviderServices(SqlProviderServices.ProviderInvariantName, SqlProviderServices.Instance);
             SetDefaultConnectionFactory(new CommonConnectionFactory());
         }
