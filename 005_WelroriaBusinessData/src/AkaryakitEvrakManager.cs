@@ -1,12 +1,9 @@
 using Welroria.Business.Convert;
 using Welroria.Business.Data.Dapper;
 using Welroria.Business.Types;
-using Welroria.Domain.Constant;
 using Welroria.Domain.Model;
 using Welroria.Infrastructure.Data;
 using Welroria.Infrastructure.Data.Model.Hareket;
-using Welroria.Infrastructure.Data.Model.Yakit;
-using Welroria.Infrastructure.Data.Operational.Yakit;
 using Welroria.Services;
 using System;
 

@@ -1,5 +1,4 @@
 using Welroria.Business.Convert;
-using Welroria.Domain.Operation;
 using Welroria.Infrastructure;
 using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Infrastructure.Data.Model.Urun;

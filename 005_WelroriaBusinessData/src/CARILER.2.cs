@@ -1,5 +1,4 @@
 using Welroria.Business.Convert;
-using Welroria.Business.Data.Store;
 using Welroria.Business.Operation;
 using Welroria.Domain.Model;
 using Welroria.Infrastructure;
@@ -17,7 +16,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Welroria.Infrastructure.Data.Model.Turnike;
 using Welroria.Infrastructure.Data.Model.Finans;
-using Welroria.Business.Data.Accounting;
 
 namespace Welroria.Business.Data
 {

@@ -9,7 +9,7 @@ using System.Linq.Expressions;
 
 namespace Welroria.Business.Data
 {
-    public class CARILER
+    public partial class CARILER
     {
 
         /// <summary>

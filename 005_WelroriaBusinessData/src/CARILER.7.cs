@@ -2,7 +2,6 @@
 
 using Welroria.Business.Convert;
 using Welroria.Business.Data.Model.Evrak;
-using Welroria.Business.Operation.Document;
 using Welroria.Domain.Model;
 using Welroria.Domain.Model.Model.Invoice;
 using Welroria.Infrastructure.Data;

@@ -1,6 +1,5 @@
 using Welroria.Business.Convert;
 using Welroria.Business.Data.Model.Cek_Senet;
-using Welroria.Business.Operation.Application;
 using Welroria.Domain.Model;
 using Welroria.Domain.Model.Model.Invoice;
 using Welroria.Infrastructure.Data;

@@ -1,25 +1,17 @@
 using Welroria.Business.Convert;
-using Welroria.Business.Data.Context;
 using Welroria.Infrastructure.Data.Model;
 using Welroria.Localization;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Welroria.Persistance.Data;
-using Welroria.Infrastructure.Data.Model.Addon;
 using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Infrastructure.Data.Model.Urun;
-using Welroria.Business.Data.Model.Urun;
 using Welroria.Infrastructure.Data;
 using Welroria.Business.Data.Model.Evrak;
-using Welroria.Business.Operation.Utils;
-using Welroria.Services.MessageService;
-using Welroria.Infrastructure.Data.Model.StockCounting;
-using Welroria.Business.Data.Model.ProductCounting.MessageResult;
+using static Welroria.Business.Data.Model.ProductCounting.MessageResult;
 using Welroria.Business.Data.Model.ProductCounting;
-using Welroria.Business.Data.Model.PaymentGateway;
 using Welroria.Business.Types;
-using static Welroria.Infrastructure.Data.Model.Enums.Enums;
 using Newtonsoft.Json;
 using Welroria.Services.LoggingService;
 

@@ -1,8 +1,6 @@
 using Welroria.Business.Data.Model;
 using Welroria.Business.Data.Model.Cari;
 using Welroria.Business.Data.Model.Evrak;
-using Welroria.Business.Data.Model.Kasa;
-using Welroria.Business.Data.Model.Personel;
 using Welroria.Business.Types;
 using Welroria.Infrastructure.Data;
 using Welroria.Infrastructure.Data.Model.Hareket;

@@ -7,7 +7,6 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using Welroria.Business.Data.Model.Evrak;
 using Welroria.Business.Convert;
-using Welroria.Infrastructure.Data.Model.Dbo;
 using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Localization.Properties;
 using Welroria.Services.LoggingService;

@@ -14,12 +14,9 @@ using Welroria.Localization.Properties;
 using Welroria.Infrastructure.Data.Model.Teknik_Servis;
 using Welroria.Services.Message;
 using Welroria.Services;
-using Welroria.Infrastructure.Data.Model.Fatura;
 using Welroria.Business.Data.Model.Evrak;
-using Welroria.Infrastructure.Data.Model.Muhasebe;
 using Welroria.Business.Types;
 using Welroria.Infrastructure.Data.Model.Cari;
-using Welroria.Infrastructure.Data.Model.Stok;
 
 namespace Welroria.Business.Data
 {

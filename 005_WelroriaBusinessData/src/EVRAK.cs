@@ -8,7 +8,7 @@ using Welroria.Services.LoggingService;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Welroria.Business.Data.Model.ProductCounting.MessageResult;
+using static Welroria.Business.Data.Model.ProductCounting.MessageResult;
 
 namespace Welroria.Business.Data
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using Welroria.ControlService;
 using Welroria.Domain.Model;
 using Welroria.Infrastructure.Data.Model.Cari;
 using Welroria.Infrastructure.Data.Model.Urun;
@@ -10,7 +9,6 @@ using Welroria.Persistance.Data;
 using Welroria.Services;
 using Welroria.Business.Convert;
 using Welroria.Localization.Properties;
-using Welroria.Business.Data.Helper;
 using Welroria.Services.LoggingService;
 
 namespace Welroria.Business.Data

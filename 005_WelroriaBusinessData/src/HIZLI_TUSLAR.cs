@@ -6,7 +6,6 @@ using System.Drawing;
 using Welroria.Domain.Model;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Infrastructure.Data.Model.Cari;
-using Welroria.Infrastructure.Data.Model.Yetki;
 using Welroria.Persistance.Data;
 using Welroria.Services;
 using Welroria.Infrastructure;

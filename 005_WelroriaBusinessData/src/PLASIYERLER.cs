@@ -1,12 +1,10 @@
 namespace Welroria.Business.Data
 {
     using Welroria.Business.Types;
-    using Welroria.Business.Types.LogQuery;
     using Welroria.Domain.Model;
     using Welroria.Infrastructure.Data;
     using Welroria.Infrastructure.Data.Model;
     using Welroria.Infrastructure.Data.Model.Plasiyer;
-    using Welroria.Infrastructure.LogHelper;
     using Welroria.Localization;
     using Welroria.Localization.Properties;
     using Welroria.Persistance.Data;

@@ -2,14 +2,12 @@ namespace Welroria.Business.Data
 {
     using Welroria.Business.Data.Model.Promosyonlar;
     using Welroria.Business.Types;
-    using Welroria.Business.Types.LogQuery;
     using Welroria.Domain.Model;
     using Welroria.Infrastructure;
     using Welroria.Infrastructure.Data;
     using Welroria.Infrastructure.Data.Model;
     using Welroria.Infrastructure.Data.Model.Promosyon;
     using Welroria.Infrastructure.Data.Model.Urun;
-    using Welroria.Infrastructure.LogHelper;
     using Welroria.Localization;
     using Welroria.Localization.Properties;
     using Welroria.Persistance.Data;

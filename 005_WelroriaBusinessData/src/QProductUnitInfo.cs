@@ -1,5 +1,4 @@
 using System.Drawing.Imaging;
-using Welroria.Infrastructure.Utility;
 
 namespace Welroria.Business.Data
 {

@@ -3,16 +3,11 @@ using Welroria.Infrastructure.Data;
 using Welroria.Persistance.Data;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Services;
-using STOKFIS_MASTER = Welroria.Infrastructure.Data.Model.Stoklar.STOKFIS_MASTER;
 using Welroria.Business.Types;
-using Welroria.Infrastructure.Data.Model.ENTITIES;
 using Welroria.Services.LoggingService;
 using System.Linq.Expressions;
-using Welroria.Infrastructure.Data.Model.Restoran;
 using Welroria.Services.AddonService;
 using Welroria.Business.Convert;
-using Welroria.Business.Types.Logic;
-using Welroria.Infrastructure.Data.Model.Urun.Kontroller;
 
 namespace Welroria.Business.Data
 {

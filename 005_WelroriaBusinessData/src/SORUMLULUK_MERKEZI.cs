@@ -6,7 +6,6 @@ using Welroria.Infrastructure.Data.Model;
 using Welroria.Infrastructure.Data.Model.Cari;
 using Welroria.Persistance.Data;
 using Welroria.Localization.Properties;
-using Welroria.Services.AppServices;
 using Welroria.Services.ControlService;
 using Welroria.Services.LoggingService;
 

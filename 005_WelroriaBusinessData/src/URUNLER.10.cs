@@ -15,17 +15,12 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using Welroria.Services;
-using Welroria.Infrastructure.Data.Model.Stok;
-using Welroria.Infrastructure.Data.Model.Teklif;
 using Welroria.Domain.Model;
 using Welroria.Business.Types;
-using Welroria.Services.AlertService;
 using Welroria.Services.AddonService;
 using Welroria.Infrastructure.Data.Model.Kullanıcı;
-using Welroria.Infrastructure.Data.Model.Siparis;
 using Welroria.Services.ControlService;
 using Welroria.Domain.Model.Model.Service;
-using Welroria.Domain.Model.Model.Domain;
 using Welroria.Services.LoggingService;
 using Newtonsoft.Json;
 using Welroria.Services.Message;
@@ -39,7 +34,7 @@ namespace Welroria.Business.Data
     /// Lists products either from the remote company server, when one is configured, or from the
     /// local database with the user's permissions applied.
     /// </summary>
-    public class URUNLER
+    public partial class URUNLER
     {
         /// <summary>
         /// Temp is the search text: a leading or trailing "%" matches on stock code only, while

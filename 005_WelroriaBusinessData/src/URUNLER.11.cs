@@ -4,10 +4,8 @@ using System.Linq;
 using Welroria.Persistance.Data;
 using Welroria.Business.Convert;
 using Welroria.Services;
-using Welroria.Services.AppServices;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Domain.Model;
-using static Welroria.Services.AppServices.ParametreService;
 
 namespace Welroria.Business.Data
 {

@@ -4,7 +4,6 @@ using Welroria.Domain.Model;
 using Welroria.Infrastructure;
 using Welroria.Infrastructure.Data;
 using Welroria.Infrastructure.Data.Model.Urun;
-using Welroria.Infrastructure.Data.Spec;
 using Welroria.Persistance.Data;
 using Welroria.Services;
 using System.Windows.Forms;
@@ -14,7 +13,6 @@ using Welroria.Services.Message;
 using Welroria.Localization.Properties;
 using System;
 using System.Linq;
-using Welroria.Business.Data.Spec;
 using System.Linq.Expressions;
 
 namespace Welroria.Business.Data

@@ -13,15 +13,9 @@ using Welroria.Services.AddonService;
 using Welroria.Services.ControlService;
 using Welroria.Services.LoggingService;
 using Newtonsoft.Json;
-using Welroria.Services.UrunService;
 using Welroria.Business.Data.Model;
-using Welroria.Business.Data.Model.Product;
-using Welroria.Business.Types.AppEntity;
 using Welroria.Infrastructure.Data;
 using Welroria.Persistance.Data;
-using Welroria.Business.Data.Dapper.Services.Warehouses;
-using Welroria.Business.Data.Dapper.Warehouses;
-using Welroria.Business.Data.Dapper.Branchs;
 
 namespace Welroria.Business.Data
 {

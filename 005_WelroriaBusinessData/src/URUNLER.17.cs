@@ -1,13 +1,11 @@
 using Welroria.Infrastructure.Data.Model.Cari;
 using Welroria.Infrastructure.Data.Model.Hareket;
-using Welroria.Infrastructure.Data.Model.Main;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Persistance.Data;
 using Welroria.Services;
 using System;
 using System.Linq;
 using System.Xml.Serialization;
-using static Welroria.Business.Data.Enums;
 
 namespace Welroria.Business.Data
 {

@@ -1,12 +1,10 @@
 using Welroria.Domain.Model;
 using Welroria.Infrastructure.Data;
 using Welroria.Infrastructure.Data.Model.Hareket;
-using Welroria.Infrastructure.Data.Model.Sube;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Localization.Properties;
 using Welroria.Persistance.Data;
 using Welroria.Services;
-using Welroria.Services.AddonService.CustomLabel;
 using Welroria.Services.LoggingService;
 using Welroria.Services.Message;
 using System;

@@ -2,7 +2,6 @@ using Welroria.Business.Convert;
 using Welroria.Business.Data.Model.Urunler;
 using Welroria.Domain.Model;
 using Welroria.Infrastructure;
-using Welroria.Infrastructure.Data.Model.Genel;
 using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Localization.Properties;

@@ -4,18 +4,13 @@ using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
 using Welroria.Business.Convert;
-using Welroria.DataTypes;
 using Welroria.Domain.Model;
 using Welroria.Infrastructure.Data.Model;
-using Welroria.Infrastructure.Data.Model.Dbo;
 using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Persistance.Data;
 using Welroria.Services;
-using Welroria.Services.ResourceDictionary;
-using Welroria.Services.WorkspaceService;
 using Welroria.Infrastructure.Data.Model.Urun;
 using System.Data.SqlClient;
-using Welroria.Services.Urun;
 using Newtonsoft.Json;
 
 namespace Welroria.Business.Data

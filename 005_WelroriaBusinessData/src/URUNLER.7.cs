@@ -1,10 +1,5 @@
 using Welroria.Business.Convert;
-using Welroria.Business.Types.KilitTipi;
 using Welroria.Infrastructure.Data.Model.Hareket;
-using Welroria.Infrastructure.Data.Model.Masraf;
-using Welroria.Infrastructure.Data.Model.Rapor;
-using Welroria.Infrastructure.Data.Model.Stok;
-using Welroria.Infrastructure.Data.Model.Tanim;
 using Welroria.Localization;
 using Welroria.Persistance.Data;
 using Welroria.Services.LoggingService;

@@ -1,12 +1,11 @@
 using Welroria.Business.Convert;
-using Welroria.Infrastructure.Data.Model.AmbalajModels;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Persistance.Data;
 using System.Linq;
 
 namespace Welroria.Business.Data
 {
-	public class URUNLER
+	public partial class URUNLER
 	{
 		/// <summary>
 		/// Returns a filter that keeps a product when at least one of its fields (name, Alan1 to

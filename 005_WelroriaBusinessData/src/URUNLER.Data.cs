@@ -2,12 +2,8 @@ using Welroria.Services.ControlService;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Welroria.Domain.Model.Three;
 using HOST = Welroria.Services.AppServices;
 using Welroria.Infrastructure.Data.Model.Urun;
-using WelroriaServices.Logging;
-using Welroria.Business.Data.Dapper.Devir;
-using Welroria.Business.Types.Messaging;
 
 namespace Welroria.Business.Data
 {

@@ -1,13 +1,11 @@
 using Welroria.Business.Convert;
 using Welroria.Business.Data.Model.Urunler;
 using Welroria.Business.Operation;
-using Welroria.Business.Types.Hspt;
 using Welroria.Domain.Model;
 using Welroria.Infrastructure;
 using Welroria.Infrastructure.Data.Model.Cari;
 using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Infrastructure.Data.Model.Kullanıcı;
-using Welroria.Infrastructure.Data.Model.Raporlama;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Localization;
 using Welroria.Services;

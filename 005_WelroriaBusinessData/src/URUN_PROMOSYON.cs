@@ -7,13 +7,10 @@ using Welroria.Infrastructure.Data;
 using Welroria.Persistance.Data;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Services;
-using STOKFIS_MASTER = Welroria.Infrastructure.Data.Model.Stoklar.STOKFIS_MASTER;
 using Welroria.Business.Types;
 using Welroria.Services.LoggingService;
 using Welroria.Services.AddonService;
 using Welroria.Business.Convert;
-using Welroria.Business.Types.Logic;
-using Welroria.Infrastructure.Data.Model.Urun.Kontroller;
 
 namespace Welroria.Business.Data
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Welroria.Domain.Model.File.Tools;
-using Welroria.Domain.Model.Urun.Varyasyon;
 using Welroria.Infrastructure;
 using Welroria.Infrastructure.Data;
 using Welroria.Infrastructure.Data.Model.Urun;

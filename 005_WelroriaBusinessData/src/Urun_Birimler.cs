@@ -9,16 +9,11 @@ using Welroria.Persistance.Data;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Infrastructure;
 using Welroria.Services.LoggingService;
-using Welroria.Infrastructure.Data.Model.Siparis;
-using Welroria.Services.AppServices;
 using System.Runtime.Remoting.Messaging;
-using Welroria.Infrastructure.Data.Model.Sube;
 using Welroria.Infrastructure.Data.Model.Cari;
 using Welroria.Business.Convert;
 using Welroria.Services;
 using Welroria.Services.ControlService;
-using Welroria.Domain.Model.Request.Urun;
-using Welroria.Domain.Model.Response.Urun;
 
 namespace Welroria.Business.Data
 {

@@ -189,7 +189,7 @@ namespace Welroria.Business.Data
                 bgm = Dao.Query<TBL_URUN>(x => x.Id == Id, urunInclude == null ? null : urunInclude.ToArray()).FirstOrDefault();
             }
 
-            var sonuc = EProductDetectingCodeType.unspecified;
+            var sonuc = EProductDetectingCodeType.Code;
             if (bgm == null)
             {
                 // The fallback order is the extra barcode table, then the serial number, then the
@@ -233,7 +233,7 @@ namespace Welroria.Business.Data
                         bgm.Beden = Dao.Select<TBL_URUN_BEDEN, string>(x => x.Beden, x => x.Id == barcodeSearch.Beden_Id).FirstOrDefault();
                     }
 
-                    sonuc = EProductDetectingCodeType.barcode;
+                    sonuc = EProductDetectingCodeType.BarCode;
                 }
                 else
                 {
@@ -243,7 +243,7 @@ namespace Welroria.Business.Data
                     if (ProductId > 0)
                     {
                         bgm = Dao.Query<TBL_URUN>(x => x.Id == ProductId, urunInclude == null ? null : urunInclude.ToArray()).FirstOrDefault();
-                        sonuc = EProductDetectingCodeType.serialNumber;
+                        sonuc = EProductDetectingCodeType.SerialCode;
                     }
 
                     if (ProductId == 0)
@@ -252,7 +252,7 @@ namespace Welroria.Business.Data
                         if (ProductId > 0)
                         {
                             bgm = Dao.Query<TBL_URUN>(x => x.Id == ProductId, urunInclude == null ? null : urunInclude.ToArray()).FirstOrDefault();
-                            sonuc = EProductDetectingCodeType.lot;
+                            sonuc = EProductDetectingCodeType.LotPartiCode;
                         }
                     }
                 }
@@ -274,12 +274,12 @@ namespace Welroria.Business.Data
                     list[0].BarkodBirimi = Result.UnitInfo.UnitName;
                 }
 
-                if (sonuc == EProductDetectingCodeType.serialNumber)
+                if (sonuc == EProductDetectingCodeType.SerialCode)
                 {
                     list[0].SeriNumarasi = StokKod;
                 }
 
-                if (sonuc == EProductDetectingCodeType.lot)
+                if (sonuc == EProductDetectingCodeType.LotPartiCode)
                 {
                     list[0].LotNumarasi = StokKod;
 

@@ -1,4 +1,3 @@
-using Welroria.Domain.Model.SetupWizard;
 using Welroria.Infrastructure.Data.Model.Ayar;
 using Welroria.Persistance.Data;
 using Welroria.Services;

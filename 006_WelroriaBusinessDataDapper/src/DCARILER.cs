@@ -6,7 +6,6 @@ using Welroria.Domain.Model;
 using Welroria.Infrastructure;
 using Welroria.Infrastructure.Data.Model.Cari;
 using Welroria.Infrastructure.Data.Model.Finans;
-using Welroria.Infrastructure.Data.Model.Kullanici;
 using Welroria.Localization.Properties;
 using Welroria.Persistance.Data;
 using Welroria.Persistance.Data.Dapper;

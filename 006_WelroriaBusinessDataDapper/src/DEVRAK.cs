@@ -5,7 +5,6 @@ using Welroria.Services;
 using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Infrastructure;
 using Welroria.Localization.Properties;
-using Welroria.Infrastructure.Data.Model.Base;
 using Welroria.Business.Data.Dapper.Model.EVRAK;
 using Welroria.Persistance.Data.Dapper;
 namespace Welroria.Business.Data.Dapper

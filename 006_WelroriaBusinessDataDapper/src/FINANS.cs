@@ -1,7 +1,6 @@
 using Welroria.Business.Operation;
 using Welroria.Domain.Model.Model.Report.IsletmeDurumu;
 using Welroria.Infrastructure;
-using Welroria.Infrastructure.Data.Model.Base;
 using Welroria.Infrastructure.Data.Model.Cari;
 using Welroria.Persistance.Data.Dapper;
 using Welroria.Services;

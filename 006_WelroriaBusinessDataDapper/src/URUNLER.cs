@@ -813,7 +813,7 @@ namespace Welroria.Business.Data.Dapper
                         strFrom += " WHERE " + strWHERE;
                         // SKU is the default detection type. The barcode, serial and lot fallbacks
                         // overwrite it when they find exactly one product.
-                        response.ProductDetectingCodeType = EProductDetectingCodeType.SKU;
+                        response.ProductDetectingCodeType = EProductDetectingCodeType.Code;
                     }
                     #endregion
 
@@ -864,7 +864,7 @@ namespace Welroria.Business.Data.Dapper
                             // so a barcode can carry its own unit and size.
                             if (urunler.Count == 1)
                             {
-                                response.ProductDetectingCodeType = EProductDetectingCodeType.Barcode;
+                                response.ProductDetectingCodeType = EProductDetectingCodeType.BarCode;
                                 response.UnitInfo = DAL.Query<QProductUnitInfo>("select ub.Fiyat_Sor as 'PriceQuestions', ub.MiktarSor as 'QuantityQuestions', cf.FiyatTipi_Ad as 'PriceName', ub.Id as 'UnitId', ub.BirimAdi as 'UnitName', ubr.Beden_Id as 'Beden_Id', ubeden.Beden as 'Beden'  from URUN_BARKODLAR ubr INNER JOIN URUN_BIRIMLER ub on ub.Id=ubr.Birim_Id LEFT JOIN URUN_BIRIM_KAYITLARI ubk on ubk.Urun_Id=ubr.Urun_Id and ubk.Birim1_Id=ubr.Birim_Id LEFT JOIN CARI_FIYATTIPLERI cf on cf.Id=ubk.FiyatTipi_Id LEFT JOIN URUN_BEDENLER ubeden  on ubeden.Id=ubr.Beden_Id where ubr.Barkod='" + kodSql + "'", new QDapperBaglantiBilgi() { VeritabaniTuru = LocalSettings.EnabledCompany.DBType == DatabaseType.MSSQL ? EVeritabaniBaglantiTuru.MSSQLTuru : EVeritabaniBaglantiTuru.MySQLTuru, VeritabaniBaglantiYolu = LocalSettings.ConnectionString }).FirstOrDefault();
 
                                 if (response.UnitInfo!=null)
@@ -906,7 +906,7 @@ namespace Welroria.Business.Data.Dapper
                             if (urunler.Count == 1)
                             {
                                 urunler[0].SeriNumarasi = Kod;
-                                response.ProductDetectingCodeType = EProductDetectingCodeType.SerialNumber;
+                                response.ProductDetectingCodeType = EProductDetectingCodeType.SerialCode;
                             }
                         }
                         #endregion
@@ -936,7 +936,7 @@ namespace Welroria.Business.Data.Dapper
                             if (urunler.Count == 1)
                             {
                                 urunler[0].LotNumarasi = Kod;
-                                response.ProductDetectingCodeType = EProductDetectingCodeType.Lot;
+                                response.ProductDetectingCodeType = EProductDetectingCodeType.LotPartiCode;
                             }
                         }
                         #endregion

@@ -18,6 +18,14 @@ namespace Welroria.Domain.Model
         /// <summary>
         /// Kredi Kartı
         /// </summary>
-        Kredi
+        Kredi,
+        /// <summary>
+        /// Kredi Kartı, the same as Kredi
+        /// </summary>
+        KrediKarti = Kredi,
+        /// <summary>
+        /// Cari hesaba, the same as Veresiye
+        /// </summary>
+        Cari = Veresiye
     }
 }

@@ -2,6 +2,8 @@ namespace Welroria.Domain.Model
 {
     /// <summary>
     /// Each member has an explicit value, so reordering members leaves their numbers unchanged.
+    /// The names after EADISYON that take another member's value are that scenario under the
+    /// names the e-invoice modules use.
     /// </summary>
     public enum EEInvoiceSenaryoType
     {
@@ -14,6 +16,16 @@ namespace Welroria.Domain.Model
         IHRACAT = 6,
         KAMU = 7,
         EADISYON = 8,
+        EFATURA_YERINE_EIRSALIYE = 9,
+        ELIRSALIYE = 10,
+        EFATURA = TEMELFATURA,
+        EINVOICE = TEMELFATURA,
+        EIRSALIYE = TEMELIRSALIYE,
+        EIrsaliye = TEMELIRSALIYE,
+        EARSIV = EARSIVFATURA,
+        EARSIVEFATURA = EARSIVFATURA,
+        SERBEST_MESLEK_MAKBUZU = EMUSTAHSIL,
+        YOLCUBERABEREMUSTAHSILMAKBUZU = YOLCUBERABERFATURA,
     }
 
     /// <summary>
@@ -24,10 +36,17 @@ namespace Welroria.Domain.Model
         SATIS = 0,
         IADE = 1,
         SEVK = 2,
+        Iptal = 3,
+        IHRAC_KAYITLI = 4,
+        FATURA = SATIS,
+        IADEFATURA = IADE,
+        IRSALIYE = SEVK,
     }
 
     /// <summary>
-    /// Print layout choice for invoices.
+    /// Print layout choice for invoices. The value is also the customer's and the document's
+    /// e-invoice type: 1 goes through e-archive (HTML), 2 through e-invoice (XML). The names that
+    /// take another member's value are those two paths under the names the modules use.
     /// </summary>
     public enum EInvoicePrintType
     {
@@ -35,5 +54,16 @@ namespace Welroria.Domain.Model
         EArsiv = 1,
         EFatura = 2,
         Kamu = 3,
+        NoPrint = 4,
+        EArchive = EArsiv,
+        PaperInvoice = EArsiv,
+        HTML = EArsiv,
+        PDF = EArsiv,
+        IHTAR_FATURASI = EArsiv,
+        EInvoice = EFatura,
+        PrintedEInvoice = EFatura,
+        XML = EFatura,
+        PDFResponse = EFatura,
+        IADE_FATURASI = EFatura,
     }
 }

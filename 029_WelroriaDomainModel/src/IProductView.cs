@@ -25,7 +25,8 @@ namespace Welroria.Domain.Model
     }
 
     /// <summary>
-    /// Filter for ProductList; Tümü (0) is the default.
+    /// Filter for ProductList; Tümü (0) is the default. The names that take another member's value
+    /// are the same filters under the names other screens use.
     /// </summary>
     public enum QListType
     {
@@ -33,5 +34,33 @@ namespace Welroria.Domain.Model
         SadeceReçeteliÜrünler = 1,
         LotÜrünler = 2,
         SeriNumaraliUrunler = 3,
+        None = Tümü,
+        All = Tümü,
+        Normal = Tümü,
+        Standart = Tümü,
+        Basic = Tümü,
+        Urun = Tümü,
+        URUN = Tümü,
+        Stok = Tümü,
+        Stock = Tümü,
+        StokListesi = Tümü,
+        StockCardList = Tümü,
+        ProductList = Tümü,
+        TemelLog = Tümü,
+        Barcode = Tümü,
+        Order = Tümü,
+        Selected = Tümü,
+        R_Entegrasyon = Tümü,
+        Recete = SadeceReçeteliÜrünler,
+        Receteli = SadeceReçeteliÜrünler,
+        ManufacturedProductList = SadeceReçeteliÜrünler,
+        Lot = LotÜrünler,
+        LotPartiUrun = LotÜrünler,
+        LotProductList = LotÜrünler,
+        ProductLotList = LotÜrünler,
+        Seri = SeriNumaraliUrunler,
+        SeriNumarali = SeriNumaraliUrunler,
+        SeriliUrun = SeriNumaraliUrunler,
+        SerialNumber = SeriNumaraliUrunler,
     }
 }

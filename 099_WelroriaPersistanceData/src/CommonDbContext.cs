@@ -35,8 +35,10 @@ namespace Welroria.Infrastructure.Data.SQL
 
     /// <summary>
     /// Code-based EF6 configuration, so no app.config entry is needed: MySQL through
-    /// MySql.Data.Entity (the services its own MySqlEFConfiguration sets for MySQL), SQL Server
-    /// through EF's own provider.
+    /// MySql.Data.Entity, SQL Server through EF's own provider. (MySqlEFConfiguration itself would
+    /// answer every provider as MySQL.) No migration SQL generator is set, so EF makes a new
+    /// database with the provider's own script, which names the foreign keys as the migrations
+    /// expect (e.g. TBL_URUN_HAREKET_OZET_Evrak).
     /// </summary>
     public class CommonDbConfiguration : DbConfiguration
     {
@@ -44,9 +46,28 @@ namespace Welroria.Infrastructure.Data.SQL
         {
             SetProviderFactory(MySqlProviderInvariantName.ProviderName, new MySqlClientFactory());
             SetProviderServices(MySqlProviderInvariantName.ProviderName, new MySqlProviderServices());
-            SetMigrationSqlGenerator(MySqlProviderInvariantName.ProviderName, () => new MySqlMigrationSqlGenerator());
+            SetHistoryContext(MySqlProviderInvariantName.ProviderName, (connection, schema) => new CommonHistoryContext(connection, schema));
             SetProviderServices(SqlProviderServices.ProviderInvariantName, SqlProviderServices.Instance);
             SetDefaultConnectionFactory(new CommonConnectionFactory());
+        }
+    }
+
+    /// <summary>
+    /// EF's history table on MySQL, as MySql.Data.Entity keys it, with its text columns made as
+    /// VARCHAR for the reason given in CommonDbContext. It is declared in this assembly because
+    /// EF requires a context to sit in the assembly of the DbConfiguration in force.
+    /// </summary>
+    public class CommonHistoryContext : MySqlHistoryContext
+    {
+        public CommonHistoryContext(DbConnection existingConnection, string defaultSchema)
+            : base(existingConnection, defaultSchema)
+        {
+        }
+
+        protected override void OnModelCreating(DbModelBuilder modelBuilder)
+        {
+            base.OnModelCreating(modelBuilder);
+            modelBuilder.Properties<string>().Configure(p => p.IsUnicode(false));
         }
     }
 

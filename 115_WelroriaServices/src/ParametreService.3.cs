@@ -1,4 +1,3 @@
-using Welroria.Infrastructure.Data.Model.Tables.Model;
 using Welroria.Persistance.Data;
 using Welroria.Services.LoggingService;
 using Welroria.Services.Message;

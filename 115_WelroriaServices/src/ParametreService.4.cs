@@ -1,7 +1,6 @@
 using Welroria.Infrastructure;
 using Welroria.Infrastructure.Data;
 using Welroria.Infrastructure.Data.Model;
-using Welroria.Persistance.Repository;
 using Welroria.Services.ControlService;
 using Welroria.Services.Message;
 using Newtonsoft.Json;
@@ -9,7 +8,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Welroria.Business.Types;
 using Welroria.Domain.Model;
-using Welroria.Domain.Model.Types;
 using Welroria.Services.LoggingService;
 
 namespace Welroria.Services

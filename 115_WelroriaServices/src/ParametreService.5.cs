@@ -3,13 +3,9 @@ using Welroria.Infrastructure.Data.Model;
 using Welroria.Domain.Model;
 using System;
 using System.Windows.Forms;
-using Welroria.Resource.Localization;
-using Welroria.Services.Dosya;
-using Welroria.Services.Control;
 using Welroria.Business.Types;
 using Newtonsoft.Json;
 using Welroria.Services.LoggingService;
-using Welroria.Services.Message.Abstract;
 
 namespace Welroria.Services
 {

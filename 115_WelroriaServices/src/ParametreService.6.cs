@@ -1,13 +1,5 @@
 using Welroria.Business.Types;
-using Welroria.Business.Types.SearchModel;
-using Welroria.Business.Types.SearchModel.Base;
 using System;
-using Welroria.Domain.Model.Entities;
-using Welroria.Infrastructure.Data.Model.Base;
-using Welroria.Infrastructure.Data.Model.SearchModel;
-using Welroria.Services.MergeModel;
-using Welroria.Localization.Strings;
-using Welroria.Persistance.Data.UnitOfWork.Interface;
 using Welroria.Domain.Model;
 
 namespace Welroria.Services

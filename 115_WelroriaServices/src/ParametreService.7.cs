@@ -1,9 +1,7 @@
 using System;
 using System.Data.Entity;
-using IB.Business.Data;
 using System.Data.Entity.Infrastructure;
 using Welroria.Business.Data;
-using Welroria.Domain.Data;
 using Welroria.Localization;
 using System.ComponentModel.DataAnnotations;
 using Welroria.Infrastructure;

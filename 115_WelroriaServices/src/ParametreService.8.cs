@@ -1,9 +1,6 @@
 using Welroria.Domain.Model;
-using Welroria.Domain.Service;
-using Welroria.Enums;
 using Welroria.Persistance.Data;
 using Welroria.Services.FileService;
-using Welroria.Services.NotifyService;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using Welroria.Business.Types;
 using Welroria.Domain.Model;
-using Welroria.Infrastructure.Extension;
 using Newtonsoft.Json;
 using Welroria.Services.FileService;
 

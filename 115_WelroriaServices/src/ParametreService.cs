@@ -8,9 +8,7 @@ namespace Welroria.Services
     using Welroria.Infrastructure;
     using Welroria.Infrastructure.Data.Model.Ayar;
     using Welroria.Infrastructure.Data.Model.Cari;
-    using Welroria.Infrastructure.Data.Model.Evrak;
     using Welroria.Infrastructure.Data.Model.Urun;
-    using Welroria.Infrastructure.Significants;   
     using Welroria.Persistance.Data;
     using System.Reflection;
     using Welroria.Domain.Model;
