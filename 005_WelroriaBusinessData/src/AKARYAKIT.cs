@@ -315,7 +315,7 @@ namespace Welroria.Business.Data
                                 {
                                     Date = item.Tarih,
                                     SafeCurrency = PARA_BIRIMI.GetMainCurrency,
-                                    Payment_Type = item.AkaryakitOdemeTuru == EAkaryakitOdemeTuru.Nakit ? ((int)EPaymentType.Nakit) : (int)EPaymentType.Kredi_Kartı,
+                                    Payment_Type = item.AkaryakitOdemeTuru == EAkaryakitOdemeTuru.Nakit ? ((int)Business.Types.PaymentType.Nakit) : (int)Business.Types.PaymentType.Kredi,
                                     Tutar = item.BirimFiyat * item.Miktar,
                                     Kasa_Id = (int)item.Kasa_Id,
                                     Name = ""
@@ -328,7 +328,7 @@ namespace Welroria.Business.Data
                                 {
                                     Date = item.Tarih,
                                     SafeCurrency = PARA_BIRIMI.GetMainCurrency,
-                                    Payment_Type = ((int)EPaymentType.Cari_Hesap),
+                                    Payment_Type = ((int)Business.Types.PaymentType.Cari),
                                     Tutar = item.BirimFiyat * item.Miktar,
                                     Kasa_Id = FiloKod,
                                     Name = Resources.Ekran_MultiplePay_Cari
@@ -444,7 +444,7 @@ namespace Welroria.Business.Data
                             // 23.45 × 10 gives 1184.225.
                             Document.MainTotal = Products.Sum(a => a.FiyatVergili * a.Amount);
                             Document.Total = Document.MainTotal;
-                            Document.Currency = Welroria.Domain.Model.PARA_BIRIMI.GetMainCurrency;
+                            Document.Currency = PARA_BIRIMI.GetMainCurrency;
                             // A cost centre is only resolved when one is set. An unknown name
                             // leaves Id 0.
                             if (Translate.NullToString(Urun.SorumlulukMerkezi).Length > 0)

@@ -8,7 +8,7 @@ namespace Welroria.Business.ScaleModule
     using Welroria.Domain.Model.Model.Scale;
     using Welroria.Localization.Properties;
     using Welroria.Services.AddonService;
-    using Welroria.Services.AppServices;
+    using static Welroria.Services.AppServices;
     using Welroria.Services.LoggingService;
 
     public class ScaleBusiness

@@ -10,14 +10,14 @@ using Welroria.Services.LoggingService;
 using Welroria.Business.Types;
 using System.Text.RegularExpressions;
 using Welroria.Business.Convert;
-using Welroria.Services.AppServices;
+using static Welroria.Services.AppServices;
 using System.IO;
 
 namespace Welroria.Business.ScaleRead
 {
     public class ScaleRead
     {
-        public bool IsScaleConnectionOpen = port != null && port.IsOpen;
+        public bool IsScaleConnectionOpen => port != null && port.IsOpen;
         static SerialPort port = null;
         private static System.Windows.Forms.Control cl = new System.Windows.Forms.Control();
         static List<string> DeleteWords = new List<string>();

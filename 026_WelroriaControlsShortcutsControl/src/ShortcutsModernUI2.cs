@@ -15,7 +15,7 @@ namespace Welroria.Controls.ShortcutsControl
     /// Quick-sale panel with one tab per product group. Each tab holds a flow panel of product
     /// buttons, and pressing one raises Add.
     /// </summary>
-    public class ShortcutsModernUI2 : UserControl
+    public class ShortcutsModernUI : UserControl
     {
         private List<MetroButton> FixedGroups = new List<MetroButton>();
         private List<HIZLI_TUSLAR.VIEW_HIZLI_TUSLAR> listProduct;
@@ -24,7 +24,7 @@ namespace Welroria.Controls.ShortcutsControl
         private System.ComponentModel.IContainer components;
         private MetroTabControl metroTabControl1;
 
-        public ShortcutsModernUI2()
+        public ShortcutsModernUI()
         {
             InitializeComponent();
 
@@ -186,7 +186,7 @@ namespace Welroria.Controls.ShortcutsControl
 
             foreach (HIZLI_TUSLAR.VIEW_HIZLI_TUSLAR item in listProduct.OrderBy(x => x.Index))
             {
-                Shortcuts.ProductButtonProperty productButtonProperty = new Shortcuts.ProductButtonProperty();
+                ProductButtonProperty productButtonProperty = new ProductButtonProperty();
 
                 MetroButton button = new MetroButton();
                 button.Text = item.Urun.UrunAdi;
@@ -220,7 +220,7 @@ namespace Welroria.Controls.ShortcutsControl
 
                 productButtonProperty.StokKod = item.Urun.StokKod;
                 productButtonProperty.Urun_Id = item.Urun.Id;
-                // productButton_Click casts Tag to Shortcuts.ProductButtonProperty, so Tag must
+                // productButton_Click casts Tag to ProductButtonProperty, so Tag must
                 // stay that type.
                 button.Tag = productButtonProperty;
 
@@ -231,7 +231,7 @@ namespace Welroria.Controls.ShortcutsControl
         public event AddChanged Add;
         public delegate void AddChanged(string textCode, double amount = -1, bool tempSave = true, double Price = -1, double DiscountTotal = -1, int TaxRate = -1, int LotId = -1, List<string> ProductSerials = null, int DepoId = -1, int PlasiyerId = -1, int SorumlulukMerkezi_Id = -1, double Indirim_Oran = -1, int Beden_Id = -1, string SatirAciklama = null);
 
-        private void productButton_Click(object sender, EventArgs e)
+        public void productButton_Click(object sender, EventArgs e)
         {
             // With no subscriber, clicks are ignored.
             if (Add == null)
@@ -240,7 +240,7 @@ namespace Welroria.Controls.ShortcutsControl
             }
 
             //Stok koduna göre satış yapar
-            string stokKod = ((Shortcuts.ProductButtonProperty)((Button)sender).Tag).StokKod;
+            string stokKod = ((ProductButtonProperty)((Button)sender).Tag).StokKod;
 
             double miktar = Amount;
             if (ProTextBox != null && ProTextBox.Text.Length > 0)
@@ -286,7 +286,7 @@ namespace Welroria.Controls.ShortcutsControl
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
             this.Controls.Add(this.metroTabControl1);
-            this.Name = "ShortcutsModernUI2";
+            this.Name = "ShortcutsModernUI";
             this.Size = new System.Drawing.Size(656, 266);
             this.ResumeLayout(false);
         }

@@ -31,6 +31,7 @@ namespace Welroria.Infrastructure
 
         static LocalSettings()
         {
+            MySqlCharSetAlias.Register();
             AppName = "DordaRen";
             TempBarcodeProductCode = new List<QBarcodeProduct>();
             TerminalKDVDepartmanlar = new List<QTerminalKdvDepartman>();

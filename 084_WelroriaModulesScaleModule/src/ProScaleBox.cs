@@ -11,7 +11,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Welroria.Domain.Model.ScaleEvent;
+using static Welroria.Domain.Model.ScaleEvent;
 using Welroria.Infrastructure;
 
 namespace Welroria.Modules.ScaleModule

@@ -1051,6 +1051,18 @@ namespace Welroria.Services
             }
         }
 
+        /// <summary>
+        /// The group-responsible code of the gold exception lines: the same service code as
+        /// AltinIstisnaHizmetKodu, whose lines the "AI" command has already collected.
+        /// </summary>
+        public String AltinGrupSorumlusu
+        {
+            get
+            {
+                return AltinIstisnaHizmetKodu;
+            }
+        }
+
         public Boolean BedelsizUrunKartMaliyetGuncellemeKapali
         {
             get

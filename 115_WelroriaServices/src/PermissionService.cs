@@ -78,6 +78,17 @@ namespace Welroria.Services
 
         };
 
+        /// <summary>
+        /// Positions in Names2, for callers that pick a permission by name: Names2[(int)Permissions2.x].
+        /// </summary>
+        public enum Permissions2
+        {
+            stok_bakiye_gor = 3,
+            Cari_LimitYükseltme = 8,
+            Cari_LimitDüşürme = 9,
+            resmi_stok_gor_yetkisi = 14
+        }
+
 
         public class PermissionDetail
         {
