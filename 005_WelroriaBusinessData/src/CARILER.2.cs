@@ -98,7 +98,7 @@ namespace Welroria.Business.Data
                 // Permission for the card type is looked up by a name built from the type, so the
                 // type name must be set before this line.
                 var permCariTuru = PermissionService.GetPermission(string.Format(LocalSettings.PermissionFormat, _customer.CariTuru), User.Id);
-                var permCari = User2 != null ? PermissionService.GetPermission(PermissionService.Names[(int)PermissionService.Permissions.CariYönetim], User.Id) : PermissionService.CariYonetim;
+                var permCari = User2 != null ? PermissionService.GetPermission(PermissionService.Names[(int)Permissions.CariYönetim], User.Id) : PermissionService.CariYonetim;
 
                 var wsp = WorkspaceFactory.Create();
                 TBL_CARI _customerDetail = Dao.SingleWithCache<TBL_CARI>(x => x.CariKod == _customer.CariKod);
@@ -107,7 +107,7 @@ namespace Welroria.Business.Data
                 if (_customerDetail == null && _customer.Id != 0)
                     _customerDetail = Dao.SingleWithCache<TBL_CARI>(x => x.Id == _customer.Id);
 
-                string[] mandatoryFields = AppServices.ParametreService.CariZorunluAlanlarArr;
+                var mandatoryFields = AppServices.ParametreService.CariZorunluAlanlarArr;
 
                 foreach (string field in mandatoryFields)
                 {
@@ -131,8 +131,8 @@ namespace Welroria.Business.Data
                         // raising needs the raise right, any other change needs the lower right.
                         if (_customer.ToplamLimit != -1 && _customerDetail.ToplamLimit != _customer.ToplamLimit)
                         {
-                            bool limitYukseltme = (User2 != null) ? PermissionService.GetPermissionStatic(PermissionService.Names2[(int)PermissionService.Permissions2.Cari_LimitYükseltme], User.Id).Value : PermissionService.CariLimitYukseltmeYetkisi;
-                            bool limitDusurme = (User2 != null) ? PermissionService.GetPermissionStatic(PermissionService.Names2[(int)PermissionService.Permissions2.Cari_LimitDüşürme], User.Id).Value : PermissionService.CariLimitDusurmeYetkisi;
+                            bool limitYukseltme = (User2 != null) ? PermissionService.GetPermissionStatic(PermissionService.Names2[(int)Permissions2.Cari_LimitYükseltme], User.Id).Value : PermissionService.CariLimitYukseltmeYetkisi;
+                            bool limitDusurme = (User2 != null) ? PermissionService.GetPermissionStatic(PermissionService.Names2[(int)Permissions2.Cari_LimitDüşürme], User.Id).Value : PermissionService.CariLimitDusurmeYetkisi;
 
                             if (_customerDetail.ToplamLimit < _customer.ToplamLimit)
                             {
@@ -151,8 +151,8 @@ namespace Welroria.Business.Data
                             }
                         } if (_customer.Vade != -1 && _customerDetail.Vade != _customer.Vade)
                         {
-                            bool limitYukseltme = (User2 != null) ? PermissionService.GetPermissionStatic(PermissionService.Names2[(int)PermissionService.Permissions2.Cari_LimitYükseltme], User.Id).Value : PermissionService.CariLimitYukseltmeYetkisi;
-                            bool vadeDusurme = (User2 != null) ? PermissionService.GetPermissionStatic(PermissionService.Names2[(int)PermissionService.Permissions2.Cari_LimitDüşürme], User.Id).Value : PermissionService.CariLimitDusurmeYetkisi;
+                            bool limitYukseltme = (User2 != null) ? PermissionService.GetPermissionStatic(PermissionService.Names2[(int)Permissions2.Cari_LimitYükseltme], User.Id).Value : PermissionService.CariLimitYukseltmeYetkisi;
+                            bool vadeDusurme = (User2 != null) ? PermissionService.GetPermissionStatic(PermissionService.Names2[(int)Permissions2.Cari_LimitDüşürme], User.Id).Value : PermissionService.CariLimitDusurmeYetkisi;
 
                             if (_customerDetail.Vade < _customer.Vade)
                             {
@@ -386,7 +386,7 @@ namespace Welroria.Business.Data
                         // A new card with a positive limit counts as a limit increase and needs
                         // the raise right.
                         if (customerDetail.ToplamLimit > 0) {
-                            bool limitYukseltme = (User2 != null) ? PermissionService.GetPermissionStatic(PermissionService.Names2[(int)PermissionService.Permissions2.Cari_LimitYükseltme], User.Id).Value : PermissionService.CariLimitYukseltmeYetkisi;
+                            bool limitYukseltme = (User2 != null) ? PermissionService.GetPermissionStatic(PermissionService.Names2[(int)Permissions2.Cari_LimitYükseltme], User.Id).Value : PermissionService.CariLimitYukseltmeYetkisi;
                             if (customerDetail.ToplamLimit > 0 && !limitYukseltme) {
                                 response.ErrorMessage = "Limit yükseltme yetkiniz bulunmamaktadır. Lütfen yöneticiniz ile irtibata geçin.";
                                 throw new Exception(response.ErrorMessage);

@@ -2,6 +2,7 @@
 
 using Welroria.Business.Convert;
 using Welroria.Business.Data.Model.Evrak;
+using Welroria.Business.Operation;
 using Welroria.Domain.Model;
 using Welroria.Domain.Model.Model.Invoice;
 using Welroria.Infrastructure.Data;
@@ -150,7 +151,7 @@ namespace Welroria.Business.Data
 
                         var Evrak = new QDocument
                         {
-                            Document_Type = (int)BelgeTipleri.Acilis_Bakiyesi,
+                            Document_Type = (int)Business.Types.EVRAK_TURLERI.Devir,
                             Currency = Dao.Query<TBL_PARA_BIRIMI>(x => x.Id == Cari.Para_Birimi_Id).Select(x =>
                                 new QPriceCurrency
                                 {
@@ -286,7 +287,7 @@ namespace Welroria.Business.Data
                 QDocument Evrak = new QDocument();
                 if (Translate.ToEnglish(CariTur) == Translate.ToEnglish(Resources.Ekran_Musteri_CariTuru_KK) && Translate.ToEnglish(VadeCarityTur) != Translate.ToEnglish(Resources.Ekran_Musteri_CariTuru_Banka))
                 {
-                    Evrak.Document_Type = (int)BelgeTipleri.Kredi_Karti_Borc;
+                    Evrak.Document_Type = (int)Business.Types.EVRAK_TURLERI.KrediKartiIleOdeme;
 
                     //Kredi Kartı Borç Evraklarının Vadesi, Evrak Kesim Tarihinden Veri Bankasında Tanımlı Hesap Kesim Tarihine Göre Hesaplanıyor.
                     if (virmanBilgi.FaturaBilgi != null)
@@ -333,19 +334,19 @@ namespace Welroria.Business.Data
                 else if (Translate.ToEnglish(CariTur) == Translate.ToEnglish(Resources.Ekran_Musteri_CariTuru_Banka) && Translate.ToEnglish(VadeCarityTur) == Translate.ToEnglish(Resources.Ekran_Musteri_CariTuru_KK))
                 {
                     //BANKA BORÇ - KREDİ KARTI ALACAK
-                    Evrak.Document_Type = (int)BelgeTipleri.Banka_Borc;
+                    Evrak.Document_Type = (int)Business.Types.EVRAK_TURLERI.KrediKartinaOdeme;
                 }
                 else if (Translate.ToEnglish(VadeCarityTur) == Translate.ToEnglish(Resources.Ekran_Musteri_CariTuru_Banka) && Translate.ToEnglish(CariTur) != Translate.ToEnglish(Resources.Ekran_Musteri_CariTuru_Banka))
                 {
-                    Evrak.Document_Type = (int)BelgeTipleri.Musteri_Borc;
+                    Evrak.Document_Type = (int)Business.Types.EVRAK_TURLERI.BankaGelenTahsilat;
                 }
                 else if (Translate.ToEnglish(CariTur) == Translate.ToEnglish(Resources.Ekran_Musteri_CariTuru_Banka) && Translate.ToEnglish(VadeCarityTur) != Translate.ToEnglish(Resources.Ekran_Musteri_CariTuru_Banka))
                 {
-                    Evrak.Document_Type = (int)BelgeTipleri.Tedarikci_Alacak;
+                    Evrak.Document_Type = (int)Business.Types.EVRAK_TURLERI.BankaGidenOdeme;
                 }
                 else
                 {
-                    Evrak.Document_Type = (int)BelgeTipleri.Borc_Dekontu;
+                    Evrak.Document_Type = (int)Business.Types.EVRAK_TURLERI.Borc_Dekontu;
                 }
 
                 // For a main-currency customer, Tutar is already in the main currency. Otherwise
@@ -418,7 +419,7 @@ namespace Welroria.Business.Data
                 // Instalments split MainTotal evenly. The first falls on the statement-based due
                 // date, and each later one falls i months after it. For example, 3000 in 3
                 // instalments gives three payments of 1000.
-                if (virmanBilgi.Taksit > 0 && Evrak.Document_Type == (int)BelgeTipleri.Kredi_Karti_Borc)
+                if (virmanBilgi.Taksit > 0 && Evrak.Document_Type == (int)Business.Types.EVRAK_TURLERI.KrediKartiIleOdeme)
                 {
                     var taksitTutar = Evrak.MainTotal / virmanBilgi.Taksit;
 

@@ -36,7 +36,7 @@ public partial class EVRAK
                 var BaslangicTarih = startDate.Date.Add(new TimeSpan(0, 0, 0));
                 var BitisTarih = endDate.Date.Add(new TimeSpan(23, 59, 59));
 
-                int alisFaturaTipi = (int)EVRAKTURU.PURCHASEINVOICE;
+                int alisFaturaTipi = (int)EVRAK_TURLERI.AlışFaturası;
                 List<int> alisFaturaId;
                 SetMessage(messageHandler, "Alış faturaları bekleniyor...");
                 var alisFaturalar = Dao.Select<TBL_EVRAK, AlisEvrak>(r => new AlisEvrak { Cari_Id = r.Cari_Id, Evrak_Id = r.Id, Tarih = r.Evrak_Tarih }, r => r.Evrak_Tipi == alisFaturaTipi && !r.Iade).ToList();
@@ -78,8 +78,8 @@ public partial class EVRAK
                 alisFaturaHareketler = alisFaturaHareketler.OrderBy(r => r.Tarih).ToList();
                 alisIadeFaturaHareketler = alisIadeFaturaHareketler.OrderBy(r => r.Tarih).ToList();
 
-                var SatisFaturaTipi = new List<int>() { (int)EVRAKTURU.RETAILINVOICE, (int)EVRAKTURU.WHOLESALEINVOICE, (int)EVRAKTURU.RETAILRECEIPT, (int)EVRAKTURU.FRANCHISEINVOICE };
-                var satisFaturaTip = new List<int>() { (int)EVRAKTURU.RETAILINVOICE, (int)EVRAKTURU.WHOLESALEINVOICE, (int)EVRAKTURU.RETAILRECEIPT, (int)EVRAKTURU.FRANCHISEINVOICE };
+                var SatisFaturaTipi = new List<int>() { (int)EVRAK_TURLERI.SatışFaturası, (int)EVRAK_TURLERI.SatışFişi, (int)EVRAK_TURLERI.SatışIrsaliyesi, (int)EVRAK_TURLERI.ZRapor };
+                var satisFaturaTip = new List<int>() { (int)EVRAK_TURLERI.SatışFaturası, (int)EVRAK_TURLERI.SatışFişi, (int)EVRAK_TURLERI.SatışIrsaliyesi, (int)EVRAK_TURLERI.ZRapor };
                 var GiderPusulasiEvrakTipi = 20;
                 foreach (var item in SatisFaturaTipi)
                 {
@@ -108,7 +108,7 @@ public partial class EVRAK
                 ).ToList();
                 var SatisFaturaIadeId = SatisFaturaIadeler.Select(r => r.Evrak_Id).ToList();
                 SetMessage(messageHandler, "Satış faturaları ürün hareketleri bekleniyor...");
-                var satisFaturaHareketler = Dao.Select<TBL_URUN_HAREKET, UrunSatisMaliyet>(r => new UrunSatisMaliyet { Urun_Hareketler = r, MaliyetlendirilecekMiktar = r.Ana_Miktar }, r => (SatisFaturaId).Contains(r.Evrak_Id)).ToList();
+                var satisFaturaHareketler = Dao.Select<TBL_URUN_HAREKET, UrunSatisMaliyet>(r => new UrunSatisMaliyet { Urun_Hareketler = r, Cari_Id = r.Evrak.Cari_Id, MaliyetlendirilecekMiktar = r.Ana_Miktar }, r => (SatisFaturaId).Contains(r.Evrak_Id)).ToList();
                 satisFaturaHareketler = satisFaturaHareketler.Select(r =>
                 {
                     // Fifo_Evrak_Id is read again from the stored row for each line. The return
@@ -123,9 +123,9 @@ public partial class EVRAK
 
                 satisFaturaHareketler.AddRange(satisFaturaIadeHareketler.Select(r =>
                 {
-                    // Return lines use Miktar as the quantity to cost, while sales lines use
+                    // Return lines use Evrak_Miktar as the quantity to cost, while sales lines use
                     // Ana_Miktar.
-                    var iade = new UrunSatisMaliyet { Urun_Hareketler = r, Iade = true, MaliyetlendirilecekMiktar = r.Miktar };
+                    var iade = new UrunSatisMaliyet { Urun_Hareketler = r, Cari_Id = SatisFaturaIadeler.Where(e => e.Evrak_Id == r.Evrak_Id).Select(e => e.Cari_Id).FirstOrDefault(), Iade = true, MaliyetlendirilecekMiktar = r.Evrak_Miktar };
                     return iade;
                 }).ToList());
 
@@ -133,10 +133,9 @@ public partial class EVRAK
                 // time order and returns look back to the earliest line.
                 satisFaturaHareketler = satisFaturaHareketler.OrderBy(r => r.Urun_Hareketler.Tarih).ToList();
                 SetMessage(messageHandler, "Hareket gören ürünler bekleniyor...");
-                // Out-of-stock lines are skipped, and so are products whose card type is not
-                // normal.
-                var urunIdList = satisFaturaHareketler.Where(r => !r.Urun_Hareketler.StokDisi).Select(r => r.Urun_Hareketler.Urun_Id).Distinct().ToList();
-                var StokDisindaId = Dao.Select<TBL_URUN, int>(a => a.Id, a => a.Kart_Turu != (int)WOLVOX_KART.NORMAL).ToList();
+                // Products whose card type is not normal are skipped.
+                var urunIdList = satisFaturaHareketler.Select(r => r.Urun_Hareketler.Urun_Id).Distinct().ToList();
+                var StokDisindaId = Dao.Select<TBL_URUN, int>(a => a.Id, a => a.Kart_Turu != (int)ProductType.NormalCard).ToList();
                 urunIdList = urunIdList.Where(a => !(StokDisindaId).Contains(a)).ToList();
                 var unitOfWork = WorkspaceFactory.Create();
                 int i = 0;
@@ -175,7 +174,7 @@ public partial class EVRAK
 
                             // Lines already fully costed (quantity 0) and lines from the same
                             // document are not used as the source.
-                            var urunHareket = urunHareketler.Where(h => h.MaliyetlendirilecekMiktar != 0 && h.Urun_Hareketler.Evrak_Id != evrakId && h.Urun_Hareketler.Cari_ID == satisFaturaHareket.Urun_Hareketler.Cari_ID).OrderBy(v => v.Urun_Hareketler.Tarih).FirstOrDefault();
+                            var urunHareket = urunHareketler.Where(h => h.MaliyetlendirilecekMiktar != 0 && h.Urun_Hareketler.Evrak_Id != evrakId && h.Cari_Id == satisFaturaHareket.Cari_Id).OrderBy(v => v.Urun_Hareketler.Tarih).FirstOrDefault();
                             if (urunHareket == null)
                             {
                                 urunHareket = urunHareketler.Where(h => h.MaliyetlendirilecekMiktar != 0 && h.Urun_Hareketler.Evrak_Id != evrakId).OrderBy(v => v.Urun_Hareketler.Tarih).FirstOrDefault();

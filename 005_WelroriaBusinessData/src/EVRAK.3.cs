@@ -246,7 +246,7 @@ namespace Welroria.Business.Data
             }
             catch (Exception ex)
             {
-                LoggingService.Logger.WriteLog(ex);
+                Welroria.Services.LoggingService.Logger.WriteLog(ex);
                 result.HataMesaj = ex.Message;
             }
             return result;

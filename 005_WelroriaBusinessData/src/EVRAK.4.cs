@@ -576,7 +576,7 @@ namespace Welroria.Business.Data
                                         // Any transfer payment needs an active transfer module
                                         // licence. Without one the request fails with document id
                                         // -1.
-                                        if (payments.Where(x => x.Name == Resources.Ekran_MultiplePay_Virman).Count() > 0 && !ControlService.License.CheckLicense("VirmanModule").ActiveLicense)
+                                        if (payments.Where(x => x.Name == Resources.Ekran_MultiplePay_Virman).Count() > 0 && !Services.ControlService.License.CheckLicense("VirmanModule").ActiveLicense)
                                         {
                                             optStatus.Mesaj = Resources.ErrorMessage_LicenseError;
                                             optStatus.Basarili = false;
@@ -722,7 +722,7 @@ namespace Welroria.Business.Data
                                     // been saved.
                                     if (lastPrices.Count > 0 && Evrak.Cari != null && Evrak.Cari.FiyatTipi_Id != null)
                                     {
-                                        FIYAT_TIPLERI.UpdateCustomerProductPriceAll(Evrak.Cari.Id, Evrak.Cari.FiyatTipi_Id.Value, lastPrices, true);
+                                        FIYAT_TIPLERI.UpdateCustomerProductPriceAll(Evrak.Cari.Id, Evrak.Cari.FiyatTipi_Id.Value, lastPrices, true, false);
                                     }
                                 }
                             }

@@ -470,7 +470,7 @@ namespace Welroria.Business.Data
                                                 PayResultCheck = AppServices.ParametreService.TaxPaymentResultCheck ? (AppServices.ParametreService.TaxPaymentResultCheckBankId == "" || AppServices.ParametreService.TaxPaymentResultCheckBankId.Split(',').Where(r => r == Kasa.EntegrasyonKasaKod).FirstOrDefault() == null) : false,
                                                 Name = o.Name,
                                                 Total = o.Tutar,
-                                                PaymentType = o.Payment_Type == 0 ? PAYMENT_TYPE.CASH : PAYMENT_TYPE.CARD
+                                                PaymentType = o.Payment_Type == 0 ? 0 : 1
 
                                             });
                                         }

@@ -217,7 +217,7 @@ namespace Welroria.Business.Data
                         // For this type, a document that was never updated is deleted outright. An
                         // updated one is reset to its un-updated state and only its summary
                         // movements are removed.
-                        if (DeleteDocument.Evrak_Tipi == (int)EvrakTipi.StokVerimliligi)
+                        if (DeleteDocument.Evrak_Tipi == (int)Business.Types.EVRAK_TURLERI.SIPARIS_FORMU)
                         {
                             if (DeleteDocument.Guncelleme_Tarih == null)
                                 AppServices.Workspace.Delete<TBL_EVRAK>(DeleteDocument);
@@ -239,7 +239,7 @@ namespace Welroria.Business.Data
                             // Before deletion, invoices linked to this shipment are detached by
                             // clearing their Fatura_UUID. A shipment with at least one linked
                             // invoice is then treated as invoiced.
-                            if(DeleteDocument.Evrak_Tipi == (int)EvrakTipi.Sevkiyat)
+                            if(DeleteDocument.Evrak_Tipi == (int)Business.Types.EVRAK_TURLERI.SatışIrsaliyesi)
                             {
                                 var SevkiyatdakiFaturalars = Dao.Query<TBL_EVRAK>(x => x.Fatura_UUID == DeleteDocument.Evrak_Guid).ToList();
                                 if (SevkiyatdakiFaturalars.Count > 0)
@@ -304,7 +304,7 @@ namespace Welroria.Business.Data
                                     }
                                     catch { }
 
-                                    if (DeleteDocument.Evrak_Tipi == (int)EvrakTipi.Irsaliye)
+                                    if (DeleteDocument.Evrak_Tipi == (int)Business.Types.EVRAK_TURLERI.FATURA)
                                     {
                                         Dao.Query<TBL_EVRAK>(a => a.Fatura_UUID == DeleteDocument.Evrak_Guid).ToList().ForEach(e =>
                                         {

@@ -48,7 +48,7 @@ namespace Welroria.Business.Data
                     }
 
                     // Sipariş evrakı direkt silinmiyor
-                    if (DeleteDocument.Evrak_Tipi == (int)EvrakTip.SiparisFormu)
+                    if (DeleteDocument.Evrak_Tipi == (int)EVRAK_TURLERI.SIPARIS_FORMU)
                     {
                         if (DeleteDocument.Guncelleme_Tarih == null)
                         {
@@ -83,7 +83,7 @@ namespace Welroria.Business.Data
                             AppServices.Workspace.Delete<TBL_EVRAK_EFATURA_DETAY>(r => r.Evrak_Id == document);
 
                             // Kendi faturası silinince bu iadeye bağlı faturanın irsaliyesi iptal edilsin.
-                            if (DeleteDocument.Evrak_Tipi == (int) EvrakTip.Fatura && !deleteDocumentsInfo.DocumentUpdate)
+                            if (DeleteDocument.Evrak_Tipi == (int) EVRAK_TURLERI.FATURA && !deleteDocumentsInfo.DocumentUpdate)
                             {
                                 Dao.Query<TBL_EVRAK>(a => a.Fatura_UUID == DeleteDocument.Evrak_Guid).ToList().ForEach(e =>
                                 {
@@ -98,7 +98,7 @@ namespace Welroria.Business.Data
                             });
 
                             // Kendi faturası silinince bu iadeye bağlı faturanın irsaliyesi iptal edilsin.
-                            if (DeleteDocument.Evrak_Tipi == (int)EvrakTip.Fatura && !deleteDocumentsInfo.DocumentUpdate)
+                            if (DeleteDocument.Evrak_Tipi == (int)EVRAK_TURLERI.FATURA && !deleteDocumentsInfo.DocumentUpdate)
                             {
                                 Dao.Query<TBL_EVRAK>(a => a.Fatura_UUID == DeleteDocument.Evrak_Guid).ToList().ForEach(e =>
                                 {
@@ -199,9 +199,9 @@ namespace Welroria.Business.Data
                         int progresCount = 0;
 
                         System.Linq.Expressions.Expression<Func<TBL_EVRAK, bool>> whereClause =
-                            a => a.EFatura_Guid != null && (a.Evrak_Tipi == (int)EvrakTip.IrsaliyeliFaturaAlis || a.Evrak_Tipi == (int)EvrakTip.OtoMuhasebe || (a.Evrak_Tipi == (int)EvrakTip.Fatura && a.Iade)) && a.Evrak_Tarih > eFaturaEvrakEslestir.Baslangic_Tarih && a.Evrak_Tarih < eFaturaEvrakEslestir.Bitis_Tarih;
+                            a => a.EFatura_Guid != null && (a.Evrak_Tipi == (int)EVRAK_TURLERI.AlışFaturası || a.Evrak_Tipi == (int)EVRAK_TURLERI.Gider || (a.Evrak_Tipi == (int)EVRAK_TURLERI.FATURA && a.Iade)) && a.Evrak_Tarih > eFaturaEvrakEslestir.Baslangic_Tarih && a.Evrak_Tarih < eFaturaEvrakEslestir.Bitis_Tarih;
                         if (!eFaturaEvrakEslestir.GelenFatura)
-                            whereClause = a => a.EFatura_Guid != null && (a.Evrak_Tipi == (int)EvrakTip.Fatura || (a.Evrak_Tipi == (int)EvrakTip.IrsaliyeliFaturaAlis && a.Iade)) && a.Evrak_Tarih > eFaturaEvrakEslestir.Baslangic_Tarih && a.Evrak_Tarih < eFaturaEvrakEslestir.Bitis_Tarih;
+                            whereClause = a => a.EFatura_Guid != null && (a.Evrak_Tipi == (int)EVRAK_TURLERI.FATURA || (a.Evrak_Tipi == (int)EVRAK_TURLERI.AlışFaturası && a.Iade)) && a.Evrak_Tarih > eFaturaEvrakEslestir.Baslangic_Tarih && a.Evrak_Tarih < eFaturaEvrakEslestir.Bitis_Tarih;
 
                         var DBEFaturaUUID = Dao.Select<TBL_EVRAK, string>(a => a.EFatura_Guid, whereClause).ToList();
 

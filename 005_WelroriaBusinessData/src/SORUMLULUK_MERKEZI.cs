@@ -6,6 +6,7 @@ using Welroria.Infrastructure.Data.Model;
 using Welroria.Infrastructure.Data.Model.Cari;
 using Welroria.Persistance.Data;
 using Welroria.Localization.Properties;
+using Welroria.Services;
 using Welroria.Services.ControlService;
 using Welroria.Services.LoggingService;
 
@@ -17,7 +18,7 @@ namespace Welroria.Business.Data
     /// </summary>
     public class SORUMLULUK_MERKEZI
     {
-        public static List<QSorumlulukMerkeziClass> Getir(QSorumlulukMerkeziQuery sorumlulukMerkeziQuery)
+        public static List<QSorumlulukMerkeziClass> Getir(QSorumlulukMerkeziQuery sorumlulukMerkeziQuery = null)
         {
             // Only the list query is gated: without an active or demo licence it returns an empty
             // list, while the other methods run regardless.
@@ -86,9 +87,9 @@ namespace Welroria.Business.Data
 
                 if (seciliSorumlulukMerkezi != null)
                 {
-                    Workspace.Delete<TBL_SORUMLULUK_MERKEZI>(seciliSorumlulukMerkezi);
+                    AppServices.Workspace.Delete<TBL_SORUMLULUK_MERKEZI>(seciliSorumlulukMerkezi);
 
-                    if (!Workspace.CommitChanges())
+                    if (!AppServices.Workspace.CommitChanges())
                     {
                         response.HataMesaj = Resources.ErrorMessage_DatabaseSaveError;
                     }
@@ -140,9 +141,9 @@ namespace Welroria.Business.Data
                                  .FirstOrDefault();
                         }
 
-                        Workspace.Refresh<TBL_SORUMLULUK_MERKEZI>(updateSorumlulukMerkezi);
+                        AppServices.Workspace.Refresh<TBL_SORUMLULUK_MERKEZI>(updateSorumlulukMerkezi);
 
-                        if (!Workspace.CommitChanges())
+                        if (!AppServices.Workspace.CommitChanges())
                         {
                             response.HataMesaj = Resources.ErrorMessage_DatabaseSaveError;
                         }
@@ -165,9 +166,9 @@ namespace Welroria.Business.Data
                         newSorumlulukMerkezi.Cari_Id = Dao.Select<TBL_CARI, int>(r => r.Id, r => r.Unvan == SorumlulukMerkezi.CariAdi)
                              .FirstOrDefault();
                     }
-                    Workspace.Add<TBL_SORUMLULUK_MERKEZI>(newSorumlulukMerkezi);
+                    AppServices.Workspace.Add<TBL_SORUMLULUK_MERKEZI>(newSorumlulukMerkezi);
 
-                    if (!Workspace.CommitChanges())
+                    if (!AppServices.Workspace.CommitChanges())
                     {
                         response.HataMesaj = Resources.ErrorMessage_DatabaseSaveError;
                     }

@@ -65,8 +65,8 @@ namespace Welroria.Business.Data
             // When FiyatlarKdvDahil is set, the stored purchase price already includes tax and is
             // divided back out. For example, 118 at an 18 percent rate gives 100. Otherwise the
             // stored value is net and tax is added.
-            view.Alis_Fiyat = FiyatlarKdvDahil ? product.Alis_Fiyat / (1 + product.Alis_KDV / 100d) : product.Alis_Fiyat;
-            view.Alis_Fiyat_Kdvli = FiyatlarKdvDahil ? product.Alis_Fiyat : (product.Alis_Fiyat * (1 + product.Alis_KDV / 100d));
+            view.Alis_Fiyat = AppServices.ParametreService.FiyatlarKdvDahil ? product.Alis_Fiyat / (1 + product.Alis_KDV / 100d) : product.Alis_Fiyat;
+            view.Alis_Fiyat_Kdvli = AppServices.ParametreService.FiyatlarKdvDahil ? product.Alis_Fiyat : (product.Alis_Fiyat * (1 + product.Alis_KDV / 100d));
             view.AlternatifUrunAdi = product.AlternatifUrunAdi;
             view.Beden = product.Beden;
             view.BirimAdi = view.Birim != null ? view.Birim.BirimAdi : "";
@@ -101,7 +101,7 @@ namespace Welroria.Business.Data
 
 
             view.LotTakip = product.LotTakip;
-            view.NetAlisFiyat = !FiyatlarKdvDahil ? product.NetAlisFiyat : product.NetAlisFiyat / (1 + product.Alis_KDV / 100d);
+            view.NetAlisFiyat = !AppServices.ParametreService.FiyatlarKdvDahil ? product.NetAlisFiyat : product.NetAlisFiyat / (1 + product.Alis_KDV / 100d);
             view.AlisIndirimOran = product.AlisIndirimOran;
             view.MuhasebeKodu = product.MuhasebeKodu;
 
@@ -136,7 +136,7 @@ namespace Welroria.Business.Data
             // price. With net sale 100 and NetAlisFiyat 80, mode 0 gives 25 and the other mode
             // gives 20. A zero NetAlisFiyat in mode 0, or a zero sale price in the other mode,
             // divides by zero.
-            view.KarOrani = ((KarHesaplamaTuru == 0 ? (vat - view.NetAlisFiyat) / view.NetAlisFiyat : (vat - view.NetAlisFiyat) / vat) * 100);
+            view.KarOrani = ((AppServices.ParametreService.KarHesaplamaTuru == 0 ? (vat - view.NetAlisFiyat) / view.NetAlisFiyat : (vat - view.NetAlisFiyat) / vat) * 100);
             // A missing flag means automatic discount is enabled.
             view.OtomatikIndirimAktif = product.OtomatikIndirimAktif == null ? true : (bool)product.OtomatikIndirimAktif;
             view.KDVMuafiyetKodu = product.KDV_Muafiyet_Kodu ?? "";
@@ -156,11 +156,11 @@ namespace Welroria.Business.Data
 
         private static double GetPriceTaxInclude(double price, double tax)
         {
-            return FiyatlarKdvDahil ? price : price * (1 + tax / 100);
+            return AppServices.ParametreService.FiyatlarKdvDahil ? price : price * (1 + tax / 100);
         }
         private static double GetPrice(double price, double tax)
         {
-            return !FiyatlarKdvDahil ? price : price / (1 + tax / 100);
+            return !AppServices.ParametreService.FiyatlarKdvDahil ? price : price / (1 + tax / 100);
         }
         public static List<QListBoxUrun> ListBoxSearch(string Ttext)
         {
@@ -193,7 +193,7 @@ namespace Welroria.Business.Data
             // This branch runs only for input made of nothing but 'ç' characters, and its key is
             // derived from how many there are. Counts 1, 2 and 3 map to themselves, while 4 maps
             // to 8 and 6 maps to 12.
-            if (Temp.Replace("ç", "").Length == 0 && NumericFKeys)
+            if (Temp.Replace("ç", "").Length == 0 && AppServices.ParametreService.NumericFKeys)
             {
                 int count = GetCharLength('ç', Temp);
                 if (count > 0)
@@ -214,7 +214,7 @@ namespace Welroria.Business.Data
             // Leading zeros are stripped, so "007" becomes "7". Only a remainder shorter than
             // three characters and below 25 counts as a function key. This result overrides the
             // one from the branch above.
-            if (Temp.StartsWith("0") && NumericFKeys)
+            if (Temp.StartsWith("0") && AppServices.ParametreService.NumericFKeys)
             {
                 do
                 {
@@ -234,17 +234,17 @@ namespace Welroria.Business.Data
             QScaleBarcode response = new QScaleBarcode();
             // Only a 13-character code whose first two characters are in the flag list is read as
             // a scale barcode. Anything else is returned unchanged as the barcode.
-            if (temp.Length > 1 && ScaleAmountStartingNumber.Contains(temp.Substring(0, 2)) && temp.Length == 13)
+            if (temp.Length > 1 && AppServices.ParametreService.ScaleAmountStartingNumber.Contains(temp.Substring(0, 2)) && temp.Length == 13)
             {
                 // Characters 7 to 11 hold the quantity in thousandths, so "01250" gives 1.25.
                 response.Amount = double.Parse(temp.Substring(7, 5)) / 1000;
                 // The item code is either the flag plus five digits, or just the five digits after
                 // the flag.
-                response.Barcode = TeraziBarkoduFlagKoduBeraber ? temp.Substring(0, 7) : temp.Substring(2, 5);
-                int multiplication = TeraziFormatCarpan;
+                response.Barcode = AppServices.ParametreService.TeraziBarkoduFlagKoduBeraber ? temp.Substring(0, 7) : temp.Substring(2, 5);
+                int multiplication = AppServices.ParametreService.TeraziFormatCarpan;
                 // This list is split on commas here, but on semicolons in CreateScaleBarcode.
-                if (DoksanDokuzKiloUzerindeKullanilacakTeraziFlagKodu.Split(',').Where(a => a == temp.Substring(0, 2)).Count() > 0)
-                    multiplication = IkinciTeraziFlagCarpan;
+                if (AppServices.ParametreService.DoksanDokuzKiloUzerindeKullanilacakTeraziFlagKodu.Split(',').Where(a => a == temp.Substring(0, 2)).Count() > 0)
+                    multiplication = AppServices.ParametreService.IkinciTeraziFlagCarpan;
                 if (multiplication > 1)
                     response.Amount *= multiplication;
             }
@@ -287,12 +287,12 @@ namespace Welroria.Business.Data
         {
             string barkodBasi = "";
             double miktarDuzenli;
-            if (!TeraziBarkoduFlagKoduBeraber)
+            if (!AppServices.ParametreService.TeraziBarkoduFlagKoduBeraber)
             {
-                string[] flagCodes = ScaleAmountStartingNumber.Split(';');
+                string[] flagCodes = AppServices.ParametreService.ScaleAmountStartingNumber.Split(';');
                 // Amounts of 100 or more take the flag meant for heavier weights.
                 if (miktar >= 100)
-                    flagCodes = DoksanDokuzKiloUzerindeKullanilacakTeraziFlagKodu.Split(';');
+                    flagCodes = AppServices.ParametreService.DoksanDokuzKiloUzerindeKullanilacakTeraziFlagKodu.Split(';');
                 if (flagCodes.Length > 0 && flagCodes[0].Length > 0)
                     barkodBasi = flagCodes[0];
                 else
@@ -301,10 +301,10 @@ namespace Welroria.Business.Data
             // Kilograms become thousandths, so 1.25 gives 1250. At more than 99 they become
             // hundredths instead, so 120 gives 12000. When TeraziFormatCarpan is 0 the amount is
             // used unchanged.
-            miktarDuzenli = (TeraziFormatCarpan == 0 ? miktar : (miktar * (miktar > 99 ? 100 : 1000)));
-            if (TeraziFormatCarpan > 1)
+            miktarDuzenli = (AppServices.ParametreService.TeraziFormatCarpan == 0 ? miktar : (miktar * (miktar > 99 ? 100 : 1000)));
+            if (AppServices.ParametreService.TeraziFormatCarpan > 1)
             {
-                miktarDuzenli = miktarDuzenli / TeraziFormatCarpan;
+                miktarDuzenli = miktarDuzenli / AppServices.ParametreService.TeraziFormatCarpan;
             }
             string barkod = barkodBasi + temp + TeraziBarkoduSifirDoldur(miktarDuzenli.ToString());
             barkod += Ean13KontrolBasamagiUret(barkod).ToString();

@@ -84,7 +84,7 @@ namespace Welroria.Business.Data
                 // an existing product.
                 var existProductCode = Dao.Count<TBL_URUN>(r => r.Para_Birimi_Id > mainCurrency.Id);
 
-                var allCurrency = Welroria.Business.Data.PARA_BIRIMI.AllRead();
+                var allCurrency = Welroria.Business.Data.PARA_BIRIMI.AllRead("");
 
                 // These are ids of products that already have movements with a positive rate. For
                 // those products, the currency and card type are kept rather than overwritten.
@@ -173,14 +173,14 @@ namespace Welroria.Business.Data
                     }
                 }
 
-                // Missing top-level groups are created from Grup_Isim. Each new group is added to
+                // Missing top-level groups are created from the products' Grup. Each new group is added to
                 // the local list so later rows with the same name do not create it twice.
-                foreach (var g in QList.Select(r => r.Grup_Isim).Distinct().ToList())
+                foreach (var g in QList.Select(r => r.ProductView.Grup).Distinct().ToList())
                 {
                     if (g != null && g != "")
                         if (allProductGroups.Where(r => r.Grup_isim == g).FirstOrDefault() == null)
                         {
-                            var r = GRUPLAR.AddGroup(g);
+                            var r = GRUPLAR.AddGroup(g, 0);
                             if (r.Successful)
                                 allProductGroups.Add(new TBL_URUN_GRUP { Grup_isim = g, Id = r.GroupId });
                         }
@@ -268,7 +268,7 @@ namespace Welroria.Business.Data
                             : null;
                         QPriceCurrency paraBirim = product_.Para_Birimi_Adi == null
                             ? null
-                            : allCurrency.Where(r => r.KoduEn == product_.Para_Birimi_Adi).FirstOrDefault();
+                            : allCurrency.Where(r => r.Para_Birimi_Ad == product_.Para_Birimi_Adi).FirstOrDefault();
                         // A subgroup is resolved only under the resolved parent group. The same
                         // subgroup name under another parent does not match.
                         TBL_URUN_GRUP alt_grup =
@@ -1045,7 +1045,7 @@ namespace Welroria.Business.Data
                                             {
                                                 if (productSync == null)
                                                     productSync = QList.Where(r => r.ProductView.StokKod == productCode).FirstOrDefault();
-                                                var beden = productSync.UrunBeden.Where(r => r.Barkod == b).Select(r => r.Beden).FirstOrDefault();
+                                                var beden = productSync.UrunBeden.Where(r => r.Barkodlar.Contains(b)).Select(r => r.Beden).FirstOrDefault();
                                                 if (beden != null && beden.Length > 0)
                                                 {
                                                     barcode.Beden_Id = allProductColorSize.Where(r => r.Urun_Id == barcode.Urun_Id && r.Beden == beden).Select(r => r.Id).FirstOrDefault();
@@ -1173,8 +1173,8 @@ namespace Welroria.Business.Data
                                 {
                                     TBL_URUN_BIRIM_KAYITLARI p = new TBL_URUN_BIRIM_KAYITLARI();
 
-                                    p.Birim1_Id = allUnits.Where(r => r.BirimAdi == unit.Birim).Select(r => r.Id).FirstOrDefault();
-                                    p.Birim2_Id = allUnits.Where(r => r.BirimAdi == product.Birim).Select(r => r.Id).FirstOrDefault();
+                                    p.Birim1_Id = allUnits.Where(r => r.BirimAdi == unit.BirimAdi).Select(r => r.Id).FirstOrDefault();
+                                    p.Birim2_Id = allUnits.Where(r => r.BirimAdi == product.ProductView.BirimAdi).Select(r => r.Id).FirstOrDefault();
 
                                     p.Urun_Id = productResult.Where(r => r.StokKod == product.ProductView.StokKod).Select(r => r.Id).FirstOrDefault();
 

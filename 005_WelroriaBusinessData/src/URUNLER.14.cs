@@ -529,7 +529,7 @@ namespace Welroria.Business.Data
             {
                 // All exceptions are logged and returned as the result message; nothing escapes to
                 // the caller.
-                LoggingService.Logger.WriteLog(x, "AddOrUpdate", "");
+                Welroria.Services.LoggingService.Logger.WriteLog(x, "AddOrUpdate", "");
                 result.ErrorMessage = x.Message;
                 result.Successful = false;
             }

@@ -224,7 +224,7 @@ namespace Welroria.Business.Data
             }
             catch (Exception ex)
             {
-                LoggingService.Logger.WriteLog(ex, "PriceListAdd", Localization.Properties.Resources.Message_IslemBasarisiz, false);
+                Welroria.Services.LoggingService.Logger.WriteLog(ex, "PriceListAdd", Localization.Properties.Resources.Message_IslemBasarisiz, false);
                 result.ErrorMessage.Add(ex.Message);
             }
 
@@ -279,7 +279,7 @@ namespace Welroria.Business.Data
             }
             catch (Exception ex)
             {
-                LoggingService.Logger.WriteLog(ex, "PriceListDelete", null, false);
+                Welroria.Services.LoggingService.Logger.WriteLog(ex, "PriceListDelete", null, false);
                 result.ErrorMessage = ex.Message;
             }
 
@@ -330,7 +330,7 @@ namespace Welroria.Business.Data
             }
             catch (Exception ex)
             {
-                LoggingService.Logger.WriteLog(ex, "UrunFiyatOnayla", "", true);
+                Welroria.Services.LoggingService.Logger.WriteLog(ex, "UrunFiyatOnayla", "", true);
                 result.HataMesaj = ex.Message;
             }
 
@@ -370,7 +370,7 @@ namespace Welroria.Business.Data
             }
             catch (Exception ex)
             {
-                LoggingService.Logger.WriteLog(ex, "UrunBarkodYazdirmaTarih", "", true);
+                Welroria.Services.LoggingService.Logger.WriteLog(ex, "UrunBarkodYazdirmaTarih", "", true);
                 result.HataMesaj = ex.Message;
             }
 
@@ -478,7 +478,7 @@ namespace Welroria.Business.Data
             }
             catch (Exception ex)
             {
-                LoggingService.Logger.WriteLog(ex, "WS BarcodeAdd", "ERROR BARCODE ADD", true);
+                Welroria.Services.LoggingService.Logger.WriteLog(ex, "WS BarcodeAdd", "ERROR BARCODE ADD", true);
             }
 
 

@@ -85,7 +85,7 @@ namespace Welroria.Business.Data
             }
             catch (Exception ex)
             {
-                LoggingService.Logger.WriteLog(ex, "UpdatEProductPrice", "", true);
+                Welroria.Services.LoggingService.Logger.WriteLog(ex, "UpdatEProductPrice", "", true);
                 commitResult.ErrorMessage = ex.Message;
             }
             // Success is defined only by the absence of an error message, which covers both the
@@ -128,7 +128,7 @@ namespace Welroria.Business.Data
             }
             catch (Exception ex)
             {
-                LoggingService.Logger.WriteLog(ex, "EnumeratedProductList", Resources.ErrorMessage_BilinmeyenHata, true);
+                Welroria.Services.LoggingService.Logger.WriteLog(ex, "EnumeratedProductList", Resources.ErrorMessage_BilinmeyenHata, true);
             }
             // Null is returned only after an exception has been logged; a successful call with
             // nothing to list returns an empty list.
@@ -308,7 +308,7 @@ namespace Welroria.Business.Data
             }
             catch (Exception ex)
             {
-                LoggingService.Logger.WriteLog(ex, "MinimumStokRaporu", "", true);
+                Welroria.Services.LoggingService.Logger.WriteLog(ex, "MinimumStokRaporu", "", true);
                 Rapor.HataMesaj = ex.Message;
             }
             return Rapor;

@@ -135,8 +135,8 @@ namespace Welroria.Business.Data
         {
             // Both permissions are read before User is filled in, so a null User uses the current
             // session's flags.
-            var StokBakiyeGor = User == null ? PermissionService.StokBakiyeGor : PermissionService.GetPermissionStatic(PermissionService.Names2[(int)PermissionService.Permissions2.stok_bakiye_gor], User.Id).Value;
-            var ResmiStokGor = User == null ? PermissionService.ResmiStokGorYetkisi : PermissionService.GetPermissionStatic(PermissionService.Names2[(int)PermissionService.Permissions2.resmi_stok_gor_yetkisi], User.Id).Value;
+            var StokBakiyeGor = User == null ? PermissionService.StokBakiyeGor : PermissionService.GetPermissionStatic(PermissionService.Names2[(int)Permissions2.stok_bakiye_gor], User.Id).Value;
+            var ResmiStokGor = User == null ? PermissionService.ResmiStokGorYetkisi : PermissionService.GetPermissionStatic(PermissionService.Names2[(int)Permissions2.resmi_stok_gor_yetkisi], User.Id).Value;
             if (User == null)
                 User = new QUser()
                 {
@@ -227,7 +227,7 @@ namespace Welroria.Business.Data
         {
             // A given User is checked by id; otherwise the session flag is used. Without
             // permission the result is 0.
-            if ((User != null ? PermissionService.GetPermissionStatic(PermissionService.Names2[(int)PermissionService.Permissions2.stok_bakiye_gor], User.Id).Value : PermissionService.StokBakiyeGor) == true)
+            if ((User != null ? PermissionService.GetPermissionStatic(PermissionService.Names2[(int)Permissions2.stok_bakiye_gor], User.Id).Value : PermissionService.StokBakiyeGor) == true)
             {
                 int ProductId = -1;
                 // UrunId takes precedence over StokKod. An unknown StokKod gives id 0 from

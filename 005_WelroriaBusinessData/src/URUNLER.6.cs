@@ -271,7 +271,7 @@ namespace Welroria.Business.Data
         /// Read from the current session each time and has no setter. Newtonsoft.Json writes it
         /// when serializing but ignores it when deserializing.
         /// </summary>
-        public QUser User => AppServices.CurrentLoggedInUser;
+        public QUser User => AppServices.CurrentLoggedInUser == null ? null : new QUser { Id = AppServices.CurrentLoggedInUser.Id, Depo_Id = AppServices.CurrentLoggedInUser.Depo_Id, Sube_Id = AppServices.CurrentLoggedInUser.Sube_Id, Sifre = AppServices.CurrentLoggedInUser.Sifre };
         public List<QSafeRegister> Payments { get; set; }
     }
 
@@ -309,6 +309,7 @@ namespace Welroria.Business.Data
         public double MaliyetlendirilecekMiktar { get; set; }
         public int? Cari_Id { get; set; }
         public TBL_URUN_HAREKET Urun_Hareketler { get; set; }
+        public bool Iade { get; set; }
     }
 
     public class UrunMaliyetBilgi

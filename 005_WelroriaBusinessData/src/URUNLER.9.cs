@@ -11,6 +11,7 @@ using Welroria.Persistance.Data;
 using Welroria.Services;
 using Welroria.Services.ControlService;
 using Welroria.Services.LoggingService;
+using static Welroria.Services.PermissionService;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -272,7 +273,7 @@ namespace Welroria.Business.Data
             }
             catch (Exception ex)
             {
-                LoggingService.Logger.WriteLog(ex, "UrunMaliyetHesapla", "", true);
+                Welroria.Services.LoggingService.Logger.WriteLog(ex, "UrunMaliyetHesapla", "", true);
                 // Any failure outside a single row is logged and its message is returned. Rows
                 // priced before the failure keep their new values.
                 response.HataMesaj = ex.Message;

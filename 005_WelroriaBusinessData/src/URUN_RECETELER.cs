@@ -294,7 +294,7 @@ namespace Welroria.Business.Data
                 yeniEvrak.Evrak_Orj_Kur = 0;
                 yeniEvrak.Evrak_Orj_Tutar = 0;
                 yeniEvrak.Evrak_Tarih = System.DateTime.Now;
-                yeniEvrak.Evrak_Tipi = (int)EvrakTipi.URETIM;
+                yeniEvrak.Evrak_Tipi = (int)Business.Types.EVRAK_TURLERI.Üretim;
                 yeniEvrak.Iade = false;
                 yeniEvrak.Kayit_Kullanici_Id = kullaniciId;
                 yeniEvrak.Kayit_Tarih = tarih;
@@ -635,7 +635,7 @@ namespace Welroria.Business.Data
                 yeniEvrak.Evrak_Orj_Kur = 0;
                 yeniEvrak.Evrak_Orj_Tutar = 0;
                 yeniEvrak.Evrak_Tarih = System.DateTime.Now;
-                yeniEvrak.Evrak_Tipi = (int)EvrakTipi.URETIM;
+                yeniEvrak.Evrak_Tipi = (int)Business.Types.EVRAK_TURLERI.Üretim;
                 yeniEvrak.Iade = false;
                 yeniEvrak.Kayit_Kullanici_Id = kullaniciId;
                 yeniEvrak.Kayit_Tarih = tarih;
@@ -927,7 +927,7 @@ namespace Welroria.Business.Data
             yeniEvrak.Evrak_Orj_Kur = 0;
             yeniEvrak.Evrak_Orj_Tutar = 0;
             yeniEvrak.Evrak_Tarih = System.DateTime.Now;
-            yeniEvrak.Evrak_Tipi = (int)EvrakTipi.URETIM;
+            yeniEvrak.Evrak_Tipi = (int)Business.Types.EVRAK_TURLERI.Üretim;
             yeniEvrak.Iade = false;
             yeniEvrak.Kayit_Kullanici_Id = kullaniciId;
             yeniEvrak.Kayit_Tarih = tarih;

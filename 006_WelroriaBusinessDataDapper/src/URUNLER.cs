@@ -229,7 +229,7 @@ namespace Welroria.Business.Data.Dapper
                     strStokUrunVeMusteri = ",(SELECT  ISNULL(SUM(Ana_Giris-Ana_Cikis),0) FROM URUN_HAREKET_OZET g WHERE g.Urun_Id = u.Id and g.Depo_Id = '" + StoreId.ToString() + "' AND (SELECT COUNT(*) FROM EVRAKLAR e where g.Evrak_Id = e.Id and e.Evrak_Tarih<'" + Dao.SQLFormatTarih(stockDate.Value) + "' and ( e.Fatura_No IS NULL OR e.Fatura_No NOT LIKE 'X-%'))>0 )AS 'FaturalastirilmisBakiye' ";
                 }
                 
-                var _productSearchPermissionFilter = (User == null) ? PermissionService.UrunAramaYetkisi : PermissionService.GetPermissionStatic(PermissionService.Names[(int)EPermissions.MOD4], User.Id).Value;
+                var _productSearchPermissionFilter = (User == null) ? PermissionService.UrunAramaYetkisi : PermissionService.GetPermissionStatic(PermissionService.Names2[(int)ES.MOD4], User.Id).Value;
                 var _productManagementPermissionFilter = (User == null) ? PermissionService.UrunYonetim : PermissionService.GetPermission(PermissionService.Names[(int)EPermissions.CRD1], User.Id);
 
                 var _urunListelemeSinirsiz = (User == null) ? PermissionService.UrunListelemeSinirsiz : PermissionService.GetPermissionStatic(PermissionService.Names2[(int)ES.BID2], User.Id).Value;
