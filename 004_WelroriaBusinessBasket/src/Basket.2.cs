@@ -9,11 +9,8 @@ using Welroria.Infrastructure.Data.Model.Cari;
 using Welroria.Infrastructure.Data.Model.Finans;
 using Welroria.Infrastructure.Data.Model.Kargo;
 using Welroria.Localization.Properties;
-using Welroria.Modules.ControlModule;
 using Welroria.Modules.ExchangeModule;
 using Welroria.Modules.ScaleModule;
-using Welroria.Modules.TestModule;
-using Welroria.Modules.TransactionModule;
 using Welroria.Services;
 using Welroria.Services.AddonService;
 using Welroria.Services.Message;
@@ -177,14 +174,9 @@ namespace Welroria.Business.Basket
         private Nullable<int> Teslim_Cari_Id { get; set; }
         private Nullable<Guid> Kargo_Guid { get; set; }
         private Nullable<Guid> Kargo_Gonderim_Guid { get; set; }
-        private string SelectedProductCode { get; }
 
         public QPriceCurrency DocumentCurrency { get; set; }
         public Form ActiveMainForm { get; set; }
-        public string ProductCode { get; }
-        public bool GetReturnType { get; }
-        public EVRAK_TURLERI GetDocumentType { get; }
-        public int GetCustomerId { get; }
         /// <summary>
         /// Colours the item grid for the named document type. A return overrides the configured
         /// colours, and price-check mode (FiyatGor) overrides both.
@@ -394,10 +386,5 @@ namespace Welroria.Business.Basket
                 return false;
             }
         }
-        #region Bscket IBasket
-        public Basket.Element Controller { get; set; }
-        private bool Iade { get; set; }
-        public List<BasketView> Urunler { get; set; }
-        #endregion
     }
 }

@@ -249,7 +249,7 @@ namespace Welroria.Business.Basket
 
                                     if (opt == Resources.EvrakTurleri_CekSenetTahsilat || opt == Resources.EvrakTurleri_CekSenetOdeme)
                                     {
-                                        document.Document_Type = opt == Resources.EvrakTurleri_CekSenetOdeme ? (int)Welroria.Domain.Model.EvrakTurleri.CekSenetOdemeMakbuzu : (int)Welroria.Domain.Model.EvrakTurleri.CekSenetTahsilatMakbuzu;
+                                        document.Document_Type = opt == Resources.EvrakTurleri_CekSenetOdeme ? (int)EVRAK_TURLERI.CekSenetOdeme : (int)EVRAK_TURLERI.CekSenetTahsilat;
 
                                         filterKrediKarti = a => a.Kasa_Cinsi == 3 || a.Kasa_Cinsi == 4;
                                     }
@@ -260,17 +260,17 @@ namespace Welroria.Business.Basket
                                         // registers.
                                         if (opt == "Mail Order")
                                         {
-                                            document.Document_Type = (int)Welroria.Domain.Model.EvrakTurleri.OdemeMakbuzu;
+                                            document.Document_Type = (int)EVRAK_TURLERI.ÖdemeMakbuzu;
                                         }
                                         else
                                         {
-                                            document.Document_Type = (int)Welroria.Domain.Model.EvrakTurleri.KrediKartiTahsilatMakbuzu;
+                                            document.Document_Type = (int)EVRAK_TURLERI.KrediKartiIleTahsilat;
                                         }
                                         filterKrediKarti = a => a.Kasa_Cinsi == 2;
                                     }
                                     else if (opt == Resources.Ekran_MultiplePay_Cash)
                                     {
-                                        document.Document_Type = isKredi ? (int)Welroria.Domain.Model.EvrakTurleri.OdemeMakbuzu : (int)Welroria.Domain.Model.EvrakTurleri.TahsilatMakbuzu;
+                                        document.Document_Type = isKredi ? (int)EVRAK_TURLERI.ÖdemeMakbuzu : (int)EVRAK_TURLERI.TahsilatMakbuzu;
                                         filterKrediKarti = a => a.Kasa_Cinsi == 0;
                                     }
 
@@ -508,12 +508,12 @@ namespace Welroria.Business.Basket
                                             // The printer is chosen by the saved document type.
                                             // Mail order is saved as a payment receipt, so it uses
                                             // the payment printer.
-                                            var yzd = document.Document_Type == (int)Welroria.Domain.Model.EvrakTurleri.OdemeMakbuzu ? AppServices.ParametreService.PaymentPrinterName : AppServices.ParametreService.MoneyCollectionPrinterName;
+                                            var yzd = document.Document_Type == (int)EVRAK_TURLERI.ÖdemeMakbuzu ? AppServices.ParametreService.PaymentPrinterName : AppServices.ParametreService.MoneyCollectionPrinterName;
                                             if (yzd.Length > 0)
                                             {
                                                 if (WelroriaMessage.Show(ActiveMainForm, "Makbuz yazdırılsın mı?", "Bilgi") == DialogResult.OK)
                                                 {
-                                                    BPrint.PrintTicket(saveResult.Evrak_Id, document.Document_Type == (int)Welroria.Domain.Model.EvrakTurleri.OdemeMakbuzu ? AppServices.ParametreService.PaymentPrinterName : AppServices.ParametreService.MoneyCollectionPrinterName);
+                                                    BPrint.PrintTicket(saveResult.Evrak_Id, document.Document_Type == (int)EVRAK_TURLERI.ÖdemeMakbuzu ? AppServices.ParametreService.PaymentPrinterName : AppServices.ParametreService.MoneyCollectionPrinterName);
                                                 }
                                             }
 
@@ -566,7 +566,7 @@ namespace Welroria.Business.Basket
         {
             // Saves the document under the cancelled type. When FirstDocumentId is not -1, it
             // updates the current DocumentId instead of creating a new document.
-            _document.Document_Type = (int)Welroria.Domain.Model.EvrakTurleri.CanceledSatisTeklifi;
+            _document.Document_Type = (int)EVRAK_TURLERI.IptalAlisveris;
 
             var rs = EVRAK.Save(_product, _document, kasa, temp, FirstDocumentId != -1 ? (new QUpdateDocument { DocumentId = DocumentId }) : null) ;
 
@@ -581,7 +581,7 @@ namespace Welroria.Business.Basket
         {
             // Saves under the tax-cancelled type, used when the fiscal register rejects the
             // receipt. It follows the same update rule on FirstDocumentId as the method above.
-            _document.Document_Type = (int)Welroria.Domain.Model.EvrakTurleri.CaniceldTaxOut;
+            _document.Document_Type = (int)EVRAK_TURLERI.YazarkasaIptal;
 
             var rs = EVRAK.Save(_product, _document, kasa, temp, FirstDocumentId != -1 ? (new QUpdateDocument { DocumentId = DocumentId }) : null);
 

@@ -199,7 +199,7 @@ namespace Welroria.Business.Basket
                                             }
                                         }
 
-                                        var documentCheck = EVRAK.DocumentControlEdit(id, DateTime.Now, AppServices.CurrentLoggedInUser.Id);
+                                        var documentCheck = EVRAK.DocumentControlEdit(id, DateTime.Now, AppServices.CurrentLoggedInUser.Id, true);
 
                                         if (!documentCheck.Successful && documentCheck.ErrorMessage != null)
                                         {
@@ -1166,6 +1166,7 @@ namespace Welroria.Business.Basket
 
                                 int Taksit = pay.TaksitId == null ? 0 : Dao.Select<TBL_KASA_TAKSIT, int>(a => a.Taksit, a => a.Id == pay.TaksitId).FirstOrDefault();
 
+                                // The fiscal register takes 0 for cash and 1 for a card payment.
                                 _yazarkasaOdeme.Add(new TaxPayment
                                 {
                                     KrediSira = pay.YazarkasaKrediSira,
@@ -1173,7 +1174,7 @@ namespace Welroria.Business.Basket
                                     PayResultCheck = PayResultCheck,
                                     Name = pay.Name,
                                     Total = pay.Tutar,
-                                    PaymentType = (pay.Payment_Type == (int)(int)PaymentType.CUSTOMER_BALANCE ? (int)PaymentType.CASH : (pay.Payment_Type == (int)PaymentType.CASH ? (int)PaymentType.CASH : (int)PaymentType.CREDIT_CARD))
+                                    PaymentType = (pay.Payment_Type == (int)(int)PaymentType.CUSTOMER_BALANCE ? (int)PaymentType.CASH : (pay.Payment_Type == (int)PaymentType.CASH ? (int)PaymentType.CASH : 1))
                                 });
                             }
 

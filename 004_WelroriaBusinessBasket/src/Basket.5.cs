@@ -6,7 +6,7 @@ using Welroria.Business.Types;
 using Welroria.Business.Workflows;
 using Welroria.Domain.Model;
 using Welroria.Domain.Model.Model.TaxRegister;
-using Welroria.Domain.Model.ScaleEvent;
+using static Welroria.Domain.Model.ScaleEvent;
 using Welroria.Infrastructure;
 using Welroria.Infrastructure.Data.Model.Cari;
 using Welroria.Infrastructure.Data.Model.Finans;
@@ -78,7 +78,7 @@ namespace Welroria.Business.Basket
             // The approval ticket prints only when an order API module is loaded, the document
             // type passes TaxRun for this return flag, an approval printer name is set, and the
             // caller asked for it.
-            if (AddonService.GeneralProductOrderAPIModule.Count > 0 && DocumentType.TaxRun(Iade) && AppServices.ParametreService.UrunSatisOnayOtomatikYazdirilacakYaziciAdi != null && AppServices.ParametreService.UrunSatisOnayOtomatikYazdirilacakYaziciAdi.Length > 0 && _apiSiparisOnayYazdirilacak)
+            if (AddonService.GeneralProductOrderAPIModule.Count > 0 && EVRAK.TaxRun(DocumentType, Iade) && AppServices.ParametreService.UrunSatisOnayOtomatikYazdirilacakYaziciAdi != null && AppServices.ParametreService.UrunSatisOnayOtomatikYazdirilacakYaziciAdi.Length > 0 && _apiSiparisOnayYazdirilacak)
             {
                 BPrint.PrintTicketDocument(new Domain.Model.QPrintTicketDocument()
                 {
@@ -251,26 +251,26 @@ namespace Welroria.Business.Basket
                 // The grid is bound only while its AccessibleName is null.
                 if (Controller.GridView != null && Controller.GridView.AccessibleName == null)
                 {
-                    Controller.GridView.Binding(this.Urunler, ActiveMainForm, this.DovizAktif ? DovizZorunluKolonIndex : null);
-                    Controller.GridView.Columns["Sira"].DisplayIndex = 0;
-                    Controller.GridView.Columns["Sira"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+                    ((DataGridView)Controller.GridView).Binding(this.Urunler, ActiveMainForm, this.DovizAktif ? DovizZorunluKolonIndex : null);
+                    ((DataGridView)Controller.GridView).Columns["Sira"].DisplayIndex = 0;
+                    ((DataGridView)Controller.GridView).Columns["Sira"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
 
                     // Order documents show quantity columns with four decimals when the configured
                     // quantity precision is below four.
                     if (GetDocumentType == EVRAK_TURLERI.SIPARIS && Welroria.Services.AppServices.ParametreService.CurrentQuantityDigits < 4)
                     {
-                        Controller.GridView.Columns["Miktar"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                        Controller.GridView.Columns["Miktar"].DefaultCellStyle.Format = "N4";
+                        ((DataGridView)Controller.GridView).Columns["Miktar"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                        ((DataGridView)Controller.GridView).Columns["Miktar"].DefaultCellStyle.Format = "N4";
 
-                        Controller.GridView.Columns["EvrakBirimMiktar"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                        Controller.GridView.Columns["EvrakBirimMiktar"].DefaultCellStyle.Format = "N4";
+                        ((DataGridView)Controller.GridView).Columns["EvrakBirimMiktar"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                        ((DataGridView)Controller.GridView).Columns["EvrakBirimMiktar"].DefaultCellStyle.Format = "N4";
 
-                        Controller.GridView.Columns["Fark"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                        Controller.GridView.Columns["Fark"].DefaultCellStyle.Format = "N4";
+                        ((DataGridView)Controller.GridView).Columns["Fark"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                        ((DataGridView)Controller.GridView).Columns["Fark"].DefaultCellStyle.Format = "N4";
                     }
 
-                    this.Controller.GridView.CellEndEdit -= new DataGridViewCellEventHandler(Basket_CellEndEdit);
-                    this.Controller.GridView.CellEndEdit += new DataGridViewCellEventHandler(Basket_CellEndEdit);
+                    ((DataGridView)this.Controller.GridView).CellEndEdit -= new DataGridViewCellEventHandler(Basket_CellEndEdit);
+                    ((DataGridView)this.Controller.GridView).CellEndEdit += new DataGridViewCellEventHandler(Basket_CellEndEdit);
                 }
 
                 if (Controller.ProTextBox != null && Controller.ProTextBox.AccessibleName == null)
@@ -413,7 +413,7 @@ namespace Welroria.Business.Basket
                     var getPrice = Translate.ToPrice(Controller.PriceBox.Text);
                     Controller.PriceBox.Text = "";
                     Controller.PriceBox.Tag = null;
-                    Add(pInfo.ProductCode, amount, true, price: getPrice);
+                    Add(pInfo.ProductCode, amount, true, Price: getPrice);
                 }
             }
         }
@@ -657,7 +657,7 @@ namespace Welroria.Business.Basket
 
                 // The customer-specific variant of the current document type is applied only when
                 // it differs, to avoid reapplying the same type.
-                var cariEvrakTuru = DocumentType.SelectCustomerDocument();
+                var cariEvrakTuru = EVRAK.SelectCustomerDocument(DocumentType);
                 if (cariEvrakTuru != DocumentType)
                 {
                     this.ApplyDocumentType(cariEvrakTuru, GetReturnType ? 0 : 2);
@@ -680,7 +680,7 @@ namespace Welroria.Business.Basket
                             Id = Doviz.Doviz.Id
                         };
                     }
-                    DocumentCurrency = Doviz != null ? Doviz.Doviz : SelectedCustomer.Para_Birimi.ToCurrency();
+                    DocumentCurrency = Doviz != null ? Doviz.Doviz : PARA_BIRIMI.ToCurrency(SelectedCustomer.Para_Birimi);
                 }
 
                 if (SelectedCustomer.FiyatTipi != null)

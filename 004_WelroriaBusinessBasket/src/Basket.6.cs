@@ -176,7 +176,7 @@ namespace Welroria.Business.Basket
 
             if (Controller.GridView != null)
             {
-                GridViewTemplate.Binding<BasketView>(Controller.GridView, Urunler, ActiveMainForm, DovizAktif ? DovizZorunluKolonIndex : null);
+                GridViewTemplate.Binding<BasketView>((DataGridView)Controller.GridView, Urunler, ActiveMainForm, DovizAktif ? DovizZorunluKolonIndex : null);
             }
 
             // A type matches when its numeric code appears as an exact item in the comma list. For

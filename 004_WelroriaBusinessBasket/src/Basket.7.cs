@@ -4,7 +4,6 @@ using Welroria.Business.Operation;
 using Welroria.Business.Templates;
 using Welroria.Business.Types;
 using Welroria.Domain.Model;
-using Welroria.Domain.Model.Model.CustomerScreen;
 using Welroria.Domain.Model.Model.MoneyDrawerControl;
 using Welroria.Infrastructure;
 using Welroria.Infrastructure.Data.Model.Cari;
@@ -1039,7 +1038,7 @@ namespace Welroria.Business.Basket
                                                         }
                                                         TableOrderId = new List<int> { id };
                                                         Update_User_Id = tableMovements.Select(a => a.KullaniciId).FirstOrDefault();
-                                                        Update_Date = tableMovements.Select(a => a.KayitTarihi).FirstOrDefault();
+                                                        Update_Date = tableMovements.Select(a => a.KayitTarih).FirstOrDefault();
                                                     }
                                                     else
                                                     {
@@ -1510,7 +1509,7 @@ namespace Welroria.Business.Basket
                                                     Log("Ürün bilgisinde lot/parti numarası bilgisi alındı.");
                                                 }
                                                 Log("Ürün kart türü isteniyor");
-                                                QProductCardType cardType = URUNLER.ProductCardType.Where(a => a.Adi == urun.KartTipi).FirstOrDefault();
+                                                QProductCardType cardType = URUNLER.ProductCardType.Where(a => a.TurAdi == urun.KartTipi).FirstOrDefault();
                                                 Log("Ürün kart türü geldi");
                                                 string documentTypeStr = ((int)GetDocumentType).ToString();
                                                 if (urun.KartTipi == Resources.Urun_KartTuru_Paket && !LoadingDocument)

@@ -4,11 +4,9 @@ using Welroria.Business.Operation;
 using Welroria.Business.Print;
 using Welroria.Business.Templates;
 using Welroria.Business.Types;
-using Welroria.Controls.WPFScaleControl;
 using Welroria.Domain.Model;
 using Welroria.Infrastructure;
 using Welroria.Infrastructure.Data.Model.Cari;
-using Welroria.Infrastructure.Data.Model.Stok;
 using Welroria.Localization.Properties;
 using Welroria.Modules.ScaleModule;
 using Welroria.Persistance.Data;
@@ -29,7 +27,6 @@ using System.Windows.Forms;
 using Welroria.Services.FileService;
 using Welroria.Modules.ExchangeModule;
 using Welroria.Infrastructure.Data.Model.Urun;
-using static Welroria.Localization.TranslationExtension;
 using Welroria.Localization;
 
 namespace Welroria.Business.Basket
@@ -652,7 +649,7 @@ namespace Welroria.Business.Basket
         /// A product is only queued for deletion; calling with null removes every queued product
         /// and empties the queue.
         /// </summary>
-        public void Delete(BasketView product)
+        public void Delete(BasketView product = null)
         {
             if (product != null)
             {

@@ -62,17 +62,17 @@ namespace Welroria.Business.Basket
                     // Tarih is cut to midnight so it can be compared with the validity dates. Saat
                     // keeps the time of day for the hour window.
                     Tarih = Welroria.Services.AppServices.DateService.Tarih; Saat = Tarih.TimeOfDay; Tarih = Tarih.Date.Add(new TimeSpan(0, 0, 0));
-                    // The day name comes from the current culture, so a promotion's Gun text must
+                    // The day name comes from the current culture, so a promotion's Aktif_Gunler text must
                     // hold day names in that same culture or it never matches.
                     Gun = Thread.CurrentThread.CurrentCulture.DateTimeFormat.DayNames[(int)Tarih.DayOfWeek];
-                    Promosyon_Uygun_Tutar = Urunler.Where(Welroria.Services.AppServices.PromosyonUygunUrunFunction).Sum(x => x.ToplamFiyat);
+                    Promosyon_Uygun_Tutar = Urunler.Where(x => x.Miktar > 0).Sum(x => x.ToplamFiyat);
                     minimumTutarKosulluAktifPromosyonlar = Urunler.Where(x => !x.Promosyon_Rezerve && x.Promosyon_Bilgi != null).ToList();
                     minimumTutarKosulluAktifPromosyonlarGuidsler = minimumTutarKosulluAktifPromosyonlar.Select(x => x.Promosyon_Bilgi.Promosyon_Guid).Distinct().ToList();
                     minimumTutarKosulluToplamTutar = minimumTutarKosulluAktifPromosyonlar.Sum(x => x.KdvsizTutar);
                     var fiyatTipiId = SelectedCustomer?.FiyatTipi_Id;
                     // A promotion applies when it has no price type or the customer's price type.
                     // Only promotions with no previous use count are kept.
-                    var promosyonlar = Welroria.Services.AppServices.Promosyonlar.Where(x => (x.FiyatTipi_ID == null || x.FiyatTipi_ID == fiyatTipiId) && x.Onceki_Promosyon_Kullanimi == 0).ToList();
+                    var promosyonlar = Welroria.Services.AppServices.Promosyonlar.Where(x => (x.Fiyat_Tipi_Kodu == null || x.Fiyat_Tipi_Kodu == fiyatTipiId) && x.Onceki_Promosyon_Kullanimi == 0).ToList();
 
                     ids = promosyonlar.Select(x => x.Id).Distinct().ToList();
                     var iptalPromosyonlar = Welroria.Services.AppServices.Promosyonlar.Where(x => x.PromosyonTipi == PromosyonTip.Hizmet_PromosyonVazgeç && x.Promosyonlar_Iptal_Id == -1).ToList();
@@ -95,10 +95,10 @@ namespace Welroria.Business.Basket
                     #endregion
 
                     // A promotion qualifies when the eligible total, minus the price of lines from
-                    // promotions outside the already active set, reaches Minimum_Tutar. The
+                    // promotions outside the already active set, reaches its minimum (Toplam_Satis_Tutar). The
                     // eligible total must also stay within Maksimum_Tutar. The current time, the
                     // date and the weekday must all fall inside the promotion's window.
-                    promosyonlar = promosyonlar.Where(x => x.Minimum_Tutar <= (Promosyon_Uygun_Tutar - minimumTutarKosulluAktifPromosyonlar.Where(y => y.Promosyon_Bilgi != null && !minimumTutarKosulluAktifPromosyonlarGuidsler.Contains(y.Promosyon_Bilgi.Promosyon_Guid)).Sum(y => y.CalculatePrice())) && x.Maksimum_Tutar >= Promosyon_Uygun_Tutar && (x.Saat_Baslama <= Saat && x.Saat_Bitis >= Saat) && (x.Gecerlilik_Baslama == null || (DateTime)x.Gecerlilik_Baslama <= Tarih) && (x.Gecerlilik_Bitis == null || (DateTime)x.Gecerlilik_Bitis >= Tarih) && x.Gun.Contains(Gun)).ToList();
+                    promosyonlar = promosyonlar.Where(x => x.Toplam_Satis_Tutar <= (Promosyon_Uygun_Tutar - minimumTutarKosulluAktifPromosyonlar.Where(y => y.Promosyon_Bilgi != null && !minimumTutarKosulluAktifPromosyonlarGuidsler.Contains(y.Promosyon_Bilgi.Promosyon_Guid)).Sum(y => y.CalculatePrice())) && x.Maksimum_Tutar >= Promosyon_Uygun_Tutar && (x.Baslangic_Saat <= Saat.Ticks && x.Bitis_Saat >= Saat.Ticks) && (x.Baslangic_Tarih == null || (DateTime)x.Baslangic_Tarih <= Tarih) && (x.Bitis_Tarih == null || (DateTime)x.Bitis_Tarih >= Tarih) && x.Aktif_Gunler.Contains(Gun)).ToList();
                     if (promosyonlar.Count == 0)
                         return;
 
@@ -118,9 +118,9 @@ namespace Welroria.Business.Basket
                         {
                             // A line that covers the full required quantity is preferred.
                             // Otherwise any line of that stock code with at least 1 unit is taken.
-                            var urun = _pUrun.Where(x => x.StokKod == pUrun.StokKod && x.Miktar >= pUrun.Miktar).FirstOrDefault();
+                            var urun = _pUrun.Where(x => x.StokKod == pUrun.StokKodu && x.Miktar >= pUrun.Miktar).FirstOrDefault();
                             if (urun == null)
-                                urun = _pUrun.Where(x => x.StokKod == pUrun.StokKod && x.Miktar >= 1).FirstOrDefault();
+                                urun = _pUrun.Where(x => x.StokKod == pUrun.StokKodu && x.Miktar >= 1).FirstOrDefault();
                             if (urun == null)
                             {
                                 // One required product is missing, so every line reserved so far
@@ -156,7 +156,7 @@ namespace Welroria.Business.Basket
                             foreach (var pUrun in item.Urunler)
                             {
                                 var quantity = pUrun.Miktar;
-                                var pUrunlist = _pUrun.Where(x => x.StokKod == pUrun.StokKod && x.Promosyon_Rezerve).ToList();
+                                var pUrunlist = _pUrun.Where(x => x.StokKod == pUrun.StokKodu && x.Promosyon_Rezerve).ToList();
                                 if (pUrunlist.Count > 0)
                                 {
                                     // Any applied promotion forces another pass, so promotions can
@@ -382,13 +382,13 @@ namespace Welroria.Business.Basket
                     else
                     {
                         if (Controller.GridView != null)
-                            Controller.GridView.ReadOnly = true;
+                            ((DataGridView)Controller.GridView).ReadOnly = true;
                     }
                 }
                 if (AppServices.ParametreService.SalesGridReadOnly)
                 {
                     if (Controller.GridView != null)
-                        Controller.GridView.ReadOnly = true;
+                        ((DataGridView)Controller.GridView).ReadOnly = true;
                 }
 
                 if (!GraphicsModeOff)
@@ -450,8 +450,8 @@ namespace Welroria.Business.Basket
             }
             if (Controller.GridView != null)
             {
-                Controller.GridView.AccessibleName = null; Controller.GridView.CellEndEdit -= new DataGridViewCellEventHandler(Basket_CellEndEdit);
-                Welroria.Business.Templates.GridViewTemplate.Binding<BasketView>(Controller.GridView, Urunler, ActiveMainForm, DovizAktif ? DovizZorunluKolonIndex : null);
+                Controller.GridView.AccessibleName = null; ((DataGridView)Controller.GridView).CellEndEdit -= new DataGridViewCellEventHandler(Basket_CellEndEdit);
+                Welroria.Business.Templates.GridViewTemplate.Binding<BasketView>((DataGridView)Controller.GridView, Urunler, ActiveMainForm, DovizAktif ? DovizZorunluKolonIndex : null);
             }
             Controller.ProTextBox.KeyUp -= new KeyEventHandler(ProTextBox_KeyUp);
             Controller.ProTextBox.KeyDown -= new KeyEventHandler(ProTextBox_KeyDown);
@@ -510,7 +510,7 @@ namespace Welroria.Business.Basket
                                     {
                                         // The saved price is passed along, so reloaded lines keep
                                         // the price they had when saved.
-                                        Add(tempItem.StokKod, tempItem.Miktar, fiyat: tempItem.Fiyat);
+                                        Add(tempItem.StokKod, tempItem.Miktar, Price: tempItem.Fiyat);
                                         i++;
                                         Welroria.Services.Message.Wait.Message = ($"{i}/{file.Count}");
                                     }
@@ -552,7 +552,7 @@ namespace Welroria.Business.Basket
                 // An empty basket writes nothing, so an existing temporary file is left as it was.
                 if (Urunler.Count > 0)
                 {
-                    Welroria.Services.FileService.FileService.WriteListToXml(path, Urunler.Select(x => new Welroria.Infrastructure.QTempProduct { Fiyat = x.GetPrice(), KDV = x.Vergi, Miktar = x.Miktar, StokKod = x.StokKod }).ToList());
+                    Welroria.Services.FileService.FileService.WriteListToXml(path, Urunler.Select(x => new QTempProduct { Fiyat = x.GetPrice(), KDV = x.Vergi, Miktar = x.Miktar, StokKod = x.StokKod }).ToList());
 
                 }
             }

@@ -17,6 +17,7 @@ using Welroria.Services;
 using Welroria.Services.AddonService;
 using Welroria.Services.ControlService;
 using Welroria.Services.Message;
+using License = Welroria.Services.ControlService.License;
 
 namespace Welroria.Business.Basket {
     #region public class BasketView
@@ -1066,6 +1067,47 @@ namespace Welroria.Business.Basket {
         public bool Promosyon_Rezerve { get; set; }
 
         /// <summary>
+        /// Id of the cancelling promotion the line belongs to; -1 marks a cancelled one.
+        /// </summary>
+        [Browsable(false)]
+        public int Iptal_Welroria_Promosyon_Id { get; set; }
+
+        /// <summary>
+        /// Line total with tax in the main currency: the amount promotions count.
+        /// </summary>
+        [Browsable(false)]
+        public double ToplamFiyat => TutarAnaParaBirim;
+
+        /// <summary>
+        /// Line total without tax in the main currency.
+        /// </summary>
+        [Browsable(false)]
+        public double KdvsizTutar => Tutar * (Doviz == null ? 1 : Doviz.Para_Birimi_Kur);
+
+        public double CalculatePrice() {
+            return ToplamFiyat;
+        }
+
+        /// <summary>
+        /// The line's part of the promoted lines' total, over which a promotion's fixed total
+        /// (ToplamBedel) is spread.
+        /// </summary>
+        [Browsable(false)]
+        public double UpdatePromosyonTutar => Translate.ToTotal(TutarAnaParaBirim);
+
+        /// <summary>
+        /// Lines with a non-zero value are not merged with new input of the same product.
+        /// </summary>
+        [Browsable(false)]
+        public double MiktarGetir { get; set; }
+
+        /// <summary>
+        /// Number of barcode labels the "B" command queues for the line: its quantity.
+        /// </summary>
+        [Browsable(false)]
+        public double BarkodYazdirMiktar => Miktar;
+
+        /// <summary>
         /// On purchases, when the parameter allows it, copies the entered price to the product's
         /// purchase price and net purchase price. The change is logged, and the group price lists
         /// are then updated.
@@ -1149,7 +1191,7 @@ namespace Welroria.Business.Basket {
                         this.VergiliFiyat = query.Maliyet;
                     }
                 }
-                Alışveriş.Update(updateCost: true, hesapla: true);
+                Alışveriş.Update(true, true);
             }
         }
 
@@ -1688,7 +1730,7 @@ namespace Welroria.Business.Basket {
                     }
                     YenidenHesapla = false;
                     if(Miktar > 0) {
-                        Alışveriş.Update(updateCost: true, hesapla: true);
+                        Alışveriş.Update(true, true);
                     }
 
                 }
@@ -1725,7 +1767,7 @@ namespace Welroria.Business.Basket {
                     _lotNumarasi = "";
                 }
                 YenidenHesapla = false;
-                Alışveriş.Update(updateCost: true, hesapla: true);
+                Alışveriş.Update(true, true);
 
                 break;
             // Applies a customer price list. When the document unit differs and the list is the
@@ -1810,7 +1852,7 @@ namespace Welroria.Business.Basket {
                         _plasiyerAdi = String.Format("{0} {1}", st00.Ad, st00.Soyad);
                     }
 
-                    Alışveriş.Update(updateCost: true, hesapla: true);
+                    Alışveriş.Update(true, true);
                 }
                 YenidenHesapla = false;
 
@@ -1831,7 +1873,7 @@ namespace Welroria.Business.Basket {
                         if(Translate.NullToString(Merkez.FiyatTipi).Length > 0) {
                             this.FiyatAdi = Merkez.FiyatTipi;
                         }
-                        Alışveriş.Update(updateCost: true, hesapla: true);
+                        Alışveriş.Update(true, true);
                     }
 
                     YenidenHesapla = false;
@@ -1878,7 +1920,7 @@ namespace Welroria.Business.Basket {
                 Alışveriş.Urunler = Alışveriş.Urunler.OrderByDescending(a => a._sira).ToList();
 
                 YenidenHesapla = false;
-                Alışveriş.Update(updateCost: true, hesapla: true);
+                Alışveriş.Update(true, true);
                 break;
             // When the promotion name is cleared, every row of the same promotion gets its earlier
             // price and discount back. Promotions are then applied again to the whole basket.

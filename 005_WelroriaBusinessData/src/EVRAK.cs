@@ -43,7 +43,7 @@ namespace Welroria.Business.Data
             return Dao.Select<TBL_YAKIT_HAREKET, string>(a => a.Islem_Numarasi, a => a.Tarih > Tarih && a.Tarih < Tarih1 && a.Sube_Id == akaryakitIslemNumaralar.Sube_Id).ToList();
         }
 
-        public static bool DocumentOutput(Welroria.Business.Types.EVRAK_TURLERI DocumentType, bool Return)
+        public static bool DocumentOutput(Welroria.Business.Types.EVRAK_TURLERI DocumentType, bool Return = false)
         {
             // A return document is never treated as stock output, whatever its type.
             return ((DocumentType == Welroria.Business.Types.EVRAK_TURLERI.AlisIade)
@@ -200,7 +200,7 @@ namespace Welroria.Business.Data
         }
 
 
-        public static QDocumentControlResponse DocumentControlEdit(int DocumentId, DateTime Date, int UserId, bool Save)
+        public static QDocumentControlResponse DocumentControlEdit(int DocumentId, DateTime Date, int UserId, bool Save = true)
         {
 
             QDocumentControlResponse ControlResponse = new QDocumentControlResponse();

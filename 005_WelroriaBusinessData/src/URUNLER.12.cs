@@ -1045,7 +1045,7 @@ namespace Welroria.Business.Data
                                             {
                                                 if (productSync == null)
                                                     productSync = QList.Where(r => r.ProductView.StokKod == productCode).FirstOrDefault();
-                                                var beden = productSync.UrunBeden.Where(r => r.Barkodlar.Contains(b)).Select(r => r.Beden).FirstOrDefault();
+                                                var beden = productSync.UrunBeden.Where(r => r.Barkodlar != null && r.Barkodlar.Contains(b)).Select(r => r.Beden).FirstOrDefault();
                                                 if (beden != null && beden.Length > 0)
                                                 {
                                                     barcode.Beden_Id = allProductColorSize.Where(r => r.Urun_Id == barcode.Urun_Id && r.Beden == beden).Select(r => r.Id).FirstOrDefault();

@@ -72,7 +72,7 @@ namespace Welroria.Business.Data
             }
             return new ProductCommitResult { Successful = false };
         }
-        public static ProductCommitResult Passive(string Stokkod, bool passive)
+        public static ProductCommitResult Passive(string Stokkod, bool passive = false)
         {
             // An unknown stock code returns failure before anything is changed or committed.
             var urun = Dao.SingleWithCache<TBL_URUN>(x => x.StokKod == Stokkod);

@@ -17,7 +17,7 @@ namespace Welroria.Business.Data
 {
     public partial class URUNLER
     {
-        public static string GetUniqueBarcodeGenerate(string startCharacter)
+        public static string GetUniqueBarcodeGenerate(string startCharacter = "")
         {
             if (String.IsNullOrEmpty(startCharacter))
             {

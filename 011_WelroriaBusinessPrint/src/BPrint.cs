@@ -1,6 +1,7 @@
 using Welroria.Business.Convert;
 using Welroria.Business.Data;
 using Welroria.Business.Data.Dapper;
+using URUNLER = Welroria.Business.Data.URUNLER;
 using Welroria.Business.Data.Model.Evrak;
 using Welroria.Business.Operation;
 using Welroria.Business.Types;
@@ -18,7 +19,6 @@ using Welroria.Infrastructure.Data.Model.Masa;
 using Welroria.Infrastructure.Data.Model.Plasiyer;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Infrastructure.ExceptionReporter;
-using Welroria.Infrastructure.LocalSettings;
 using Welroria.Localization.Properties;
 using Welroria.Persistance.Data;
 using Welroria.Services;
@@ -60,11 +60,10 @@ namespace Welroria.Business.Print
             if (Evrak != null)
             {
                 // For a type 0 document, the numbers of every document whose Fatura_UUID points at
-                // it are collected as a comma-joined list. The seed string passed to Aggregate
-                // becomes the first item of that list.
+                // it are collected as a comma-joined list.
                 if (Evrak.Evrak_Tipi == 0 && Dao.Count<TBL_EVRAK>(a => a.Fatura_UUID == Evrak.Evrak_Guid) > 0)
                 {
-                    fixedParameter.Irsaliye_Numaralari = Dao.Select<TBL_EVRAK, string>(a => a.Fatura_No, a => a.Fatura_UUID == Evrak.Evrak_Guid).Aggregate("Some curries",
+                    fixedParameter.Irsaliye_Numaralari = Dao.Select<TBL_EVRAK, string>(a => a.Fatura_No, a => a.Fatura_UUID == Evrak.Evrak_Guid).Aggregate(
                     (current, str) => current + "," + str);
                 }
                 // A type 2 document linked by Fatura_UUID prints the number of the document it

@@ -10,7 +10,7 @@ using MetroFramework;
 using MetroFramework.Controls;
 using MetroFramework.Forms;
 using Welroria.Business.Convert;
-using Welroria.Services.MethotService;
+using static Welroria.Services.MethotService;
 using Welroria.Domain.Model;
 using Welroria.Services;
 using Welroria.Localization.Properties;

@@ -345,7 +345,7 @@ namespace Welroria.Modules.QuickSaleModule
                                         var user = AppServices.CurrentLoggedInUser;
                                         if (AddonService.LoginView != null)
                                         {
-                                            var message = AddonService.LoginView.Login(new QLoginQuery { Company = Company, Branch = Branch });
+                                            AddonService.LoginView.Login(new QLoginQuery { Company = Company, Branch = Branch });
                                             if (!SelectedBasket.SeciliSatirSilAktif())
                                             {
                                                 WelroriaMessage.Show(this,Resources.ErrorMessage_PermissionNotFound);
@@ -528,7 +528,7 @@ namespace Welroria.Modules.QuickSaleModule
                             var user = AppServices.CurrentLoggedInUser;
                             if (AddonService.LoginView != null)
                             {
-                                var message = AddonService.LoginView.Login(new QLoginQuery { Company = Company, Branch = Branch });
+                                AddonService.LoginView.Login(new QLoginQuery { Company = Company, Branch = Branch });
                                 SelectedBasket.ApplyDocumentType(null, SelectedBasket.GetReturnType ? 1 : 0);
                                 if (AppServices.LoginUser(user.KullaniciAdi, user.Sifre) != LoginStatus.Successeed)
                                 {
@@ -667,7 +667,7 @@ namespace Welroria.Modules.QuickSaleModule
                         var user = AppServices.CurrentLoggedInUser;
                         if (AddonService.LoginView != null)
                         {
-                            var message = AddonService.LoginView.Login(new QLoginQuery { Company = Company, Branch = Branch });
+                            AddonService.LoginView.Login(new QLoginQuery { Company = Company, Branch = Branch });
                             SelectedBasket.ApplyDocumentType(null, SelectedBasket.GetReturnType ? 1 : 0);
                             if (AppServices.LoginUser(user.KullaniciAdi, user.Sifre) != LoginStatus.Successeed)
                             {
@@ -1211,7 +1211,7 @@ namespace Welroria.Modules.QuickSaleModule
                         var user = AppServices.CurrentLoggedInUser;
                         if (AddonService.LoginView != null)
                         {
-                            var message = AddonService.LoginView.Login(new QLoginQuery { Company = Company, Branch = Branch });
+                            AddonService.LoginView.Login(new QLoginQuery { Company = Company, Branch = Branch });
                             if (PermissionService.IslemTemizleme)
                             {
                                 permission = true;

@@ -2,28 +2,17 @@ using Aldavel.Domain.Model;
 using Welroria.Business.Convert;
 using Welroria.Business.Data;
 using Welroria.Business.Print;
-using Welroria.Business.Print.Document;
-using Welroria.Business.Print.Label;
-using Welroria.Business.Print.Provider;
-using Welroria.Business.Print.Sales;
-using Welroria.Business.ScaleModule.ScaleClient;
 using Welroria.Business.Templates;
 using Welroria.Business.Types;
 using Welroria.Business.Workflows;
 using Welroria.Controls;
 using Welroria.Domain.Model;
 using Welroria.Domain.Model.Model.Cloud.Barcode;
-using Welroria.Domain.Model.Model.Cloud.Creator;
 using Welroria.Domain.Model.Model.MoneyDrawerControl;
 using Welroria.Infrastructure;
 using Welroria.Infrastructure.Data.Model.Cari;
-using Welroria.Infrastructure.Data.Model.Evrak;
-using Welroria.Infrastructure.Data.Model.Stok;
-using Welroria.Infrastructure.Helpers;
 using Welroria.Localization.Properties;
-using Welroria.Modules.SaleModule;
 using Welroria.Presentation.TotalScreen;
-using Welroria.Resources;
 using Welroria.Services;
 using Welroria.Services.AddonService;
 using static Welroria.Services.AppServices;
@@ -164,19 +153,19 @@ namespace Welroria.Modules.QuickSaleModule
         }
         private void TarihTimer_Tick(object sender, EventArgs e)
         {
-            statusTarih.Text = DateService.Tarih.ToShortDateString() + " " + DateService.Tarih.ToLongTimeString();
+            statusTarih.Text = AppServices.DateService.Tarih.ToShortDateString() + " " + AppServices.DateService.Tarih.ToLongTimeString();
             // Once the clock has gone longer without an update than its validity window, the last
             // update time is shown next to the time, so a stale clock can be seen.
-            if (DateService.TarihTimer_Saniye > DateService.Tarih_GecerlilikSaniye)
+            if (AppServices.DateService.TarihTimer_Saniye > AppServices.DateService.Tarih_GecerlilikSaniye)
             {
-                statusTarih.Text += " | Son Güncellenme Tarihi : " + DateService.Tarih_GuncellemeTarih.ToShortDateString() + " " + DateService.Tarih_GuncellemeTarih.ToShortTimeString();
+                statusTarih.Text += " | Son Güncellenme Tarihi : " + AppServices.DateService.Tarih_GuncellemeTarih.ToShortDateString() + " " + AppServices.DateService.Tarih_GuncellemeTarih.ToShortTimeString();
             }
         }
         private void ParaCekmecesiTimerOlustur()
         {
             // Drawer polling starts only if the drawer module is loaded and a serial port is set.
             // The null check means a second call does not add a second timer.
-            if (AddonService.MoneyDrawerControlModule != null && ParametreService.ParaCekmecesiKontrolSeriPort.Length > 0)
+            if (AddonService.MoneyDrawerControlModule != null && AppServices.ParametreService.ParaCekmecesiKontrolSeriPort.Length > 0)
             {
                 if (paraCekmecesiTimer == null)
                 {
@@ -198,7 +187,7 @@ namespace Welroria.Modules.QuickSaleModule
             {
                 var response = AddonService.MoneyDrawerControlModule.IsMoneyDrawerOpen(new QIsMoneyDrawerOpen()
                 {
-                    COMPort = ParametreService.ParaCekmecesiKontrolSeriPort
+                    COMPort = AppServices.ParametreService.ParaCekmecesiKontrolSeriPort
                 });
                 if (response.HataMesaj == null)
                 {
@@ -454,7 +443,7 @@ namespace Welroria.Modules.QuickSaleModule
                         index++;
                     }
                     teraziAçıkDosyalar = teraziAçıkDosyalar.FindAll(x => x != null && x.Length > 0);
-                    var OtomatikSiparisEvrakYolu = ParametreService.DosyaSiparisYolu;
+                    var OtomatikSiparisEvrakYolu = AppServices.ParametreService.DosyaSiparisYolu;
                     List<string> filelist = new List<string>();
                     // FTP locations give no file list here. Of a semicolon-separated path, only
                     // the first part is scanned, and only .txt files are taken.

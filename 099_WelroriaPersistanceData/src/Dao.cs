@@ -151,7 +151,7 @@ namespace Welroria.Persistance.Data
         /// <summary>
         /// A date as SQL text, in the form both database types read.
         /// </summary>
-        public static string SQLFormatTarih(DateTime tarih)
+        public static string SQLFormatTarih(this DateTime tarih)
         {
             return tarih.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
         }

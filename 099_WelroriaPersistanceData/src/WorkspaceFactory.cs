@@ -167,6 +167,9 @@ namespace Welroria.Persistance.Data
                     {
                         versionLoader.UpdateVersionInfo(migration.Key, migration.Value.Description);
                     }
+                    // The processor works in a transaction of its own: close it before the
+                    // connection goes back to the pool.
+                    scope.ServiceProvider.GetRequiredService<FluentMigrator.IMigrationProcessor>().CommitTransaction();
                 }
             }
         }

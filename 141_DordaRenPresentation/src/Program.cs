@@ -37,13 +37,15 @@ namespace DordaRen.Presentation
             AppServices.ProgramName = "DordaRen";
 
             // The message-service addon is started alone first because the loading message below
-            // needs WPFMessageView before the remaining modules load.
+            // needs WPFMessageView before the remaining modules load. Where that (WPF) addon is not
+            // in the program folder, as under Mono, WPFMessageView is null and the start goes on
+            // without the loading message.
             AddonService.Start("Welroria.Services.WPFMessageService.dll");
-            AddonService.WPFMessageView.ShowLoading("Modüller yükleniyor...");
+            AddonService.WPFMessageView?.ShowLoading("Modüller yükleniyor...");
             // "*" starts every remaining module while the loading message is shown; it closes only
             // after this call returns.
             AddonService.Start("*");
-            AddonService.WPFMessageView.CloseLoading();
+            AddonService.WPFMessageView?.CloseLoading();
 
             if (AddonService.LoginView != null)
             {

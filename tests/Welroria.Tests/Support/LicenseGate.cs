@@ -17,6 +17,16 @@ namespace Welroria.Tests
             return licence;
         }
 
+        /// <summary>A licence with every module of QLicense on.</summary>
+        public static QLicense Full()
+        {
+            var licence = new QLicense();
+            foreach (var p in typeof(QLicense).GetProperties())
+                if (p.PropertyType == typeof(bool) && p.CanWrite)
+                    p.SetValue(licence, true);
+            return Open(licence);
+        }
+
         public static void Close()
         {
             State.SetValue(null, null);

@@ -1,11 +1,17 @@
+using System.Linq;
 using MySql.Data.MySqlClient;
+using Welroria.Business.Types;
+using Welroria.Infrastructure.Data.Model;
 using Welroria.Infrastructure;
 using Welroria.Persistance.Data;
+using Welroria.Services;
+using Xunit;
 
 namespace Welroria.Tests
 {
     /// <summary>
-    /// A company on the MariaDB that .ci/run starts, with a database made new for each test run.
+    /// A company on the MariaDB that .ci/run starts, with a database made new for each test run
+    /// by the program's own first-run code (AppServices.EditCompany behind the licence gate).
     /// </summary>
     public static class TestDatabase
     {
@@ -17,6 +23,7 @@ namespace Welroria.Tests
         /// <summary>Enables the test company; the first call drops the database of an earlier run.</summary>
         public static void Enable()
         {
+            LicenseGate.Full();
             if (!made)
             {
                 LocalSettings.CompanyList.RemoveAll(x => x.CompanyName == CompanyName);
@@ -26,6 +33,9 @@ namespace Welroria.Tests
                     c.Open();
                     new MySqlCommand("DROP DATABASE IF EXISTS " + Name, c).ExecuteNonQuery();
                 }
+                WorkspaceFactory.Reset();
+                Assert.Null(AppServices.EditCompany(CompanyName));
+                Assert.Equal(SubeLoginStatus.Success, AppServices.SetSube(Dao.Select<TBL_SUBE, string>(x => x.Sube_Adi, x => x.Merkez).First()));
                 made = true;
             }
             LocalSettings.SetEnabledCompany(CompanyName);

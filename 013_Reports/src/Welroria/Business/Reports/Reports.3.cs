@@ -3,7 +3,6 @@ using Welroria.Business.Data;
 using Welroria.Business.Operation;
 using Welroria.Business.Types;
 using Welroria.Domain.Model;
-using Welroria.Domain.Model.Helper;
 using Welroria.Infrastructure.Data.Model;
 using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Infrastructure.Data.Model.Kullanıcı;
@@ -15,7 +14,8 @@ using Welroria.Services.LoggingService;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Model = Welroria.Business.Reports.Model;
+using Welroria.Business.Reports.Dapper;
+using Model = Welroria.Business.Reports.Dapper.Model;
 
 namespace Welroria.Business.Reports
 {

@@ -1,6 +1,7 @@
 using Welroria.Business.Convert;
 using Welroria.Business.Data;
 using Welroria.Business.Operation;
+using Welroria.Business.Reports.Dapper;
 using Welroria.Business.Types;
 using Welroria.Domain.Model;
 using Welroria.Infrastructure;
@@ -805,7 +806,7 @@ namespace Welroria.Business.Reports
             {
                 // Any error is logged and the rows built so far are returned. Successful is left
                 // unchanged, so it can still be true.
-                LoggingService.Logger.WriteLog(exc, "WS DocumentDetail", "ERROR REPORT", true);
+                Welroria.Services.LoggingService.Logger.WriteLog(exc, "WS DocumentDetail", "ERROR REPORT", true);
             }
             return rotDetail;
         }

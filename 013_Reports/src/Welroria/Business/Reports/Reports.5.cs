@@ -9,8 +9,6 @@ using Welroria.Services.ControlService;
 using Welroria.Services.LoggingService;
 using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Infrastructure.Data.Model.Urun;
-using Welroria.Infrastructure.Data.Model.Kasa;
-using Welroria.Infrastructure.Data.Model.Server;
 using Newtonsoft.Json;
 using Welroria.Domain.Model;
 

@@ -16,7 +16,6 @@ namespace Welroria.Business.Reports
     /// </summary>
     public partial class Reports
     {
-        public delegate void LogHandler();
         public static LogHandler SetMessage;
 
         private static List<string> Aylar

@@ -17,7 +17,6 @@ using System.Data;
 using Welroria.Localization.Properties;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Infrastructure.Data.Model.Cari;
-using Welroria.Domain.Model.Model.Module.Plasiyer;
 using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Infrastructure.Data.Model.Finans;
 using Welroria.Business.Reports.Dapper;
