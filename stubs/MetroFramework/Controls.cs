@@ -57,6 +57,7 @@ namespace MetroFramework.Controls
 
         public MetroButton()
         {
+            SetStyle(ControlStyles.Selectable, false);
             UpdateFont();
         }
 
@@ -81,7 +82,12 @@ namespace MetroFramework.Controls
 
         public bool UseCustomBackColor { get; set; }
         public bool UseCustomForeColor { get; set; }
-        public bool UseSelectable { get; set; }
+        /// <summary>Metro buttons and tiles take the focus only when this is set.</summary>
+        public bool UseSelectable
+        {
+            get { return GetStyle(ControlStyles.Selectable); }
+            set { SetStyle(ControlStyles.Selectable, value); }
+        }
 
         private void UpdateFont()
         {
@@ -151,6 +157,7 @@ namespace MetroFramework.Controls
 
         public MetroTile()
         {
+            SetStyle(ControlStyles.Selectable, false);
             FlatStyle = FlatStyle.Flat;
             FlatAppearance.BorderSize = 0;
             TextAlign = ContentAlignment.BottomLeft;
@@ -179,7 +186,12 @@ namespace MetroFramework.Controls
             set { useCustomForeColor = value; Invalidate(); }
         }
 
-        public bool UseSelectable { get; set; }
+        /// <summary>Metro buttons and tiles take the focus only when this is set.</summary>
+        public bool UseSelectable
+        {
+            get { return GetStyle(ControlStyles.Selectable); }
+            set { SetStyle(ControlStyles.Selectable, value); }
+        }
 
         public override Color BackColor
         {
