@@ -37,10 +37,33 @@ namespace Welroria.Domain.Model
         [Browsable(false)]
         public string SubeIdler { get; set; }
         /// <summary>
+        /// How often the promotion was used before; the basket keeps only promotions with 0. No
+        /// column holds it, so it stays 0.
+        /// </summary>
+        [Browsable(false)]
+        public int Onceki_Promosyon_Kullanimi { get; set; }
+        /// <summary>
+        /// Upper limit of the eligible sale total. No column holds it, so it is unbounded.
+        /// </summary>
+        [Browsable(false)]
+        public double Maksimum_Tutar { get; set; } = double.MaxValue;
+        [Browsable(false)]
+        public PromosyonTip PromosyonTipi { get; set; }
+        [Browsable(false)]
+        public int Promosyonlar_Iptal_Id { get; set; }
+        /// <summary>
         /// These lists are not created here and stay null until assigned.
         /// </summary>
         public List<QPromosyonUrun> Urunler { get; set; }
         public List<string> Gecersiz_UrunKodlar { get; set; }
         public List<int> Sube_Id { get; set; }
+    }
+
+    /// <summary>
+    /// Kind of promotion; 0 is an ordinary promotion.
+    /// </summary>
+    public enum PromosyonTip
+    {
+        Hizmet_PromosyonVazgeç = 1
     }
 }

@@ -9,7 +9,6 @@ using Welroria.Business.Convert;
 using Welroria.Services;
 using Welroria.Business.Workflows;
 using Welroria.Services.AddonService;
-using Store = Welroria.Business.Convert.Store;
 using System.Drawing.Drawing2D;
 using Welroria.Services.Message;
 

@@ -4,7 +4,6 @@ using Welroria.Business.Data.Dapper;
 using Welroria.Business.Templates;
 using Welroria.Business.Workflows;
 using Welroria.Domain.Model;
-using Welroria.Domain.Model.Model.Genel;
 using Welroria.Domain.Model.Model.Report.IsletmeDurumu;
 using Welroria.Infrastructure.Data.Model.Cari;
 using Welroria.Localization;

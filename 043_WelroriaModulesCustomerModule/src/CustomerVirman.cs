@@ -1,6 +1,5 @@
 using System;
 using Welroria.Business.Data;
-using Welroria.Business.Operation.Model.Model.Report;
 using Welroria.Business.Workflows;
 using Welroria.Domain.Model.Model.Invoice;
 using Welroria.Infrastructure.Data.Model.Cari;

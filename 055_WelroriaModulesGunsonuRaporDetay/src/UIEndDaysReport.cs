@@ -40,7 +40,7 @@ namespace Welroria.Modules.GunsonuRaporDetay
         public UIEndDaysReport(QEndDaysReportQuery reportQuery)
         {
             InitializeComponent();
-            this.Try();
+            DisplayLanguageOptions.Try(this);
             if (reportQuery == null)
                 this.reportQuery = new QEndDaysReportQuery { StartDate = DateTime.Now, EndDate = DateTime.Now };
             else

@@ -1,33 +1,18 @@
 using Welroria.Business.Convert;
 using Welroria.Business.Data.Dapper;
-using Welroria.Business.Data.Dapper.Base;
 using Welroria.Business.Templates;
 using Welroria.Business.Workflows;
-using Welroria.Business.Workflows.Config;
-using Welroria.Business.Workflows.CustomerConfigurations;
 using Welroria.Business.Workflows.Model;
-using Welroria.Business.Workflows.SQLCommandBuilder;
-using Welroria.Business.Workflows.SQLDataAccess;
-using Welroria.Business.Workflows.Templates;
-using Welroria.Controls.DataGrid;
 using Welroria.Domain.Model;
-using Welroria.Domain.Model.Helpers;
 using Welroria.Domain.Model.Model.EInvoice;
 using Welroria.Infrastructure.Data.Model;
 using Welroria.Infrastructure.Data.Model.Urun;
-using Welroria.Infrastructure.Mapping;
 using Welroria.Localization.Properties;
 using Welroria.Modules.InvoiceModule;
-using Welroria.Modules.InvoiceModule.Report;
-using Welroria.Modules.ProductModule.Report;
-using Welroria.ResourceLib;
 using Welroria.Services;
 using Welroria.Services.AddonService;
-using Welroria.Services.DataLog;
 using Welroria.Services.LoggingService;
 using Welroria.Services.Message;
-using Welroria.Services.MessageMediator;
-using Welroria.Services.Report;
 using MetroFramework.Forms;
 using System;
 using System.Collections.Generic;
@@ -37,7 +22,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Welroria.Business.Data;
 using MetroFramework.Controls;
-using Welroria.Payment;
 
 
 

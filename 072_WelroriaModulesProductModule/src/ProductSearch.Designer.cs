@@ -1,4 +1,3 @@
-using Welroria.Business.Templates.Project;
 using System.Windows.Forms;
 
 namespace Welroria.Modules.ProductModule

@@ -1,16 +1,12 @@
 using Welroria.Business.Convert;
 using Welroria.Business.Data;
 using Welroria.Business.DevExpressTemplate;
-using Welroria.Business.DevExpressTemplate.ReportDesign;
 using Welroria.Business.Templates;
 using Welroria.Business.Workflows;
 using Welroria.Domain.Model;
 using Welroria.Infrastructure;
 using Welroria.Infrastructure.Data.Model;
 using Welroria.Localization;
-using Welroria.Persistance.Data.EXPORTDATA;
-using Welroria.Persistance.Data.PARAMETRE;
-using Welroria.Persistance.Data.RAPOR;
 using Welroria.Services;
 using Welroria.Services.AddonService;
 using Welroria.Services.LoggingService;

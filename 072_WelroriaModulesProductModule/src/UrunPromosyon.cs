@@ -3,8 +3,6 @@ using Welroria.Business.Data;
 using Welroria.Business.Data.Dapper.Model.PROMOSYON;
 using Welroria.Business.Data.Model.Promosyonlar;
 using Welroria.Business.Templates;
-using Welroria.Core;
-using Welroria.Core.Helper;
 using Welroria.Domain.Model;
 using Welroria.Services.AddonService;
 using Welroria.Services.Message;
@@ -16,7 +14,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Collections;
-using Welroria.Business.Data.Dapper.Model.DProductUnit;
 using Welroria.Business.Data.Dapper.Model;
 
 namespace Welroria.Modules.ProductModule

@@ -842,7 +842,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.metroUyari.Size = new System.Drawing.Size(170, 32);
             this.metroUyari.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.metroUyari.FontWeight = MetroFramework.MetroLabelWeight.Bold;
-            this.metroUyari.AutoSize = false;
+            this.metroUyari.AutoSize = true;
             this.metroUyari.Visible = false;
             // metroBulutBilgi
             this.metroBulutBilgi.Name = "metroBulutBilgi";
@@ -851,7 +851,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.metroBulutBilgi.Size = new System.Drawing.Size(170, 32);
             this.metroBulutBilgi.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.metroBulutBilgi.FontWeight = MetroFramework.MetroLabelWeight.Bold;
-            this.metroBulutBilgi.AutoSize = false;
+            this.metroBulutBilgi.AutoSize = true;
             this.metroBulutBilgi.Visible = false;
             // lblAbonelikBitisTarih
             this.lblAbonelikBitisTarih.Name = "lblAbonelikBitisTarih";
@@ -860,7 +860,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.lblAbonelikBitisTarih.Size = new System.Drawing.Size(170, 32);
             this.lblAbonelikBitisTarih.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblAbonelikBitisTarih.FontWeight = MetroFramework.MetroLabelWeight.Bold;
-            this.lblAbonelikBitisTarih.AutoSize = false;
+            this.lblAbonelikBitisTarih.AutoSize = true;
             this.lblAbonelikBitisTarih.Visible = false;
             this.metroUyari.UseCustomForeColor = true;
             this.metroUyari.ForeColor = System.Drawing.Color.Red;
@@ -947,6 +947,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.metroAlisverisTab.DoubleClick += new System.EventHandler(this.metroAlisverisTab_DoubleClick);
             // tabPage1
             this.tabPage1.Name = "tabPage1";
+            this.tabPage1.AccessibleDescription = "NULL";
             this.tabPage1.Text = "Alışveriş: 1";
             this.tabPage1.Controls.Add(this.metroGrid1);
             // metroGrid1
@@ -1007,6 +1008,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.flowLayoutPanel1.Controls.AddRange(new System.Windows.Forms.Control[] { this.metroButton8, this.metroButton9, this.metroButton6, this.F5_ISKONTO, this.metroButton10, this.metroButton12, this.metroButton13, this.metroButton15 });
             // metroButton8
             this.metroButton8.Name = "metroButton8";
+            this.metroButton8.AccessibleName = "Ekran_AnaEkran_Bitir";
             this.metroButton8.Size = new System.Drawing.Size(172, 44);
             this.metroButton8.Text = "F1 : BİTİR";
             this.metroButton8.UseSelectable = true;
@@ -1014,6 +1016,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.metroButton8.Click += new System.EventHandler(this.FClick);
             // metroButton9
             this.metroButton9.Name = "metroButton9";
+            this.metroButton9.AccessibleDescription = "NULL";
             this.metroButton9.Size = new System.Drawing.Size(172, 44);
             this.metroButton9.Text = "F2 : ÖDEME TİPİ";
             this.metroButton9.UseSelectable = true;
@@ -1021,6 +1024,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.metroButton9.Click += new System.EventHandler(this.FClick);
             // metroButton6
             this.metroButton6.Name = "metroButton6";
+            this.metroButton6.AccessibleDescription = "NULL";
             this.metroButton6.Size = new System.Drawing.Size(172, 44);
             this.metroButton6.Text = "F4 : SATIR İŞLEMLERİ";
             this.metroButton6.UseSelectable = true;
@@ -1028,6 +1032,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.metroButton6.Click += new System.EventHandler(this.FClick);
             // F5_ISKONTO
             this.F5_ISKONTO.Name = "F5_ISKONTO";
+            this.F5_ISKONTO.AccessibleName = "Ekran_AnaEkran_Iskonto";
             this.F5_ISKONTO.Size = new System.Drawing.Size(172, 44);
             this.F5_ISKONTO.Text = "F5 : İSKONTO";
             this.F5_ISKONTO.UseSelectable = true;
@@ -1035,6 +1040,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.F5_ISKONTO.Click += new System.EventHandler(this.FClick);
             // metroButton10
             this.metroButton10.Name = "metroButton10";
+            this.metroButton10.AccessibleDescription = "NULL";
             this.metroButton10.Size = new System.Drawing.Size(172, 44);
             this.metroButton10.Text = "F7 : CARİ";
             this.metroButton10.UseSelectable = true;
@@ -1042,6 +1048,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.metroButton10.Click += new System.EventHandler(this.FClick);
             // metroButton12
             this.metroButton12.Name = "metroButton12";
+            this.metroButton12.AccessibleDescription = "NULL";
             this.metroButton12.Size = new System.Drawing.Size(172, 44);
             this.metroButton12.Text = "F8 : FATURA";
             this.metroButton12.UseSelectable = true;
@@ -1049,6 +1056,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.metroButton12.Click += new System.EventHandler(this.FClick);
             // metroButton13
             this.metroButton13.Name = "metroButton13";
+            this.metroButton13.AccessibleDescription = "NULL";
             this.metroButton13.Size = new System.Drawing.Size(172, 44);
             this.metroButton13.Text = "F9 : İŞLEM TİPİ";
             this.metroButton13.UseSelectable = true;
@@ -1056,6 +1064,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.metroButton13.Click += new System.EventHandler(this.FClick);
             // metroButton15
             this.metroButton15.Name = "metroButton15";
+            this.metroButton15.AccessibleDescription = "NULL";
             this.metroButton15.Size = new System.Drawing.Size(172, 44);
             this.metroButton15.Text = "F12 : YAZDIR";
             this.metroButton15.UseSelectable = true;
@@ -1064,6 +1073,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.flowLayoutPanel2.Controls.AddRange(new System.Windows.Forms.Control[] { this.metroButtonStok, this.metroButtonCari, this.metroButton4, this.metroButton7, this.metroButton2, this.metroButton5, this.metroButton1, this.metroButton16 });
             // metroButtonStok
             this.metroButtonStok.Name = "metroButtonStok";
+            this.metroButtonStok.AccessibleDescription = "NULL";
             this.metroButtonStok.Size = new System.Drawing.Size(172, 44);
             this.metroButtonStok.Text = "F3 : STOK";
             this.metroButtonStok.UseSelectable = true;
@@ -1071,6 +1081,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.metroButtonStok.Click += new System.EventHandler(this.FClick);
             // metroButtonCari
             this.metroButtonCari.Name = "metroButtonCari";
+            this.metroButtonCari.AccessibleDescription = "NULL";
             this.metroButtonCari.Size = new System.Drawing.Size(172, 44);
             this.metroButtonCari.Text = "F7 : CARİ";
             this.metroButtonCari.UseSelectable = true;
@@ -1078,6 +1089,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.metroButtonCari.Click += new System.EventHandler(this.FClick);
             // metroButton4
             this.metroButton4.Name = "metroButton4";
+            this.metroButton4.AccessibleName = "Ekran_AnaEkran_F9ISLEMLER";
             this.metroButton4.Size = new System.Drawing.Size(172, 44);
             this.metroButton4.Text = "F9 : İŞLEMLER";
             this.metroButton4.UseSelectable = true;
@@ -1085,6 +1097,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.metroButton4.Click += new System.EventHandler(this.FClick);
             // metroButton7
             this.metroButton7.Name = "metroButton7";
+            this.metroButton7.AccessibleDescription = "NULL";
             this.metroButton7.Size = new System.Drawing.Size(172, 44);
             this.metroButton7.Text = "F11 : İŞLEM TÜRÜ";
             this.metroButton7.UseSelectable = true;
@@ -1092,6 +1105,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.metroButton7.Click += new System.EventHandler(this.FClick);
             // metroButton2
             this.metroButton2.Name = "metroButton2";
+            this.metroButton2.AccessibleDescription = "NULL";
             this.metroButton2.Size = new System.Drawing.Size(172, 44);
             this.metroButton2.Text = "F6 : MENÜ";
             this.metroButton2.UseSelectable = true;
@@ -1099,6 +1113,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.metroButton2.Click += new System.EventHandler(this.FClick);
             // metroButton5
             this.metroButton5.Name = "metroButton5";
+            this.metroButton5.AccessibleDescription = "NULL";
             this.metroButton5.Size = new System.Drawing.Size(172, 44);
             this.metroButton5.Text = "F10 : ALIŞVERİŞ";
             this.metroButton5.UseSelectable = true;
@@ -1106,6 +1121,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.metroButton5.Click += new System.EventHandler(this.FClick);
             // metroButton1
             this.metroButton1.Name = "metroButton1";
+            this.metroButton1.AccessibleDescription = "NULL";
             this.metroButton1.Size = new System.Drawing.Size(172, 44);
             this.metroButton1.Text = "F12 : SON FİŞ";
             this.metroButton1.UseSelectable = true;
@@ -1113,6 +1129,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.metroButton1.Click += new System.EventHandler(this.FClick);
             // metroButton16
             this.metroButton16.Name = "metroButton16";
+            this.metroButton16.AccessibleDescription = "NULL";
             this.metroButton16.Size = new System.Drawing.Size(172, 44);
             this.metroButton16.Text = "F5 : KİLİTLE";
             this.metroButton16.UseSelectable = true;
@@ -1121,6 +1138,7 @@ namespace Welroria.Modules.QuickSaleModule
             // metroTusKapat
             this.metroTusKapat.Dock = System.Windows.Forms.DockStyle.Top;
             this.metroTusKapat.Name = "metroTusKapat";
+            this.metroTusKapat.AccessibleName = "Ekran_AnaEkran_TusKapat";
             this.metroTusKapat.Size = new System.Drawing.Size(360, 30);
             this.metroTusKapat.Text = "Tuşları Kapat";
             this.metroTusKapat.UseSelectable = true;
@@ -1141,66 +1159,77 @@ namespace Welroria.Modules.QuickSaleModule
             this.flowLayoutPanel3.Controls.AddRange(new System.Windows.Forms.Control[] { this.moneyButton5, this.moneyButton10, this.moneyButton20, this.moneyButton50, this.moneyButton100, this.moneyButton200, this.metroButton29, this.metroButton3, this.metroButton11, this.metroButton18, this.metroButton14 });
             // moneyButton5
             this.moneyButton5.Name = "moneyButton5";
+            this.moneyButton5.AccessibleDescription = "NULL";
             this.moneyButton5.Size = new System.Drawing.Size(62, 32);
             this.moneyButton5.Text = "5";
             this.moneyButton5.UseSelectable = true;
             this.moneyButton5.Click += new System.EventHandler(this.moneyButton5_Click);
             // moneyButton10
             this.moneyButton10.Name = "moneyButton10";
+            this.moneyButton10.AccessibleDescription = "NULL";
             this.moneyButton10.Size = new System.Drawing.Size(62, 32);
             this.moneyButton10.Text = "10";
             this.moneyButton10.UseSelectable = true;
             this.moneyButton10.Click += new System.EventHandler(this.moneyButton5_Click);
             // moneyButton20
             this.moneyButton20.Name = "moneyButton20";
+            this.moneyButton20.AccessibleDescription = "NULL";
             this.moneyButton20.Size = new System.Drawing.Size(62, 32);
             this.moneyButton20.Text = "20";
             this.moneyButton20.UseSelectable = true;
             this.moneyButton20.Click += new System.EventHandler(this.moneyButton5_Click);
             // moneyButton50
             this.moneyButton50.Name = "moneyButton50";
+            this.moneyButton50.AccessibleDescription = "NULL";
             this.moneyButton50.Size = new System.Drawing.Size(62, 32);
             this.moneyButton50.Text = "50";
             this.moneyButton50.UseSelectable = true;
             this.moneyButton50.Click += new System.EventHandler(this.moneyButton5_Click);
             // moneyButton100
             this.moneyButton100.Name = "moneyButton100";
+            this.moneyButton100.AccessibleDescription = "NULL";
             this.moneyButton100.Size = new System.Drawing.Size(62, 32);
             this.moneyButton100.Text = "100";
             this.moneyButton100.UseSelectable = true;
             this.moneyButton100.Click += new System.EventHandler(this.moneyButton5_Click);
             // moneyButton200
             this.moneyButton200.Name = "moneyButton200";
+            this.moneyButton200.AccessibleDescription = "NULL";
             this.moneyButton200.Size = new System.Drawing.Size(62, 32);
             this.moneyButton200.Text = "200";
             this.moneyButton200.UseSelectable = true;
             this.moneyButton200.Click += new System.EventHandler(this.moneyButton5_Click);
             // metroButton29
             this.metroButton29.Name = "metroButton29";
+            this.metroButton29.AccessibleDescription = "NULL";
             this.metroButton29.Size = new System.Drawing.Size(62, 32);
             this.metroButton29.Text = "FİYAT";
             this.metroButton29.UseSelectable = true;
             this.metroButton29.Click += new System.EventHandler(this.metroButton29_Click);
             // metroButton3
             this.metroButton3.Name = "metroButton3";
+            this.metroButton3.AccessibleDescription = "NULL";
             this.metroButton3.Size = new System.Drawing.Size(62, 32);
             this.metroButton3.Text = "UP";
             this.metroButton3.UseSelectable = true;
             this.metroButton3.Click += new System.EventHandler(this.metroButton3_Click);
             // metroButton11
             this.metroButton11.Name = "metroButton11";
+            this.metroButton11.AccessibleDescription = "NULL";
             this.metroButton11.Size = new System.Drawing.Size(62, 32);
             this.metroButton11.Text = "DOWN";
             this.metroButton11.UseSelectable = true;
             this.metroButton11.Click += new System.EventHandler(this.metroButton3_Click);
             // metroButton18
             this.metroButton18.Name = "metroButton18";
+            this.metroButton18.AccessibleDescription = "NULL";
             this.metroButton18.Size = new System.Drawing.Size(62, 32);
             this.metroButton18.Text = "SİL";
             this.metroButton18.UseSelectable = true;
             this.metroButton18.Click += new System.EventHandler(this.metroButton18_Click);
             // metroButton14
             this.metroButton14.Name = "metroButton14";
+            this.metroButton14.AccessibleDescription = "NULL";
             this.metroButton14.Size = new System.Drawing.Size(62, 32);
             this.metroButton14.Text = "ENTER";
             this.metroButton14.UseSelectable = true;
@@ -1221,6 +1250,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.tableEvrakBilgi.Controls.Add(this.metroAraToplam, 1, 0);
             // metroLabel4
             this.metroLabel4.Name = "metroLabel4";
+            this.metroLabel4.AccessibleDescription = "NULL";
             this.metroLabel4.Text = "Ara Toplam";
             this.metroLabel4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.metroLabel4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1237,6 +1267,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.tableEvrakBilgi.Controls.Add(this.metroIndirim, 1, 1);
             // metroLabel8
             this.metroLabel8.Name = "metroLabel8";
+            this.metroLabel8.AccessibleDescription = "NULL";
             this.metroLabel8.Text = "İndirim";
             this.metroLabel8.Dock = System.Windows.Forms.DockStyle.Fill;
             this.metroLabel8.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1253,6 +1284,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.tableEvrakBilgi.Controls.Add(this.metroIndirimliAraToplam, 1, 2);
             // metroLabel5
             this.metroLabel5.Name = "metroLabel5";
+            this.metroLabel5.AccessibleDescription = "NULL";
             this.metroLabel5.Text = "İndirimli Ara Toplam";
             this.metroLabel5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.metroLabel5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1269,6 +1301,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.tableEvrakBilgi.Controls.Add(this.metroKDV, 1, 3);
             // metroLabel6
             this.metroLabel6.Name = "metroLabel6";
+            this.metroLabel6.AccessibleDescription = "NULL";
             this.metroLabel6.Text = "KDV";
             this.metroLabel6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.metroLabel6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1285,6 +1318,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.tableEvrakBilgi.Controls.Add(this.metroGenelToplam, 1, 4);
             // metroLabel10
             this.metroLabel10.Name = "metroLabel10";
+            this.metroLabel10.AccessibleDescription = "NULL";
             this.metroLabel10.Text = "Genel Toplam";
             this.metroLabel10.Dock = System.Windows.Forms.DockStyle.Fill;
             this.metroLabel10.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1301,6 +1335,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.tableEvrakBilgi.Controls.Add(this.metroBakiye, 1, 5);
             // metroLabel3
             this.metroLabel3.Name = "metroLabel3";
+            this.metroLabel3.AccessibleDescription = "NULL";
             this.metroLabel3.Text = "Cari Bakiye";
             this.metroLabel3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.metroLabel3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1317,6 +1352,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.tableEvrakBilgi.Controls.Add(this.metroSonTahsilatTarih, 1, 6);
             // metroLabel7
             this.metroLabel7.Name = "metroLabel7";
+            this.metroLabel7.AccessibleDescription = "NULL";
             this.metroLabel7.Text = "Son Tahsilat Tarihi";
             this.metroLabel7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.metroLabel7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1333,6 +1369,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.tableEvrakBilgi.Controls.Add(this.metroSonTahsilatTutar, 1, 7);
             // metroLabel2
             this.metroLabel2.Name = "metroLabel2";
+            this.metroLabel2.AccessibleDescription = "NULL";
             this.metroLabel2.Text = "Son Tahsilat Tutarı";
             this.metroLabel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.metroLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1349,6 +1386,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.tableEvrakBilgi.Controls.Add(this.metroSonTahsilatBakiye, 1, 8);
             // metroLabel9
             this.metroLabel9.Name = "metroLabel9";
+            this.metroLabel9.AccessibleDescription = "NULL";
             this.metroLabel9.Text = "Tahsilat Günü Bakiye";
             this.metroLabel9.Dock = System.Windows.Forms.DockStyle.Fill;
             this.metroLabel9.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1372,6 +1410,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.panelKdvDetay.Controls.Add(this.metroVergiDetayGoster);
             // metroVergiDetayGoster
             this.metroVergiDetayGoster.Name = "metroVergiDetayGoster";
+            this.metroVergiDetayGoster.AccessibleDescription = "NULL";
             this.metroVergiDetayGoster.Size = new System.Drawing.Size(170, 30);
             this.metroVergiDetayGoster.Text = "KDV DETAY";
             this.metroVergiDetayGoster.UseSelectable = true;
@@ -1396,6 +1435,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.panelCesitDetay.Controls.Add(this.metroCesitDetayGoster);
             // metroCesitDetayGoster
             this.metroCesitDetayGoster.Name = "metroCesitDetayGoster";
+            this.metroCesitDetayGoster.AccessibleDescription = "NULL";
             this.metroCesitDetayGoster.Size = new System.Drawing.Size(170, 30);
             this.metroCesitDetayGoster.Text = "ÇEŞİT DETAY";
             this.metroCesitDetayGoster.UseSelectable = true;

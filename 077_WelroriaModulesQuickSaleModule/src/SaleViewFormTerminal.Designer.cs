@@ -15,7 +15,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.panelSag.Visible = false;
             this.panelSagUst.Width = 120;
             this.metroCustomerName.Visible = false;
-            this.splitContainer1.SplitterDistance = 150;
+            this.splitContainer1.SplitterDistance = 250;
             this._splitSepet.Panel2Collapsed = true;
             this.WindowState = System.Windows.Forms.FormWindowState.Normal;
             this.MinimumSize = new System.Drawing.Size(240, 320);

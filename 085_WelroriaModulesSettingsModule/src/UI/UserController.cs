@@ -7,7 +7,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace Welroria.Modules.SettingsModule.UI
+namespace Welroria.Modules.SettingsModule
 {
     /// <summary>
     /// Binds parameter controls inside a container to stored parameters and saves each edit as it
@@ -117,7 +117,7 @@ namespace Welroria.Modules.SettingsModule.UI
 
             // Fires on every TextChanged, so each keystroke saves the parameter.
             Wait.Show();
-            AppServices.ParametreService.ParametreKaydet(parameterName, control.Text, isSave: isSave);
+            AppServices.ParametreService.ParametreKaydet(parameterName, control.Text, merkez: isSave);
             // Close is not reached if ParametreKaydet throws.
             Wait.Close();
 

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Welroria.Localization.Properties;
-using Welroria.Services.AppServices;
+using static Welroria.Services.AppServices;
 
 namespace Welroria.Modules.SettingsModule.UC.E_Fatura
 {

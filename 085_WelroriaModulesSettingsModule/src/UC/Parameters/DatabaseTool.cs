@@ -213,9 +213,9 @@ namespace Welroria.Modules.SettingsModule.UC.Parameters
                         }
                         foreach (var urun in urunList)
                         {
-                            // Each product is counted with Quantity 0 under AmountStatus.CHANGE.
+                            // Each product is counted with Quantity 0 under AmountStatus.Update.
                             int amount = 0;
-                            var countResult = Welroria.Business.Data.URUNLER.ProductCounting(new Business.Data.QProductCountingQuery() { ProductCode = urun.Item1, DocumentId = lastDocument, Quantity = amount, Status = Business.Data.AmountStatus.CHANGE });
+                            var countResult = Welroria.Business.Data.URUNLER.ProductCounting(new Business.Data.QProductCountingQuery() { ProductCode = urun.Item1, DocumentId = lastDocument, Quantity = amount, Status = Business.Data.AmountStatus.Update });
                             lastDocument = lastDocument == -1 ? countResult.DocumentId : lastDocument;
                             counter++;
                             // Progress is shown as position over total, for example "3/12".
@@ -267,7 +267,7 @@ namespace Welroria.Modules.SettingsModule.UC.Parameters
                     foreach (var urun in urunList)
                     {
                         int amount = 0;
-                        var countResult = Welroria.Business.Data.URUNLER.ProductCounting(new Business.Data.QProductCountingQuery() { ProductCode = urun.Item1, DocumentId = lastDocument, Quantity = amount, Status = Business.Data.AmountStatus.CHANGE });
+                        var countResult = Welroria.Business.Data.URUNLER.ProductCounting(new Business.Data.QProductCountingQuery() { ProductCode = urun.Item1, DocumentId = lastDocument, Quantity = amount, Status = Business.Data.AmountStatus.Update });
                         lastDocument = lastDocument == -1 ? countResult.DocumentId : lastDocument;
                         counter++;
                         Welroria.Services.Message.Wait.Message = $"{counter}/{urunList.Count}";

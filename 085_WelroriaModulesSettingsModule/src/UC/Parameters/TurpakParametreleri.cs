@@ -11,7 +11,7 @@ using Welroria.Domain.Model;
 using Welroria.Infrastructure.Data.Model;
 using Welroria.Infrastructure.Data.Model.Finans;
 using Welroria.Localization.Properties;
-using Welroria.Localization.Util;
+
 using Welroria.Persistance.Data;
 using Welroria.Services;
 using Welroria.Services.AddonService;

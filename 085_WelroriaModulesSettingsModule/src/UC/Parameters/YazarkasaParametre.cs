@@ -1,6 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Welroria.Localization.Util;
+
 using MetroFramework;
 using MetroFramework.Controls;
 
