@@ -14,7 +14,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using Welroria.Localization.Properties;
 using Welroria.Controls.WPFScaleControl;
-using Welroria.Domain.Model.ScaleEvent;
+using static Welroria.Domain.Model.ScaleEvent;
 using System.Windows.Input;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Persistance.Data;
@@ -98,7 +98,7 @@ namespace Welroria.Business.Basket
                     // for foreign ones. Each line is converted by its own rate, then the
                     // whole-basket discount is subtracted. Example, tax-excluded path: a foreign
                     // line with NetTutar 10, Vergi 20 and rate 30 gives 10 * 1.2 * 30 = 360.
-                    var total = Translate.ToTotal(AppServices.ParametreService.FiyatlarKdvDahil && !DocumentType.DocumentTypePurchase(GetReturnType) ? Urunler.Sum(x => x.NetTutar * (x.Doviz == null ? 1 : x.Doviz.Para_Birimi_Kur)) - totalDiscount : Urunler.Sum(x => (x.Doviz == null ? x.NetTutar + x.VergiTutar : (x.NetTutar * (1 + x.Vergi / 100))) * (x.Doviz == null ? 1 : x.Doviz.Para_Birimi_Kur)) - totalDiscount);
+                    var total = Translate.ToTotal(AppServices.ParametreService.FiyatlarKdvDahil && !EVRAK.DocumentTypePurchase(DocumentType, GetReturnType) ? Urunler.Sum(x => x.NetTutar * (x.Doviz == null ? 1 : x.Doviz.Para_Birimi_Kur)) - totalDiscount : Urunler.Sum(x => (x.Doviz == null ? x.NetTutar + x.VergiTutar : (x.NetTutar * (1 + x.Vergi / 100))) * (x.Doviz == null ? 1 : x.Doviz.Para_Birimi_Kur)) - totalDiscount);
                     return total;
                 }
                 return 0;
@@ -449,7 +449,7 @@ namespace Welroria.Business.Basket
                 // Cancelling a fiscal sale that was not loaded, with CanceledDocumentSave set,
                 // stores the basket as a cancel document. It returns before the clearing below. On
                 // success SaveChanges clears the basket; on failure the type is put back.
-                if (messagePost && DocumentType.TaxRun(false) && DocumentId == null && AppServices.ParametreService.CanceledDocumentSave)
+                if (messagePost && EVRAK.TaxRun(DocumentType, false) && DocumentId == null && AppServices.ParametreService.CanceledDocumentSave)
                 {
                     DocumentType = EVRAK_TURLERI.IADE_IPTAL;
                     Iade = false;
@@ -1364,11 +1364,11 @@ namespace Welroria.Business.Basket
                             // Payments are only gathered for documents that move a safe, a
                             // customer balance or the fiscal register. A temporary save gathers
                             // none.
-                            if (DocumentType.SafeRun() || DocumentType.CustomerBalanceRun() || DocumentType.TaxRun(GetReturnType))
+                            if (EVRAK.SafeRun(DocumentType) || EVRAK.CustomerBalanceRun(DocumentType) || EVRAK.TaxRun(DocumentType, GetReturnType))
                             {
                                 if (!temp)
                                 {
-                                    if (DocumentType.SafeRun())
+                                    if (EVRAK.SafeRun(DocumentType))
                                     {
                                         documentStatus = DocumentStatus.PaymentCompleted;
                                         SendCustomerScreen();
@@ -1420,7 +1420,7 @@ namespace Welroria.Business.Basket
                                                 }
                                             };
 
-                                            var Safe = Safes.Where(x => x.Kasa_Cinsi == (int)PaymentType.KREDILI_KART && (GetDocumentType.DocumentOutput(GetReturnType) ? x.Giris : x.Cikis)).Select(x => new QCreditCardSafe()
+                                            var Safe = Safes.Where(x => x.Kasa_Cinsi == (int)PaymentType.KREDILI_KART && (EVRAK.DocumentOutput(GetDocumentType, GetReturnType) ? x.Giris : x.Cikis)).Select(x => new QCreditCardSafe()
                                             {
                                                 KasaAdi = x.KasaAdi,
                                                 Taksitler = Taksitler.Where(r => r.Kasa_Id == x.Id && r.Aktif).Select(r => new QCreditCardTaksit() { Taksit = r.Taksit, TaksitName = r.Taksit_Adi, TaksitKomisyon = r.Komisyon_Gider }).ToList()
@@ -1672,7 +1672,7 @@ namespace Welroria.Business.Basket
                                     {
                                         if (payItem.Count > 0 || DocumentType == EVRAK_TURLERI.IADE_IPTAL)
                                         {
-                                            if (DocumentType.TaxRun(Iade))
+                                            if (EVRAK.TaxRun(DocumentType, Iade))
                                             {
                                                 // In online mode the lines are already on the
                                                 // device. Only the cancellation, or the payment and
@@ -2136,7 +2136,7 @@ namespace Welroria.Business.Basket
                 {
                     // Some document types switch with a customer; returnType 2 skips the
                     // permission checks.
-                    var secilenEvrakTipi = DocumentType.SelectCustomerDocument();
+                    var secilenEvrakTipi = EVRAK.SelectCustomerDocument(DocumentType);
                     if (secilenEvrakTipi != DocumentType) ApplyDocumentType(secilenEvrakTipi, 2);
                     if (SelectedCustomer.Para_Birimi != null)
                     {
@@ -2155,7 +2155,7 @@ namespace Welroria.Business.Basket
                                 Id = row.Doviz.Id
                             };
                         }
-                        DocumentCurrency = row?.Doviz ?? SelectedCustomer.Para_Birimi.ToCurrency();
+                        DocumentCurrency = row?.Doviz ?? PARA_BIRIMI.ToCurrency(SelectedCustomer.Para_Birimi);
                     }
                     if (SelectedCustomer.FiyatTipi != null)
                     {
@@ -2248,7 +2248,7 @@ namespace Welroria.Business.Basket
                     return false;
             }
             DocumentTypeChanged?.Invoke();
-            var documentName = Operation.Document.GetDocumentName(DocumentType);
+            var documentName = Operation.Document.GetDocumentName(DocumentType, false);
             if (Controller.DataGrid != null)
             {
                 var withoutSpaceName = documentName.Replace(" ", "");
@@ -2351,7 +2351,7 @@ namespace Welroria.Business.Basket
                     // sent; a message means the caller must undo the change.
                     if (DocumentMainTotal > 0)
                     {
-                        if (DocumentType.SafeRun() || DocumentType.TaxRun(GetReturnType))
+                        if (EVRAK.SafeRun(DocumentType) || EVRAK.TaxRun(DocumentType, GetReturnType))
                         {
                             var receiptItem = new TicketItem
                             {
@@ -3047,7 +3047,7 @@ namespace Welroria.Business.Basket
                                 }
                                 else
                                 {
-                                    if (SelectedCustomer == null && CariZorunlu && AppServices.ParametreService.RetailCurrentAccountClosed && DocumentType.CustomerValidDocumentType())
+                                    if (SelectedCustomer == null && CariZorunlu && AppServices.ParametreService.RetailCurrentAccountClosed && EVRAK.CustomerValidDocumentType(DocumentType))
                                     {
                                         // With RetailCurrentAccountClosed set, a customer is
                                         // required unless the document type's number appears in
@@ -3164,7 +3164,7 @@ namespace Welroria.Business.Basket
                                                 // Reached when the card type lists supported
                                                 // document types and this type's number is not among
                                                 // them. An empty list allows every type.
-                                                AddonService.WPFMessageView.Show2(Controller.MessageContainer, string.Format(Resources.ErrorMessage_DesteklenmeyenEvrakTuruUrun, Operation.Document.GetDocumentName(GetDocumentType)));
+                                                AddonService.WPFMessageView.Show2(Controller.MessageContainer, string.Format(Resources.ErrorMessage_DesteklenmeyenEvrakTuruUrun, Operation.Document.GetDocumentName(GetDocumentType, false)));
                                                 return;
                                             }
                                             else if ((QuantityAsk || _urun.Birim.MiktarSor) && Controller.ScaleBox != null && amount == -1)
@@ -3735,7 +3735,7 @@ namespace Welroria.Business.Basket
         {
             // The customer screen updates only with a template, for output documents, when not
             // muted and without a smart device.
-            if (AppServices.ParametreService.CustomerScreenTemplateName.Length > 0 && DocumentType.DocumentOutput(GetReturnType) && CustomerScreenOn && !AppServices.SmartDeviceEnabled)
+            if (AppServices.ParametreService.CustomerScreenTemplateName.Length > 0 && EVRAK.DocumentOutput(DocumentType, GetReturnType) && CustomerScreenOn && !AppServices.SmartDeviceEnabled)
             {
                 ToPrintClass();
             }
@@ -3859,7 +3859,7 @@ namespace Welroria.Business.Basket
                     // and frees the slot even when rendering fails.
                     Task.Factory.StartNew(() =>
                         {
-                            var printResult = BPrint.PrintTicket(fixedParameter, productParameter, printTemplateName);
+                            BPrint.PrintTicket(fixedParameter, productParameter, printTemplateName);
                         }, token).ContinueWith(x =>
                         {
                             if (AddonService.CustomerScreenView != null)
@@ -3909,7 +3909,7 @@ namespace Welroria.Business.Basket
             // Over TaxMaxTotal, with a fiscal service and an earnings type, the basket switches to
             // a sales invoice without permission checks.
             if (DocumentMainTotal > AppServices.ParametreService.TaxMaxTotal)
-                if (AppServices.TaxPOSService != null && GetDocumentType != EVRAK_TURLERI.SATIS_FATURASI && GetDocumentType.CalculateEarnings())
+                if (AppServices.TaxPOSService != null && GetDocumentType != EVRAK_TURLERI.SATIS_FATURASI && EVRAK.CalculateEarnings(GetDocumentType))
                     ApplyDocumentType(EVRAK_TURLERI.SATIS_FATURASI, 2);
 
             SendCustomerScreen();
@@ -3962,5 +3962,19 @@ namespace Welroria.Business.Basket
             public Label DiscountBox { get; set; }
             public TextBox PriceBox { get; set; }
         }
+    }
+
+    /// <summary>
+    /// Written for this build from its caller (ActiveMainForm; found nowhere in the tree): a WPF
+    /// window seen as a WinForms owner window, through its window handle.
+    /// </summary>
+    public class Wpf32Window : System.Windows.Forms.IWin32Window
+    {
+        public Wpf32Window(Window window)
+        {
+            Handle = new System.Windows.Interop.WindowInteropHelper(window).Handle;
+        }
+
+        public IntPtr Handle { get; private set; }
     }
 }

@@ -46,7 +46,7 @@ namespace Welroria.Business.Data
 
             // Save only proceeds with a valid license, or while fewer than 60 documents exist in
             // total; otherwise it returns the demo-expired message with Evrak_Id -1.
-            if (License.CheckLicense().LicenseStatus == LicenseStatus.License || AppServices.TotalDocumentCount < 60)
+            if (License.CheckLicense().LicenseStatus == LicenseStatus.VALID || AppServices.TotalDocumentCount < 60)
             {
 
                 if (UpdateDocument != null && UpdateDocument.DocumentId != null)

@@ -46,6 +46,7 @@ namespace Welroria.Business.Types {
         ALIS_FATURASI = AlışFaturası, ALIS_FATURA = AlışFaturası, ALIS = AlışFaturası,
         Alis = AlışFaturası, Mal_Alim_Fatura = AlışFaturası, Purchases = AlışFaturası,
         SATIN_ALMA = AlışFaturası, FATURAIADE = AlışFaturası,
+        Fatura = SatışFaturası, Irsaliye = SatışIrsaliyesi,
         SATIS_IRSALIYESI = SatışIrsaliyesi, SATIS_IRSALIYE = SatışIrsaliyesi,
         SatisIrsaliyesi = SatışIrsaliyesi, Toptan_Satis_Irsaliye = SatışIrsaliyesi,
         SalesDispatch = SatışIrsaliyesi, CIKIS_IRSALIYE = SatışIrsaliyesi,

@@ -121,7 +121,7 @@ namespace Welroria.Modules.BackupModule
                 {
                     foreach (string path in files)
                     {
-                        string name = path.Replace(Query.Path, "").Replace("//", "").Replace("\\", "");
+                        string name = path.Replace(Query.Path, "").Replace("//", "").Replace("\\", "").Replace("/", "");
                         int index = Convert.ToInt32(name.Split('-')[0]);
                         string i = name.Split('-')[1];
                         fileIndexes.Add(new FileClass { FileName = i, Index = index });

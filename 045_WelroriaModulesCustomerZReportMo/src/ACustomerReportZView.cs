@@ -426,7 +426,7 @@ namespace Welroria.Modules.CustomerZReportModule
             if (e.KeyData == Keys.F10 && Welroria.Services.AddonService.AddonService.ProductModule != null)
             {
                 RProductSearch zFind = Welroria.Services.AddonService.AddonService.ProductModule.ProductList(
-                    productCode:""
+                    search:""
                     );
                 // A cancelled search keeps the previous product code.
                 if (zFind != null)

@@ -1,4 +1,5 @@
 #pragma warning disable
+using Welroria.Business.Convert;
 using Welroria.Business.Data;
 using Welroria.Business.Workflows;
 using Welroria.Business.Workflows.Model;
@@ -70,7 +71,7 @@ namespace Welroria.Modules.ProductModule
             // The sales price can be typed only when the active branch has no fixed price type.
             metroSatisFiyat.Enabled = AppServices.AktifSube.Fiyat_Tipi_Id == null;
             txtSatisFiyatKDVHaric.Enabled = AppServices.AktifSube.Fiyat_Tipi_Id == null;
-            if (StokKod.dto() != "" || Barkod.dto() != "")
+            if (StokKod.NullToString() != "" || Barkod.NullToString() != "")
             {
                 // These are the display names of the QProductView properties that carry
                 // LocalizedDisplayNameAttribute, with empty names dropped. They are passed to the
@@ -166,7 +167,7 @@ namespace Welroria.Modules.ProductModule
                         metroKontrolAktif.Checked = pd.EvrakKontrolAktif;
                         Id = pd.Id;
                         // The first stock code loaded is kept, so later loads do not overwrite it.
-                        if (StokKodTemp.dto().Length == 0)
+                        if (StokKodTemp.NullToString().Length == 0)
                         {
                             StokKodTemp = StokKod;
                         }
@@ -257,7 +258,7 @@ namespace Welroria.Modules.ProductModule
 
                 // With neither a stock code nor a barcode, this is a new card and gets a freshly
                 // generated unique barcode.
-                if (Barkod.dto().Length == 0 && StokKod.dto().Length == 0)
+                if (Barkod.NullToString().Length == 0 && StokKod.NullToString().Length == 0)
                 {
                     string barcode = URUNLER.GetUniqueBarcodeGenerate();
                     ControlChange.ChangeControlText(metroBarkod, barcode);

@@ -1,5 +1,4 @@
 using Welroria.Business.Convert;
-using Welroria.Business.Data.Dapper;
 using Welroria.Business.Templates;
 using Welroria.Business.Workflows;
 using Welroria.Business.Workflows.Model;
@@ -8,7 +7,6 @@ using Welroria.Domain.Model.Model.EInvoice;
 using Welroria.Infrastructure.Data.Model;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Localization.Properties;
-using Welroria.Modules.InvoiceModule;
 using Welroria.Services;
 using Welroria.Services.AddonService;
 using Welroria.Services.LoggingService;

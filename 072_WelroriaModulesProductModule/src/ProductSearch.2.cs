@@ -15,7 +15,7 @@ using Welroria.Business.Convert;
 using Welroria.Infrastructure.Data.Model;
 using Welroria.Localization.Properties;
 using Welroria.Business.Data;
-using Welroria.Services.PermissionService;
+using static Welroria.Services.PermissionService;
 using Welroria.Domain.Model;
 using System.Data;
 using Welroria.Business.Templates;

@@ -389,92 +389,188 @@ namespace Welroria.Modules.ProductModule
         bool CloseContextMenu;
 
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
-        private MetroFramework.Controls.MetroTile metroSelect;
-        private MetroFramework.Controls.MetroTile metroNewButton;
-        private MetroFramework.Controls.MetroTile metroEditButton;
-        private MetroFramework.Controls.MetroTile metroDeleteButton;
-        private MetroFramework.Controls.MetroTile metroRecete;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ContextMenuStrip EkleStripMenu;
-        private System.Windows.Forms.ToolStripMenuItem üRÜNLERToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem gRUPToolStripMenuItem;
-        private System.Windows.Forms.ContextMenuStrip contextExcelMenu;
-        private System.Windows.Forms.ToolStripMenuItem rEÇETEToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem rEÇETELİÜRÜNLİSTESİToolStripMenuItem;
-        private MetroFramework.Controls.MetroTile metroTileMenu;
-        private System.Windows.Forms.ContextMenuStrip contextMenu;
-        private System.Windows.Forms.ToolStripMenuItem toolDepo;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
-        private System.Windows.Forms.ToolStripMenuItem üRÜNHAREKETRAPORUToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem sERİHAREKETRAPORUToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem rEÇETEToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem rEÇETELİÜRÜNLİSTESİToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem rEÇETEGİRİŞToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem gRUPLARToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem eNVARTERRAPORUToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem pASİFETToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem öLÇÜBİRİMLERİToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem fİLTREToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem aNAGRUPFİLTRELEToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem aLTGRUPFİLTRELEToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem mARKAToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem üRETİCİToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem bEDENDETAYIToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem fİYATLARIALToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem dEPOSTOKRAPORUToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem hAREKETGÖRMEYENLERToolStripMenuItem;
-        private MetroFramework.Controls.MetroPanel metroPanel1;
-        private MetroFramework.Controls.MetroTile metroTile3;
-        private System.Windows.Forms.ToolStripMenuItem sTOKTÜRÜToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem sATIŞHAREKETİOLMAYANLARToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
-        private System.Windows.Forms.ToolStripMenuItem sifirUrunleriKaldir;
-        private System.Windows.Forms.ToolStripMenuItem mİNİMUMSTOKRAPORUVERToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem mİNİMUMSTOKLİSTESİALToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem tOPLUİŞLEMToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem aNAGRUBAGÖREİSKONTOTANIMLAToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem aLTGRUBAGÖREİSKONTOTANIMLAToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem aNAGRUBAGÖREKARORANITANIMLAToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem aLTGRUBAGÖREKARORANITANIMLAToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem yAZDIRToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem pROMOSYONALToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem pROMOSYONVERToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem fİYATONAYLAToolStripMenuItem;
-        private MetroFramework.Controls.MetroTextBox metroTextBox;
-        private MetroFramework.Controls.MetroToggle metroEkraniYenile;
-        private System.Windows.Forms.ToolStripMenuItem urunFiyatListeleriTool;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
-        private System.Windows.Forms.ToolStripMenuItem toolBirlestir;
-        private System.Windows.Forms.ToolStripMenuItem ıBMALToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem üRÜNKARTIALToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem gRUPLİSTESİToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem6;
-        private System.Windows.Forms.ToolStripMenuItem aLAN1FİLTRELEToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem aLAN2FİLTRELEToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem aLAN3FİLTRELEToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem aLAN4FİLTRELEToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem7;
-        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel2;
-        private MetroFramework.Controls.MetroLabel metroLabel6;
-        private MetroFramework.Controls.MetroLabel lblToplamCesitSayisi;
-        private MetroFramework.Controls.MetroLabel metroLabel3;
-        private MetroFramework.Controls.MetroLabel lblToplamStok;
-        private MetroFramework.Controls.MetroLabel metroLabel1;
-        private MetroFramework.Controls.MetroLabel lblSatisDeger;
-        private MetroFramework.Controls.MetroLabel metroLabel2;
-        private MetroFramework.Controls.MetroLabel lblMaliyetDeger;
-        private MetroFramework.Controls.MetroGrid metroProductList;
-        private MetroFramework.Controls.MetroLabel metroLabel4;
-        private MetroFramework.Controls.MetroLabel lblVergilerHaricMaliyet;
-        private System.Windows.Forms.ToolStripMenuItem toolPromosyon;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem8;
-        private System.Windows.Forms.ToolStripMenuItem toolSayimHareketiOlmayanUrunler;
-        private System.Windows.Forms.ToolStripMenuItem pARABİRİMİFİLTRELEToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem kDVFİLTRELEToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem dEPOKÜMÜLATİFSATIŞRAPORUToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem rEÇETEDIŞARIYAAKTARToolStripMenuItem;
+
+        /// <summary>
+        /// The tiles and menu items hold their shortcut key name in Tag ("F13", "F1" ...), so a
+        /// click acts as that key. "_U" (take in) and "_X" (give out) are the spreadsheet import and
+        /// export: they go through the search box as its "_" commands.
+        /// </summary>
+        private void metroSelect_Click(object sender, EventArgs e)
+        {
+            var tag = sender is ToolStripItem ? ((ToolStripItem)sender).Tag : ((Control)sender).Tag;
+            if (tag == null) return;
+            if (tag.ToString().StartsWith("_"))
+            {
+                metroTextBox.Text = tag.ToString();
+                metroTextBox_KeyDown(metroTextBox, new KeyEventArgs(Keys.Return));
+                return;
+            }
+            ProductSearch_KeyDown(this, new KeyEventArgs((Keys)new KeysConverter().ConvertFromString(tag.ToString())));
+        }
+
+        /// <summary>
+        /// The items of the menu (F6) act as their key in menu mode: F8 movements, F9 lots, F10
+        /// store transfer, F11 product analysis, F12 serial movements, F22 serial list.
+        /// </summary>
+        private void toolDepo_Click(object sender, EventArgs e)
+        {
+            IsMenuOpen = true;
+            try
+            {
+                ProductSearch_KeyDown(this, new KeyEventArgs((Keys)new KeysConverter().ConvertFromString(((ToolStripItem)sender).Tag.ToString())));
+            }
+            finally
+            {
+                IsMenuOpen = false;
+            }
+        }
+
+        /// <summary>
+        /// A double-click on a row picks it, as F13 does; the header row is ignored.
+        /// </summary>
+        private void GridCellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            ProductSearch_KeyDown(this, new KeyEventArgs(Keys.F13));
+        }
+
+        /// <summary>
+        /// A column item toggled in ti_Click keeps the column menu open for the next one.
+        /// </summary>
+        private void contextMenuStrip1_Closing(object sender, ToolStripDropDownClosingEventArgs e)
+        {
+            if (e.CloseReason == ToolStripDropDownCloseReason.ItemClicked && !CloseContextMenu)
+            {
+                e.Cancel = true;
+            }
+            CloseContextMenu = true;
+        }
+
+        /// <summary>
+        /// Keys of the search box and of the grid. ProcessCmdKey leaves the keys of the focused
+        /// search box to it, so its function keys are handed to the form's handler here. Up and
+        /// Down in the box move the grid's current row; Enter in the box searches (or runs a "_"
+        /// command), Enter on the grid picks the row.
+        /// </summary>
+        private void metroTextBox_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Menu)
+            {
+                AltTusuBasildi = true;
+            }
+            if (sender == metroTextBox && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down))
+            {
+                if (metroProductList.Rows.Count == 0) return;
+                int index = metroProductList.CurrentRow == null ? 0 : metroProductList.CurrentRow.Index + (e.KeyCode == Keys.Down ? 1 : -1);
+                if (index < 0 || index >= metroProductList.Rows.Count) return;
+                metroProductList.CurrentCell = metroProductList.Rows[index].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+                e.Handled = true;
+                return;
+            }
+            if (FocusWorkflows.KeyEnter(e.KeyData))
+            {
+                e.Handled = true;
+                if (sender == metroProductList)
+                {
+                    ProductSearch_KeyDown(this, new KeyEventArgs(Keys.F13));
+                    return;
+                }
+                if (metroTextBox.Text == "_X")
+                {
+                    metroTextBox.Text = "";
+                    if (AddonService.ExportModule != null && Products != null)
+                    {
+                        AddonService.ExportModule.Export(Products, Name, GridViewTemplate.ViewColumnNames(metroProductList), Text);
+                    }
+                    return;
+                }
+                if (metroTextBox.Text == "_U")
+                {
+                    metroTextBox.Text = "";
+                    UrunKartiAl();
+                    return;
+                }
+                RefreshData();
+                return;
+            }
+            if (sender == metroTextBox && (int)e.KeyCode >= (int)Keys.F1 && (int)e.KeyCode <= (int)Keys.F24)
+            {
+                e.Handled = true;
+                ProductSearch_KeyDown(this, e);
+            }
+        }
+
+        private void metroTextBox_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Menu)
+            {
+                AltTusuBasildi = false;
+            }
+        }
+
+        /// <summary>
+        /// Product cards from a spreadsheet ("_U"): each column whose title is the display name of
+        /// a product field fills that field; the stock code column is needed. Rows are saved
+        /// through URUNLER.AddOrUpdateAll with the titles found, and its error lines are exported,
+        /// as the text-file import does.
+        /// </summary>
+        private void UrunKartiAl()
+        {
+            if (AddonService.ExportModule == null) return;
+            var result = AddonService.ExportModule.Import();
+            if (!result.Successful)
+            {
+                if (result.ErrMessage != null) WelroriaMessage.Show(this, result.ErrMessage);
+                return;
+            }
+            var data = result.Temp;
+            if (data.Columns.IndexOf(Localization.Properties.Resources.Sepet_Urun_StokKod) == -1)
+            {
+                WelroriaMessage.Show(this, Localization.Properties.Resources.Sepet_Urun_StokKod + " alanı zorunlu alandır.");
+                return;
+            }
+            var fields = typeof(QProductView).GetProperties().Where(t => t.CanWrite && t.GetCustomAttributes(typeof(LocalizedDisplayNameAttribute), true).Length > 0)
+                .Select(t => new { Property = t, Title = ((LocalizedDisplayNameAttribute)t.GetCustomAttributes(typeof(LocalizedDisplayNameAttribute), true).First()).DisplayName })
+                .Where(t => data.Columns.IndexOf(t.Title) != -1).ToList();
+            var urunler = new List<Welroria.Business.Data.Model.Urunler.QProductSYNC>();
+            foreach (System.Data.DataRow row in data.Rows)
+            {
+                var urun = new Welroria.Business.Data.Model.Urunler.QProductSYNC { ProductView = new QProductView { Aktif = true }, BarcodeList = new List<string>() };
+                foreach (var field in fields)
+                {
+                    var value = row[field.Title];
+                    if (value == DBNull.Value) continue;
+                    var type = Nullable.GetUnderlyingType(field.Property.PropertyType) ?? field.Property.PropertyType;
+                    if (type == typeof(string)) field.Property.SetValue(urun.ProductView, value.ToString());
+                    else if (type == typeof(double)) field.Property.SetValue(urun.ProductView, Translate.ToDouble(value));
+                    else if (type == typeof(int)) field.Property.SetValue(urun.ProductView, Translate.ToInt(value));
+                    else if (type == typeof(bool)) field.Property.SetValue(urun.ProductView, Translate.ToBoolean(value));
+                }
+                if (data.Columns.IndexOf(Localization.Properties.Resources.Sepet_Urun_Barkodlar) != -1)
+                {
+                    urun.BarcodeList.AddRange(row[Localization.Properties.Resources.Sepet_Urun_Barkodlar].ToString().Split(',').Select(b => b.Trim()).Where(b => b.Length > 0));
+                }
+                if (urun.ProductView.StokKod.NullToString().Length > 0) urunler.Add(urun);
+            }
+            var commit = URUNLER.AddOrUpdateAll(urunler, metroTextBox, data.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName).ToList(), null);
+            if (commit.ErrorMessage.Count == 0)
+            {
+                WelroriaMessage.PopUpMessage(Localization.Properties.Resources.Message_IslemBasarili);
+                RefreshData();
+            }
+            else
+            {
+                var export = AddonService.ExportModule.Export(commit.ErrorMessage, $"{Name}-{"importproductserror"}", null, "Ürün aktarımı log");
+                if (!export.Successful) WelroriaMessage.Show(this, export.ErrorMessage);
+            }
+        }
+
+        /// <summary>
+        /// Progress text of the long product jobs goes to the wait window.
+        /// </summary>
+        public void SetMessage(string message)
+        {
+            Wait.Message = message;
+        }
     }
 }

@@ -15,7 +15,6 @@ using Welroria.Localization.Properties;
 using System.Data;
 using System.Drawing;
 using Welroria.Domain.Model.Model.Report.ZReport;
-using Welroria.Services.AppServices;
 using Welroria.Services.Message;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -151,53 +150,53 @@ namespace Welroria.Modules.ProductReportZModule
                 // A value of -1 keeps the designer formats. Otherwise quantity columns get "N"
                 // plus the digit count, for example 3 gives "N3" and shows 1,234.500. Tag carries
                 // the same format string.
-                if (ParametreService.CurrentQuantityDigits != -1)
+                if (AppServices.ParametreService.CurrentQuantityDigits != -1)
                 {
                     metroProductList.Columns["KalanSiparis"].DefaultCellStyle.Tag =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["KalanSiparis"].DefaultCellStyle.Format =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["Siparis"].DefaultCellStyle.Tag =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["Siparis"].DefaultCellStyle.Format =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
 
                     metroProductList.Columns["Satis"].DefaultCellStyle.Tag =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["Satis"].DefaultCellStyle.Format =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["SatisIade"].DefaultCellStyle.Tag =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["SatisIade"].DefaultCellStyle.Format =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["Gider"].DefaultCellStyle.Tag =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["Gider"].DefaultCellStyle.Format =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["Alim"].DefaultCellStyle.Tag =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["Alim"].DefaultCellStyle.Format =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["AlimIade"].DefaultCellStyle.Tag =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["AlimIade"].DefaultCellStyle.Format =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["DepoTransfer"].DefaultCellStyle.Tag =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["DepoTransfer"].DefaultCellStyle.Format =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["IptalIslem"].DefaultCellStyle.Tag =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["IptalIslem"].DefaultCellStyle.Format =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["Sayim"].DefaultCellStyle.Tag =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["Sayim"].DefaultCellStyle.Format =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["Stok"].DefaultCellStyle.Tag =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     metroProductList.Columns["Stok"].DefaultCellStyle.Format =
-                        "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                 }
                 RefreshTotal();
             }
@@ -929,7 +928,7 @@ namespace Welroria.Modules.ProductReportZModule
                     {
                         CustomerId = null,
                         ProductId = SelectedProductId,
-                        TotalLineLength = ParametreService.UrunAnalizKisayolToplamSatirSayisi
+                        TotalLineLength = AppServices.ParametreService.UrunAnalizKisayolToplamSatirSayisi
                     });
                 }
             }
@@ -1200,7 +1199,7 @@ namespace Welroria.Modules.ProductReportZModule
                 {
                     Report = result.ProductsZ;
                 }
-                EKarHesaplamaTuru KarHesaplamaTuru = (EKarHesaplamaTuru)ParametreService.KarHesaplamaTuru;
+                EKarHesaplamaTuru KarHesaplamaTuru = (EKarHesaplamaTuru)AppServices.ParametreService.KarHesaplamaTuru;
 
                 double Vergi = 0, Satis = 0, Kar = 0, NetKar = 0, Gider = 0, SatisMaliyeti = 0,
                     NetSatisMaliyeti = 0;
@@ -1698,7 +1697,7 @@ namespace Welroria.Modules.ProductReportZModule
 
         /// <summary>
         /// This mirrors the F4 export except for the file name, which is taken from the
-        /// QProductZRotaSonu type name.
+        /// name QProductZRotaSonu.
         /// </summary>
         private void toolRotaRaporu_Click(object sender, EventArgs e)
         {
@@ -1737,7 +1736,7 @@ namespace Welroria.Modules.ProductReportZModule
                     }
 
                     QExportResult Result = AddonService.ExportModule.Export(d,
-                        $"{Name}-{nameof(QProductZRotaSonu)}",
+                        $"{Name}-QProductZRotaSonu",
                         new[] {Text, metroLabelDate.Text});
                     if (!Result.Successful)
                     {
@@ -1748,7 +1747,7 @@ namespace Welroria.Modules.ProductReportZModule
                 {
                     List<QProductZ> ListData = GridViewTemplate.ToClass<QProductZ>(metroProductList);
                     QExportResult Result = AddonService.ExportModule.Export(ListData,
-                        $"{Name}-{nameof(QProductZRotaSonu)}",
+                        $"{Name}-QProductZRotaSonu",
                         GridViewTemplate.ViewColumnNames(metroProductList),
                         new[] {Text, metroLabelDate.Text});
                     if (!Result.Successful)

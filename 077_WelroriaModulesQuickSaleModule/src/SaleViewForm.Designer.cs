@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using Welroria.Business.Data;
 using Welroria.Controls.ShortcutsControl;
-using Welroria.Domain;
+using Welroria.SYNC.Domain;
 using Welroria.Domain.Model;
 using Welroria.Domain.Model.Model.QuickSalesModule;
 using Welroria.Infrastructure;
@@ -171,6 +171,7 @@ namespace Welroria.Modules.QuickSaleModule
             // The central service is checked only where an integration is set up.
             if (LocalSettings.SoftwareIntegrationSettings != null)
             {
+                ExtensionService.Start();
                 _componentService = ExtensionService.SoftwareIntegrationService;
                 if (_componentService != null)
                 {

@@ -10,6 +10,7 @@ using System;
 using Welroria.Localization.Properties;
 using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Business.Data.Dapper;
+using URUNLER = Welroria.Business.Data.URUNLER;
 using Welroria.Services;
 using Welroria.Persistance.Data;
 using Welroria.Infrastructure.Data.Model.Cari;

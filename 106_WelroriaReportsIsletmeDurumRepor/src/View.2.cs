@@ -1,26 +1,13 @@
 using Welroria.Localization;
-using Welroria.Business.Data.Stok;
 using Welroria.Domain.Model;
 using Welroria.Services;
 using Welroria.Services.ControlService;
-using Welroria.Services.ControlService.Grid;
-using Welroria.Services.ControlService.Panels;
-using Welroria.Services.CoreBussines.Services.Stok;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Welroria.Domain.Model.App.Core;
-using Welroria.Resources.Core;
 using System.Linq.Expressions;
-using Welroria.Domain.Model.App.Mobile;
 using Welroria.Services.Message;
-using Welroria.Domain.Model.Definition.Carki;
-using Welroria.Services.CoreService;
 using Welroria.Services.AddonService;
-using Welroria.Business.Data.Rapor.SP_Rapor;
-using Welroria.Business.Data.SP_Rapor;
-using Welroria.Business.Data.SP_RaporData.HazirDegerler;
-using Welroria.Business.Data.SP_RaporData.Total;
 
 namespace Welroria.Reports.IsletmeDurumReport
 {

@@ -14,6 +14,7 @@ using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Persistance.Data;
 using Welroria.Services.LoggingService;
+using EVRAK_TURU = Welroria.Business.Types.EVRAK_TURLERI;
 
 namespace Welroria.Reports.MinimumStockReport
 {

@@ -1,5 +1,6 @@
 using Welroria.Business.Data;
 using Welroria.Business.Data.Dapper;
+using URUNLER = Welroria.Business.Data.Dapper.URUNLER;
 using Welroria.Domain.Model;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Localization.Properties;

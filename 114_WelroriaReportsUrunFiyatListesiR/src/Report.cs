@@ -235,7 +235,7 @@ namespace Welroria.Reports.UrunFiyatListesiReport
                 {
                     // On any failure the Report is left unset, and the message is returned in
                     // ErrorMessage instead of the exception being thrown.
-                    LoggingService.Logger.WriteLog(ex, "GetReport UrunFiyatListesi");
+                    Services.LoggingService.Logger.WriteLog(ex, "GetReport UrunFiyatListesi");
                     result.ErrorMessage = ex.Message;
                 }
             }

@@ -29,8 +29,8 @@ using System.Windows.Documents;
 using Welroria.Domain.Model;
 using Welroria.Controls.WPFScaleControl;
 using Welroria.Infrastructure.Data.Model.Kullanıcı;
-using Welroria.Infrastructure.Data.Model.Sube;
 using Welroria.Infrastructure.Data.Model.Urun;
+using uc_popupButton = Welroria.Modules.WPFSimpleProductModule.uc_popupButton;
 
 namespace Welroria.Modules.QuickSaleModule3
 {

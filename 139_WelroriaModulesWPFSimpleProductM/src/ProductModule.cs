@@ -16,6 +16,15 @@ namespace Welroria.Modules.WPFSimpleProductModule
     }
 
     /// <summary>
+    /// Written for this build (IProductView asks for it): the store changes nothing here, the
+    /// answer is that of Beden(ProductCode).
+    /// </summary>
+    public string Beden(string ProductCode, int? Depo_Id)
+    {
+      return Beden(ProductCode);
+    }
+
+    /// <summary>
     /// Returns true only when Urun saved the product; closing without saving gives false.
     /// </summary>
     public bool NewProduct(string stokKod)

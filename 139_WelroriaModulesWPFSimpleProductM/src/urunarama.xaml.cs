@@ -4,7 +4,6 @@ using Welroria.Domain.Model;
 using Welroria.Infrastructure;
 using Welroria.Services.AddonService;
 using MaterialDesignThemes.Wpf;
-using MaterialDesignThemes.Wpf.Transitions;
 using Welroria.Localization.Properties;
 using System;
 using System.Collections;

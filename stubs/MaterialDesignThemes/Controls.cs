@@ -49,6 +49,12 @@ namespace MaterialDesignThemes.Wpf
         MouseOverEager,
     }
 
+    public enum PopupBoxPlacementMode
+    {
+        BottomAndAlignLeftEdges,
+        BottomAndAlignRightEdges,
+    }
+
     /// <summary>A toggle (ToggleContent) that opens a popup (PopupContent, the XAML content).</summary>
     [ContentProperty("PopupContent")]
     public class PopupBox : ContentControl
@@ -63,6 +69,8 @@ namespace MaterialDesignThemes.Wpf
             nameof(StaysOpen), typeof(bool), typeof(PopupBox), new PropertyMetadata(false));
         public static readonly DependencyProperty PopupModeProperty = DependencyProperty.Register(
             nameof(PopupMode), typeof(PopupBoxPopupMode), typeof(PopupBox), new PropertyMetadata(PopupBoxPopupMode.Click));
+        public static readonly DependencyProperty PlacementModeProperty = DependencyProperty.Register(
+            nameof(PlacementMode), typeof(PopupBoxPlacementMode), typeof(PopupBox), new PropertyMetadata(PopupBoxPlacementMode.BottomAndAlignLeftEdges));
 
         public object ToggleContent
         {
@@ -92,6 +100,12 @@ namespace MaterialDesignThemes.Wpf
         {
             get { return (PopupBoxPopupMode)GetValue(PopupModeProperty); }
             set { SetValue(PopupModeProperty, value); }
+        }
+
+        public PopupBoxPlacementMode PlacementMode
+        {
+            get { return (PopupBoxPlacementMode)GetValue(PlacementModeProperty); }
+            set { SetValue(PlacementModeProperty, value); }
         }
     }
 
@@ -152,6 +166,53 @@ namespace MaterialDesignThemes.Wpf
         {
             get { return (bool)GetValue(IsActiveProperty); }
             set { SetValue(IsActiveProperty, value); }
+        }
+    }
+
+    /// <summary>A raised panel around its content.</summary>
+    public class Card : ContentControl
+    {
+    }
+
+    public enum ShadowDepth
+    {
+        Depth0,
+        Depth1,
+    }
+
+    /// <summary>The attached shadow depth of a control.</summary>
+    public static class ShadowAssist
+    {
+        public static readonly DependencyProperty ShadowDepthProperty = DependencyProperty.RegisterAttached(
+            "ShadowDepth", typeof(ShadowDepth), typeof(ShadowAssist), new PropertyMetadata(ShadowDepth.Depth0));
+
+        public static void SetShadowDepth(DependencyObject element, ShadowDepth value)
+        {
+            element.SetValue(ShadowDepthProperty, value);
+        }
+
+        public static ShadowDepth GetShadowDepth(DependencyObject element)
+        {
+            return (ShadowDepth)element.GetValue(ShadowDepthProperty);
+        }
+    }
+
+    public enum ColorZoneMode
+    {
+        Standard,
+        PrimaryLight,
+    }
+
+    /// <summary>A panel coloured by Mode around its content.</summary>
+    public class ColorZone : ContentControl
+    {
+        public static readonly DependencyProperty ModeProperty = DependencyProperty.Register(
+            nameof(Mode), typeof(ColorZoneMode), typeof(ColorZone), new PropertyMetadata(ColorZoneMode.Standard));
+
+        public ColorZoneMode Mode
+        {
+            get { return (ColorZoneMode)GetValue(ModeProperty); }
+            set { SetValue(ModeProperty, value); }
         }
     }
 

@@ -4,8 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Imaging;
 using Welroria.Modules.QuickSaleModule3.Class;
-using Welroria.Persistence.Query;
-using Welroria.Persistance.Query;
 
 namespace Welroria.Modules.QuickSaleModule3.user_control
 {
