@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
@@ -39,25 +40,28 @@ namespace Welroria.Services.Message
         }
 
         /// <summary>
-        /// Shows the note for 3 seconds, or for 6 seconds when longer is set. It runs on its own
-        /// thread, so it closes on time whatever the calling thread does.
+        /// Shows the note for 3 seconds, or for 6 seconds when longer is set, without waiting. It
+        /// is shown on the thread of the program's open window (WinForms under Mono is not safe
+        /// across threads); with no window open, on the calling thread.
         /// </summary>
         public static void PopUpMessage(string caption, string message, bool longer = false)
         {
-            Thread thread = new Thread(() =>
+            Action show = () =>
             {
                 try
                 {
-                    Application.Run(new PopUpForm(caption, message, longer ? 6000 : 3000));
+                    new PopUpForm(caption, message, longer ? 6000 : 3000).Show();
                 }
                 catch
                 {
                     // No window can be shown (no display): the note is dropped.
                 }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.IsBackground = true;
-            thread.Start();
+            };
+            Form owner = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.IsHandleCreated && !f.IsDisposed);
+            if (owner != null && owner.InvokeRequired)
+                owner.BeginInvoke(show);
+            else
+                show();
         }
 
         class PopUpForm : Form
