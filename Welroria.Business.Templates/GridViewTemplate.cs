@@ -37,6 +37,13 @@ namespace Welroria.Business.Templates
 
         private static void Bind(DataGridView grid, object source, Form form, List<int> zorunluKolonlar)
         {
+            // Screens that bind from a report task (055, 071, 073) reach here off the UI thread;
+            // the grid is rebound on its own thread, where painting cannot interleave with it.
+            if (grid.IsHandleCreated && grid.InvokeRequired)
+            {
+                grid.Invoke(new Action(() => Bind(grid, source, form, zorunluKolonlar)));
+                return;
+            }
             // A grid not yet placed on a form has no binding context and would make its columns
             // only later; with its own context they are made here, before the layout is applied.
             if (grid.BindingContext == null)

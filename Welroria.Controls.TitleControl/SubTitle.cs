@@ -51,6 +51,8 @@ namespace Welroria.Controls.TitleControl
                 Tag = key,
                 Size = new Size(120, 80),
                 TabStop = false,
+                // "NULL": the forms' DisplayLanguageOptions.Try keeps this text (no resource key).
+                AccessibleDescription = "NULL",
             };
             button.Click += Button_Click;
             flowButtons.Controls.Add(button);

@@ -228,6 +228,12 @@ namespace Welroria.Business.Data.Dapper
                     strUrunToplamStok = ",(SELECT SUM(Ana_Giris-Ana_Cikis) FROM URUN_HAREKET_OZET g WHERE g.Urun_Id = u.Id  and g.Evrak_Id IN(SELECT EVRAKLAR.Id FROM EVRAKLAR WHERE EVRAKLAR.Evrak_Tarih<'" + Dao.SQLFormatTarih(stockDate.Value) + "'))AS 'ToplamStok' ";
                     strStokUrunVeMusteri = ",(SELECT  ISNULL(SUM(Ana_Giris-Ana_Cikis),0) FROM URUN_HAREKET_OZET g WHERE g.Urun_Id = u.Id and g.Depo_Id = '" + StoreId.ToString() + "' AND (SELECT COUNT(*) FROM EVRAKLAR e where g.Evrak_Id = e.Id and e.Evrak_Tarih<'" + Dao.SQLFormatTarih(stockDate.Value) + "' and ( e.Fatura_No IS NULL OR e.Fatura_No NOT LIKE 'X-%'))>0 )AS 'FaturalastirilmisBakiye' ";
                 }
+                // The price and invoiced-balance fragments take MySQL's IFNULL too.
+                if (LocalSettings.EnabledCompany.DBType == DatabaseType.MySQL)
+                {
+                    strSelect = strSelect.Replace("ISNULL(", "IFNULL(");
+                    strStokUrunVeMusteri = strStokUrunVeMusteri.Replace("ISNULL(", "IFNULL(");
+                }
                 
                 var _productSearchPermissionFilter = (User == null) ? PermissionService.UrunAramaYetkisi : PermissionService.GetPermissionStatic(PermissionService.Names2[(int)ES.MOD4], User.Id).Value;
                 var _productManagementPermissionFilter = (User == null) ? PermissionService.UrunYonetim : PermissionService.GetPermission(PermissionService.Names[(int)EPermissions.CRD1], User.Id);

@@ -47,8 +47,11 @@ namespace Welroria.Business.Table
 
         private System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer(); //Setting up new Timer 
 
-        public TableController(TabControl tabControl, Control loginButton, Form Screen)
+        public TableController(TabControl tabControl, Control loginButton, Form Screen, bool SelectedTableCloseScreen = false)
         {
+            // Picker mode is known before VerileriOlustur, which leaves the caller-ID hook to the
+            // table map that opens tickets.
+            this.SelectedTableCloseScreen = SelectedTableCloseScreen;
             this.tabControl = tabControl;
             loginButton.Click += LoginButton_Click;
             this.Screen = Screen;

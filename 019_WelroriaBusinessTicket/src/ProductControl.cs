@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using static Welroria.Business.Ticket.Ticket;
 
 namespace Welroria.Business.Ticket
 {

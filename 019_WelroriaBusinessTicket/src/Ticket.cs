@@ -1,6 +1,5 @@
 using Welroria.Business.Data;
 using Welroria.Business.Ticket.Model;
-using Welroria.Business.Ticket.WorkFlows;
 using Welroria.Business.Types;
 using Welroria.Business.Workflows;
 using Welroria.Controls.OptionControl;
@@ -2572,7 +2571,7 @@ namespace Welroria.Business.Ticket
                                 double _productOrderTable = ticketItems.Where(r => r.OrderId == 0 && r.ProductId == product.Id).Sum(a => a.Amount) + Amount;
                                 if (_productOrderTable > 0)
                                 {
-                                    double _productOrderTotal = URUNLER.GetStockAccount(null, AppServices.CurrentLoggedInUser.Depo_Id, ProductId: product.Id) -
+                                    double _productOrderTotal = URUNLER.GetStockAccount(null, AppServices.CurrentLoggedInUser.Depo_Id, Urun_Id: product.Id) -
                                         Dao.Sum<TBL_MASA_HAREKET>(a => a.Miktar, a => a.UrunId == product.Id);
                                     if (Math.Round((double)_productOrderTable, 1, MidpointRounding.AwayFromZero) >
                                         Math.Round((double)_productOrderTotal, 1, MidpointRounding.AwayFromZero))
@@ -2719,7 +2718,7 @@ namespace Welroria.Business.Ticket
             // Without a customer, -1 is passed, and only the price list decides the result.
             int _cariId = Customer == null ? -1 : Customer.Id;
 
-            var Response = FIYAT_TIPLERI.GetProductCustomerPrice(_cariId, FiyatTipi_Id: FiyatTipi_Id ?? -1, ProductId: ProductId);
+            var Response = FIYAT_TIPLERI.GetProductCustomerPrice(_cariId, PriceId: FiyatTipi_Id ?? -1, ProductId: ProductId);
             
             if (Response.IsDataOK)
             {

@@ -66,7 +66,7 @@ namespace Welroria.Business.Ticket
                 // cache in place.
                 if (_rgrup.Count == 0)
                 {
-                    var urunList = URUNLER.Getir("*", new List<string>
+                    var urunList = Welroria.Business.Data.Dapper.URUNLER.Getir("*", new List<string>
                     {
                         Resources.Sepet_Urun_AltGrup,
                         Resources.Sepet_Urun_Vergi,

@@ -4,7 +4,6 @@ using Welroria.Business.ScaleRead;
 using Welroria.Business.Types;
 using Welroria.Business.Workflows;
 using Welroria.Domain.Model.Model.Table ;
-using Welroria.Domain.Model.Model.Custom;
 using Welroria.Services;
 using Welroria.Services.ControlService;
 using Welroria.Services.Message;
@@ -12,15 +11,13 @@ using Welroria.Infrastructure;
 using Welroria.Infrastructure.Data;
 using Welroria.Infrastructure.Data.Model;
 using Welroria.Persistance.Data;
-using Welroria.Services.ControlService.KeyboardService;
-using Welroria.Services.ControlService.OptionService;
 using Welroria.Services.LoggingService;
-using Welroria.Types ;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using static Welroria.Business.Ticket.Ticket;
 
 namespace Welroria.Business.Ticket
 {

@@ -15,8 +15,8 @@ namespace Welroria.Business.Ticket
     public class TicketItemUC : UserControl
     {
 
-        public Ticket.Model.QTicketItem ticketItem;
-        public delegate void SelectedChangedHandler(Ticket.Model.QTicketItem ticketItem);
+        public Model.QTicketItem ticketItem;
+        public delegate void SelectedChangedHandler(Model.QTicketItem ticketItem);
         public SelectedChangedHandler IsSelectedChanged;
         public bool _isEndSelected = false;
         private bool _isSelected = false;
@@ -56,7 +56,7 @@ namespace Welroria.Business.Ticket
 
         }
 
-        public TicketItemUC(Ticket.Model.QTicketItem ticketItem)
+        public TicketItemUC(Model.QTicketItem ticketItem)
         {
             InitializeComponent();
             this.ticketItem = ticketItem;

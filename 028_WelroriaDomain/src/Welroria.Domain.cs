@@ -340,10 +340,12 @@ namespace Welroria.Domain
                     // Only the top level is searched, for files whose names start with "Welroria"
                     // and end in ".dll". Any file whose path contains
                     // "Welroria.Services.UpdateService" is left out, so the updater is never
-                    // loaded through this catalog.
+                    // loaded through this catalog. The names are taken in order (as Windows lists
+                    // them; Mono lists a folder unsorted), so the first plug-in of a slot is fixed.
                     var files = Directory.GetFiles(extPath, "Welroria*", SearchOption.TopDirectoryOnly)
                                               .Where(x => x.EndsWith(".dll") && !x.Contains("Welroria.Services.UpdateService"))
                                               .Select(x => x.Replace(pathTemp, string.Empty))
+                                              .OrderBy(x => x, StringComparer.OrdinalIgnoreCase)
                                               .ToList();
 
                     // There is one DirectoryCatalog per file, each using that file name as its own

@@ -790,7 +790,7 @@ namespace Welroria.Modules.BekoModule
 
         public ProcessResponse OpenOtherMenu()
         {
-            new OtherMenu().ShowDialog();
+            new OtherMenu(this).ShowDialog();
             return new ProcessResponse { Successful = true };
         }
 

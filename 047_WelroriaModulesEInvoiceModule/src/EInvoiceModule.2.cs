@@ -967,7 +967,7 @@ namespace Welroria.Modules.EInvoiceModule
                                                                 Adi = Adi,
                                                                 BirimFiyat = urunHareket.Orj_Fiyat,
                                                                 DovizTipi = DovizTipi,
-                                                                Birim = urunBirimler.Where(w => w.Id == urunHareket.Birim_Id).Select(w => (w.EFatura_BirimAdi == null || w.EFatura_BirimAdi.Length == 0) ? w.BirimAdi : w.EFatura_BirimAdi).FirstOrDefault(),
+                                                                Birim = urunBirimler.Where(w => w.Id == urunHareket.Evrak_Birim_Id).Select(w => (w.EFatura_BirimAdi == null || w.EFatura_BirimAdi.Length == 0) ? w.BirimAdi : w.EFatura_BirimAdi).FirstOrDefault(),
                                                                 KDV = urunHareket.Kdv_Oran,
                                                                 KDVToplam = urunHareket.Kdv_Tutar,
                                                                 Miktar = urunHareket.Evrak_Miktar,

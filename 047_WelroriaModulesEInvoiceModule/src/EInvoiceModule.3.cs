@@ -8,7 +8,6 @@ using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Persistance.Data;
 using Welroria.Services;
 using Welroria.Services.AddonService;
-using Welroria.Services.AppServices;
 using Welroria.Services.LoggingService;
 using Welroria.Services.Message;
 using System;
@@ -94,7 +93,7 @@ namespace Welroria.Modules.EInvoiceModule
                                     {
                                         // All three of user name, password and mail server must be
                                         // non-empty. Port and SSL are passed as configured.
-                                        if (ParametreService.EmailKullaniciAdi.Length == 0 || ParametreService.EmailKullaniciSifre.Length == 0 || ParametreService.EmailMailSunucu.Length == 0)
+                                        if (AppServices.ParametreService.EmailKullaniciAdi.Length == 0 || AppServices.ParametreService.EmailKullaniciSifre.Length == 0 || AppServices.ParametreService.EmailMailSunucu.Length == 0)
                                         {
                                             result.ErrorMessage = "Lütfen e-mail ayarlarını yapılandırın. Ayarlar --> Parametreler --> Email Parametrelerinden gerekli ayarlamayı yapabilirsiniz.";
                                         }
@@ -115,7 +114,7 @@ namespace Welroria.Modules.EInvoiceModule
                                             .Replace("[FaturaTuru]", faturaTuru)
                                             .Replace("[FaturaTarih]", EvrakBilgi.Evrak_Tarih.ToString("dd.MM.yyyy"))
                                             .Replace("[FaturaNo]", EvrakBilgi.EFatura_Fatura_Numarasi)
-                                            .Replace("[SirketUnvan]", AktifSube.Unvan);
+                                            .Replace("[SirketUnvan]", AppServices.AktifSube.Unvan);
 
                                             // The attachment is a copy named after the invoice
                                             // number, so the customer receives a file like
@@ -136,7 +135,7 @@ namespace Welroria.Modules.EInvoiceModule
                                             // may hold several addresses separated by ';'. Each
                                             // part becomes its own recipient. When no manager
                                             // address is configured, no BCC is sent.
-                                            List<string> copyEmails = ParametreService.OtomatikYoneticiEmail != null ? ParametreService.OtomatikYoneticiEmail.Split(';').ToList() : new List<string>();
+                                            List<string> copyEmails = AppServices.ParametreService.OtomatikYoneticiEmail != null ? AppServices.ParametreService.OtomatikYoneticiEmail.Split(';').ToList() : new List<string>();
 
                                             var emailSendResponse = AddonService.EmailService.SendEmail(new QSendEmailQuery
                                             {
@@ -145,11 +144,11 @@ namespace Welroria.Modules.EInvoiceModule
                                                 Address = CariBilgi.Email.Split(';').ToList(),
                                                 EmailAccount = new QSendEmailAccount
                                                 {
-                                                    Password = ParametreService.EmailKullaniciSifre,
-                                                    SSLAktif = ParametreService.EmailSSLAktif,
-                                                    SmtpMailServer = ParametreService.EmailMailSunucu,
-                                                    SmtpPort = ParametreService.EmailMailPort,
-                                                    UserName = ParametreService.EmailKullaniciAdi
+                                                    Password = AppServices.ParametreService.EmailKullaniciSifre,
+                                                    SSLAktif = AppServices.ParametreService.EmailSSLAktif,
+                                                    SmtpMailServer = AppServices.ParametreService.EmailMailSunucu,
+                                                    SmtpPort = AppServices.ParametreService.EmailMailPort,
+                                                    UserName = AppServices.ParametreService.EmailKullaniciAdi
                                                 },
                                                 Message = bodyMessage,
                                                 Subject = string.Format("{0} numaralı {1} faturanız", EvrakBilgi.EFatura_Fatura_Numarasi, faturaTuru)

@@ -11,7 +11,6 @@ using Welroria.Infrastructure.Data.Model.Cari;
 using Welroria.Infrastructure.Data.Model.Finans;
 using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Infrastructure.Data.Model.Urun;
-using Welroria.Infrastructure.Data.ViewModel;
 using Welroria.Localization.Properties;
 using Welroria.Persistance.Data;
 using Welroria.Services;
@@ -36,7 +35,7 @@ namespace Welroria.Modules.EInvoiceModule
             {
                 List<QProduct> sProducts = new List<QProduct>();
                 var mainCurrency = PARA_BIRIMI.GetMainCurrency;
-                QGetEInvoiceInvoice invoice = importEInvoiceQuery.Invoice;
+                QGetEInvoice invoice = importEInvoiceQuery.Invoice;
                 IEnumerable<TBL_PARA_BIRIMI> currencyies = Dao.Query<TBL_PARA_BIRIMI>();
                 IEnumerable<TBL_URUN_BIRIM> units = Dao.Query<TBL_URUN_BIRIM>();
 
@@ -574,7 +573,7 @@ namespace Welroria.Modules.EInvoiceModule
             }
             catch (Exception ex)
             {
-                LoggingService.Logger.WriteLog(ex, "ImportEInvoice");
+                Logger.WriteLog(ex, "ImportEInvoice");
                 iResult.ErrorMessage = ex.Message;
             }
             return iResult;

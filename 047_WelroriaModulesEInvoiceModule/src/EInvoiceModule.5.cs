@@ -1,13 +1,12 @@
 using Welroria.Business.Data;
+using Welroria.Business.Types;
 using Welroria.Domain.Model;
 using Welroria.Domain.Model.Model.EInvoice;
 using Welroria.Infrastructure.Data;
 using Welroria.Infrastructure.Data.Model;
 using Welroria.Infrastructure.Data.Model.Cari;
-using Welroria.Infrastructure.Data.Model.EInvoice;
 using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Infrastructure.Data.Model.Urun;
-using Welroria.Infrastructure.Enum;
 using Welroria.Persistance.Data;
 using Welroria.Services.AddonService;
 using Welroria.Services.LoggingService;
@@ -384,7 +383,7 @@ namespace Welroria.Modules.EInvoiceModule
 
                                 workspace.Refresh(sonuc_);
                             }
-                            else if ((sonuc_.Evrak_Tipi == (int)EvrakType.SatisFaturasi || sonuc_.Evrak_Tipi == (int)EvrakType.AlimFaturasi || sonuc_.Evrak_Tipi == (int)EvrakType.ProformaFatura) && !sonuc_.Iade || sonuc_.Evrak_Tipi == (int)EvrakType.IadeFatura && sonuc_.Iade)
+                            else if ((sonuc_.Evrak_Tipi == (int)EVRAK_TURLERI.SatışFaturası || sonuc_.Evrak_Tipi == (int)EVRAK_TURLERI.AlışFaturası || sonuc_.Evrak_Tipi == (int)EVRAK_TURLERI.Teklif) && !sonuc_.Iade || sonuc_.Evrak_Tipi == (int)EVRAK_TURLERI.AlışFaturası && sonuc_.Iade)
                             {
                                 if (sonuc.ErrorCode != 0)
                                 {

@@ -64,7 +64,7 @@ namespace Welroria.Modules.EInvoiceModule
 
                 // Only a true result from CommitChanges sets OK and closes the window.
                 if (!workSpace.CommitChanges())
-                    WelroriaMessage.Show(this, Localization.Properties.Resources.Message_IslemBasarili);
+                    WelroriaMessage.Show(this, Localization.Properties.Resources.Message_IslemBasarisiz);
                 else
                 {
                     this.DialogResult = DialogResult.OK;

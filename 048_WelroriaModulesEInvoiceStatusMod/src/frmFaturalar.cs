@@ -3,7 +3,6 @@ using Welroria.Domain.Model;
 using Welroria.Domain.Model.Model.Invoice;
 using Welroria.Domain.Model.Model.StoreModule;
 using Welroria.Infrastructure.Data.Model.Cari;
-using Welroria.Infrastructure.Data.Model.Cari.DTO;
 using Welroria.Localization.Properties;
 using Welroria.Modules.ExchangeModule;
 using Welroria.Services.AddonService;

@@ -46,7 +46,7 @@ namespace Welroria.Modules.ExcelModule {
 						var uiOld = System.Threading.Thread.CurrentThread.CurrentCulture;
 						System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo( "en-US" );
 
-						Excel.Application app = (Excel.Application) Activator.CreateInstance( Marshal.GetTypeFromCLSID( new Guid( "00024500-0000-0000-C000-000000000046" ) ) );
+						Excel.Application app = new Excel.Application();
 
 						Excel.Workbook workBook = app.Workbooks.Open( filePath, 0, true, 5, "", "", true, Excel.XlPlatform.xlWindows, "", true, false, 0, true, false, false );
 						System.Threading.Thread.CurrentThread.CurrentCulture = uiOld;
@@ -172,7 +172,7 @@ namespace Welroria.Modules.ExcelModule {
 			dt.Rows.Add( toplam );
 
 			try {
-				oXL = (Excel.Application) Activator.CreateInstance( Marshal.GetTypeFromCLSID( new Guid( "00024500-0000-0000-C000-000000000046" ) ) );
+				oXL = new Excel.Application();
 				oXL.Visible = false;
 				oWB = oXL.Workbooks.Add( Missing.Value );
 				oWS = (Excel.Worksheet) oWB.ActiveSheet;

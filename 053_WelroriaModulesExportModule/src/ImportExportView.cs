@@ -48,7 +48,7 @@ namespace Welroria.Modules.ExportModule
             // filter, so a name can only resolve to an import-capable add-on.
             var Name = AddonService.ImportExportModule.Where(x => x.ImportEnabled).Select(x => x.Name).ToList();
             var baslik = AddonService.OptionsView.OpenDynamicOptions(Name);
-            if(baslik.Contains("ESC"))
+            if(baslik != null && baslik.Contains("ESC"))
             {
                 result.ErrMessage = "İşlem iptal edildi.";
             }
@@ -116,7 +116,7 @@ namespace Welroria.Modules.ExportModule
             // filter.
             var Name = AddonService.ImportExportModule.Where(x => x.HtmlExport).Select(x => x.Name).ToList();
             var baslik = AddonService.OptionsView.OpenDynamicOptions(Name);
-            if (baslik.Contains("ESC"))
+            if (baslik != null && baslik.Contains("ESC"))
             {
                 result.ErrorMessage = "İşlem iptal edildi.";
             }
@@ -142,7 +142,7 @@ namespace Welroria.Modules.ExportModule
             // Merging uses the same HtmlExport add-ons as single HTML export.
             var Name = AddonService.ImportExportModule.Where(x => x.HtmlExport).Select(x => x.Name).ToList();
             var baslik = AddonService.OptionsView.OpenDynamicOptions(Name);
-            if (baslik.Contains("ESC"))
+            if (baslik != null && baslik.Contains("ESC"))
             {
                 result.ErrorMessage = "İşlem iptal edildi.";
             }

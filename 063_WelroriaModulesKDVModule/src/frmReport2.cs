@@ -100,12 +100,17 @@ namespace Welroria.Modules.KDVModule
             this.Name = "frmReport2";
             this.Text = Welroria.Localization.Properties.Resources.Module_KDVRaporu;
             ((ISupportInitialize)(this.metroGrid)).EndInit();
+            // The texts are set here, not looked up by name in DisplayLanguageOptions.Try.
+            this.AccessibleDescription = "NULL";
+            this.metroLabelDate.AccessibleDescription = "NULL";
+            this.metroGrid.AccessibleDescription = "NULL";
+            this.panelButtons.AccessibleDescription = "NULL";
             this.ResumeLayout(false);
         }
 
         private void AddButton(string key, string text)
         {
-            var tile = new MetroTile { Text = text, Tag = key, Size = new Size(120, 80), Name = "metroTile" + key };
+            var tile = new MetroTile { Text = text, Tag = key, AccessibleDescription = "NULL", Size = new Size(120, 80), Name = "metroTile" + key };
             tile.Click += (s, e) => Form_KeyDown(this, new KeyEventArgs((Keys)new KeysConverter().ConvertFromString(key)));
             this.panelButtons.Controls.Add(tile);
         }

@@ -57,10 +57,10 @@ namespace Welroria.Modules.PidionModuleTORSATRA
                     }
                     //Kalan nakit değerleri, total borç değerine eşitliyorum.
                     //Yoksa, ödeme işlemi sırasında hata alındı ise, nakit değer girilmiş ise, terazideki total değer tutmaz ve kayıt atılmaz.
-                    var nakitOdemeCheck = SelectedTicket.PaymentList.Where(x => x.PaymentType == TicketPaymentType.Nakit).FirstOrDefault();
+                    var nakitOdemeCheck = SelectedTicket.PaymentList.Where(x => x.PaymentType == (int)TaxPaymentType.Nakit).FirstOrDefault();
                     if (nakitOdemeCheck != null)
                     {
-                        var NakitPaymentProcessed = tempTicket.Where(x => x.PaymentType == TicketPaymentType.Nakit).FirstOrDefault();
+                        var NakitPaymentProcessed = tempTicket.Where(x => x.PaymentType == (int)TaxPaymentType.Nakit).FirstOrDefault();
                         if (NakitPaymentProcessed != null)
                             nakitOdemeCheck.Total = nakitOdemeCheck.Total - NakitPaymentProcessed.Total;
 
@@ -144,7 +144,7 @@ namespace Welroria.Modules.PidionModuleTORSATRA
                 {
 
 
-                    if (payment.PaymentType == TicketPaymentType.Nakit) //Cash
+                    if (payment.PaymentType == (int)TaxPaymentType.Nakit) //Cash
                     {
                         var result = Connection.dll.payInCash((float)payment.Total);
                         if (result != 0)
@@ -272,13 +272,13 @@ namespace Welroria.Modules.PidionModuleTORSATRA
 
 
                 var nakitCheck = true;
-                var nakitCheckCount = SelectedTicket.PaymentList.Where(x => x.PaymentType == TicketPaymentType.Nakit).ToList().Count;
+                var nakitCheckCount = SelectedTicket.PaymentList.Where(x => x.PaymentType == (int)TaxPaymentType.Nakit).ToList().Count;
                 foreach (var payment in tempTicket)
                 {
                     // A lone cash payment is skipped in the check, because ApplyPOS lowers the
                     // cash total by what was already paid, so it no longer matches the recorded
                     // entry.
-                    if (payment.PaymentType == TicketPaymentType.Nakit && SelectedTicket.PaymentList.Count == nakitCheckCount && nakitCheckCount == 1) continue;
+                    if (payment.PaymentType == (int)TaxPaymentType.Nakit && SelectedTicket.PaymentList.Count == nakitCheckCount && nakitCheckCount == 1) continue;
                     var odemeDuzenleme = SelectedTicket.PaymentList.Where(x => x.PaymentType == payment.PaymentType && x.Total == payment.Total).FirstOrDefault();
                     if (odemeDuzenleme == null)
                     {

@@ -91,12 +91,18 @@ namespace Welroria.Modules.ProductTotalDetailModule
             this.Text = Resources.Module_KumulatifUrunAnaliz;
             this.WindowState = FormWindowState.Maximized;
             ((System.ComponentModel.ISupportInitialize)(this.metroProductList)).EndInit();
+            // The texts are set here, not looked up by name in DisplayLanguageOptions.Try.
+            this.AccessibleDescription = "NULL";
+            this.metroLabelDate.AccessibleDescription = "NULL";
+            this.metroLabelFilter.AccessibleDescription = "NULL";
+            this.metroProductList.AccessibleDescription = "NULL";
+            this.panelButtons.AccessibleDescription = "NULL";
             this.ResumeLayout(false);
         }
 
         private void AddButton(string key, string text)
         {
-            var tile = new MetroTile { Text = text, Tag = key, Size = new Size(120, 80), Name = "metroTile" + key };
+            var tile = new MetroTile { Text = text, Tag = key, AccessibleDescription = "NULL", Size = new Size(100, 80), Name = "metroTile" + key };
             tile.Click += ButtonClicked;
             this.panelButtons.Controls.Add(tile);
         }
@@ -136,7 +142,10 @@ namespace Welroria.Modules.ProductTotalDetailModule
                     Enabled = false;
                     var result = AddonService.ProductTotalDetailModule.GetReport(new QProductTotalDetailQuery
                     {
-                        StartDate = StartDate,
+                        // Daily and monthly take the month or year of StartDate; yearly gives
+                        // the year of StartDate itself.
+                        StartDate = ReportDateType == EProductDetailDateType.Yearly ? new DateTime(StartDate.Year, 1, 1) : StartDate,
+                        EndDate = ReportDateType == EProductDetailDateType.Yearly ? new DateTime(StartDate.Year + 1, 1, 1) : (DateTime?)null,
                         UserId = UserId,
                         StoreId = StoreId,
                         CustomerId = CustomerId,

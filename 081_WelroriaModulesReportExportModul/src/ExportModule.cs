@@ -6,7 +6,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using Welroria.Business.Convert;
 using Welroria.Domain.Model;
@@ -26,9 +25,24 @@ namespace Welroria.Modules.ReportExportModule
             get { return false; }
         }
 
+        public bool HtmlExport
+        {
+            get { return false; }
+        }
+
         public QImportResult Import()
         {
             return new QImportResult { Successful = false, ErrMessage = "Desteklenmiyor." };
+        }
+
+        public QExportResult Export(string html, string filePath)
+        {
+            return null;
+        }
+
+        public QExportResult ExportMergeMultiple(List<string> Files, string filePath)
+        {
+            return null;
         }
 
         /// <summary>

@@ -1,6 +1,8 @@
 using Welroria.Domain.Model;
+using Welroria.Domain.Model.Model.PDKS;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel.Composition;
 using zkemkeeper;
 
@@ -137,6 +139,47 @@ namespace Welroria.Modules.ZKTecoModule
                 }
             }
             return rPDKSCariOlustur;
+        }
+
+        /// <summary>
+        /// Attendance records of every listed terminal between the two dates, oldest first (written
+        /// for this build: IPDKSModule asks for it and 067 calls it). A terminal that cannot be
+        /// reached adds its error to HataMesaj.
+        /// </summary>
+        public RPDKSRapor RaporOlustur(QPDKSCihazBilgi pDKSCihazBilgi)
+        {
+            RPDKSRapor rPDKSRapor = new RPDKSRapor();
+            rPDKSRapor.Rapor = new List<QPDKSRapor>();
+            foreach (string ip in pDKSCihazBilgi.IPNumarasi)
+            {
+                var zk = new CZKEMClass();
+                int idwErrorCode = 0;
+                if (zk.Connect_Net(ip, 4370) == false || zk.ReadGeneralLogData(1) == false)
+                {
+                    zk.GetLastError(ref idwErrorCode);
+                    rPDKSRapor.HataMesaj += ip + " Bağlantı kurulamadı,ErrorCode=" + idwErrorCode.ToString();
+                    continue;
+                }
+                string enrollNumber;
+                int verifyMode, inOutMode, year, month, day, hour, minute, second, workCode = 0;
+                while (zk.SSR_GetGeneralLogData(1, out enrollNumber, out verifyMode, out inOutMode, out year, out month, out day, out hour, out minute, out second, ref workCode))
+                {
+                    DateTime tarih = new DateTime(year, month, day, hour, minute, second);
+                    if (tarih < pDKSCihazBilgi.Baslangic_Tarih || tarih > pDKSCihazBilgi.Bitis_Tarih)
+                        continue;
+                    rPDKSRapor.Rapor.Add(new QPDKSRapor
+                    {
+                        Kullanici_Kodu = enrollNumber,
+                        Tarih = tarih,
+                        MakineKodu = 1,
+                        IP = ip,
+                        Giris = inOutMode == 0 ? true : inOutMode == 1 ? (bool?)false : null
+                    });
+                }
+                zk.Disconnect();
+            }
+            rPDKSRapor.Rapor = rPDKSRapor.Rapor.OrderBy(a => a.Tarih).ToList();
+            return rPDKSRapor;
         }
     }
 }

@@ -317,6 +317,58 @@ namespace Welroria.Modules.ZKTecoServer
             metroComboSirket.SelectedIndexChanged += MetroComboSirket_SelectedIndexChanged;
         }
 
+        /// <summary>
+        /// The chosen company is opened through the program's own company selection and kept in
+        /// the INI file; its first user posts the pass sales, and every active turnstile (at most
+        /// the four event slots) is connected on port 4370 with its card reads wired to KapiAc
+        /// (written for this build: the first commit subscribes the handler but does not hold it).
+        /// </summary>
+        private void MetroComboSirket_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (metroComboSirket.SelectedIndex == -1)
+                return;
+
+            string sirketAdi = metroComboSirket.SelectedItem.ToString();
+            string sonuc = Welroria.Services.AppServices.EditCompany(sirketAdi);
+            if (sonuc != null)
+            {
+                listBox1.Items.Insert(0, sonuc);
+                return;
+            }
+            Ini.Yaz("ZKTecoSirketAdi", sirketAdi);
+
+            Kullanici = Dao.Query<TBL_KULLANICI>(a => a.Id > 0).FirstOrDefault();
+            Turnikeler = Dao.Query<TBL_TURNIKE>(a => a.Aktif).ToList();
+
+            foreach (var ax in axCZKEM1)
+            {
+                ax.Disconnect();
+            }
+            axCZKEM1.Clear();
+            IPAdres.Clear();
+
+            var handlers = new _IZKEMEvents_OnHIDNumEventHandler[] { axCZKEM1_OnHIDNum, axCZKEM1_OnHIDNum1, axCZKEM1_OnHIDNum2, axCZKEM1_OnHIDNum3 };
+            foreach (var turnike in Turnikeler)
+            {
+                if (axCZKEM1.Count == handlers.Length)
+                    break;
+                var zk = new CZKEMClass();
+                if (zk.Connect_Net(turnike.IP, 4370) && zk.RegEvent(1, 65535))
+                {
+                    zk.OnHIDNum += handlers[axCZKEM1.Count];
+                    axCZKEM1.Add(zk);
+                    IPAdres.Add(turnike.IP);
+                    listBox1.Items.Insert(0, turnike.Adi + " bağlandı.");
+                }
+                else
+                {
+                    int idwErrorCode = 0;
+                    zk.GetLastError(ref idwErrorCode);
+                    listBox1.Items.Insert(0, turnike.Adi + " bağlantı kurulamadı,ErrorCode=" + idwErrorCode);
+                }
+            }
+        }
+
         private void txtKapiSuresi_TextChanged(object sender, EventArgs e)
         {
             // Typing "DEMO" simulates card 123 at the first turnike's IP, loading the turnikes

@@ -100,12 +100,20 @@ namespace Welroria.Reports.BaBsRaporu
             this.Text = "BA-BS RAPORU";
             this.WindowState = FormWindowState.Maximized;
             ((System.ComponentModel.ISupportInitialize)(this.metroGrid)).EndInit();
+            // The texts are set here, not looked up by name in DisplayLanguageOptions.Try.
+            this.AccessibleDescription = "NULL";
+            this.metroLabelDate.AccessibleDescription = "NULL";
+            this.metroLabelLimit.AccessibleDescription = "NULL";
+            this.metroTextLimit.AccessibleDescription = "NULL";
+            this.metroGrid.AccessibleDescription = "NULL";
+            this.panelTop.AccessibleDescription = "NULL";
+            this.panelButtons.AccessibleDescription = "NULL";
             this.ResumeLayout(false);
         }
 
         private void AddButton(string key, string text)
         {
-            var tile = new MetroTile { Text = text, Tag = key, Size = new Size(120, 80), Name = "metroTile" + key };
+            var tile = new MetroTile { Text = text, Tag = key, AccessibleDescription = "NULL", Size = new Size(120, 80), Name = "metroTile" + key };
             tile.Click += (s, e) => Form_KeyDown(this, new KeyEventArgs((Keys)new KeysConverter().ConvertFromString(key)));
             this.panelButtons.Controls.Add(tile);
         }

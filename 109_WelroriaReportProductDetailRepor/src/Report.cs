@@ -292,7 +292,7 @@ namespace Welroria.Report.ProductDetailReport
                     // Lot column reads URUN_LOTPARTI, so it depends on the lot join.
                     if (!Query.DisplayColumnNames.Contains(Welroria.Localization.Properties.Resources.Sepet_ProductDetail_Sube))
                         iSube = "";
-                    if (!Query.DisplayColumnNames.Contains(Welroria.Localization.Properties.Resources.Sepet_Urun_LotNumarasi))
+                    if (!Query.DisplayColumnNames.Contains(Welroria.Localization.Properties.Resources.Sepet_ProductDetail_Lot))
                         iLotClause = "";
                     // The counter advances for every field, shown or not, to keep it aligned with
                     // FieldsSQL.

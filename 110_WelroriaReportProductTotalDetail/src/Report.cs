@@ -65,19 +65,19 @@ namespace Welroria.Report.ProductTotalDetailReport
                     if (Query.ReportDateType == EProductDetailDateType.Monthly)
                     {
                         // Monthly mode always covers the whole calendar year of StartDate. For
-                        // example, 2024-05-10 becomes 2024-01-01 to 2024-12-31 00:00. The date
-                        // string is parsed with the current culture.
+                        // example, 2024-05-10 becomes 2024-01-01 to 2025-01-01 00:00, the end
+                        // bound being exclusive. The date string is parsed with the current culture.
                         DateTime start = Convert.ToDateTime(string.Format("01-01-{0} 00:00:00", Query.StartDate.Value.Year));
-                        DateTime end = Convert.ToDateTime(string.Format("01-01-{0} 00:00:00", Query.StartDate.Value.Year + 1)).Date.AddDays(-1);
+                        DateTime end = Convert.ToDateTime(string.Format("01-01-{0} 00:00:00", Query.StartDate.Value.Year + 1));
                         Query.StartDate = start;
                         Query.EndDate = end;
                     }
                     if (Query.ReportDateType == EProductDetailDateType.Daily)
                     {
                         // Daily mode covers the whole month of StartDate. For example, 2024-02-10
-                        // becomes 2024-02-01 to 2024-02-29 00:00.
+                        // becomes 2024-02-01 to 2024-03-01 00:00, the end bound being exclusive.
                         DateTime start = Convert.ToDateTime(string.Format("01-{1}-{0} 00:00:00", Query.StartDate.Value.Year, Query.StartDate.Value.Month));
-                        DateTime end = start.AddMonths(1).Date.AddDays(-1);
+                        DateTime end = start.AddMonths(1);
                         Query.StartDate = start;
                         Query.EndDate = end;
                     }
@@ -234,7 +234,7 @@ namespace Welroria.Report.ProductTotalDetailReport
                         {
                             case EProductDetailDateType.Daily:
                                 dd = DateTime.DaysInMonth(Query.StartDate.Value.Year, Query.StartDate.Value.Month);
-                                for (int i = 1; i < dd; i++)
+                                for (int i = 1; i <= dd; i++)
                                 {
                                     result.Table.Columns.Add(string.Format(miktar, MonthToString(i)), typeof(Double));
                                     result.Table.Columns.Add(string.Format(tutar, MonthToString(i)), typeof(Double));
@@ -248,6 +248,11 @@ namespace Welroria.Report.ProductTotalDetailReport
                                 }
                                 break;
                             case EProductDetailDateType.Yearly:
+                                for (int i = Query.StartDate.Value.Year; i <= Query.EndDate.Value.Year; i++)
+                                {
+                                    result.Table.Columns.Add(string.Format(miktar, i), typeof(Double));
+                                    result.Table.Columns.Add(string.Format(tutar, i), typeof(Double));
+                                }
                                 break;
                         }
                         result.Table.Columns.Add(TotalMiktar, typeof(double));
@@ -290,7 +295,7 @@ namespace Welroria.Report.ProductTotalDetailReport
                                     // Kdv_Oran 18, Kur 1, Ana_Miktar 2 and Iskonto_Tutar 10 give
                                     // 100 * 1.18 * 1 * 2 - 10 = 226. Quantity uses Evrak_Miktar,
                                     // not Ana_Miktar.
-                                    double totalTutarDaily = Translate.ToDouble(dr[string.Format(tutar, day)]) + (item.Orj_Fiyat * (1 + item.Kdv_Oran / 100) * item.Kur * item.Ana_Miktar - item.Iskonto_Tutar);
+                                    double totalTutarDaily = Translate.ToDouble(dr[string.Format(tutar, day)]) + (item.Orj_Fiyat * (1 + item.Kdv_Oran / 100d) * item.Kur * item.Ana_Miktar - item.Iskonto_Tutar);
 
                                     dr[string.Format(miktar, day)] = totalMiktarDaily;
                                     dr[string.Format(tutar, day)] = totalTutarDaily;
@@ -299,7 +304,7 @@ namespace Welroria.Report.ProductTotalDetailReport
                                     string month = Aylar[doc.Evrak_Tarih.Month - 1].ToString();
 
                                     double totalMiktar = Translate.ToDouble(dr[string.Format(miktar, month)]) + item.Evrak_Miktar;
-                                    double totalTutar = Translate.ToDouble(dr[string.Format(tutar, month)]) + (item.Orj_Fiyat * (1 + item.Kdv_Oran / 100) * item.Kur * item.Ana_Miktar - item.Iskonto_Tutar);
+                                    double totalTutar = Translate.ToDouble(dr[string.Format(tutar, month)]) + (item.Orj_Fiyat * (1 + item.Kdv_Oran / 100d) * item.Kur * item.Ana_Miktar - item.Iskonto_Tutar);
 
                                     dr[string.Format(miktar, month)] = totalMiktar;
                                     dr[string.Format(tutar, month)] = totalTutar;
@@ -307,7 +312,7 @@ namespace Welroria.Report.ProductTotalDetailReport
                                 case EProductDetailDateType.Yearly:
                                     string year = doc.Evrak_Tarih.Year.ToString();
                                     dr[string.Format(miktar, year)] = Translate.ToDouble(dr[string.Format(miktar, year)]) + item.Evrak_Miktar;
-                                    dr[string.Format(tutar, year)] = Translate.ToDouble(dr[string.Format(tutar, year)]) + (item.Orj_Fiyat * (1 + item.Kdv_Oran / 100) * item.Kur * item.Ana_Miktar - item.Iskonto_Tutar);
+                                    dr[string.Format(tutar, year)] = Translate.ToDouble(dr[string.Format(tutar, year)]) + (item.Orj_Fiyat * (1 + item.Kdv_Oran / 100d) * item.Kur * item.Ana_Miktar - item.Iskonto_Tutar);
                                     break;
                             }
                             #endregion

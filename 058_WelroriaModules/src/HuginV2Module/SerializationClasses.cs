@@ -1,26 +1,9 @@
 using System;
 using System.Collections.Generic;
+using Hugin.POS.CompactPrinter.FP300.OPOS;
 
 namespace Welroria.Modules.HuginV2Module
 {
-    /// <summary>
-    /// The values are explicit, so reordering the members does not change the numbers stored in
-    /// Adjustment.Type.
-    /// </summary>
-    enum AdjustmentType : sbyte
-    {
-        FEE = 0,
-        PERCENT_FEE = 1,
-        DISCOUNT = 2,
-        PERCENT_DISCOUNT = 3,
-    }
-    enum PaymentType : int
-    {
-        CASH = 0,
-        CREDIT = 1,
-        CHECK = 2,
-        F_CURRENCY = 3,
-    }
     class Adjustment
     {
         /// <summary>

@@ -153,7 +153,7 @@ namespace Welroria.Modules.SettingsModule.UI
 
             var sag = new FlowLayoutPanel() { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
             cmbSablon = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList, Width = 600 };
-            cmbSablon.SelectionChangeCommitted += (s, e) => SablonGoster();
+            cmbSablon.SelectedIndexChanged += (s, e) => SablonGoster();
             txtSablonAdi = new TextBox() { Width = 600 };
             txtBaslik = Tasarim();
             txtSatir = Tasarim();

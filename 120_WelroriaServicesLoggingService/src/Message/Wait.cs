@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Welroria.Localization.Properties;
@@ -16,6 +17,9 @@ namespace Welroria.Services.Message
     {
         static readonly object sync = new object();
         static WaitForm form;
+        // The control that had the focus when the window was shown: it gets it back on Close
+        // (under Mono the window on its own thread takes the keyboard from the caller's form).
+        static Control focused;
         static string message = "";
         static int total;
         static int line;
@@ -45,6 +49,7 @@ namespace Welroria.Services.Message
                 if (form != null)
                     return;
 
+                focused = FocusedControl();
                 ManualResetEvent ready = new ManualResetEvent(false);
                 Thread thread = new Thread(() =>
                 {
@@ -81,7 +86,24 @@ namespace Welroria.Services.Message
                 line = 0;
                 if (waitForm != null && waitForm.IsHandleCreated)
                     waitForm.BeginInvoke(new Action(waitForm.Close));
+                Control control = focused;
+                focused = null;
+                if (control != null && control.IsHandleCreated && !control.IsDisposed)
+                    control.BeginInvoke(new Action(() => control.Focus()));
             }
+        }
+
+        static Control FocusedControl()
+        {
+            foreach (Form open in Application.OpenForms)
+            {
+                Control control = open;
+                while (control != null && !control.Focused && control.ContainsFocus)
+                    control = control.Controls.Cast<Control>().FirstOrDefault(x => x.ContainsFocus);
+                if (control != null && control.Focused)
+                    return control;
+            }
+            return null;
         }
 
         static void Refresh()
