@@ -47,9 +47,9 @@ namespace Welroria.Modules.KDVModule
             public int Evrak_Tipi { get; set; }
             public bool Iade { get; set; }
             public int Kdv_Oran { get; set; }
-            public double Orj_Fiyat { get; set; }
+            public double Orj_Fiyat_VergiDahil { get; set; }
             public double Kur { get; set; }
-            public double Ana_Miktar { get; set; }
+            public double Evrak_Miktar { get; set; }
             public double Iskonto_Tutar { get; set; }
         }
 
@@ -117,8 +117,9 @@ namespace Welroria.Modules.KDVModule
 
         /// <summary>
         /// Sales are sales invoices and receipts, purchases are purchase invoices. A line's amount
-        /// with VAT is Orj_Fiyat × (1 + rate) × Kur × Ana_Miktar less its discount, as the product
-        /// reports count it; base and VAT are split from it by the rate.
+        /// with VAT is its price with VAT times its quantity less its discount, as the product
+        /// detail report totals it, at the line's rate of exchange; base and VAT are split from it
+        /// by the rate.
         /// </summary>
         private List<QKDVRapor> GetReport()
         {
@@ -128,7 +129,7 @@ namespace Welroria.Modules.KDVModule
                 && (x.Evrak_Tipi == satisFaturasi || x.Evrak_Tipi == satisFisi || x.Evrak_Tipi == alisFaturasi), x => x.Id);
             var types = Dao.Query<TBL_EVRAK>(x => documents.Contains(x.Id)).ToDictionary(x => x.Id);
             var lines = Dao.Query<TBL_URUN_HAREKET>(x => documents.Contains(x.Evrak_Id))
-                .Select(x => new Line { Evrak_Tipi = types[x.Evrak_Id].Evrak_Tipi, Iade = types[x.Evrak_Id].Iade, Kdv_Oran = x.Kdv_Oran, Orj_Fiyat = x.Orj_Fiyat, Kur = x.Kur, Ana_Miktar = x.Ana_Miktar, Iskonto_Tutar = x.Iskonto_Tutar })
+                .Select(x => new Line { Evrak_Tipi = types[x.Evrak_Id].Evrak_Tipi, Iade = types[x.Evrak_Id].Iade, Kdv_Oran = x.Kdv_Oran, Orj_Fiyat_VergiDahil = x.Orj_Fiyat_VergiDahil, Kur = x.Kur, Evrak_Miktar = x.Evrak_Miktar, Iskonto_Tutar = x.Iskonto_Tutar })
                 .ToList();
             var result = new List<QKDVRapor>();
             foreach (var rate in lines.GroupBy(x => x.Kdv_Oran).OrderBy(x => x.Key))
@@ -136,7 +137,7 @@ namespace Welroria.Modules.KDVModule
                 var row = new QKDVRapor { KdvOran = rate.Key };
                 foreach (var line in rate)
                 {
-                    double gross = line.Orj_Fiyat * (1 + line.Kdv_Oran / 100.0) * line.Kur * line.Ana_Miktar - line.Iskonto_Tutar;
+                    double gross = (line.Orj_Fiyat_VergiDahil * line.Evrak_Miktar - line.Iskonto_Tutar) * line.Kur;
                     double net = gross / (1 + line.Kdv_Oran / 100.0);
                     double sign = line.Iade ? -1 : 1;
                     if (line.Evrak_Tipi == alisFaturasi)
