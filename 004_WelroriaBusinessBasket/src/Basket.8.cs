@@ -637,6 +637,12 @@ namespace Welroria.Business.Basket
                 // screen call below uses it to pick a template.
                 documentStatus = Urunler.Count > 0 ? DocumentStatus.New : DocumentStatus.Novalue;
             }
+            else if (Controller.GridView != null && ((DataGridView)Controller.GridView).DataSource is BindingSource)
+            {
+                // Without a rebind the grid still re-reads the lines: the bound list does not
+                // tell it of lines added or removed.
+                ((BindingSource)((DataGridView)Controller.GridView).DataSource).ResetBindings(false);
+            }
             SendCustomerScreen();
             // Above the tax-device limit, documents that compute earnings are switched to quick
             // sale; quick sale itself is excluded, so this does not repeat.

@@ -95,6 +95,33 @@ namespace Welroria.Business.Basket
         public int GetCustomerId => SelectedCustomer != null ? SelectedCustomer.Id : -1;
         public string GetCustomerCode => SelectedCustomer != null ? SelectedCustomer.CariKod : null;
         public string GetCustomerTaxNumber => SelectedCustomer != null ? SelectedCustomer.VergiNumarasi : null;
+
+        public string GetCustomerUnvan
+        {
+            get
+            {
+                if (SelectedCustomer != null) return SelectedCustomer.Unvan;
+                if (SelectedStore == null) return "";
+                else
+                {
+                    return SelectedStore + "-" + SelectedStore2;
+                }
+            }
+        }
+
+        public string GetCustomerAddress
+        {
+            get
+            {
+                if (SelectedCustomer != null) return SelectedCustomer.Adres;
+                if (SelectedStore == null) return "";
+                else
+                {
+                    return "";
+                }
+            }
+        }
+
         public bool CariZorunlu = true;
         public string SelectedStore { get; set; }
         public string SelectedStore2 { get; set; }

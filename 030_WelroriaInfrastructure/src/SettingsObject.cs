@@ -56,6 +56,8 @@ namespace Welroria.Infrastructure
             // Default report header, a style block that sets a monospace font. Stored settings
             // that carry their own value replace it.
             DefaultHtmlReportHeader = "\r\n<style type='text/css'> \r\nhtml\r\n{\r\n  font-family: 'Courier New', monospace;\r\n} \r\n</style>";
+            // No cash register until the settings screen saves one; it saves empty texts, not null.
+            CashRegisterPOS = new Tax { IpAdress = "", FiscalId = "" };
         }
     }
 

@@ -48,8 +48,6 @@ namespace Welroria.Modules.CustomerModule
         {
             InitializeComponent();
             this.Load += new EventHandler(Search_Load);
-            this.metroTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.metroTextBox_KeyDown);
-            this.metroCustomerList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.metroCustomerList_KeyDown);
             this.metroCustomerList.ContextMenuStrip = this.metroGridViewColumnsMenu;
             this.metroGridViewColumnsMenu.Opening += new System.ComponentModel.CancelEventHandler(this.metroGridViewColumnsMenu_Opening);
             TimerText = new Timer();

@@ -263,7 +263,8 @@ namespace Welroria.Services
                 Sifre = "1",
                 Soyad = "Yönetici",
                 Sube_Id = Sube.Id,
-                VarsayilanEvrak = (int)EVRAK_TURLERI.FIS,
+                // An index into Document.DocumentNames, as the user screen stores it: 5 is the receipt.
+                VarsayilanEvrak = 5,
                 Kullanici_Guid = Guid.NewGuid()
             };
             _workspace.Add<TBL_KULLANICI>(newUsers);
