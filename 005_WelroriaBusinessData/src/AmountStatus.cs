@@ -2,7 +2,7 @@ namespace Welroria.Business.Data
 
 {
     /// <summary>
-    /// Members take default values 0 and 1 in declaration order.
+    /// Members take default values 0, 1 and 2 in declaration order.
     /// </summary>
     public enum AmountStatus
 
@@ -10,6 +10,11 @@ namespace Welroria.Business.Data
 
         Collect,
 
-        Update
+        Update,
+
+        /// <summary>
+        /// A check call: reserves the product's row in the count document without saving a quantity.
+        /// </summary>
+        Control
     }
 }

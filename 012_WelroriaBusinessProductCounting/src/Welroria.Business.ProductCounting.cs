@@ -274,7 +274,7 @@ namespace Welroria.Business.ProductCounting
                     }
                     else
                     {
-                        if (result.ErrorCode == ErrorStatus.AamountStatusIsNull) //Status null ise Bilgi mesajı göster
+                        if (result.ErrorCode == ErrorStatus.AllProductNotCounting) //Status null ise Bilgi mesajı göster
                         {
                             // Option 2 cancels and keeps the screen as it is. Any other option is
                             // cast to AmountStatus, and the save is retried with that choice
@@ -285,7 +285,7 @@ namespace Welroria.Business.ProductCounting
                             _amountStatus = (AmountStatus)_option;
                             AmountBox_KeyDown(this, new KeyEventArgs(Keys.Return));
                         }
-                        else if (result.ErrorCode == ErrorStatus.ProductCountedOtherTerminal) //Ürün termional farklı terminal de sayılmış ise
+                        else if (result.ErrorCode == ErrorStatus.FarkliTerminalKullanmis) //Ürün termional farklı terminal de sayılmış ise
                         {
                             WelroriaMessage.Show(MainForm, "Farklı terminal ürünü saymıştır. Tekrar saymanız gerekmektedir.");
                             Clear();
@@ -367,7 +367,7 @@ namespace Welroria.Business.ProductCounting
                             Quantity = double.MinValue,
                             Status = AmountStatus.Control
                         });
-                        if (countingResult.ErrorCode == ErrorStatus.ProductIsCountingOtherTerminal)
+                        if (countingResult.ErrorCode == ErrorStatus.HareketVar)
                         {
                             //Ürün farklı terminalde sayılmaktadır. Ürünü saymak istiyor musunuz?
                             if (WelroriaMessage.Show(MainForm, "Ürün farklı terminalde sayılmaktadır. Ürünü saymak istiyor musunuz?", "Bilgi") == DialogResult.OK)

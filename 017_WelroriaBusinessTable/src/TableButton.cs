@@ -47,6 +47,25 @@ namespace Welroria.Business.Table
             }
         }
 
+        /// <summary>
+        /// The customer and bottom lines take a fifth of the height each; the table name takes the
+        /// rest, its font sized to fit, so small buttons of a large area stay readable.
+        /// </summary>
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            int satir = Math.Max(10, Height / 5);
+            lblCariAdi.Height = satir;
+            pnlAlt.Height = satir;
+            lblSure.Width = Math.Max(40, Width / 3);
+            float kucuk = Math.Max(7f, satir * 0.7f);
+            float buyuk = Math.Max(8f, Math.Min(28f, (Height - 2 * satir) * 0.6f));
+            lblCariAdi.Font = new Font(FontFamily.GenericSansSerif, kucuk, GraphicsUnit.Pixel);
+            lblSure.Font = lblCariAdi.Font;
+            lblToplam.Font = lblCariAdi.Font;
+            lblMasaAdi.Font = new Font(FontFamily.GenericSansSerif, buyuk, FontStyle.Bold, GraphicsUnit.Pixel);
+        }
+
         public Color UCBackColor
         {
             get { return BackColor; }

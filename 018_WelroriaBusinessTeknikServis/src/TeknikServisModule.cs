@@ -105,10 +105,10 @@ namespace Welroria.Business.TeknikServis
                 {
                     var evraklar = Dao.Select<Infrastructure.Data.Model.Teknik_Servis.TBL_TEKNIK_SERVIS_EVRAK_ESLESTIR, int>(a => a.Evrak_Id, a => a.Teknik_Servis_Guid == tsOdemeDurumu.tsGuid).ToList();
 
-                    double tmpKalanOdeme = Dao.Sum<Infrastructure.Data.Model.Hareket.TBL_CARI_HESAP_HAREKET>(a => a.Ana_Alacak - a.Ana_Borc, a => evraklar.Contains(a.Evrak_Id) && (a.Evrak_Cinsi == (int)Business.Data.EVRAK_CINSI.Tahsilat || a.Evrak_Cinsi == (int)Business.Data.EVRAK_CINSI.Odeme) && a.Cari_Id != null);
-                    double tmpKalanOdeme2 = Dao.Sum<Infrastructure.Data.Model.Hareket.TBL_CARI_HESAP_HAREKET>(a => a.Ana_Alacak - a.Ana_Borc, a => evraklar.Contains(a.Evrak_Id) && a.Evrak_Cinsi != (int)Business.Data.EVRAK_CINSI.Tahsilat && a.Evrak_Cinsi != (int)Business.Data.EVRAK_CINSI.Odeme && a.Kasa_Id != null);
+                    double tmpKalanOdeme = Dao.Sum<Infrastructure.Data.Model.Hareket.TBL_CARI_HESAP_HAREKET>(a => a.Ana_Alacak - a.Ana_Borc, a => evraklar.Contains(a.Evrak_Id) && (a.Evrak_Cinsi == (int)Business.Types.EVRAK_TURLERI.TAHSILAT || a.Evrak_Cinsi == (int)Business.Types.EVRAK_TURLERI.Odeme) && a.Cari_Id != null);
+                    double tmpKalanOdeme2 = Dao.Sum<Infrastructure.Data.Model.Hareket.TBL_CARI_HESAP_HAREKET>(a => a.Ana_Alacak - a.Ana_Borc, a => evraklar.Contains(a.Evrak_Id) && a.Evrak_Cinsi != (int)Business.Types.EVRAK_TURLERI.TAHSILAT && a.Evrak_Cinsi != (int)Business.Types.EVRAK_TURLERI.Odeme && a.Kasa_Id != null);
 
-                    retVal.CariOdeme = Dao.Sum<Infrastructure.Data.Model.Hareket.TBL_CARI_HESAP_HAREKET>(a => a.Ana_Alacak - a.Ana_Borc, a => evraklar.Contains(a.Evrak_Id) && a.Evrak_Cinsi != (int)Business.Data.EVRAK_CINSI.Tahsilat && a.Evrak_Cinsi != (int)Business.Data.EVRAK_CINSI.Odeme && a.Cari_Id != null);
+                    retVal.CariOdeme = Dao.Sum<Infrastructure.Data.Model.Hareket.TBL_CARI_HESAP_HAREKET>(a => a.Ana_Alacak - a.Ana_Borc, a => evraklar.Contains(a.Evrak_Id) && a.Evrak_Cinsi != (int)Business.Types.EVRAK_TURLERI.TAHSILAT && a.Evrak_Cinsi != (int)Business.Types.EVRAK_TURLERI.Odeme && a.Cari_Id != null);
                     retVal.KalanOdeme = tmpKalanOdeme + tmpKalanOdeme2;
                     retVal.EvraklaOdeme = tmpKalanOdeme2;
                 }
@@ -916,11 +916,11 @@ namespace Welroria.Business.TeknikServis
                                     Welroria.Business.Data.QDocument doc = new Welroria.Business.Data.QDocument();
                                     if (Odeme == false)
                                     {
-                                        doc.Document_Type = (int)Business.Data.EVRAK_CINSI.Tahsilat;
+                                        doc.Document_Type = (int)Business.Types.EVRAK_TURLERI.TAHSILAT;
                                     }
                                     else
                                     {
-                                        doc.Document_Type = (int)Business.Data.EVRAK_CINSI.Odeme;
+                                        doc.Document_Type = (int)Business.Types.EVRAK_TURLERI.Odeme;
                                     }
 
                                     if (doc.Document_Type == null)

@@ -14,7 +14,7 @@ namespace Welroria.Business.Types {
         NAKIT = Nakit, NAKİT = Nakit, CASH = Nakit, Cash = Nakit, Pesin = Nakit, Tümü = Nakit,
         CARI = Cari, CUSTOMER_BALANCE = Cari, ACIK_HESAP = Cari, Open = Cari, Veresiye = Cari,
         Credit = Cari, Term = Cari, CreditCard = Cari,
-        KREDILI_KART = Kredi, KrediKarti = Kredi, CREDIT_CARD = Kredi, CreditCart = Kredi, Card = Kredi,
+        KREDILI_KART = Kredi, KART = Kredi, KrediKarti = Kredi, CREDIT_CARD = Kredi, CreditCart = Kredi, Card = Kredi,
         KK_BANKA = Kredi, BankCreditCard = Kredi,
         CEK = Çek, ÇEK = Çek, Cek = Çek, Check = Çek,
         SENET = Senet,

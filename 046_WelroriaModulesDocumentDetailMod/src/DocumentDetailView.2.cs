@@ -74,9 +74,9 @@ namespace Welroria.Modules.DocumentDetailModule
                 if (property.ProductCode != null)
                 {
                     metroLabel3.Text = "ÜRETİM";
-                    metroLabel3.Tag = Document.GetDocumentName(EVRAK_TURLERI.URETIM_FISI);
+                    metroLabel3.Tag = Document.GetDocumentName(EVRAK_TURLERI.URETIM_FISI, false);
                     metroLabel4.Text = "TRANSFER";
-                    metroLabel4.Tag = Document.GetDocumentName(EVRAK_TURLERI.DEVIR_FISI);
+                    metroLabel4.Tag = Document.GetDocumentName(EVRAK_TURLERI.DEVIR_FISI, false);
                 }
             }
 

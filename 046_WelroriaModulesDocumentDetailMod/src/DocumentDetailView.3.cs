@@ -1,10 +1,8 @@
 using Welroria.Business.Data.Dapper;
 using Welroria.Business.Data.Model.Belge;
 using Welroria.Business.Print;
-using Welroria.Business.Print.Forms;
 using Welroria.Business.Reports.Dapper;
 using Welroria.Domain.Model;
-using Welroria.Modules.ExchangeModule.Views;
 using MetroFramework.Controls;
 using MetroFramework.Forms;
 using System;
@@ -17,18 +15,11 @@ using Welroria.Business.Templates;
 using Welroria.Business.Data.Model;
 using Welroria.Services.AddonService;
 using Welroria.Services.ControlService;
-using Welroria.Domain.Module.DocumentModule;
-using Welroria.Services.AppServices;
 using Welroria.Modules.DocumentDetailModule;
 using Welroria.Business.Types;
 using Welroria.Business.Operation;
 using Welroria.Services;
-using Welroria.Business.Data.Model.Emarsys;
 using Welroria.Business.Data;
-using Welroria.Business.Data.Dapper.Emarsys;
-using Welroria.Business.Data.Model.Efaturam.GIBAracisi;
-using Welroria.Controls.OptionControl.Models;
-using Welroria.Business.Convert.Models;
 
 namespace Welroria.Modules.DocumentDetailModule
 {
@@ -103,13 +94,13 @@ namespace Welroria.Modules.DocumentDetailModule
 
                     // -1 leaves the grid's default quantity format; otherwise 2 gives the format
                     // "N2", such as 1,234.50.
-                    if (ParametreService.CurrentQuantityDigits != -1)
+                    if (AppServices.ParametreService.CurrentQuantityDigits != -1)
                     {
-                        metroProductDetail.Columns["AnaMiktar"].DefaultCellStyle.Tag = "N" + ParametreService.CurrentQuantityDigits.ToString();
-                        metroProductDetail.Columns["AnaMiktar"].DefaultCellStyle.Format = "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        metroProductDetail.Columns["AnaMiktar"].DefaultCellStyle.Tag = "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
+                        metroProductDetail.Columns["AnaMiktar"].DefaultCellStyle.Format = "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
 
-                        metroProductDetail.Columns["EvrakMiktar"].DefaultCellStyle.Tag = "N" + ParametreService.CurrentQuantityDigits.ToString();
-                        metroProductDetail.Columns["EvrakMiktar"].DefaultCellStyle.Format = "N" + ParametreService.CurrentQuantityDigits.ToString();
+                        metroProductDetail.Columns["EvrakMiktar"].DefaultCellStyle.Tag = "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
+                        metroProductDetail.Columns["EvrakMiktar"].DefaultCellStyle.Format = "N" + AppServices.ParametreService.CurrentQuantityDigits.ToString();
                     }
 
                     // Payments are bound only for product documents; for counting documents the
@@ -162,7 +153,7 @@ namespace Welroria.Modules.DocumentDetailModule
 
                 // Item-line documents, meaning any type that is neither a cash-box nor a
                 // customer-balance type, always add the document total, never a payment split.
-                bool isKalem = property != null && property.DocumentType.HasValue && !(EVRAK.SafeRun(property.DocumentType.Value) || EVRAK.CustomerBalanceRun(property.DocumentType.Value));
+                bool isKalem = property != null && property.DocumentType.HasValue && !(EVRAK.SafeRun((EVRAK_TURLERI)property.DocumentType.Value) || EVRAK.CustomerBalanceRun((EVRAK_TURLERI)property.DocumentType.Value));
 
                 foreach (DataGridViewRow xDataBoundRow in metroDocumentDetail.SelectedRows)
                 {

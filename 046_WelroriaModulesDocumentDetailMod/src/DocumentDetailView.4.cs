@@ -466,7 +466,7 @@ namespace Welroria.Modules.DocumentDetailModule
                         {
                             // Users are matched by display name, so when two users share a name
                             // the first match wins.
-                            QUser _user = kullanıcılar.Where(x => x.AdSoyad == SelectedUser).FirstOrDefault();
+                            var _user = kullanıcılar.Where(x => x.AdSoyad == SelectedUser).FirstOrDefault();
                             if (_user != null)
                             {
                                 metroMenu.Text = _user.AdSoyad;
@@ -691,7 +691,7 @@ namespace Welroria.Modules.DocumentDetailModule
                     var SelectedUser = AddonService.OptionsView.OpenDynamicOptions(kullanıcılar.Select(x => x.AdSoyad).ToList());
                     if (SelectedUser != null)
                     {
-                        QUser _user = kullanıcılar.Where(x => x.AdSoyad == SelectedUser).FirstOrDefault();
+                        var _user = kullanıcılar.Where(x => x.AdSoyad == SelectedUser).FirstOrDefault();
                         if (_user != null)
                         {
                             metroMenu.Text = _user.AdSoyad;

@@ -25,7 +25,6 @@ using MetroFramework.Controls;
 using Welroria.Persistance.Data;
 using MetroFramework;
 using Welroria.Services.LoggingService;
-using static Welroria.Business.Operation.Cash;
 using Welroria.Controls.DateControl;
 using Welroria.Business.Data.Dapper;
 using Welroria.Business.Reports.Dapper;

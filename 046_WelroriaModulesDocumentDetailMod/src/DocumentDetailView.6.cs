@@ -1,5 +1,6 @@
 using Welroria.Business.Convert;
 using Welroria.Business.Data;
+using Welroria.Business.Data.Model;
 using Welroria.Business.Reports.Dapper;
 using Welroria.Domain.Model;
 using Welroria.Domain.Model.Model.StoreModule;
@@ -19,7 +20,6 @@ using Welroria.Business.Operation;
 using Welroria.Business.Print;
 using Welroria.Business.Templates;
 using Welroria.Business.Types;
-using ColumnNames = Welroria.Infrastructure.Data.Model.ColumnNames;
 using Welroria.Infrastructure;
 
 namespace Welroria.Modules.DocumentDetailModule
@@ -67,7 +67,7 @@ namespace Welroria.Modules.DocumentDetailModule
             Wait.Message = "Mali veriler aktarılıyor.";
             //Sadece normal dokumanları al         
             List<DocumentDetail> list = GridViewTemplate.ToClass<DocumentDetail>(metroDocumentDetail).Where(r => r.InvoiceNumber != null && !r.InvoiceNumber.StartsWith("X-")).ToList();
-            string[] Ozellikler = property.DisplayColumnNames;
+            string[] Ozellikler = property.DisplayColumnNames?.ToArray();
             Wait.Message = "Dışarıya aktarılıyor...";
             DataTable dataTable = new DataTable();
             dataTable.Columns.Add("TARIH");
@@ -330,7 +330,7 @@ namespace Welroria.Modules.DocumentDetailModule
             Wait.Message = "Mali veriler aktarılıyor.";
             //Sadece normal dokumanları al         
             List<DocumentDetail> list = GridViewTemplate.ToClass<DocumentDetail>(metroDocumentDetail).Where(r => r.InvoiceNumber != null && !r.InvoiceNumber.StartsWith("X-")).ToList();
-            string[] Ozellikler = property.DisplayColumnNames;
+            string[] Ozellikler = property.DisplayColumnNames?.ToArray();
             Wait.Message = "Dışarıya aktarılıyor...";
             DataTable dataTable = new DataTable();
             dataTable.Columns.Add("Belge Tipi");
@@ -420,7 +420,7 @@ namespace Welroria.Modules.DocumentDetailModule
             //Sadece normal dokumanları al         
             List<DocumentDetail> list = GridViewTemplate.ToClass<DocumentDetail>(metroDocumentDetail).Where(r => r.DocumentType != "S.FİŞİ" && r.DocumentType != "P.FİŞ" && r.DocumentType != "P.SATIŞ").ToList();
 
-            string[] Ozellikler = property.DisplayColumnNames;
+            string[] Ozellikler = property.DisplayColumnNames?.ToArray();
             Wait.Message = "Dışarıya aktarılıyor...";
             DataTable dataTable = new DataTable();
             dataTable.Columns.Add("Fiş No");

@@ -7,7 +7,6 @@ using Welroria.Business.Data.Dapper.Model.EVRAK;
 using Welroria.Business.Data.Model.Cari;
 using Welroria.Business.Data.Model.Evrak;
 using Welroria.Business.Reports.Dapper;
-using Welroria.Business.Services;
 using Welroria.Business.Templates;
 using Welroria.Business.Types;
 using Welroria.Domain.Model;

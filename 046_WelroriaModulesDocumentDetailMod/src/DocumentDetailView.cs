@@ -10,7 +10,6 @@ using Welroria.Infrastructure;
 using Welroria.Localization;
 using Welroria.Services;
 using Welroria.Services.AddonService;
-using Welroria.Services.ListService;
 using Welroria.Services.Message;
 using MetroFramework.Forms;
 using Welroria.Business.Convert;
@@ -22,7 +21,6 @@ using MetroFramework.Controls;
 using Welroria.Business.Data.Dapper;
 using Welroria.Business.Operation;
 using Welroria.Services.LoggingService;
-using Welroria.Services.LoggingService.Dapper;
 using Welroria.Modules.ExchangeModule;
 
 namespace Welroria.Modules.DocumentDetailModule

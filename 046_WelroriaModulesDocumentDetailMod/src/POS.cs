@@ -21,7 +21,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using static Welroria.Business.Data.CARI;
+using License = Welroria.Services.ControlService.License;
+using EVRAK_TURU = Welroria.Business.Types.EVRAK_TURLERI;
+using REEL_KASA_CINSI = Welroria.Business.Types.PaymentType;
+using ODENEKTIPI = Welroria.Business.Types.PaymentType;
+using ODEMETIPI = Welroria.Business.Types.PaymentType;
 
 namespace Welroria.Modules.DocumentDetailModule
 {

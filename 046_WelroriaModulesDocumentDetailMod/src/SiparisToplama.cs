@@ -20,6 +20,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using QPaymentTypes = Welroria.Business.Types.PaymentType;
 
 namespace Welroria.Modules.DocumentDetailModule
 {

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Welroria.Domain.Model.Model.UrunSiparisAPI;
 using System.ComponentModel.Composition;
-using Welroria.Services.AppServices;
+using static Welroria.Services.AppServices;
 using Welroria.Services.LoggingService;
 using RestSharp;
 using Newtonsoft.Json.Linq;

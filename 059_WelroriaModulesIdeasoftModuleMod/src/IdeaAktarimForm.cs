@@ -601,7 +601,7 @@ namespace Welroria.Modules.IdeasoftModule.Model
                                         Evrak.Customer = mevcutMusteri;
                                         Evrak.Date = item.createdAt;
                                         Evrak.Currency = anaKur;
-                                        Evrak.Document_Type = WelroriaDocumentTypes.SATIS_FATURASI;
+                                        Evrak.Document_Type = (int)Welroria.Business.Types.EVRAK_TURLERI.SATIS_FATURASI;
                                         Evrak.IskontoKDVDahil = true;
                                         // Each line's gross price times quantity is converted by
                                         // the line currency's rate, then its VAT-inclusive
@@ -628,7 +628,7 @@ namespace Welroria.Modules.IdeasoftModule.Model
                                         QSafeRegister Safe = new QSafeRegister();
                                         Safe.Date = Evrak.Date;
                                         Safe.Name = Resources.Ekran_MultiplePay_Cari;
-                                        Safe.Payment_Type = PaymentTypes.PlanliNakit;
+                                        Safe.Payment_Type = (int)Welroria.Business.Types.PaymentType.Cari;
                                         Safe.SafeCurrency = anaKur;
                                         Safe.Tutar = Evrak.MainTotal;
 

@@ -11,7 +11,7 @@ using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Localization;
 using Welroria.Persistance.Data;
 using Welroria.Persistance.Data.Dapper;
-using Welroria.Services;
+using AppServices = Welroria.Services.AppServices;
 using Welroria.Services.AddonService;
 using static Welroria.Services.AppServices;
 using MetroFramework;
@@ -418,7 +418,7 @@ namespace Welroria.Modules.ReceteModule
                                         AddonService.LotTrackingView.OpenModule(this.metroStokIsim.Text);
                                     if (lotTracking_data != null)
                                     {
-                                        var expriationDate = lotTracking_data.SonKullanmaTarihi;
+                                        var expriationDate = lotTracking_data.SonKullanmaTarihi.Value;
                                         var lotNumber = lotTracking_data.LotNumber;
                                         lotTracking = URUNLER.GetLotId(lotNumber, this.metroStokKod.Text);
                                         // A lot number not yet known for this product is created,
@@ -708,7 +708,7 @@ namespace Welroria.Modules.ReceteModule
                                 VeritabaniTuru =
                                     LocalSettings.EnabledCompany.DBType == DatabaseType.MSSQL
                                     ? EVeritabaniBaglantiTuru.MSSQL
-                                    : EVeritabaniBaglantiTuru.PostgreSQL,
+                                    : EVeritabaniBaglantiTuru.MySQL,
                                 VeritabaniBaglantiYolu = LocalSettings.ConnectionString
                             }).Where(a => a.Stok > 0).ToList();
                        
@@ -946,7 +946,7 @@ namespace Welroria.Modules.ReceteModule
                                         AddonService.LotTrackingView.OpenModule(this.metroStokIsim.Text);
                                     if (lotTracking_data != null)
                                     {
-                                        var expriationDate = lotTracking_data.SonKullanmaTarihi;
+                                        var expriationDate = lotTracking_data.SonKullanmaTarihi.Value;
                                         var lotNumber = lotTracking_data.LotNumber;
                                         lotTracking = URUNLER.GetLotId(lotNumber, this.metroStokKod.Text);
                                         if (lotTracking < 1)

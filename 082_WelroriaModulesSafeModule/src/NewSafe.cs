@@ -22,7 +22,7 @@ namespace Welroria.Modules.SafeModule
         #endregion
 
         #region Constructor
-        public NewSafe(string safeName)
+        public NewSafe(string safeName = null)
         {
             this.InitializeComponent();
             subTitle1.ButtonNewIcon.Visible = false;
@@ -103,7 +103,7 @@ namespace Welroria.Modules.SafeModule
                         // balance.
                         if (double.TryParse(metroBakiye.Text, out Tutar))
                         {
-                            var Kasa = KASALAR.Get(this.SafeName);
+                            var Kasa = KASALAR.Get(metroTextKasaAdi.Text);
                             if (Kasa != null)
                             {
                                 // The amount to post is the box's current net total (Orj_Alacak

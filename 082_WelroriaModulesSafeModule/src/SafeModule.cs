@@ -102,10 +102,9 @@ namespace Welroria.Modules.SafeModule
         {
             SafeList = new List<SafeView>();
             Wait.Show();
-            // The two dates bound one day; the true flag on the start date gives a different value
-            // than the plain end-date call.
+            // The two dates bound today: its start and its end.
             var startDate = Translate.ToSQLDate(DateTime.Now, true);
-            var endDate = Translate.ToSQLDate(DateTime.Now);
+            var endDate = Translate.ToSQLDate(DateTime.Now, false);
             var safes = Dao.Query<TBL_KASA>(Dao.AddToSube<TBL_KASA>(null), x => x.Sube, x => x.Para_Birimi).ToList();
             var terminalSafeIds = TERMINALLER.TerminalKasaId();
             // An empty terminal list means no restriction, so every safe in the branch scope stays

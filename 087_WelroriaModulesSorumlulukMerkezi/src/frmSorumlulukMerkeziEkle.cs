@@ -65,7 +65,7 @@ namespace Welroria.Modules.SorumlulukMerkeziModule
             if (e.KeyData == Keys.Enter)
             {
                 // When FocusWorkflows.Next returns true, Enter saves as if F1 had been pressed.
-                if (FocusWorkflows.Next(flowLayoutPanel1, sender))
+                if (FocusWorkflows.Next(flowLayoutPanel1, (Control)sender))
                 {
                     Screen_KeyDown(sender, new KeyEventArgs(Keys.F1));
                 }

@@ -15,7 +15,7 @@ namespace Welroria.Modules.StoreModule
     {
         private string storeName;
         private int Id;
-        public StoreEdit(string storeName)
+        public StoreEdit(string storeName = null)
         {
             InitializeComponent();
             this.storeName = storeName;

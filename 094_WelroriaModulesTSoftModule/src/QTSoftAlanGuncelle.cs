@@ -5,7 +5,6 @@ using Newtonsoft.Json.Linq;
 using System.Dynamic;
 using Welroria.Services.IniService;
 using System.ComponentModel.Composition;
-using Welroria.Infrastructure.Data.Model.Products;
 using Welroria.Business.Workflows;
 
 namespace Welroria.Modules.TSoftModule

@@ -89,7 +89,7 @@ namespace Welroria.Services
             // starts at 0 when the identity was reseeded above, and at 1 for any other database
             // type.
             var i = 0;
-            if (LocalSettings.EnabledCompany.DBType == DatabaseType.SQLITE3)
+            if (LocalSettings.EnabledCompany.DBType == DatabaseType.MySQL)
             {
                 workspace1.ExecuteCommand(message4);
             }

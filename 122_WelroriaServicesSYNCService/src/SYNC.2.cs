@@ -1,5 +1,4 @@
 using Welroria.Domain.Model;
-using Welroria.Infrastructure.Data.Model.Turizm;
 using Welroria.Services.ControlService;
 using Welroria.SYNC.Domain.Model;
 using System;
@@ -9,12 +8,10 @@ using System.Windows.Forms;
 using Welroria.Localization.Properties;
 using Welroria.Business.Convert;
 using Welroria.Business.Data;
-using Welroria.Business.Data.Model.Turizm;
 using Welroria.Business.Data.Model.Urunler;
 using Welroria.Business.Types;
 using Welroria.Infrastructure;
 using Welroria.Infrastructure.Data;
-using Welroria.Business.Data.Model.Providor;
 using Welroria.Services.Message;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Services.LoggingService;

@@ -6,7 +6,7 @@ using Welroria.Infrastructure.Data.Model.Kullanıcı;
 using Welroria.Infrastructure.Data.Model.Plasiyer;
 using Welroria.Infrastructure.Data.Model.Promosyon;
 using Welroria.Infrastructure.Data.Model.Urun;
-using Welroria.Infrastructure.LocalSettings;
+using static Welroria.Infrastructure.LocalSettings;
 using Welroria.Localization.Properties;
 using Welroria.Persistance.Data;
 using Welroria.SYNC.Domain.Model;
@@ -491,9 +491,9 @@ namespace Welroria.Services.SYNCService
                                     siparisUrun.Sorumluluk_Merkezi = sorumlulukMerkezleri.Where(r => r.Id == rows2.SorumlulukMerkezi_Id).Select(r => r.SorumlulukMerkeziAdi).FirstOrDefault();
                                     siparisUrun.Evrak_Birim = urunBirimler.Where(r => r.Id == rows2.Evrak_Birim_Id).Select(r => r.BirimAdi).FirstOrDefault();
                                     siparisUrun.Beden = rows2.Urun_Beden != null ? rows2.Urun_Beden.Beden : "";
-                                    siparisUrun.ProductCardType = rows2.Urun.Kart_Turu == (int)EUrunKartTuru.Standart ? SYNCService.EProductCardType.Standart :
-                                                                  rows2.Urun.Kart_Turu == (int)EUrunKartTuru.Hizmet ? SYNCService.EProductCardType.Hizmet :
-                                                                  rows2.Urun.Kart_Turu == (int)EUrunKartTuru.Paket ? SYNCService.EProductCardType.Paket : SYNCService.EProductCardType.Paket_Ana_Urun;
+                                    siparisUrun.ProductCardType = rows2.Urun.Kart_Turu == (int)ProductType.Stok ? SYNCService.EProductCardType.Standart :
+                                                                  rows2.Urun.Kart_Turu == (int)ProductType.Hizmet ? SYNCService.EProductCardType.Hizmet :
+                                                                  rows2.Urun.Kart_Turu == (int)ProductType.Paket ? SYNCService.EProductCardType.Paket : SYNCService.EProductCardType.Paket_Ana_Urun;
 
                                     if (rows2.Fiyat_Tipi_Id != null)
                                         siparisUrun.Fiyat_Tipi_Adi = carifiyatTip.Where(r => r.Id == rows2.Fiyat_Tipi_Id).Select(r => r.FiyatTipi_Ad).FirstOrDefault();

@@ -12,21 +12,14 @@ using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Localization.Properties;
 using Welroria.Persistance.Data;
 using Welroria.SYNC.Domain.Model;
-using Welroria.SYNC.Domain.Model.Event;
-using Welroria.SYNC.Domain.Model.Payment;
-using Welroria.SYNC.Domain.Model.Print;
-using Welroria.SYNC.Domain.Model.Product;
+using static Welroria.SYNC.Domain.Model.Event;
 using Welroria.Services.LoggingService;
 using Welroria.Services.SYNCService.SYNCService;
-using Welroria.Infrastructure.Data.Model.Servisler;
-using Welroria.SYNC.Domain.Model.Document;
 
 namespace Welroria.Services.SYNCService
 {
     public partial class SYNC : ISoftwareIntegrationService
     {
-        public LogHandler SetMessage;
-
 
         #region Product
 
@@ -74,7 +67,7 @@ namespace Welroria.Services.SYNCService
                             count++;
                             SetMessage(string.Format("{0}/{1}", count, Products.Count));
 
-                            var Product = new QProduct();
+                            var Product = new SYNCService.QProduct();
                             Product.Alan1 = row.Alan1;
                             Product.Alan2 = row.Alan2;
                             Product.Alan3 = row.Alan3;
@@ -111,10 +104,10 @@ namespace Welroria.Services.SYNCService
                             // type id has no match is sent with a null list name.
                             if (Current_Prices.Count > 0)
                             {
-                                var Pricess = new List<QProductPrice>();
+                                var Pricess = new List<SYNCService.QProductPrice>();
                                 foreach (var r in Current_Prices)
                                 {
-                                    var Priceys = new QProductPrice();
+                                    var Priceys = new SYNCService.QProductPrice();
                                     var _Prices = PriceType.Where(x => x.Id == r.Fiyat_Tipi_Id).Select(x => x.FiyatTipi_Ad).FirstOrDefault();
                                     Priceys.Fiyat = r.Ozel_Fiyat;
                                     Priceys.FiyatListeAdi = _Prices;

@@ -10,7 +10,7 @@ using Welroria.Services.LoggingService;
 using Welroria.Services.Message;
 using Welroria.SYNC.Domain;
 using Welroria.SYNC.Domain.Model;
-using Welroria.SYNC.Domain.Model.Event;
+using static Welroria.SYNC.Domain.Model.Event;
 using MetroFramework.Controls;
 using MetroFramework.Forms;
 using System;

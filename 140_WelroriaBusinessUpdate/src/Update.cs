@@ -36,7 +36,7 @@ namespace Welroria.Business.Update
                     }
                     File.WriteAllBytes(filePath, UpdateResult.Files[0].File);
                     var Imp = new Import();
-                    if (Imp.UpdateService == null)
+                    if (Imp.UpdateService == null || !Imp.UpdateService.Any())
                     {
                         result.ErrorMessage = "Update servis yüklenemedi...";
                         result.Successful = false;

@@ -492,7 +492,7 @@ namespace Welroria.Modules.EntegraModule
                                                     // quantity 2 with Payda 12 gives Amount 24, and 118
                                                     // becomes 118 / 12 ≈ 9.83. DocumentAmount keeps the
                                                     // original 2.
-                                                    if (productResult.ProductDetectingCodeType == EProductDetectingCodeType.Barkod && productResult.UnitInfo != null)
+                                                    if (productResult.ProductDetectingCodeType == EProductDetectingCodeType.BarCode && productResult.UnitInfo != null)
                                                     {
                                                         katsayi = Welroria.Persistance.Data.Dao.Select<TBL_URUN_BIRIM_KAYITLARI, double>(x => x.Payda, x => x.Urun_Id == _urunKart.Id && x.Birim1_Id == productResult.UnitInfo.UnitId).FirstOrDefault();
                                                         // A Payda of 0 or no unit row leaves the amount,

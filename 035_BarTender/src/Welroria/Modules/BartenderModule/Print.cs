@@ -180,7 +180,7 @@ namespace Welroria.Modules.BartenderModule
                         // The copy count is set only in one-product-per-label mode; rows with no
                         // quantity entry get 0.
                         if(printedFormatCount == 0)
-                        format.IdenticalCopiesOfLabel = printTemplate.PrintingProductQuantity.Where(x => x.Key == row).Select(x => x.Value).FirstOrDefault();
+                        format.IdenticalCopiesOfLabel = printTemplate.PrintingProductQuantity.Where(x => x.Key.ToString() == row[Resources.Sepet_DocumentDetail_EvrakGuid].ToString()).Select(x => x.Value).FirstOrDefault();
 
                                 // Example: with UrunAdet 2, rows fill slots 0, 1, 2 and the label
                                 // prints after the third row, so UrunAdet + 1 products share a
