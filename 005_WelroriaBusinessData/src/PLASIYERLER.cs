@@ -182,7 +182,7 @@ namespace Welroria.Business.Data
                 {
                     if (PermissionService.PlasiyerYonetim.Value.Sil)
                     {
-                        AppServices.Workspace.Refresh(Mzm);
+                        AppServices.Workspace.Delete(Mzm);
                         // A failed commit is reported as a delete that may be blocked by the
                         // representative's movement records.
                         if (!AppServices.Workspace.CommitChanges())

@@ -54,11 +54,11 @@ namespace Welroria.Business.Table
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
-            int satir = Math.Max(10, Height / 5);
+            int satir = Math.Min(28, Math.Max(10, Height / 5));
             lblCariAdi.Height = satir;
             pnlAlt.Height = satir;
             lblSure.Width = Math.Max(40, Width / 3);
-            float kucuk = Math.Max(7f, satir * 0.7f);
+            float kucuk = Math.Min(18f, Math.Max(7f, satir * 0.7f));
             float buyuk = Math.Max(8f, Math.Min(28f, (Height - 2 * satir) * 0.6f));
             lblCariAdi.Font = new Font(FontFamily.GenericSansSerif, kucuk, GraphicsUnit.Pixel);
             lblSure.Font = lblCariAdi.Font;
