@@ -30,7 +30,7 @@ namespace Welroria.Business.ProductCounting
         /// </summary>
         int Urun_Hareket_Id = -1;
         private int CacheId { get; set; }
-        private int Urun_Id { get; set; }
+        private int Urun_Id { get; set; } = -1;
         private Form MainForm { get; set; }
         private Control ProductCodeBox { get; set; }
         private Control AmountBox { get; set; }
