@@ -43,24 +43,29 @@ namespace Welroria.Modules.TSoftModule
 
         /// <summary>
         /// Reads the settings under the same ini keys and with the same defaults as the Ayar form.
+        /// As there, a failure while reading leaves the remaining fields as they were.
         /// </summary>
         private void AyarOku()
         {
-            KullaniciAdi = Ini.Oku("TSOFT-KullaniciAdi");
-            Sifre = Ini.Oku("TSOFT-Sifre");
-            URL = Ini.Oku("TSOFT-URL");
-            Limit = Translate.ToInt(Ini.Oku("TSOFT-Limit"));
-            Sayfa = Translate.ToInt(Ini.Oku("TSOFT-Sayfa"));
-            BaslangicTarih = Ini.Oku("TSOFT-BaslangicTarih") ?? "";
-            OnayliSiparisDurum = Ini.Oku("TSOFT-OnayliSiparisDurum") ?? "";
-            SorumlulukMerkezi = Ini.Oku("TSOFT-SorumlulukMerkezi") ?? "";
-            if (!int.TryParse(Ini.Oku("TSOFT-FiyatOndalik"), out FiyatOndalik))
-                FiyatOndalik = 2;
-            if (!bool.TryParse(Ini.Oku("TSOFT-TedarikciUrunKodu"), out TedarikciUrunKodu))
-                TedarikciUrunKodu = false;
-            if (!bool.TryParse(Ini.Oku("TSOFT-AltUrunKullanilacak"), out AltUrunKoduAktif))
-                AltUrunKoduAktif = false;
-            metroSayi.Text = URL;
+            try
+            {
+                KullaniciAdi = Ini.Oku("TSOFT-KullaniciAdi");
+                Sifre = Ini.Oku("TSOFT-Sifre");
+                URL = Ini.Oku("TSOFT-URL");
+                Limit = Translate.ToInt(Ini.Oku("TSOFT-Limit"));
+                Sayfa = Translate.ToInt(Ini.Oku("TSOFT-Sayfa"));
+                BaslangicTarih = Ini.Oku("TSOFT-BaslangicTarih") ?? "";
+                OnayliSiparisDurum = Ini.Oku("TSOFT-OnayliSiparisDurum") ?? "";
+                SorumlulukMerkezi = Ini.Oku("TSOFT-SorumlulukMerkezi") ?? "";
+                if (!int.TryParse(Ini.Oku("TSOFT-FiyatOndalik"), out FiyatOndalik))
+                    FiyatOndalik = 2;
+                if (!bool.TryParse(Ini.Oku("TSOFT-TedarikciUrunKodu"), out TedarikciUrunKodu))
+                    TedarikciUrunKodu = false;
+                if (!bool.TryParse(Ini.Oku("TSOFT-AltUrunKullanilacak"), out AltUrunKoduAktif))
+                    AltUrunKoduAktif = false;
+                metroSayi.Text = URL;
+            }
+            catch { }
         }
 
         /// <summary>

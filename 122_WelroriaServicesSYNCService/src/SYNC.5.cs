@@ -271,39 +271,104 @@ namespace Welroria.Services.SYNCService
                         {
                             var productStock = productStockRes.ProductsStock.ToList();
                             var productStockDB = new List<QProductStock>();
-                            // Every TBL_DEPO row is matched against the stock rows, whatever its
+                            // The quantities below are summed for every TBL_DEPO row, whatever its
                             // integration code. The Depolar filter does not apply to them.
                             var productStocks = Dao.Query<TBL_DEPO>();
 
                             SetMessage(string.Format("{0} : {1}", Resources.Ekran_ChooseDate_BaslangicTarih, DateTime.Now));
                             int rowCount = 0;
+                            // Collect the stock codes whose type 3 rows carry "0" as both size and
+                            // colour. The filter below reads this list.
+                            var bedenliStokKodlari = productStock.Where(
+                                x => x.VaryantTip == 3 && x.BedenAdi == x.RengiAdi && x.RengiAdi == "0").Select(x => x.StokKodu).ToList();
+
+                            // Drop the duplicate variant rows of any stock code that also has a
+                            // size-only row, where type 3 has both size and colour "0". Those are
+                            // type 2 rows whose colour is "0" and type 3 rows whose colour is not
+                            // "0". Without this the same stock would be counted twice for that
+                            // product.
+                            foreach (var x in productStock.Where(x => ((x.VaryantTip == 2 && x.RengiAdi == "0") || (x.VaryantTip == 3 && x.RengiAdi != "0")) && bedenliStokKodlari.Contains(x.StokKodu)).ToList())
+                            {
+                                productStock.Remove(x);
+                            }
+
                             productStock.ForEach(x =>
                             {
                                 rowCount++;
-                                var productCode = x.ProductCode;
+                                var productGroupCode = x.Grup;
+                                var productSubGroupCode = x.AltGrup;
+                                var productCode = x.StokKodu;
+                                var color = x.RengiAdi;
+                                var size = x.BedenAdi;
 
                                 var productId = Dao.Select<TBL_URUN, int>(xx => xx.Id, rx => rx.StokKod == productCode).SingleOrDefault();
-                                // An unknown stock code skips only this row, since return leaves
-                                // the ForEach lambda. The other rows are still processed.
+                                var colorId = 0;
+                                var productSizeIntId = 0;
+                                var productSetLongId = 0;
+                                // An unknown stock code, or an unknown colour code, skips only
+                                // this row, since return leaves the ForEach lambda. The other rows
+                                // are still processed.
                                 if (productId == 0)
                                 {
                                     SetMessage(string.Format(Resources.ErrorMessage_ProductCodeNotFound, productCode));
                                     return;
                                 }
+                                if (color != "0")
+                                {
+                                    colorId = Dao.Select<TBL_RENK, int>(b => b.Id, b => b.RenkKod == color).FirstOrDefault();
+                                    if (colorId == 0)
+                                    {
+                                        SetMessage(string.Format(Resources.ErrorMessage_ColorCodeNotFound, productCode));
+                                        return;
+                                    }
+                                }
+                                if (size != "0")
+                                {
+                                    productSizeIntId = Dao.Select<TBL_BEDEN, int>(xx => xx.Id, xx => xx.BedenKod == size).FirstOrDefault();
+                                    // An unknown size is reported but the row is not skipped. The
+                                    // size id stays 0 and is used in the variant lookup below.
+                                    if (productSizeIntId == 0)
+
+                                    {
+                                        SetMessage(string.Format(Resources.ErrorMessage_SizeCodeNotFound, productCode));
+                                    }
+                                }
+                                // The variant id is looked up only when both colour and size are
+                                // given. A product lacking either keeps 0 as its variant id.
+                                if (color != "0" && size != "0")
+                                {
+                                    productSetLongId = Dao.Scalar<TBL_URUN_VARYANT, int>(xx => xx.Id, xx => xx.SKU.Id == productId && xx.Beden_Id == productSizeIntId && xx.Varyant_Id == colorId);
+                                    if (productSetLongId == 0)
+                                    {
+                                        SetMessage(string.Format(Resources.ErrorMessage_ProductCodeNotFound, productCode));
+                                        return;
+                                    }
+                                }
+                                string group = string.IsNullOrEmpty(productGroupCode) ? null : productGroupCode;
+                                string subgroup = string.IsNullOrEmpty(productSubGroupCode) ? null : productSubGroupCode;
                                 foreach (var storeCode in productStocks)
                                 {
-                                    // The row goes to the warehouse whose integration code it
-                                    // names. Only a positive amount is written, so warehouses with
-                                    // zero or negative stock get no row.
-                                    if (storeCode.EntegrasyonKodu.ToString() == x.StoreCode && x.Stock > 0)
+                                    // The amount for a warehouse is the sum of the stock rows
+                                    // whose DepoKodu matches its integration code. Only a positive
+                                    // sum is written, so warehouses with zero or negative stock
+                                    // get no row.
+                                    int sayi = x.DepoStoklari.Where(m => m.DepoKodu == storeCode.EntegrasyonKodu).Sum(m => m.Miktar);
+                                    if (sayi > 0)
                                     {
+                                        // The quantity goes through Ton2kg using the row's unit
+                                        // name before it is stored. Because of this, Quantity is a
+                                        // double while the web service amounts are ints.
+                                        double duzeltilmisMiktar = Grid.ConvertHelper.Ton2kg(x.BirimAdi, sayi);
+
                                         productStockDB.Add(new QProductStock
                                         {
-                                            ProductCode = productCode,
-                                            ProductStock = x.Stock,
-                                            StoreCode = storeCode.Id,
-                                            ProductSerials = x.ProductSerials == null ? null : x.ProductSerials.ToList(),
-                                            Beden = x.Beden,
+                                            StoreId = storeCode.Id,
+                                            SKU_Id = productId,
+                                            Quantity = duzeltilmisMiktar,
+                                            BoxColor_Id = colorId,
+                                            Tip = x.VaryantTip == 2 ? 0 : (x.VaryantTip == 3 ? (color == "0" ? 2 : 0) : 1),
+                                            BoxSizeInt_Id = productSizeIntId,
+                                            BoxSizeLong_Id = productSetLongId,
                                         });
                                     }
                                 }
