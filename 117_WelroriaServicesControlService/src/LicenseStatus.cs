@@ -32,7 +32,7 @@ namespace Welroria.Services.ControlService
         Registered = VALID,
         SQLCE_DORDAREN = 7,
         SQLCE_Full = 8,
-        TAMAMLANDI = VALID,
+        TAMAMLANDI = 9,
         ValidLicense = VALID
     }
 }
