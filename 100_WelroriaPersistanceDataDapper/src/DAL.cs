@@ -15,6 +15,20 @@ namespace Welroria.Persistance.Data.Dapper
         private static IDbConnection db = null;
         public static string conStr = null;
 
+        static DAL()
+        {
+            // MySql.Data 6.9.5 returns a TINYINT(1) column as SByte instead of Boolean on every row
+            // after a NULL in it; bool and bool? members therefore take any integral value.
+            SqlMapper.AddTypeHandler(new BoolHandler());
+        }
+
+        private class BoolHandler : SqlMapper.TypeHandler<bool>
+        {
+            public override void SetValue(IDbDataParameter parameter, bool value) { parameter.Value = value; }
+
+            public override bool Parse(object value) { return System.Convert.ToBoolean(value); }
+        }
+
 
         public static IEnumerable<T> Query<T>(string query, QDapperBaglantiBilgi dapperBaglantiBilgi)
         {
