@@ -17,7 +17,8 @@ namespace Welroria.Tests
     {
         public const string CompanyName = "Test Şirketi";
         public const string Server = "server=127.0.0.1;port=3306;uid=welroria;pwd=welroria;CharSet=utf8mb4";
-        public const string Name = "welroria_tests";
+        /// <summary>One database per test process, so runs side by side do not meet.</summary>
+        public static readonly string Name = "welroria_tests_" + System.Diagnostics.Process.GetCurrentProcess().Id;
         static bool made;
 
         /// <summary>Enables the test company; the first call drops the database of an earlier run.</summary>
