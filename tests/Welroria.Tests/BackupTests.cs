@@ -1,0 +1,86 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Welroria.Business.Operation;
+using Welroria.Domain.Model;
+using Welroria.Infrastructure;
+using Welroria.Infrastructure.Data.Model.Ayar;
+using Welroria.Infrastructure.Data.Model.Urun;
+using Welroria.Modules.SettingsModule.UC.Parameters;
+using Welroria.Persistance.Data;
+using Welroria.Services;
+using Welroria.Modules.BackupModule;
+using Xunit;
+
+namespace Welroria.Tests
+{
+    /// <summary>
+    /// Jobs of the program settings (085): a parameter page saving each value at once through
+    /// ParametreService, and the database tools' backup and restore through 034 (text files).
+    /// </summary>
+    public class BackupTests
+    {
+        [Fact]
+        public void BackupInTextFilesIsRestoredWithTheRowsAsTheyWereWhenItWasTaken()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            IBackupModule module = new BackupService();
+            string folder = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_yedek");
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+            AppServices.ParametreService.ParametreKaydet("YedekTesti", "alındı");
+            var product = Dao.Single<TBL_URUN>(x => x.StokKod == "100");
+            int products = Dao.Count<TBL_URUN>(x => x.Id > 0);
+
+            var backup = module.BackupDatabase(new QBackupQuery { Path = folder, InsertCommand = false });
+            Assert.True(backup.Successful, backup.ErrorMessage);
+            Assert.Contains(Directory.GetFiles(folder), x => x.EndsWith("-TBL_URUN.dordarendb"));
+
+            // After the backup a parameter row is deleted and a product renamed.
+            var parameter = Dao.Single<TBL_PARAMETRE>(x => x.Name == "YedekTesti");
+            AppServices.Workspace.Delete(parameter);
+            var renamed = Dao.Single<TBL_URUN>(x => x.Id == product.Id);
+            renamed.UrunAdi = "Yedekten sonra";
+            AppServices.Workspace.Refresh(renamed);
+            Assert.True(AppServices.Workspace.CommitChanges());
+
+            var restore = module.RestoreDatabase(new QBackupQuery { Path = folder, InsertCommand = false });
+            Assert.True(restore.Successful, restore.ErrorMessage);
+
+            var back = Dao.Query<TBL_PARAMETRE>(x => x.Name == "YedekTesti").Single();
+            Assert.Equal(parameter.Id, back.Id);
+            Assert.Equal("alındı", back.Value);
+            Assert.Equal(product.UrunAdi, Dao.Query<TBL_URUN>(x => x.Id == product.Id).Single().UrunAdi);
+            Assert.Equal(products, Dao.Count<TBL_URUN>(x => x.Id > 0));
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void ValueTypedOnTheDiscountParameterPageIsSavedAndReadBackByANewParameterService()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            double before = AppServices.ParametreService.MaksimumIskontoOran;
+            try
+            {
+                using (var page = new IskontoParametre())
+                {
+                    var box = page.Controls[0].Controls.OfType<TextParameters>().Single(x => x.APropertyParameterName == "MaksimumIskontoOran");
+                    box.Value = "12";
+                }
+
+                Assert.Equal("12", Dao.Query<TBL_PARAMETRE>(x => x.Name == "MaksimumIskontoOran" && x.Sube_Id == LocalSettings.FirstOfficeId).Single().Value);
+                Assert.Equal(12, new ParametreService().MaksimumIskontoOran);
+                using (var page = new IskontoParametre())
+                    Assert.Equal("12", page.Controls[0].Controls.OfType<TextParameters>().Single(x => x.APropertyParameterName == "MaksimumIskontoOran").Value);
+            }
+            finally
+            {
+                AppServices.ParametreService.MaksimumIskontoOran = before;
+            }
+        }
+    }
+}

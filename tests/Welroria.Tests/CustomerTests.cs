@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Welroria.Business.Data;
+using Welroria.Business.Data.Model.Cari;
+using Welroria.Business.Operation;
+using Welroria.Infrastructure.Data.Model.Cari;
+using Welroria.Modules.CustomerModule;
+using Welroria.Persistance.Data;
+using Welroria.Services;
+using Xunit;
+
+namespace Welroria.Tests
+{
+    /// <summary>
+    /// The customer card (CustomerEditMetroUI), the customer list (CustomerSearch1) and the merge
+    /// screen (CariKartBirlestirme) of 043, driven by their own keys and buttons.
+    /// </summary>
+    public class CustomerTests
+    {
+        [Fact]
+        public void ANewCustomerCardGetsACodeAndBarcodeIsSavedOnF1AndFoundByTheListSearch()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+
+            string code, barcode;
+            using (var card = new CustomerEditMetroUI(""))
+            {
+                card.Show();
+                // The card loads on a worker task when shown: wait for its proposed code.
+                var until = DateTime.Now.AddSeconds(20);
+                while (card.CariKod.Length == 0 && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                code = card.CariKod;
+                barcode = ProductTests.Field<Control>(card, "metroBarkod").Text;
+                Assert.NotEmpty(code);
+                Assert.NotEmpty(barcode);
+                ProductTests.Field<Control>(card, "metroUnvan").Text = "Deneme Müşterisi";
+                Dialogs.Answer(() =>
+                {
+                    typeof(CustomerEditMetroUI).GetMethod("Screen_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(card, new object[] { card, new KeyEventArgs(Keys.F1) });
+                    Application.DoEvents();
+                });
+                Assert.Equal(DialogResult.OK, card.DialogResult);
+            }
+
+            var saved = Dao.Single<TBL_CARI>(x => x.CariKod == code);
+            Assert.Equal("Deneme Müşterisi", saved.Unvan);
+            Assert.Equal(barcode, saved.Barkod);
+
+            using (var list = (CustomerSearch1)Activator.CreateInstance(typeof(CustomerSearch1), true))
+            {
+                list.Show();
+                Application.DoEvents();
+                // Typed in: the list searches once the typing pauses (its 600 ms timer).
+                list.SetSearchText(barcode);
+                var customers = typeof(CustomerSearch1).GetField("customers", BindingFlags.NonPublic | BindingFlags.Instance);
+                var wait = DateTime.Now.AddSeconds(20);
+                while (!((List<VIEW_CARI>)customers.GetValue(list)).Any(x => x.CariKod == code) && DateTime.Now < wait)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                var found = (List<VIEW_CARI>)customers.GetValue(list);
+                Assert.Equal(code, found.Single().CariKod);
+                // The typing timer is not the form's component and outlives it: stopped here so it
+                // does not search again on the closed list during a later test.
+                ((Timer)typeof(CustomerSearch1).GetProperty("TimerText", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).Stop();
+                list.Close();
+            }
+        }
+
+        [Fact]
+        public void MergingTwoCustomersLeavesTheSecondWithTheFirstOnesRecords()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            foreach (var c in new[] { "BRL1", "BRL2" })
+                Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = c, Unvan = "Birleşecek " + c, Barkod = c }, null).Successful);
+            int first = Dao.Single<TBL_CARI>(x => x.CariKod == "BRL1").Id;
+            int second = Dao.Single<TBL_CARI>(x => x.CariKod == "BRL2").Id;
+            AppServices.Workspace.Add(new TBL_CARI_MUTABAKAT { Cari_Id = first, Donem = "2026-12" });
+            AppServices.Workspace.CommitChanges();
+
+            using (var form = new CariKartBirlestirme())
+            {
+                form.Show();
+                ProductTests.Field<Control>(form, "metroEskiCariKod").Text = "BRL1";
+                ProductTests.Field<Control>(form, "metroBirlesecekCariKod").Text = "BRL2";
+                typeof(CariKartBirlestirme).GetMethod("metroBirlestir_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { form, EventArgs.Empty });
+                Assert.Equal(Welroria.Localization.Properties.Resources.Message_IslemBasarili, ProductTests.Field<Control>(form, "metroMesaj").Text);
+                form.Close();
+            }
+
+            Assert.Equal(0, Dao.Count<TBL_CARI>(x => x.CariKod == "BRL1"));
+            Assert.Equal(1, Dao.Count<TBL_CARI>(x => x.CariKod == "BRL2"));
+            Assert.Equal(0, Dao.Count<TBL_CARI_MUTABAKAT>(x => x.Cari_Id == first));
+            Assert.Equal(1, Dao.Count<TBL_CARI_MUTABAKAT>(x => x.Cari_Id == second));
+        }
+    }
+}

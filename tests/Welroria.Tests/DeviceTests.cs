@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Welroria.Domain;
+using Welroria.Domain.Model;
+using Welroria.Domain.Model.Model.Scale;
+using Welroria.Domain.Model.Model.TaxRegister;
+using Welroria.Infrastructure;
+using Welroria.Localization.Properties;
+using Xunit;
+
+namespace Welroria.Tests
+{
+    /// <summary>
+    /// Device plug-ins of a single slot (ITax, IScaleModule), each loaded by file through the
+    /// loader as a try of another installed module does, driven against its stand-in device.
+    /// </summary>
+    public class DeviceTests
+    {
+        const string LongName = "Tam Yağlı Beyaz Peynir 500 g";
+
+        /// <summary>A sale as the basket hands it to the register: two lines paid in cash.</summary>
+        static Ticket Sale(double discountRate = 0)
+        {
+            var ticket = new Ticket
+            {
+                InvoiceNumber = "", TaxNo = "", CustomerName = "", CustomerAddress = "", UserName = "Admin",
+                InvoiceType = InvoiceType.ReceiptInfo, PaymentList = new List<TaxPayment>()
+            };
+            ticket.TicketItems.Add(new TicketItem { ProductCode = "100", ProductName = LongName, ProductQuantity = 2, Price = 12.5, DepartmanId = 1, TaxRate = 8,
+                DiscountRate = discountRate, Discount = 25 * discountRate / 100 });
+            ticket.TicketItems.Add(new TicketItem { ProductCode = "110", ProductName = "Ekmek", ProductQuantity = 1, Price = 5, DepartmanId = 2, TaxRate = 1 });
+            ticket.AddPayment(ticket.Total, TaxPaymentType.Nakit);
+            return ticket;
+        }
+
+        /// <summary>
+        /// Loads the register module by file with its stand-in journal in a file of its own, with
+        /// the register entry of the settings; both are put back afterwards.
+        /// </summary>
+        static void WithRegister(string module, string journalVariable, Action<ITax, string> test, string fiscalId = "BK10000001")
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            string journal = Path.GetTempFileName();
+            var settings = LocalSettings.CashRegisterPOS;
+            Environment.SetEnvironmentVariable(journalVariable, journal);
+            LocalSettings.CashRegisterPOS = new Tax { FiscalId = fiscalId, IpAdress = "/dev/ttyS9" };
+            ITax register = null;
+            try
+            {
+                register = new IImport(module).TaxModule.Single();
+                test(register, journal);
+            }
+            finally
+            {
+                if (register != null)
+                    register.CloseConnection();
+                LocalSettings.CashRegisterPOS = settings;
+                Environment.SetEnvironmentVariable(journalVariable, null);
+                File.Delete(journal);
+            }
+        }
+
+        static string N(double value)
+        {
+            return value.ToString("0.00");
+        }
+
+        [Fact]
+        public void BekoRefusesASaleBeforeConnectingThenPrintsTheLinesAndCashPaymentAndClosesTheReceipt()
+        {
+            WithRegister("Welroria.Modules.BekoModule.dll", "GMP3_JOURNAL", (register, journal) =>
+            {
+                var refused = register.ApplyPOS(Sale());
+                Assert.False(refused.Successful);
+                Assert.StartsWith(Resources.ErrorMessage_YazarkasaBaglantiHatasi, refused.ErrorMesssage);
+                Assert.Equal("", File.ReadAllText(journal));
+
+                var connected = register.OpenConnection();
+                Assert.True(connected.Successful, connected.ErrorMesssage);
+                var sold = register.ApplyPOS(Sale());
+                Assert.True(sold.Successful, sold.ErrorMesssage);
+
+                // The register takes names of up to 20 letters; the receipt is paid and ended.
+                var printed = File.ReadAllLines(journal).Select(x => x.Replace("[BK10000001] ", "")).ToList();
+                Assert.StartsWith("FİŞ NO: 1 ", printed[0]);
+                Assert.Equal(new[]
+                {
+                    "Tam Yağlı Beyaz Peyn 2 x " + N(12.5) + " = " + N(25) + " (KISIM 1)",
+                    "Ekmek                1 x " + N(5) + " = " + N(5) + " (KISIM 2)",
+                    "TOPLAM " + N(30),
+                    Resources.Nakit + " " + N(30),
+                    "MALİ FİŞ SONU"
+                }, printed.Skip(1));
+            });
+        }
+
+        [Fact]
+        public void BekoZReportAfterASaleCountsTheReceiptAndItsCashAndStartsANewDay()
+        {
+            WithRegister("Welroria.Modules.BekoModule.dll", "GMP3_JOURNAL", (register, journal) =>
+            {
+                Assert.True(register.OpenConnection().Successful);
+                Assert.True(register.ApplyPOS(Sale()).Successful);
+                var z = register.ReportZ();
+                Assert.True(z.Successful, z.ErrorMesssage);
+                Assert.True(register.ReportX().Successful);
+
+                var printed = File.ReadAllLines(journal).Select(x => x.Replace("[BK20000002] ", "")).ToList();
+                var zReport = printed.SkipWhile(x => !x.StartsWith("Z RAPORU")).Take(5).ToList();
+                Assert.EndsWith("Z NO: 1", zReport[0]);
+                Assert.Equal(new[] { "FİŞ SAYISI 1", "NAKİT " + N(30), "KREDİ " + N(0), "TOPLAM " + N(30) }, zReport.Skip(1));
+                var xReport = printed.SkipWhile(x => !x.StartsWith("X RAPORU")).Take(5).ToList();
+                Assert.EndsWith("Z NO: 2", xReport[0]);
+                Assert.Equal("FİŞ SAYISI 0", xReport[1]);
+            }, "BK20000002");
+        }
+
+        [Fact]
+        public void PidionRefusesASaleBeforeConnectingThenSellsTheLinesWithTheLineDiscountAndCloses()
+        {
+            WithRegister("Welroria.Modules.PidionModuleTORSATRA.dll", "PELVORIA_JOURNAL", (register, journal) =>
+            {
+                var refused = register.ApplyPOS(Sale());
+                Assert.False(refused.Successful);
+                Assert.StartsWith(Resources.ErrorMessage_YazarkasaBaglantiHatasi, refused.ErrorMesssage);
+                Assert.Equal("", File.ReadAllText(journal));
+
+                var connected = register.OpenConnection();
+                Assert.True(connected.Successful, connected.ErrorMesssage);
+                // 10 % off the first line (25.00): the register and the ticket both come to 27.50.
+                var ticket = Sale(10);
+                Assert.Equal(27.5, ticket.Total, 2);
+                var sold = register.ApplyPOS(ticket);
+                Assert.True(sold.Successful, sold.ErrorMesssage);
+
+                var printed = File.ReadAllLines(journal).SkipWhile(x => !x.StartsWith("FİŞ NO:")).ToList();
+                Assert.Equal(new[]
+                {
+                    "SATIŞ FİŞİ",
+                    LongName + " 2 x 12.50 = 25.00 (KISIM 1)",
+                    "İndirim " + LongName + " -2.50",
+                    "Ekmek                1 x 5.00 = 5.00 (KISIM 2)",
+                    "TOPLAM 27.50",
+                    "NAKİT 27.50",
+                    "MALİ FİŞ SONU"
+                }, printed.Skip(1));
+            });
+        }
+
+        [Fact]
+        public void AclassWritesThePluFileAnewWithFixedWidthLinesAndTurkishLettersFolded()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            var scale = new IImport("Welroria.Modules.AclassModule.dll").ScaleModule.Single();
+            // As ScaleBusiness sends them with the default parameters: flag code 27, price "000.00".
+            var property = new QScaleProperty { ScaleFlagCode = 27, PriceFormat = "000.00" };
+            var cheese = new QScaleView { Barkod = "12345", Aciklama = "Kaşar Peyniri Tam Yağlı Özel", Satis_Fiyat = 12.5, Plu_No = "12", Raf_Omru = "7" };
+            var milk = new QScaleView { Barkod = "2800042", Aciklama = "Çiğ Süt", Satis_Fiyat = 1234.56, Alternatif_Aciklama = "İnek Sütü" };
+
+            Assert.True(scale.Export(new List<QScaleView> { milk }, property).Successful);
+            Assert.True(scale.Export(new List<QScaleView> { cheese, milk }, property).Successful);
+
+            // The path as the module names it; prices in the program's Turkish culture.
+            var lines = File.ReadAllLines(@"\Barkomatik\Terazi\Aclass\PLU.txt");
+            Assert.Equal(new[]
+            {
+                "2712345 " + "Kasar Peyniri Tam Yagli O" + "    012,50" + "         7" + "    12",
+                "2800042" + "Cig Sut                  " + "   1234,56" + "                Inek Sutu"
+            }, lines);
+        }
+    }
+}

@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Welroria.Business.Data;
+using Welroria.Business.Operation;
+using Welroria.Domain.Model;
+using Welroria.Infrastructure.Data.Model.Hareket;
+using Welroria.Infrastructure.Data.Model.Urun;
+using Welroria.Modules.ProductCountingModule;
+using Welroria.Persistance.Data;
+using Welroria.Services;
+using Xunit;
+
+namespace Welroria.Tests
+{
+    /// <summary>
+    /// Stock counting (070's CountingForm on 012's counting logic) and recipe production (the
+    /// calls 080's ReceteView makes on F1 save and F2 produce).
+    /// </summary>
+    public class StockTests
+    {
+        /// <summary>The product's stock over all stores, from its stock movements.</summary>
+        static double Stock(string code)
+        {
+            int id = Dao.Single<TBL_URUN>(x => x.StokKod == code).Id;
+            return Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Id == id).Sum(x => x.Ana_Giris - x.Ana_Cikis);
+        }
+
+        static void Press(Control box, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(box, new object[] { new KeyEventArgs(key) });
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void AFinishedCountSetsTheCountedProductsStock()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            // The plug-ins load in the background after the login, as in the program; the count
+            // starts once this load has put its counting module in place.
+            var earlier = AppServices.ProductCountingModule;
+            Welroria.Services.AddonService.AddonService.Start("*");
+            var until = DateTime.Now.AddSeconds(60);
+            while ((AppServices.ProductCountingModule == null || AppServices.ProductCountingModule == earlier) && DateTime.Now < until)
+                System.Threading.Thread.Sleep(100);
+
+            // Disposed at the end, not closed: closing asks to leave the program, in a dialog.
+            using (var form = new CountingForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                var code = ProductTests.Field<TextBox>(form, "txtProductCode");
+                var amount = ProductTests.Field<TextBox>(form, "txtAmount");
+                var messages = Dialogs.Answer(() =>
+                {
+                    code.Text = "150";
+                    Press(code, Keys.Enter);
+                    Assert.Equal("150", ProductTests.Field<Label>(form, "lblProductCode").Text);
+                    amount.Text = "7";
+                    Press(amount, Keys.Enter);
+                    Assert.NotEqual("", ProductTests.Field<TextBox>(form, "txtDocumentId").Text);
+                    Press(form, Keys.F3);
+                });
+                Assert.Contains(Welroria.Localization.Properties.Resources.Message_IslemBasarili, messages);
+            }
+            Assert.Equal(7, Stock("150"), 3);
+        }
+
+        [Fact]
+        public void ProducingTwoOfARecipeAddsTwoAndTakesTheIngredientsOut()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            string store = AppServices.CurrentLoggedInUser.Depo.DepoAd;
+            var lines = new[] { "170", "180" }.Select((c, i) => new QReceteProductView
+            {
+                Sira = i + 1, Stokkod = c, Miktar = 1, Evrak_Miktar = 1, Birim = "ADET", Depo = store
+            }).ToList();
+            double product = Stock("160"), first = Stock("170"), second = Stock("180");
+
+            Assert.True(URUN_RECETELER.Save("160", lines, "").Basarili);
+            var produced = URUN_RECETELER.UretimYapV2("160", 2, "", 0, 0, new List<string>(), null);
+
+            Assert.True(produced.Successful, produced.ErrorMessage);
+            Assert.Equal(product + 2, Stock("160"), 3);
+            Assert.Equal(first - 2, Stock("170"), 3);
+            Assert.Equal(second - 2, Stock("180"), 3);
+        }
+
+        [Fact]
+        public void ALicenceWithTheRecipeModuleOffRefusesToSaveARecipe()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            try
+            {
+                LicenseGate.Full().ProductReceteModule = false;
+                var line = new QReceteProductView { Stokkod = "170", Miktar = 1, Birim = "ADET", Depo = AppServices.CurrentLoggedInUser.Depo.DepoAd };
+                var refused = URUN_RECETELER.Save("190", new List<QReceteProductView> { line }, "");
+                Assert.False(refused.Basarili);
+                Assert.Equal(Welroria.Localization.Properties.Resources.ErrorMessage_LicenseError, refused.Mesaj);
+            }
+            finally
+            {
+                LicenseGate.Full();
+            }
+            int id = Dao.Single<TBL_URUN>(x => x.StokKod == "190").Id;
+            Assert.Equal(0, Dao.Count<TBL_URUN_RECETE>(x => x.Ana_Urun_Id == id));
+        }
+    }
+}
