@@ -25,8 +25,7 @@ namespace Welroria.Tests
             Assert.True(LoginOperation.TryLogin("1", "Admin"));
             const string code = "TK901";
             // The plug-ins are loaded after the login, as the program does (the list asks them for reports).
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            Welroria.Services.AddonService.AddonService.Start("*");
+            TestDatabase.LoadPlugins();
 
             using (var card = new ProductEditMetroUI { StokKod = code })
             {

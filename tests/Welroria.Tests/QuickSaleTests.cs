@@ -31,7 +31,7 @@ namespace Welroria.Tests
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             TestDatabase.Enable();
             Assert.True(LoginOperation.TryLogin("1", "Admin"));
-            AddonService.Start("*");
+            TestDatabase.LoadPlugins();
 
             // The start data has no barcodes: product 100 gets one; the sales printer is named so
             // a reprint needs no printer choice.

@@ -41,13 +41,7 @@ namespace Welroria.Tests
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             TestDatabase.Enable();
             Assert.True(LoginOperation.TryLogin("1", "Admin"));
-            // The plug-ins load in the background after the login, as in the program; the count
-            // starts once this load has put its counting module in place.
-            var earlier = AppServices.ProductCountingModule;
-            Welroria.Services.AddonService.AddonService.Start("*");
-            var until = DateTime.Now.AddSeconds(60);
-            while ((AppServices.ProductCountingModule == null || AppServices.ProductCountingModule == earlier) && DateTime.Now < until)
-                System.Threading.Thread.Sleep(100);
+            TestDatabase.LoadPlugins();
 
             // Disposed at the end, not closed: closing asks to leave the program, in a dialog.
             using (var form = new CountingForm())

@@ -19,7 +19,7 @@ namespace Welroria.Tests
         public const string Server = "server=127.0.0.1;port=3306;uid=welroria;pwd=welroria;CharSet=utf8mb4";
         /// <summary>One database per test process, so runs side by side do not meet.</summary>
         public static readonly string Name = "welroria_tests_" + System.Diagnostics.Process.GetCurrentProcess().Id;
-        static bool made;
+        static bool made, loaded;
 
         /// <summary>Enables the test company; the first call drops the database of an earlier run.</summary>
         public static void Enable()
@@ -41,6 +41,23 @@ namespace Welroria.Tests
             }
             LocalSettings.SetEnabledCompany(CompanyName);
             WorkspaceFactory.Reset();
+        }
+
+        /// <summary>
+        /// Loads the plug-ins of the run folder once a process, as Program.Main does after the
+        /// login, and waits for the background import: a later one would swap the modules under a
+        /// running test.
+        /// </summary>
+        public static void LoadPlugins()
+        {
+            System.Environment.CurrentDirectory = System.AppDomain.CurrentDomain.BaseDirectory;
+            if (loaded) return;
+            Welroria.Services.AddonService.AddonService.Start("*");
+            var until = System.DateTime.Now.AddSeconds(90);
+            while (Welroria.Services.AddonService.AddonService.GeneralProductOrderAPIModule == null && System.DateTime.Now < until)
+                System.Threading.Thread.Sleep(100);
+            System.Threading.Thread.Sleep(200);
+            loaded = true;
         }
     }
 }
