@@ -373,7 +373,7 @@ namespace Welroria.Modules.PDKSReportModule
 		private System.Windows.Forms.Panel panel1;
 		private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel3;
 		private MetroFramework.Controls.MetroGrid metroProductList;
-		private Total total1;
+		private Welroria.Modules.ToplamDegerlerModule.Total total1;
 		private System.Windows.Forms.ToolStripMenuItem eslestirmeleriKaldir;
 		private MetroFramework.Controls.MetroTile metroTileMenu;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;

@@ -127,8 +127,9 @@ namespace Welroria.Persistance.Data.Dapper
         // Other spellings of the same servers, as the callers write them.
         MsSql = SQL, SqlServer = SQL, MSSQLTuru = SQL, MSSQLServer = SQL, SQLSERVER = SQL, MSSQL = SQL, MicrosoftSQLSeverDataProvider = SQL,
         MySql = MySQL, MySQLTuru = MySQL, MySQLServer = MySQL, MYSQL = MySQL,
-        // Providers of their own: DAL has no connection for them, so they fall to the SqlConnection branch.
-        OleDBDataProvider = 3,
+        // The PDKS queries name the company's server that is not SQL Server by its data provider.
+        OleDBDataProvider = MySQL,
+        // A server of its own: DAL has no connection for it, so it falls to the SqlConnection branch.
         PostgreSQL = 4
     }
 }

@@ -170,5 +170,44 @@ namespace Welroria.Tests
                 "2800042" + "Cig Sut                  " + "   1234,56" + "                Inek Sutu"
             }, lines);
         }
+        [Fact]
+        public void AttendanceEventsReadFromTheHikvisionDeviceArePairedIntoTheReport()
+        {
+            TestDatabase.Enable();
+            Assert.True(Welroria.Business.Operation.LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            // The device stand-in with today's punches of user 1: in, out, and a door event that
+            // is not a punch (minor 1).
+            string day = DateTime.Today.ToString("yyyy-MM-dd"), events = Path.GetTempFileName();
+            File.WriteAllLines(events, new[] { "1 " + day + "T08:00:00 75", "1 " + day + "T12:00:00 1", "1 " + day + "T17:30:00 38" });
+            int port = 18089;
+            var device = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("python3",
+                $"\"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "stubs", "HikvisionDevice", "device.py")}\" --port {port} --events \"{events}\"") { UseShellExecute = false });
+            try
+            {
+                System.Threading.Thread.Sleep(1000);
+                Welroria.Services.AppServices.Workspace.Add(new Welroria.Infrastructure.Data.Model.Turnike.TBL_TURNIKE { Adi = "Kapı", IP = $"127.0.0.1:{port},admin,12345", Aktif = true });
+                Welroria.Services.AppServices.Workspace.CommitChanges();
+                using (var report = new Welroria.Modules.PDKSReportModule.PDKSReport())
+                {
+                    report.Show();
+                    var read = typeof(Welroria.Modules.PDKSReportModule.PDKSReport).GetMethod("dETAYLIÜRÜNFLİTRELEMEToolStripMenuItem_Click",
+                        System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    // The date dialog, taken with its own default (today), is the only one shown.
+                    Assert.Single(Dialogs.Answer(() => read.Invoke(report, new object[] { null, EventArgs.Empty })));
+                    var result = Welroria.Business.Data.Dapper.KULLANICI_PARMAKIZI.PDKSRaporGetir(
+                        new Welroria.Business.Data.Dapper.Model.KULLANICI_PARMAKIZI.QPDKSRaporGetir { BaslangicTarih = DateTime.Today, BitisTarih = DateTime.Today });
+                    Assert.Null(result.HataMesaj);
+                    var pass = result.Rapor.Single(x => x.KullaniciId == 1);
+                    Assert.Equal(DateTime.Today.AddHours(8), pass.GirisTarih);
+                    Assert.Equal(DateTime.Today.AddHours(17.5), pass.CikisTarih);
+                }
+            }
+            finally
+            {
+                device.Kill();
+                File.Delete(events);
+            }
+        }
     }
 }
