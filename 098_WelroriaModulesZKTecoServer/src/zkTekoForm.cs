@@ -163,12 +163,14 @@ namespace Welroria.Modules.ZKTecoServer
 
 
 
-                        // Modes 0 and 2 enforce the pass limit. Mode 2 is then switched to 1 so
-                        // the charge below runs, while mode 0 never charges.
+                        // Modes 0 and 2 enforce the pass limit. Mode 2 then counts as 1 for this
+                        // pass so the charge below runs, while mode 0 never charges; the cached
+                        // turnike keeps its mode for the next pass.
                         var _Gecerli = Turnike.Calisma_Sekli == 2 || Turnike.Calisma_Sekli == 0;
-                        if (Turnike.Calisma_Sekli == 2)
+                        var _CalismaSekli = Turnike.Calisma_Sekli;
+                        if (_CalismaSekli == 2)
                         {
-                            Turnike.Calisma_Sekli = 1;
+                            _CalismaSekli = 1;
                         }
                         if (_Gecerli)
                         {
@@ -185,7 +187,7 @@ namespace Welroria.Modules.ZKTecoServer
                                 SonuclandirilabilirMi = false;
                             }
                         }
-                        if (Turnike.Calisma_Sekli == 1 && SonuclandirilabilirMi)
+                        if (_CalismaSekli == 1 && SonuclandirilabilirMi)
                         {
                             QDocument Evrak = new QDocument();
                             Evrak.InvoiceDescription = Turnike.Adi + "  turnikesi ile geçiş";

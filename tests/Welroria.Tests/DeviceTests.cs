@@ -209,5 +209,67 @@ namespace Welroria.Tests
                 File.Delete(events);
             }
         }
+        [Fact]
+        public void TheTurnstileServerChargesAMembersPassOpensTheDoorAndRefusesTheOneOverTheDailyLimit()
+        {
+            TestDatabase.Enable();
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            var workspace = Welroria.Services.AppServices.Workspace;
+            workspace.Add(new Welroria.Infrastructure.Data.Model.Cari.TBL_CARI { CariKod = "T5001", Unvan = "Üye Ali", Barkod = "5001", Alan2 = "G", Sube_Id = 1, Para_Birimi_Id = 1, Sorumlu_Id = 1, Durum = true });
+            // Mode 2: counted against the limit, then charged with the pass product.
+            workspace.Add(new Welroria.Infrastructure.Data.Model.Turnike.TBL_TURNIKE { Adi = "Giriş", IP = "127.0.0.1", Aktif = true, Calisma_Sekli = 2, Gecis_StokKodu = "100", Maksimum_Gecis = 1 });
+            Assert.True(workspace.CommitChanges());
+
+            string journal = Path.GetTempFileName(), folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            // The server runs once a machine: it counts the processes named as it is. The test
+            // runner is not, so a placeholder process by that name stands for this instance.
+            Directory.CreateDirectory(folder);
+            File.Copy("/bin/sleep", Path.Combine(folder, "Welroria.Modules.ZKTecoServer"));
+            var instance = System.Diagnostics.Process.Start(Path.Combine(folder, "Welroria.Modules.ZKTecoServer"), "120");
+            // The terminal stand-in reads card 5001 two seconds after the server connects.
+            var device = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("python3",
+                $"\"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "stubs", "zkemkeeper", "device.py")}\" --card 5001 --after 2 --journal \"{journal}\"") { UseShellExecute = false });
+            try
+            {
+                System.Threading.Thread.Sleep(1000);
+                var type = typeof(Welroria.Modules.ZKTecoServer.zkTekoForm);
+                using (var form = new Welroria.Modules.ZKTecoServer.zkTekoForm())
+                {
+                    form.Show();
+                    ((System.Windows.Forms.ComboBox)Field(form, "metroComboSirket")).SelectedItem = TestDatabase.CompanyName;
+                    var until = DateTime.Now.AddSeconds(20);
+                    while (Welroria.Persistance.Data.Dao.Count<Welroria.Infrastructure.Data.Model.Turnike.TBL_TURNIKE_HAREKET>(x => x.KartNo == "5001") == 0 && DateTime.Now < until)
+                    {
+                        System.Windows.Forms.Application.DoEvents();
+                        System.Threading.Thread.Sleep(100);
+                    }
+                    var customer = Welroria.Persistance.Data.Dao.Single<Welroria.Infrastructure.Data.Model.Cari.TBL_CARI>(x => x.Barkod == "5001");
+                    var price = Welroria.Persistance.Data.Dao.Single<Welroria.Infrastructure.Data.Model.Urun.TBL_URUN>(x => x.StokKod == "100").Satis_Fiyat;
+                    var sale = Welroria.Persistance.Data.Dao.Single<Welroria.Infrastructure.Data.Model.Hareket.TBL_EVRAK>(x => x.Cari_Id == customer.Id);
+                    Assert.Equal("Giriş  turnikesi ile geçiş", sale.Aciklama);
+                    Assert.Equal(price, sale.Toplam_Tutar, 2);
+                    Assert.Contains("UNLOCK 1", File.ReadAllLines(journal));
+
+                    // The same card again the same day: over the limit of one, no charge, door shut.
+                    type.GetMethod("axCZKEM1_OnHIDNum", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { 5001 });
+                    var list = (System.Windows.Forms.ListBox)Field(form, "listBox1");
+                    Assert.Equal("Turnike Geçiş Sayısı Aşıldı. ", list.Items[0]);
+                    Assert.Equal(1, Welroria.Persistance.Data.Dao.Count<Welroria.Infrastructure.Data.Model.Turnike.TBL_TURNIKE_HAREKET>(x => x.KartNo == "5001"));
+                    Assert.Equal(1, File.ReadAllLines(journal).Count(x => x.StartsWith("UNLOCK")));
+                }
+            }
+            finally
+            {
+                if (!device.HasExited) device.Kill();
+                instance.Kill();
+                Directory.Delete(folder, true);
+                File.Delete(journal);
+            }
+        }
+
+        static object Field(object form, string name)
+        {
+            return form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        }
     }
 }
