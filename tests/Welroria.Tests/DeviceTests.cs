@@ -267,6 +267,36 @@ namespace Welroria.Tests
             }
         }
 
+        [Fact]
+        public void TheSerialKeyboardSavesItsPortAndTypesWhatArrives()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            // A pseudo-terminal fails Mono's serial-port open (no modem lines), so the program's
+            // own "TEST" port, which reads "100" and a line break each tick, stands for the device.
+            using (var keyboard = new DordaRen.COMKlavye.frmCOMKlavye())
+            {
+                keyboard.Show();
+                ((System.Windows.Forms.Control)Field(keyboard, "metroPort")).Text = "TEST";
+                ((System.Windows.Forms.Control)Field(keyboard, "metroPortHizi")).Text = "9600";
+                typeof(DordaRen.COMKlavye.frmCOMKlavye).GetMethod("btnKaydet_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(keyboard, new object[] { null, EventArgs.Empty });
+                Assert.Equal("TEST", Welroria.Services.IniService.Ini.Oku("COMKlavye-PORT"));
+                Assert.Equal("9600", Welroria.Services.IniService.Ini.Oku("COMKlavye-PORTHizi"));
+
+                var list = (System.Windows.Forms.ListBox)Field(keyboard, "lstBarkodDetay");
+                var until = DateTime.Now.AddSeconds(10);
+                while (list.Items.Count == 0 && DateTime.Now < until)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.Equal("100" + Environment.NewLine, list.Items[0]);
+                // Minimized, so the data was typed as keys too (Xvfb has no window manager to
+                // name an active window that receives them).
+                Assert.Equal(System.Windows.Forms.FormWindowState.Minimized, keyboard.WindowState);
+            }
+        }
+
         static object Field(object form, string name)
         {
             return form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
