@@ -297,6 +297,25 @@ namespace Welroria.Tests
             }
         }
 
+        [Fact]
+        public void TheScaleReadsAStableWeightFromItsTestPort()
+        {
+            // A pseudo-terminal fails Mono's serial-port open, so the code's own "TEST<weight>"
+            // port stands for the scale: the weight in the culture's form, read as "S 1.25kg" (stable).
+            var port = LocalSettings.ScalePort;
+            LocalSettings.ScalePort = "TEST1,25";
+            try
+            {
+                var weight = new Welroria.Business.ScaleRead.ScaleRead().GetQuantity();
+                Assert.True(weight.Sabit);
+                Assert.Equal(1.25, weight.Gramaj, 3);
+            }
+            finally
+            {
+                LocalSettings.ScalePort = port;
+            }
+        }
+
         static object Field(object form, string name)
         {
             return form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
