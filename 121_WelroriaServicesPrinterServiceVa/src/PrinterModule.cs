@@ -5,6 +5,7 @@ using Welroria.Services.PrinterService.Formatters;
 using Welroria.Services.PrinterService.ValueChangers;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
+using System.IO;
 using System.Linq;
 
 namespace Welroria.Services.PrinterService
@@ -36,7 +37,13 @@ namespace Welroria.Services.PrinterService
                 + registry.ReplaceValues(sablon.Satir_Tasarim ?? "")
                 + registry.ReplaceValues(sablon.Son_Tasarim ?? "");
 
-            PrinterStandIn.Print(Printer.Aciklama, new FormattedDocument(text, Printer.Toplam_Karakter_Sayisi).GetFormattedText());
+            var formatted = new FormattedDocument(text, Printer.Toplam_Karakter_Sayisi).GetFormattedText();
+            // A demo or text printer prints to the file its connection point names (the e-mail and
+            // e-invoice callers read it back); the others are devices.
+            if (Printer.IsDemoPrinter || Printer.IsTextPrinter)
+                File.WriteAllText(Printer.Yazici_Baglanti_Noktasi, formatted);
+            else
+                PrinterStandIn.Print(Printer.Aciklama, formatted);
             return new RPrinterServicePrint();
         }
 
