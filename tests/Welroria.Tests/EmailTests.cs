@@ -96,5 +96,17 @@ namespace Welroria.Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void AnEmptyMailPortReadsAsThe587ItSavesAndTextThatIsNoNumberAsZero()
+        {
+            TestDatabase.Enable();
+            AppServices.ParametreService.ParametreKaydet("EmailMailPort", "");
+            Assert.Equal(587, new ParametreService().EmailMailPort);
+            Assert.Equal("587", Dao.Query<TBL_PARAMETRE>(x => x.Name == "EmailMailPort").Single().Value);
+            AppServices.ParametreService.ParametreKaydet("EmailMailPort", "smtp");
+            Assert.Equal(0, new ParametreService().EmailMailPort);
+            AppServices.ParametreService.ParametreKaydet("EmailMailPort", "587");
+        }
     }
 }

@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Welroria.Business.Operation;
+using Welroria.Domain.Model;
+using Welroria.Infrastructure.Data.Model.Ayar;
+using Welroria.Services;
+using Welroria.Services.AddonService;
+using Welroria.Services.PrinterService;
+using Xunit;
+
+namespace Welroria.Tests
+{
+    /// <summary>
+    /// Receipt templates filled by 121's FunctionRegistry through the printer module, and a
+    /// screen's table printed through 008 with the printers and templates of the screen.
+    /// </summary>
+    public class PrintTests
+    {
+        [Fact]
+        public void TemplateRepeatsTheProductLinesDropsLinesWithEmptyValuesAndLaysOutByTheDesignLine()
+        {
+            TestDatabase.Enable();
+            string file = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_fis.txt");
+            var printer = new TBL_YAZICI
+            {
+                Aciklama = "Dosya", Yazici_Turu = (int)YAZICI_TURU.FATURA, Yazici_Baglanti_Noktasi = file, Toplam_Karakter_Sayisi = 20,
+                Aktif_Sablon = new TBL_YAZICI_SABLON
+                {
+                    Baslik_Tasarim = "[Cari:Ünvan]\r\nFIS [Evrak:Fis No]\r\n",
+                    Satir_Tasarim = "[Urun:Adi][Urun:Miktar]\r\n[Urun:Adi,8,<l>]\r\n[Urun:Miktar,3,<r>]\r\n",
+                    Son_Tasarim = "SON\r\n"
+                }
+            };
+            var products = new List<QProductParameter>
+            {
+                new QProductParameter { UrunAdi = "Beyaz Peynir", UrunMiktar = 2 },
+                new QProductParameter { UrunAdi = "Ekmek", UrunMiktar = 1 }
+            };
+
+            new PrinterModule().DoPrint(printer, new QFixedParameter { EvrakNumarasi = 7 }, products, new List<QPaymentParameter>());
+
+            // The customer's title is empty, so its line is left out; the design lines are not
+            // printed; the name is wrapped at 8 letters and the quantity set right in 3.
+            Assert.Equal(new[] { "FIS 7", "Beyaz Pe", "ynir      2", "Ekmek     1", "SON" }, File.ReadAllLines(file));
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ScreensTableGoesToThePrinterChosenAmongTheScreensPrintersWithItsTemplate()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            var sablon = new TBL_YAZICI_SABLON { Ad = "CARI LISTE", FormAdi = "CustomerSearch1", TabloAdi = "metroGrid1", Satir_Tasarim = "[CariKod]\r\n" };
+            AppServices.Workspace.Add(sablon);
+            Assert.True(AppServices.Workspace.CommitChanges());
+            AppServices.Workspace.Add(new TBL_YAZICI { Aciklama = "Liste Yazıcısı", FormAdi = "CustomerSearch1", TabloAdi = "metroGrid1", Aktif_Sablon_Id = sablon.Id, Yazici_Turu = (int)YAZICI_TURU.FATURA });
+            Assert.True(AppServices.Workspace.CommitChanges());
+            var table = new DataTable();
+            table.Columns.Add("CariKod");
+            table.Rows.Add("C1");
+
+            var offered = new List<string>();
+            RTabloYazdir result;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var list = Application.OpenForms.OfType<Welroria.Controls.OptionControl.DynamicOptionsList>().FirstOrDefault(f => f.Visible);
+                    if (list == null) return;
+                    timer.Stop();
+                    var button = (Button)list.Controls.Find("option0", true).Single();
+                    offered.Add(button.Text);
+                    button.PerformClick();
+                };
+                timer.Start();
+                result = AddonService.DynamicPrintOperationService.TabloYazdir(new QTabloYazdir { FormAdi = "CustomerSearch1", TabloAdi = "metroGrid1", CokSatirliTablo = table });
+            }
+
+            Assert.Equal(new[] { "Liste Yazıcısı" }, offered);
+            // The table printer (IPrinterServiceV2) is a module this installation does not have.
+            Assert.Equal(Welroria.Localization.Properties.Resources.ErrorMessage_ModuleNotInstalled, result.HataMesaj);
+
+            // A table with no printer of its own is refused, unless the screen asks to ignore it.
+            var other = new QTabloYazdir { FormAdi = "CustomerSearch1", TabloAdi = "metroGrid2", CokSatirliTablo = table };
+            Assert.Equal("Yazıcı tespit edilemedi.", AddonService.DynamicPrintOperationService.TabloYazdir(other).HataMesaj);
+            other.YaziciTespitEdilemediHataYoksay = true;
+            Assert.Null(AddonService.DynamicPrintOperationService.TabloYazdir(other).HataMesaj);
+        }
+    }
+}
