@@ -1,16 +1,16 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Welroria.Business.Operation;
-using Welroria.Domain.Model;
 using Welroria.Infrastructure;
 using Welroria.Infrastructure.Data.Model.Ayar;
 using Welroria.Infrastructure.Data.Model.Urun;
+using Welroria.Localization.Properties;
 using Welroria.Modules.SettingsModule.UC.Parameters;
 using Welroria.Persistance.Data;
 using Welroria.Services;
-using Welroria.Modules.BackupModule;
 using Xunit;
 
 namespace Welroria.Tests
@@ -21,13 +21,48 @@ namespace Welroria.Tests
     /// </summary>
     public class BackupTests
     {
+        /// <summary>
+        /// Runs the click handler of a button of the database tools page: its folder dialog is
+        /// answered with folder and its message box with OK. Returns the message shown.
+        /// </summary>
+        static string ClickWithFolder(DatabaseTool page, string handler, string button, string folder)
+        {
+            string message = null;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    {
+                        var owner = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
+                        var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        if (owner != null && owner.GetValue(f) is FolderBrowserDialog)
+                            ((FolderBrowserDialog)owner.GetValue(f)).SelectedPath = folder;
+                        else if (text != null)
+                            message = (string)text.GetValue(f);
+                        else
+                            continue;
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                var sender = page.GetType().GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+                page.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new[] { sender, EventArgs.Empty });
+            }
+            return message;
+        }
+
         [Fact]
-        public void BackupInTextFilesIsRestoredWithTheRowsAsTheyWereWhenItWasTaken()
+        public void BackupInTextFilesFromTheDatabaseToolsPageIsRestoredWithTheRowsAsTheyWereWhenItWasTaken()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             TestDatabase.Enable();
             Assert.True(LoginOperation.TryLogin("1", "Admin"));
-            IBackupModule module = new BackupService();
+            TestDatabase.LoadPlugins();
+            var form = new Form();
+            var page = new DatabaseTool();
+            form.Controls.Add(page);
+            form.Show();
             string folder = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_yedek");
             if (Directory.Exists(folder))
                 Directory.Delete(folder, true);
@@ -35,8 +70,7 @@ namespace Welroria.Tests
             var product = Dao.Single<TBL_URUN>(x => x.StokKod == "100");
             int products = Dao.Count<TBL_URUN>(x => x.Id > 0);
 
-            var backup = module.BackupDatabase(new QBackupQuery { Path = folder, InsertCommand = false });
-            Assert.True(backup.Successful, backup.ErrorMessage);
+            Assert.Equal(Resources.Message_IslemBasarili, ClickWithFolder(page, "metroYedekAl_Click", "metroYedekAl", folder));
             Assert.Contains(Directory.GetFiles(folder), x => x.EndsWith("-TBL_URUN.dordarendb"));
 
             // After the backup a parameter row is deleted and a product renamed.
@@ -47,8 +81,8 @@ namespace Welroria.Tests
             AppServices.Workspace.Refresh(renamed);
             Assert.True(AppServices.Workspace.CommitChanges());
 
-            var restore = module.RestoreDatabase(new QBackupQuery { Path = folder, InsertCommand = false });
-            Assert.True(restore.Successful, restore.ErrorMessage);
+            Assert.Equal(Resources.Message_IslemBasarili, ClickWithFolder(page, "metroRestore_Click", "metroRestore", folder));
+            form.Dispose();
 
             var back = Dao.Query<TBL_PARAMETRE>(x => x.Name == "YedekTesti").Single();
             Assert.Equal(parameter.Id, back.Id);
