@@ -3,10 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Welroria.Business.Operation;
 using Welroria.Domain.Model;
 using Welroria.Infrastructure.Data.Model.Ayar;
+using Welroria.Modules.SettingsModule.UI;
+using Welroria.Persistance.Data;
 using Welroria.Services;
 using Welroria.Services.AddonService;
 using Welroria.Services.PrinterService;
@@ -20,6 +23,16 @@ namespace Welroria.Tests
     /// </summary>
     public class PrintTests
     {
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        static void Click(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
         [Fact]
         public void TemplateRepeatsTheProductLinesDropsLinesWithEmptyValuesAndLaysOutByTheDesignLine()
         {
@@ -55,32 +68,47 @@ namespace Welroria.Tests
             TestDatabase.Enable();
             Assert.True(LoginOperation.TryLogin("1", "Admin"));
             TestDatabase.LoadPlugins();
-            var sablon = new TBL_YAZICI_SABLON { Ad = "CARI LISTE", FormAdi = "CustomerSearch1", TabloAdi = "metroGrid1", Satir_Tasarim = "[CariKod]\r\n" };
-            AppServices.Workspace.Add(sablon);
-            Assert.True(AppServices.Workspace.CommitChanges());
-            AppServices.Workspace.Add(new TBL_YAZICI { Aciklama = "Liste Yazıcısı", FormAdi = "CustomerSearch1", TabloAdi = "metroGrid1", Aktif_Sablon_Id = sablon.Id, Yazici_Turu = (int)YAZICI_TURU.FATURA });
-            Assert.True(AppServices.Workspace.CommitChanges());
             var table = new DataTable();
             table.Columns.Add("CariKod");
             table.Rows.Add("C1");
 
+            // The screen's printer settings (PrinterSettingsUI, modal) get a template and a printer
+            // typed in; the printer choice of the print gets the first printer offered.
             var offered = new List<string>();
+            var query = new QYaziciAyarlar { FormAdi = "CustomerSearch1", TabloAdi = "metroGrid1", TabloAlanlar = new List<QTabloAlanlar> { new QTabloAlanlar { AlanAdi = "CariKod" } } };
             RTabloYazdir result;
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    var list = Application.OpenForms.OfType<Welroria.Controls.OptionControl.DynamicOptionsList>().FirstOrDefault(f => f.Visible);
-                    if (list == null) return;
-                    timer.Stop();
-                    var button = (Button)list.Controls.Find("option0", true).Single();
-                    offered.Add(button.Text);
-                    button.PerformClick();
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    {
+                        if (f is PrinterSettingsUI && f.Tag == null)
+                        {
+                            f.Tag = "";
+                            Field<Control>(f, "txtSablonAdi").Text = "CARI LISTE";
+                            Field<Control>(f, "txtSatir").Text = "[CariKod]";
+                            Click(f, "btnSablonKaydet_Click");
+                            Field<System.ComponentModel.BindingList<TBL_YAZICI>>(f, "yazicilar").Add(new TBL_YAZICI { Aciklama = "Liste Yazıcısı", Yazici_Turu = (int)YAZICI_TURU.FATURA });
+                            Click(f, "btnYaziciKaydet_Click");
+                            f.Close();
+                        }
+                        else if (f is Welroria.Controls.OptionControl.DynamicOptionsList)
+                        {
+                            var button = (Button)f.Controls.Find("option0", true).Single();
+                            offered.Add(button.Text);
+                            button.PerformClick();
+                        }
+                    }
                 };
                 timer.Start();
+                Assert.Null(AddonService.SettingsModule.YaziciAyarlar(query).HataMesaj);
                 result = AddonService.DynamicPrintOperationService.TabloYazdir(new QTabloYazdir { FormAdi = "CustomerSearch1", TabloAdi = "metroGrid1", CokSatirliTablo = table });
             }
 
+            var sablon = Dao.Single<TBL_YAZICI_SABLON>(x => x.FormAdi == "CustomerSearch1" && x.TabloAdi == "metroGrid1");
+            Assert.Equal("[CariKod]", sablon.Satir_Tasarim);
+            Assert.Equal(sablon.Id, Dao.Single<TBL_YAZICI>(x => x.Aciklama == "Liste Yazıcısı").Aktif_Sablon_Id);
             Assert.Equal(new[] { "Liste Yazıcısı" }, offered);
             // The table printer (IPrinterServiceV2) is a module this installation does not have.
             Assert.Equal(Welroria.Localization.Properties.Resources.ErrorMessage_ModuleNotInstalled, result.HataMesaj);
