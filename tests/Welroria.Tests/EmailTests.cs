@@ -31,6 +31,7 @@ namespace Welroria.Tests
             Assert.True(LoginOperation.TryLogin("1", "Admin"));
             TestDatabase.LoadPlugins();
             string folder = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_mail");
+            string printed = folder + ".txt";
             if (Directory.Exists(folder))
                 Directory.Delete(folder, true);
             var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -56,7 +57,7 @@ namespace Welroria.Tests
                 p.CariKartEmailGonderilecekEvrakTurleri = fis;
                 var printer = new TBL_YAZICI
                 {
-                    Aciklama = "E-Posta", Yazici_Turu = (int)YAZICI_TURU.FATURA, Yazici_Baglanti_Noktasi = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_mail.txt"),
+                    Aciklama = "E-Posta", Yazici_Turu = (int)YAZICI_TURU.FATURA, Yazici_Baglanti_Noktasi = printed,
                     Toplam_Karakter_Sayisi = 40, CodePage = 857,
                     Aktif_Sablon = new TBL_YAZICI_SABLON { Ad = "E-POSTA", Baslik_Tasarim = "FIS [Evrak:Fis No]\r\n", Satir_Tasarim = "[Urun:Stok Kodu]\r\n", Son_Tasarim = "TOPLAM [Evrak:Genel Toplam]\r\n" }
                 };
@@ -94,6 +95,7 @@ namespace Welroria.Tests
                 smtp.Kill();
                 smtp.WaitForExit();
                 Directory.Delete(folder, true);
+                File.Delete(printed);
             }
         }
 
