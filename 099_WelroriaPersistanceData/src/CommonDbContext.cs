@@ -1,9 +1,11 @@
 using System.Data.Common;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
+using System.Data.Entity.Infrastructure.Interception;
 using System.Data.Entity.SqlServer;
 using MySql.Data.Entity;
 using MySql.Data.MySqlClient;
+using System.Text.RegularExpressions;
 
 namespace Welroria.Infrastructure.Data.SQL
 {
@@ -49,6 +51,23 @@ namespace Welroria.Infrastructure.Data.SQL
             SetHistoryContext(MySqlProviderInvariantName.ProviderName, (connection, schema) => new CommonHistoryContext(connection, schema));
             SetProviderServices(SqlProviderServices.ProviderInvariantName, SqlProviderServices.Instance);
             SetDefaultConnectionFactory(new CommonConnectionFactory());
+            AddInterceptor(new MySqlLikeParameterInterceptor());
+        }
+    }
+
+    /// <summary>
+    /// MySql.Data.Entity 6.9.5 writes the parameter of a StartsWith, EndsWith or Contains on a
+    /// variable into the SQL as a quoted literal of its name (LIKE 'p__linq__0%'), so such a query
+    /// finds nothing. The parameter is put back as a value: LIKE CONCAT('', @p__linq__0, '%'). (SQL
+    /// Server's provider writes no such literal.)
+    /// </summary>
+    public class MySqlLikeParameterInterceptor : DbCommandInterceptor
+    {
+        static readonly Regex Literal = new Regex(@"LIKE '(%?)(p__linq__\d+)(%?)'");
+
+        public override void ReaderExecuting(DbCommand command, DbCommandInterceptionContext<DbDataReader> interceptionContext)
+        {
+            command.CommandText = Literal.Replace(command.CommandText, "LIKE CONCAT('$1', @$2, '$3')");
         }
     }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Welroria.Business.Data;
 using Welroria.Business.Operation;
 using Welroria.Domain.Model;
 using Welroria.Infrastructure.Data.Model.Urun;
@@ -80,11 +81,90 @@ namespace Welroria.Tests
             Assert.Equal(0, Dao.Count<TBL_URUN>(x => x.StokKod == code));
         }
 
+        /// <summary>Shows the card for a code and waits while it loads on its worker task (behind the wait window).</summary>
+        static ProductEditMetroUI Open(string code)
+        {
+            var card = new ProductEditMetroUI { StokKod = code };
+            card.Show();
+            var wait = typeof(Welroria.Services.Message.Wait).GetField("form", BindingFlags.NonPublic | BindingFlags.Static);
+            for (var until = DateTime.Now.AddSeconds(20); wait.GetValue(null) != null && DateTime.Now < until; System.Threading.Thread.Sleep(50))
+                Application.DoEvents();
+            Application.DoEvents();
+            return card;
+        }
+
+        /// <summary>Saves a new product on the card (F1) and returns the messages it showed.</summary>
+        static List<string> SaveCard(string code, string name, string barcode = null, string stock = null)
+        {
+            using (var card = Open(code))
+            {
+                Field<Control>(card, "metroAciklama").Text = name;
+                Field<Control>(card, "metroSatisFiyat").Text = "10";
+                // A new card holds the code it was opened with as its barcode until a code is typed.
+                Field<Control>(card, "metroStokKodu").Text = code;
+                if (barcode != null) Field<Control>(card, "metroBarkod").Text = barcode;
+                if (stock != null) Field<Control>(card, "metroStok").Text = stock;
+                return Dialogs.Answer(() => Press(card, Keys.F1));
+            }
+        }
+
+        [Fact]
+        public void TheCardGeneratesAFreeBarcodeAndRefusesItOnASecondProduct()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            string barcode;
+            using (var card = Open("TK911"))
+            {
+                Field<Control>(card, "metroAciklama").Text = "Barkodlu Kalem";
+                Field<Control>(card, "metroSatisFiyat").Text = "10";
+                // F4 numbers on from the barcode box's text as a prefix; empty, it makes a free number.
+                Field<Control>(card, "metroBarkod").Text = "";
+                Field<Control>(card, "metroStokKodu").Text = "TK911";
+                Press(card, Keys.F4);
+                barcode = Field<Control>(card, "metroBarkod").Text;
+                Assert.Empty(Dialogs.Answer(() => Press(card, Keys.F1)));
+            }
+            Assert.Equal(barcode, Dao.Single<TBL_URUN>(x => x.StokKod == "TK911").Barkod);
+            // The next generated barcode steps past the one now taken; a prefix numbers on from its codes.
+            Assert.Equal((long.Parse(barcode) + 1).ToString(), URUNLER.GetUniqueBarcodeGenerate());
+            Assert.Equal("TK912", URUNLER.GetUniqueBarcodeGenerate("TK91"));
+
+            // The card tells a refused save in a pop-up note.
+            SaveCard("TK912", "Aynı Barkod", barcode);
+            Assert.Contains(Welroria.Localization.Properties.Resources.ErrorMessage_BarkodBaskaUrundeTanimli, Notes());
+            Assert.Equal(0, Dao.Count<TBL_URUN>(x => x.StokKod == "TK912"));
+        }
+
+        [Fact]
+        public void ANewCodeOnASavedCardMovesTheProductWithItsStock()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            Assert.Empty(SaveCard("TK921", "Kod Değişecek", stock: "4"));
+            int id = Dao.Single<TBL_URUN>(x => x.StokKod == "TK921").Id;
+            using (var card = Open("TK921"))
+            {
+                Press(card, Keys.F6);
+                Field<Control>(card, "metroStokKodu").Text = "TK922";
+                Assert.Equal(new[] { Welroria.Localization.Properties.Resources.Message_StokKoduDegistirme }, Dialogs.Answer(() => Press(card, Keys.F1)));
+            }
+            Assert.Equal(0, Dao.Count<TBL_URUN>(x => x.StokKod == "TK921"));
+            Assert.Equal(id, Dao.Single<TBL_URUN>(x => x.StokKod == "TK922").Id);
+            Assert.Equal(4, StockTests.Stock("TK922"), 3);
+        }
+
         static void Press(ProductEditMetroUI card, Keys key)
         {
             typeof(ProductEditMetroUI).GetMethod("FormKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(card, new object[] { card, new KeyEventArgs(key) });
             Application.DoEvents();
+        }
+
+        /// <summary>The texts of the pop-up notes (WelroriaMessage.PopUpMessage) open now.</summary>
+        internal static List<string> Notes()
+        {
+            return Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "PopUpForm").Select(f => f.Controls[0].Text).ToList();
         }
 
         internal static T Field<T>(object form, string name)

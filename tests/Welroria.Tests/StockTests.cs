@@ -22,7 +22,7 @@ namespace Welroria.Tests
     public class StockTests
     {
         /// <summary>The product's stock over all stores, from its stock movements.</summary>
-        static double Stock(string code)
+        internal static double Stock(string code)
         {
             int id = Dao.Single<TBL_URUN>(x => x.StokKod == code).Id;
             return Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Id == id).Sum(x => x.Ana_Giris - x.Ana_Cikis);
