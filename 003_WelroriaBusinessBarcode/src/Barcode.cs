@@ -97,7 +97,7 @@ namespace Welroria.Business.Barcode
                     {
                         // Entries are listed by their name relative to the Designs folder, which
                         // is the same form stored in BarcodePrintingTemplate.DesignPath.
-                        this.DesignerListControl.Items.Add(x.Substring(files.Length));
+                        this.DesignerListControl.Items.Add(Path.GetFileName(x));
                     });
                 }
                 else

@@ -28,7 +28,7 @@ namespace Welroria.Tests
             return Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Id == id).Sum(x => x.Ana_Giris - x.Ana_Cikis);
         }
 
-        static void Press(Control box, Keys key)
+        internal static void Press(Control box, Keys key)
         {
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(box, new object[] { new KeyEventArgs(key) });
