@@ -82,7 +82,7 @@ namespace Welroria.Tests
         }
 
         /// <summary>Shows the card for a code and waits while it loads on its worker task (behind the wait window).</summary>
-        static ProductEditMetroUI Open(string code)
+        internal static ProductEditMetroUI Open(string code)
         {
             var card = new ProductEditMetroUI { StokKod = code };
             card.Show();
@@ -94,7 +94,7 @@ namespace Welroria.Tests
         }
 
         /// <summary>Saves a new product on the card (F1) and returns the messages it showed.</summary>
-        static List<string> SaveCard(string code, string name, string barcode = null, string stock = null)
+        internal static List<string> SaveCard(string code, string name, string barcode = null, string stock = null)
         {
             using (var card = Open(code))
             {
@@ -154,7 +154,7 @@ namespace Welroria.Tests
             Assert.Equal(4, StockTests.Stock("TK922"), 3);
         }
 
-        static void Press(ProductEditMetroUI card, Keys key)
+        internal static void Press(ProductEditMetroUI card, Keys key)
         {
             typeof(ProductEditMetroUI).GetMethod("FormKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(card, new object[] { card, new KeyEventArgs(key) });

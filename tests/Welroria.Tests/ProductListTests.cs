@@ -1,0 +1,253 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Welroria.Business.Data;
+using Welroria.Business.Operation;
+using Welroria.Domain.Model;
+using Welroria.Infrastructure.Data.Model.Urun;
+using Welroria.Modules.ProductModule;
+using Welroria.Modules.ProductSerialTrackingModule;
+using Welroria.Modules.ProductUnitModule;
+using Welroria.Modules.StoreModule;
+using Welroria.Persistance.Data;
+using Xunit;
+
+namespace Welroria.Tests
+{
+    /// <summary>
+    /// The product list's commands (072 ProductSearch), the unit list (076), serial numbers (074),
+    /// stores (088) and product groups, each driven through its screen's own key handler.
+    /// </summary>
+    public class ProductListTests
+    {
+        static void Login()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+        }
+
+        static void Key(Form form, string handler, Keys key, object sender = null)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new[] { sender ?? form, new KeyEventArgs(key) });
+            Application.DoEvents();
+        }
+
+        /// <summary>Waits while a screen loads behind the wait window.</summary>
+        static void Loaded()
+        {
+            var wait = typeof(Welroria.Services.Message.Wait).GetField("form", BindingFlags.NonPublic | BindingFlags.Static);
+            for (var until = DateTime.Now.AddSeconds(20); wait.GetValue(null) != null && DateTime.Now < until; System.Threading.Thread.Sleep(50))
+                Application.DoEvents();
+            Application.DoEvents();
+        }
+
+        /// <summary>The screens an action opens as dialogs, by class name; each is closed with Cancel.</summary>
+        static List<string> Opened(Action action)
+        {
+            var names = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Modal).ToList())
+                    {
+                        seen.Add(f);
+                        names.Add(f.GetType().Name);
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                timer.Start();
+                action();
+                timer.Stop();
+            }
+            return names;
+        }
+
+        /// <summary>The product list searching one code, as the IProductView export opens it, with its row current.</summary>
+        static Form List(string code)
+        {
+            var type = typeof(ProductModule).Assembly.GetType("Welroria.Modules.ProductModule.ProductSearch");
+            var list = (Form)Activator.CreateInstance(type, -1, 0);
+            type.GetProperty("SearchText").SetValue(list, code);
+            list.Show();
+            var grid = ProductTests.Field<DataGridView>(list, "metroProductList");
+            for (var until = DateTime.Now.AddSeconds(20); grid.CurrentRow == null && DateTime.Now < until; System.Threading.Thread.Sleep(50))
+                Application.DoEvents();
+            Assert.Equal(code, ((QProductView)grid.CurrentRow.DataBoundItem).StokKod);
+            return list;
+        }
+
+        [Fact]
+        public void F3DeletesTheSelectedProductAfterTheQuestion()
+        {
+            Login();
+            Assert.Empty(ProductTests.SaveCard("TK931", "Silinecek"));
+            using (var list = List("TK931"))
+                Dialogs.Answer(() => Key(list, "ProductSearch_KeyDown", Keys.F3));
+            Assert.Equal(0, Dao.Count<TBL_URUN>(x => x.StokKod == "TK931"));
+        }
+
+        [Fact]
+        public void F5MakesTheSelectedActiveProductPassive()
+        {
+            Login();
+            Assert.Empty(ProductTests.SaveCard("TK932", "Pasif Olacak"));
+            using (var list = List("TK932"))
+                Dialogs.Answer(() => Key(list, "ProductSearch_KeyDown", Keys.F5));
+            Assert.False(Dao.Single<TBL_URUN>(x => x.StokKod == "TK932").Aktif);
+        }
+
+        [Fact]
+        public void TheMovementsUnitsAndSizesOfTheSelectedProductOpen()
+        {
+            Login();
+            Assert.Empty(ProductTests.SaveCard("TK951", "Bedenli"));
+            // A saved card takes sizes on its sizes tab.
+            using (var card = ProductTests.Open("TK951"))
+            {
+                var tabs = ProductTests.Field<TabControl>(card, "metroTabControl2");
+                tabs.SelectedTab = ProductTests.Field<TabPage>(card, "metroBedenler");
+                ProductTests.Field<Control>(card, "metroBeden1").Text = "M";
+                Key(card, "metroBeden1_KeyDown", Keys.Enter);
+                Assert.Empty(Dialogs.Answer(() => ProductTests.Press(card, Keys.F1)));
+            }
+            using (var list = List("TK951"))
+            {
+                var type = list.GetType();
+                // F8 acts from the menu (F6), as its items do.
+                var opened = Opened(() => type.GetMethod("toolDepo_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(list, new object[] { new ToolStripMenuItem { Tag = "F8" }, EventArgs.Empty }));
+                opened.AddRange(Opened(() => Key(list, "ProductSearch_KeyDown", Keys.F16)));
+                opened.AddRange(Opened(() => Key(list, "ProductSearch_KeyDown", Keys.F17)));
+                Assert.Equal(new[] { "DocumentDetailView", "frmProductUnitList", "BedenSecim" }, opened);
+            }
+        }
+
+        [Fact]
+        public void MergingMovesTheStockToTheChosenProductAndRemovesTheOther()
+        {
+            Login();
+            Assert.Empty(ProductTests.SaveCard("TK941", "Birleşecek", stock: "3"));
+            Assert.Empty(ProductTests.SaveCard("TK942", "Kalacak", stock: "2"));
+            int merged = Dao.Single<TBL_URUN>(x => x.StokKod == "TK941").Id, kept = Dao.Single<TBL_URUN>(x => x.StokKod == "TK942").Id;
+
+            Assert.True(URUNLER.Consolidation(new QProductConsolidation { ProductId = merged, NewProductId = kept }).Successful);
+
+            Assert.Equal(0, Dao.Count<TBL_URUN>(x => x.Id == merged));
+            Assert.Equal(5, StockTests.Stock("TK942"), 3);
+        }
+
+        [Fact]
+        public void AUnitIsAddedEditedAndDeletedFromTheUnitList()
+        {
+            Login();
+            using (var edit = new frmProductUnitEdit(-1))
+            {
+                edit.Show();
+                ProductTests.Field<Control>(edit, "metroBirimAdi").Text = "KOLİ";
+                Key(edit, "frmProductUnitEdit_KeyDown", Keys.F1);
+            }
+            int id = Dao.Single<TBL_URUN_BIRIM>(x => x.BirimAdi == "KOLİ").Id;
+            using (var edit = new frmProductUnitEdit(id))
+            {
+                edit.Show();
+                ProductTests.Field<Control>(edit, "metroBirimAdi").Text = "KOLİ12";
+                Key(edit, "frmProductUnitEdit_KeyDown", Keys.F1);
+            }
+            Assert.Equal("KOLİ12", Dao.Single<TBL_URUN_BIRIM>(x => x.Id == id).BirimAdi);
+            using (var units = new frmProductUnitList())
+            {
+                units.Show();
+                var grid = ProductTests.Field<DataGridView>(units, "metroUnitList");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((ViewBirim)r.DataBoundItem).Id == id).Cells[0];
+                Key(units, "frmProductUnitList_KeyDown", Keys.F3);
+            }
+            Assert.Equal(0, Dao.Count<TBL_URUN_BIRIM>(x => x.Id == id));
+        }
+
+        [Fact]
+        public void ASerialRunIsGeneratedFromTheSelectedSerialAndARepeatIsMarked()
+        {
+            Login();
+            using (var form = new SerialNumberTracking(new QSerialQuery { SerialList = new List<string> { "AB7" }, Amount = 3 }))
+            {
+                form.Show();
+                Application.DoEvents();
+                form.GetType().GetMethod("metroSeriUret_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                Assert.Equal(new[] { "AB7", "AB8", "AB9" }, form.serialTrackingList.Select(x => x.SerialNumber));
+
+                var grid = ProductTests.Field<DataGridView>(form, "metroSerialTracking");
+                form.serialTrackingList[2].SerialNumber = "AB7";
+                grid.CurrentCell = grid.Rows[2].Cells[0];
+                form.GetType().GetMethod("metroSerialTracking_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(0, 2) });
+                Assert.NotEmpty(form.serialTrackingList[2].Hata);
+            }
+        }
+
+        [Fact]
+        public void AStoreIsAddedEditedStartsATransferAndIsDeleted()
+        {
+            Login();
+            using (var edit = new StoreEdit())
+            {
+                edit.Show();
+                Loaded();
+                ProductTests.Field<Control>(edit, "metroDepoAd").Text = "YAN DEPO";
+                Key(edit, "metroTextKasaAdi_KeyDown", Keys.F1);
+                Loaded();
+            }
+            Assert.Equal(1, Dao.Count<TBL_DEPO>(x => x.DepoAd == "YAN DEPO"));
+            using (var edit = new StoreEdit("YAN DEPO"))
+            {
+                edit.Show();
+                Loaded();
+                ProductTests.Field<Control>(edit, "metroUnvan").Text = "Yan Depo Ltd.";
+                Key(edit, "metroTextKasaAdi_KeyDown", Keys.F1);
+                Loaded();
+            }
+            Assert.Equal("Yan Depo Ltd.", Dao.Single<TBL_DEPO>(x => x.DepoAd == "YAN DEPO").DepoUnvan);
+
+            using (var stores = new StoreForm())
+            {
+                stores.Show();
+                Loaded();
+                var grid = ProductTests.Field<DataGridView>(stores, "metroStoreList");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((ViewDepo)r.DataBoundItem).DepoAdi == "YAN DEPO").Cells[0];
+                Key(stores, "metroStoreList_KeyDown", Keys.F4);
+                Assert.Equal("YAN DEPO", stores.SourceStore);
+                // The transfer's source leaves the list of targets.
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => ((ViewDepo)r.DataBoundItem).DepoAdi == "YAN DEPO");
+            }
+            using (var stores = new StoreForm())
+            {
+                stores.Show();
+                Loaded();
+                var grid = ProductTests.Field<DataGridView>(stores, "metroStoreList");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((ViewDepo)r.DataBoundItem).DepoAdi == "YAN DEPO").Cells[0];
+                Key(stores, "metroStoreList_KeyDown", Keys.F3);
+            }
+            Assert.Equal(0, Dao.Count<TBL_DEPO>(x => x.DepoAd == "YAN DEPO"));
+        }
+
+        [Fact]
+        public void AProductGroupIsSaved()
+        {
+            Login();
+            using (var group = new ProductGroupNew(0))
+            {
+                group.Show();
+                Application.DoEvents();
+                ProductTests.Field<Control>(group, "metroGrupKodu").Text = "KIRTASİYE";
+                Key(group, "Text_KeyDown", Keys.F1);
+                for (var until = DateTime.Now.AddSeconds(10); Dao.Count<TBL_URUN_GRUP>(x => x.Grup_isim == "KIRTASİYE") == 0 && DateTime.Now < until; System.Threading.Thread.Sleep(100))
+                    Application.DoEvents();
+            }
+            Assert.Equal(1, Dao.Count<TBL_URUN_GRUP>(x => x.Grup_isim == "KIRTASİYE"));
+        }
+    }
+}
