@@ -235,6 +235,25 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void AGroupDiscountTypedInTheTableIsSavedForTheGroupAndPriceList()
+        {
+            Login();
+            var group = Dao.Query<TBL_URUN_GRUP>(x => x.Ust_Grup_Id == null).First();
+            Assert.Null(CARI_FIYAT_TIPLERI.Add(new QPriceList { PriceName = "TOPTAN" }).ErrorMessage);
+            using (var form = new GrupBazliIndirimTanimlama(new QGetirGrupveFiyatListesiBazliIskontoOran { AnaGrubaGoreIskonto = true }))
+            {
+                form.Show();
+                Loaded();
+                var grid = ProductTests.Field<DataGridView>(form, "metroReportsList");
+                var table = (System.Data.DataTable)((BindingSource)grid.DataSource).DataSource;
+                Assert.Equal("TOPTAN", table.Columns[1].ColumnName);
+                table.Rows.Cast<System.Data.DataRow>().Single(r => (string)r[0] == group.Grup_isim)[1] = 15;
+                Assert.Contains(Welroria.Localization.Properties.Resources.Message_IslemBasarili, Dialogs.Answer(() => Key(form, "GrupBazliIndirimTanimlama_KeyDown", Keys.F2)));
+            }
+            Assert.Equal(15, Dao.Single<TBL_URUN_GRUP_INDIRIM>(x => x.Grup_Id == group.Id).Indirim_Oran);
+        }
+
+        [Fact]
         public void AProductGroupIsSaved()
         {
             Login();

@@ -161,6 +161,22 @@ namespace Welroria.Tests
             Application.DoEvents();
         }
 
+        [Fact]
+        public void F7CopiesTheCardToANewCode()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            Assert.Empty(SaveCard("TK961", "Kopyalanacak"));
+            using (var card = Open("TK961"))
+            {
+                Press(card, Keys.F7);
+                Field<Control>(card, "metroStokKodu").Text = "TK962";
+                Assert.Empty(Dialogs.Answer(() => Press(card, Keys.F1)));
+            }
+            Assert.Equal("Kopyalanacak", Dao.Single<TBL_URUN>(x => x.StokKod == "TK962").UrunAdi);
+            Assert.Equal(1, Dao.Count<TBL_URUN>(x => x.StokKod == "TK961"));
+        }
+
         /// <summary>The texts of the pop-up notes (WelroriaMessage.PopUpMessage) open now.</summary>
         internal static List<string> Notes()
         {
