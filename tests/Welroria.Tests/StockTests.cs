@@ -87,6 +87,32 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void ProductionTakesEachLinesQuantityTimesTheAmountAndCostsTheIngredients()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            Assert.Empty(ProductTests.SaveCard("TK971", "Üretilen"));
+            string store = AppServices.CurrentLoggedInUser.Depo.DepoAd;
+            var lines = new[] { "170", "180" }.Select((c, i) => new QReceteProductView
+            {
+                Sira = i + 1, Stokkod = c, Miktar = 2 - i, Evrak_Miktar = 2 - i, Birim = "ADET", Depo = store
+            }).ToList();
+            double first = Stock("170"), second = Stock("180");
+            Assert.True(URUN_RECETELER.Save("TK971", lines, "").Basarili);
+
+            Assert.True(URUN_RECETELER.UretimYapV2("TK971", 3, "", 0, 0, new List<string>(), null).Successful);
+
+            Assert.Equal(3, Stock("TK971"), 3);
+            Assert.Equal(first - 6, Stock("170"), 3);
+            Assert.Equal(second - 3, Stock("180"), 3);
+            // A produced unit costs its ingredients at their purchase prices: 2 x 170 + 1 x 180.
+            int id = Dao.Single<TBL_URUN>(x => x.StokKod == "TK971").Id;
+            var cost = 2 * Dao.Single<TBL_URUN>(x => x.StokKod == "170").Alis_Fiyat + Dao.Single<TBL_URUN>(x => x.StokKod == "180").Alis_Fiyat;
+            Assert.NotEqual(0, cost);
+            Assert.Equal(cost, Dao.Single<TBL_URUN_HAREKET>(x => x.Urun_Id == id).Orj_Maliyet, 4);
+        }
+
+        [Fact]
         public void ALicenceWithTheRecipeModuleOffRefusesToSaveARecipe()
         {
             TestDatabase.Enable();
