@@ -129,16 +129,31 @@ namespace Welroria.Tests
         }
 
         [Fact]
-        public void MergingMovesTheStockToTheChosenProductAndRemovesTheOther()
+        public void MergingMovesTheSelectedProductsStockIntoThePickedOneAndRemovesIt()
         {
             Login();
             Assert.Empty(ProductTests.SaveCard("TK941", "Birleşecek", stock: "3"));
             Assert.Empty(ProductTests.SaveCard("TK942", "Kalacak", stock: "2"));
-            int merged = Dao.Single<TBL_URUN>(x => x.StokKod == "TK941").Id, kept = Dao.Single<TBL_URUN>(x => x.StokKod == "TK942").Id;
-
-            Assert.True(URUNLER.Consolidation(new QProductConsolidation { ProductId = merged, NewProductId = kept }).Successful);
-
-            Assert.Equal(0, Dao.Count<TBL_URUN>(x => x.Id == merged));
+            using (var list = List("TK941"))
+            using (var timer = new Timer { Interval = 100 })
+            {
+                // The messages are answered; in the picker (the list again) the target is searched and picked.
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != list).ToList())
+                    {
+                        if (f.GetType() != list.GetType())
+                            f.DialogResult = DialogResult.OK;
+                        else if (f.Tag == null)
+                            ProductTests.Field<Control>(f, "metroTextBox").Text = (string)(f.Tag = "TK942");
+                        else if ((ProductTests.Field<DataGridView>(f, "metroProductList").CurrentRow?.DataBoundItem as QProductView)?.StokKod == "TK942")
+                            f.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                list.GetType().GetMethod("toolBirlestir_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { list, EventArgs.Empty });
+            }
+            Assert.Equal(0, Dao.Count<TBL_URUN>(x => x.StokKod == "TK941"));
             Assert.Equal(5, StockTests.Stock("TK942"), 3);
         }
 
