@@ -66,6 +66,37 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void CountingAProductAgainAndChoosingAddAddsToItsCount()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            Assert.Empty(ProductTests.SaveCard("TK981", "Sayılan"));
+
+            using (var form = new CountingForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                var code = ProductTests.Field<TextBox>(form, "txtProductCode");
+                var amount = ProductTests.Field<TextBox>(form, "txtAmount");
+                // The second count asks add or equalise: the first option (add) is taken.
+                Dialogs.Answer(() =>
+                {
+                    foreach (var counted in new[] { "4", "3" })
+                    {
+                        code.Text = "TK981";
+                        Press(code, Keys.Enter);
+                        amount.Text = counted;
+                        Press(amount, Keys.Enter);
+                    }
+                    Press(form, Keys.F3);
+                });
+            }
+            Assert.Equal(7, Stock("TK981"), 3);
+        }
+
+        [Fact]
         public void ProducingTwoOfARecipeAddsTwoAndTakesTheIngredientsOut()
         {
             TestDatabase.Enable();
