@@ -137,6 +137,22 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void ARefusedBarcodeListLeavesTheProductsBarcodesInPlace()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            Assert.Empty(SaveCard("TK991", "Ek Barkodlu"));
+            var own = new QProductBarcodeUnit { Barkod = "TK991B1", Birim = "ADET" };
+            Assert.True(URUNLER.BarcodeAdd("TK991", new List<QProductBarcodeUnit> { own }).Successful);
+
+            // "150" is another product's stock code.
+            Assert.False(URUNLER.BarcodeAdd("TK991", new List<QProductBarcodeUnit> { own, new QProductBarcodeUnit { Barkod = "150", Birim = "ADET" } }).Successful);
+            // The next save through the program's shared workspace.
+            Assert.True(Welroria.Services.AppServices.Workspace.CommitChanges());
+            Assert.Equal(1, Dao.Count<TBL_URUN_BARKOD>(x => x.Barkod == "TK991B1"));
+        }
+
+        [Fact]
         public void ANewCodeOnASavedCardMovesTheProductWithItsStock()
         {
             TestDatabase.Enable();
