@@ -269,7 +269,7 @@ namespace Welroria.Tests
         }
 
         [Fact]
-        public void AProductGroupIsSaved()
+        public void AProductGroupIsSavedListedAndDeleted()
         {
             Login();
             using (var group = new ProductGroupNew(0))
@@ -282,6 +282,16 @@ namespace Welroria.Tests
                     Application.DoEvents();
             }
             Assert.Equal(1, Dao.Count<TBL_URUN_GRUP>(x => x.Grup_isim == "KIRTASİYE"));
+
+            // The group list (F15 of the product list) shows it, and F3 deletes it.
+            using (var groups = new ProductGroupSearch())
+            {
+                groups.Show();
+                var grid = ProductTests.Field<DevExpress.XtraGrid.Views.Grid.GridView>(groups, "gridView1");
+                grid.FocusedRowHandle = grid.Rows.Cast<DataGridViewRow>().Single(r => ((ViewGroup)r.DataBoundItem).Grup_Isim == "KIRTASİYE").Index;
+                Key(groups, "Form_KeyDown", Keys.F3);
+            }
+            Assert.Equal(0, Dao.Count<TBL_URUN_GRUP>(x => x.Grup_isim == "KIRTASİYE"));
         }
     }
 }
