@@ -22,13 +22,13 @@ namespace Welroria.Tests
     public class StockTests
     {
         /// <summary>The product's stock over all stores, from its stock movements.</summary>
-        static double Stock(string code)
+        internal static double Stock(string code)
         {
             int id = Dao.Single<TBL_URUN>(x => x.StokKod == code).Id;
             return Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Id == id).Sum(x => x.Ana_Giris - x.Ana_Cikis);
         }
 
-        static void Press(Control box, Keys key)
+        internal static void Press(Control box, Keys key)
         {
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(box, new object[] { new KeyEventArgs(key) });
@@ -66,6 +66,37 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void CountingAProductAgainAndChoosingAddAddsToItsCount()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            Assert.Empty(ProductTests.SaveCard("TK981", "Sayılan"));
+
+            using (var form = new CountingForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                var code = ProductTests.Field<TextBox>(form, "txtProductCode");
+                var amount = ProductTests.Field<TextBox>(form, "txtAmount");
+                // The second count asks add or equalise: the first option (add) is taken.
+                Dialogs.Answer(() =>
+                {
+                    foreach (var counted in new[] { "4", "3" })
+                    {
+                        code.Text = "TK981";
+                        Press(code, Keys.Enter);
+                        amount.Text = counted;
+                        Press(amount, Keys.Enter);
+                    }
+                    Press(form, Keys.F3);
+                });
+            }
+            Assert.Equal(7, Stock("TK981"), 3);
+        }
+
+        [Fact]
         public void ProducingTwoOfARecipeAddsTwoAndTakesTheIngredientsOut()
         {
             TestDatabase.Enable();
@@ -84,6 +115,32 @@ namespace Welroria.Tests
             Assert.Equal(product + 2, Stock("160"), 3);
             Assert.Equal(first - 2, Stock("170"), 3);
             Assert.Equal(second - 2, Stock("180"), 3);
+        }
+
+        [Fact]
+        public void ProductionTakesEachLinesQuantityTimesTheAmountAndCostsTheIngredients()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            Assert.Empty(ProductTests.SaveCard("TK971", "Üretilen"));
+            string store = AppServices.CurrentLoggedInUser.Depo.DepoAd;
+            var lines = new[] { "170", "180" }.Select((c, i) => new QReceteProductView
+            {
+                Sira = i + 1, Stokkod = c, Miktar = 2 - i, Evrak_Miktar = 2 - i, Birim = "ADET", Depo = store
+            }).ToList();
+            double first = Stock("170"), second = Stock("180");
+            Assert.True(URUN_RECETELER.Save("TK971", lines, "").Basarili);
+
+            Assert.True(URUN_RECETELER.UretimYapV2("TK971", 3, "", 0, 0, new List<string>(), null).Successful);
+
+            Assert.Equal(3, Stock("TK971"), 3);
+            Assert.Equal(first - 6, Stock("170"), 3);
+            Assert.Equal(second - 3, Stock("180"), 3);
+            // A produced unit costs its ingredients at their purchase prices: 2 x 170 + 1 x 180.
+            int id = Dao.Single<TBL_URUN>(x => x.StokKod == "TK971").Id;
+            var cost = 2 * Dao.Single<TBL_URUN>(x => x.StokKod == "170").Alis_Fiyat + Dao.Single<TBL_URUN>(x => x.StokKod == "180").Alis_Fiyat;
+            Assert.NotEqual(0, cost);
+            Assert.Equal(cost, Dao.Single<TBL_URUN_HAREKET>(x => x.Urun_Id == id).Orj_Maliyet, 4);
         }
 
         [Fact]
