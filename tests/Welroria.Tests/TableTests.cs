@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Welroria.Business.Operation;
@@ -7,7 +8,10 @@ using Welroria.Business.Table;
 using Welroria.Business.Ticket;
 using Welroria.Business.Ticket.Model;
 using Welroria.Infrastructure.Data.Model.Masa;
+using Welroria.Infrastructure;
+using Welroria.Infrastructure.Data.Model.Kullanıcı;
 using Welroria.Modules.TableModule;
+using Welroria.Modules.TicketModule;
 using Welroria.Persistance.Data;
 using Welroria.Services;
 using Xunit;
@@ -62,6 +66,154 @@ namespace Welroria.Tests
                 TableId = table.Id, TableName = table.Adi, TableLocation = area,
                 TicketItems = codes.Select(x => module.AddTicketItemProduct(x, "")).ToList()
             });
+        }
+
+        /// <summary>The ticket screen (092) of a table as the table map opens it, once its lines are loaded.</summary>
+        static frmTicketView OpenTicket(TBL_MASA table)
+        {
+            var form = new frmTicketView(table.Id);
+            Answer(() => form.Show(), null);
+            Assert.True(Until(() => Field<bool>(Field<Ticket>(form, "ticket"), "LoadedScreen")));
+            return form;
+        }
+
+        static bool Until(System.Func<bool> done)
+        {
+            var until = System.DateTime.Now.AddSeconds(20);
+            while (!done() && System.DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Application.DoEvents();
+            return done();
+        }
+
+        /// <summary>Types into the ticket's entry box and presses Enter there.</summary>
+        static void Type(frmTicketView form, string text)
+        {
+            var box = Field<Control>(form, "metroProText");
+            box.Text = text;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks one of the screen's buttons; the dialogs it opens are answered by reply (null: OK).</summary>
+        static List<string> Click(frmTicketView form, string button, System.Action<Form> reply = null)
+        {
+            var control = Field<Control>(form, button);
+            return Answer(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { System.EventArgs.Empty }), reply);
+        }
+
+        /// <summary>Selects the lines of these product codes alone, as touches on the lines do.</summary>
+        static void Select(frmTicketView form, params string[] codes)
+        {
+            foreach (var line in Field<List<TicketItemUC>>(Field<Ticket>(form, "ticket"), "ticketItemsUC").Where(x => x.ticketItem.Amount > 0))
+                if (line.IsSelected != codes.Contains(line.ticketItem.ProductCode))
+                    line.IsSelected = !line.IsSelected;
+        }
+
+        /// <summary>
+        /// Runs an action and answers each modal window it opens: reply acts on it (clicks an
+        /// option, fills a box), else it is closed with OK. Returns the windows' texts.
+        /// </summary>
+        static List<string> Answer(System.Action action, System.Action<Form> reply)
+        {
+            var texts = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Modal).ToList())
+                    {
+                        seen.Add(f);
+                        var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                        if (reply != null) reply(f);
+                        else f.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                action();
+                timer.Stop();
+            }
+            return texts;
+        }
+
+        /// <summary>Clicks the button of that caption on a choice window.</summary>
+        static void Choose(Form dialog, string caption)
+        {
+            var button = All(dialog).OfType<Button>().First(x => x.Text == caption);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { System.EventArgs.Empty });
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        }
+
+        /// <summary>Logged in with the plug-ins loaded; bills go to the sales printer FIS of the start data.</summary>
+        static void Start()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            AppServices.ParametreService.SalesPrinterName = "FIS";
+        }
+
+        static List<QTicketItem> Lines(frmTicketView form)
+        {
+            return Field<List<QTicketItem>>(Field<Ticket>(form, "ticket"), "ticketItems").Where(x => x.Amount > 0).ToList();
+        }
+
+        /// <summary>What the printer stand-in wrote on that printer since a time.</summary>
+        static List<string> Printed(string printer, System.DateTime since)
+        {
+            var folder = Path.Combine(LocalSettings.DocumentPath, "Printer");
+            return Directory.Exists(folder) ? Directory.GetFiles(folder, printer + "-*").Where(f => File.GetLastWriteTime(f) >= since).Select(File.ReadAllText).ToList() : new List<string>();
+        }
+
+        /// <summary>Sets one of the logged-in user's permissions (the user card's grid), then logs in again.</summary>
+        static void Permit(string name, bool allowed)
+        {
+            var user = AppServices.CurrentLoggedInUser.Id;
+            var row = Dao.Query<TBL_KULLANICI_YETKI>(x => x.Kullanici_Id == user && x.Rol_Id == null && x.Name == name).FirstOrDefault();
+            if (row == null)
+                AppServices.Workspace.Add(row = new TBL_KULLANICI_YETKI { Kullanici_Id = user, Name = name });
+            row.Ekle = row.Incele = row.Guncelle = row.Sil = allowed;
+            AppServices.Workspace.Refresh(row);
+            Assert.True(AppServices.Workspace.CommitChanges());
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+        }
+
+        [Fact]
+        public void OnTheTicketThreeProductsAreOrderedThenOneCancelledOneComplimentaryAndTheBillDiscounted()
+        {
+            Start();
+            AddArea("Kat", "K", "1+2");
+            var table = Table("Kat", "K1");
+            var form = OpenTicket(table);
+            Type(form, "100"); Type(form, "110"); Type(form, "120");
+            Assert.Equal(3, Lines(form).Count);
+            Click(form, "metroClosingButton");
+            Assert.Equal(3, Dao.Count<TBL_MASA_HAREKET>(x => x.MasaId == table.Id));
+
+            form = OpenTicket(table);
+            Assert.All(Lines(form), x => Assert.True(x.Id > 0));
+            Field<Control>(form, "metroProText").Text = "10";
+            Click(form, "metroDiscount", f => Choose(f, "İskonto Oranı (%)"));
+            Select(form, "120");
+            Click(form, "metroButtonIkram");
+            Select(form, "110");
+            Click(form, "metroCancelButton", f => Choose(f, "İPTAL"));
+            Assert.Equal(new[] { "100", "120" }, Lines(form).Select(x => x.ProductCode));
+            Click(form, "metroClosingButton");
+
+            var lines = Dao.Query<TBL_MASA_HAREKET>(x => x.MasaId == table.Id).ToDictionary(x => Dao.Single<Welroria.Infrastructure.Data.Model.Urun.TBL_URUN>(u => u.Id == x.UrunId).StokKod);
+            Assert.Equal(new[] { "100", "120" }, lines.Keys.OrderBy(x => x));
+            Assert.Equal(lines["100"].Fiyat * 0.1, lines["100"].Indirim_Tutar, 2);
+            Assert.Equal(lines["120"].Fiyat, lines["120"].Indirim_Tutar, 2);
         }
 
         [Fact]
