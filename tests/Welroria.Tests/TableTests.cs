@@ -9,6 +9,7 @@ using Welroria.Business.Ticket;
 using Welroria.Business.Ticket.Model;
 using Welroria.Infrastructure.Data.Model.Masa;
 using Welroria.Infrastructure;
+using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Infrastructure.Data.Model.Kullanıcı;
 using Welroria.Modules.TableModule;
 using Welroria.Modules.TicketModule;
@@ -130,7 +131,9 @@ namespace Welroria.Tests
                         seen.Add(f);
                         var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
-                        if (reply != null) reply(f);
+                        // Posted, so the window's own loop runs the reply and a window it opens in
+                        // turn is answered by this timer too.
+                        if (reply != null) f.BeginInvoke(new MethodInvoker(() => reply(f)));
                         else f.DialogResult = DialogResult.OK;
                     }
                 };
@@ -160,6 +163,14 @@ namespace Welroria.Tests
             Assert.True(LoginOperation.TryLogin("1", "Admin"));
             TestDatabase.LoadPlugins();
             AppServices.ParametreService.SalesPrinterName = "FIS";
+            // The fiscal register plug-in (036) takes each payment; it needs the register
+            // department of the VAT rate, set for this terminal and read at login.
+            if (Dao.Count<Welroria.Infrastructure.Data.Model.Urun.TBL_KDV_DEPARTMAN_AYAR>(x => x.KDV == 18) == 0)
+            {
+                AppServices.Workspace.Add(new Welroria.Infrastructure.Data.Model.Urun.TBL_KDV_DEPARTMAN_AYAR { KDV = 18, DepartmanId = 1, Terminal_Id = LocalSettings.Terminal.TerminalId });
+                AppServices.Workspace.CommitChanges();
+                Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            }
         }
 
         static List<QTicketItem> Lines(frmTicketView form)
@@ -214,6 +225,135 @@ namespace Welroria.Tests
             Assert.Equal(new[] { "100", "120" }, lines.Keys.OrderBy(x => x));
             Assert.Equal(lines["100"].Fiyat * 0.1, lines["100"].Indirim_Tutar, 2);
             Assert.Equal(lines["120"].Fiyat, lines["120"].Indirim_Tutar, 2);
+        }
+
+        [Fact]
+        public void ASavedLineIsCancelledOnlyWithThePermissionOrTheTimedOneWithinItsLimit()
+        {
+            Start();
+            AddArea("Avlu", "A", "1+1");
+            var table = Table("Avlu", "A1");
+            Assert.True(SaveTicket("Avlu", table, "100", "110"));
+            var old = Dao.Query<TBL_MASA_HAREKET>(x => x.MasaId == table.Id).OrderBy(x => x.Id).Last();
+            old.KayitTarih = System.DateTime.Now.AddMinutes(-30);
+            AppServices.Workspace.Refresh(old);
+            AppServices.Workspace.CommitChanges();
+            string cancel = PermissionService.Names2[6], timed = PermissionService.Names2[20];
+            try
+            {
+                Permit(cancel, false);
+                Permit(timed, false);
+                var form = OpenTicket(table);
+                Select(form, "100");
+                Click(form, "metroCancelButton", f => Choose(f, "İPTAL"));
+                Assert.Equal(2, Lines(form).Count);
+
+                // The timed permission cancels a line younger than the limit, not the older one.
+                Permit(timed, true);
+                AppServices.ParametreService.ZamanliMasaIptalSuresi = 10;
+                Click(form, "metroClosingButton");
+                form = OpenTicket(table);
+                Select(form, "100", "110");
+                Click(form, "metroCancelButton", f => Choose(f, "İPTAL"));
+                Assert.Equal(new[] { "110" }, Lines(form).Select(x => x.ProductCode));
+                Click(form, "metroClosingButton");
+                Assert.Equal(old.Id, Dao.Single<TBL_MASA_HAREKET>(x => x.MasaId == table.Id).Id);
+            }
+            finally
+            {
+                Permit(cancel, true);
+                Permit(timed, true);
+            }
+        }
+
+        [Fact]
+        public void TheBillIsPrintedOnTheSalesPrinterAndTheTableShowsItPrinted()
+        {
+            Start();
+            AddArea("Bar", "R", "1+1");
+            var table = Table("Bar", "R1");
+            var started = System.DateTime.Now.AddSeconds(-1);
+            var form = OpenTicket(table);
+            Type(form, "100"); Type(form, "110");
+            Click(form, "metroWriterDocument");
+            Click(form, "metroClosingButton");
+
+            var bill = Assert.Single(Printed("FIS", started));
+            var names = Dao.Query<Welroria.Infrastructure.Data.Model.Urun.TBL_URUN>(x => x.StokKod == "100" || x.StokKod == "110").Select(x => x.UrunAdi);
+            Assert.All(names, x => Assert.Contains(x, bill));
+            Assert.Contains("TOPLAM : ", bill);
+            Assert.All(Dao.Query<TBL_MASA_HAREKET>(x => x.MasaId == table.Id), x => Assert.Equal(2, x.DurumId));
+        }
+
+        [Fact]
+        public void TheTicketMovesToTheTablePickedOnTheMap()
+        {
+            Start();
+            AddArea("Ön", "Ö", "1+2");
+            AddArea("Arka", "Y", "1+1");
+            TBL_MASA from = Table("Ön", "Ö1"), to = Table("Arka", "Y1");
+            var form = OpenTicket(from);
+            Type(form, "100"); Type(form, "120");
+            Click(form, "metroChangeTable", map =>
+            {
+                map.GetType().GetMethod("frmTableView_Shown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, new object[] { map, System.EventArgs.Empty });
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Button(map, "Arka", "Y1").Controls[0], new object[] { System.EventArgs.Empty });
+            });
+
+            Assert.False(form.Visible);
+            Assert.Empty(Dao.Query<TBL_MASA_HAREKET>(x => x.MasaId == from.Id));
+            Assert.Equal(2, Dao.Count<TBL_MASA_HAREKET>(x => x.MasaId == to.Id));
+        }
+
+        /// <summary>
+        /// Answers the payment window (024): this amount in cash, the rest (if any) by card, each
+        /// register taken from the choice window that follows.
+        /// </summary>
+        static System.Action<Form> Paid(double cash)
+        {
+            var click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            return f =>
+            {
+                if (f is Welroria.Controls.OptionControl.DynamicOptionsList)
+                {
+                    click.Invoke(All(f).Single(x => x.Name == "option0"), new object[] { System.EventArgs.Empty });
+                    return;
+                }
+                Field<Control>(f, "metroTextPaid").Text = cash.ToString();
+                click.Invoke(Field<Control>(f, "metroButtonNakit"), new object[] { System.EventArgs.Empty });
+                if (f.DialogResult != DialogResult.OK)
+                    click.Invoke(Field<Control>(f, "metroButtonKredi"), new object[] { System.EventArgs.Empty });
+            };
+        }
+
+        [Fact]
+        public void ATableIsPaidInTwoPartsTheLastSplitInCashAndCardEachADocumentWithItsLines()
+        {
+            Start();
+            AddArea("Havuz", "H", "1+1");
+            var table = Table("Havuz", "H1");
+            Assert.True(SaveTicket("Havuz", table, "100", "110", "120"));
+            var form = OpenTicket(table);
+            var guid = Dao.Single<TBL_MASA>(x => x.Id == table.Id).Adisyon_Guid;
+            var prices = Lines(form).ToDictionary(x => x.ProductCode, x => x.Price);
+
+            Select(form, "110");
+            Click(form, "metroHesapAl", Paid(prices["110"]));
+            Assert.Equal(new[] { "100", "120" }, Lines(form).Select(x => x.ProductCode));
+            Assert.Equal(2, Dao.Count<TBL_MASA_HAREKET>(x => x.MasaId == table.Id));
+            Click(form, "metroHesapAl", Paid(1));
+            Assert.False(form.Visible);
+
+            var documents = Dao.Query<TBL_EVRAK>(x => x.Masa_Id == table.Id).OrderBy(x => x.Id).ToList();
+            Assert.Equal(2, documents.Count);
+            Assert.Equal(prices["110"], documents[0].Toplam_Tutar, 2);
+            Assert.Equal(prices["100"] + prices["120"], documents[1].Toplam_Tutar, 2);
+            Assert.Equal(new[] { 1, 2 }, documents.Select(d => Dao.Count<TBL_URUN_HAREKET>(x => x.Evrak_Id == d.Id)));
+            int last = documents[1].Id;
+            var split = Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == last).Select(x => x.Ana_Alacak).OrderBy(x => x);
+            Assert.Equal(new[] { 1, prices["100"] + prices["120"] - 1 }, split);
+            Assert.Empty(Dao.Query<TBL_MASA_HAREKET>(x => x.MasaId == table.Id));
+            Assert.NotEqual(guid, Dao.Single<TBL_MASA>(x => x.Id == table.Id).Adisyon_Guid);
         }
 
         [Fact]
