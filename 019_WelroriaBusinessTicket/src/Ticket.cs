@@ -1317,8 +1317,8 @@ namespace Welroria.Business.Ticket
                 {
                     if (AppServices.ParametreService.MusteriEkraniSonUrunuGonder)
                     {
-                        // With MusteriEkraniSonUrunuGonder on, only the first list entry is sent.
-                        var item = ticketItems[0];
+                        // With MusteriEkraniSonUrunuGonder on, only the last line entered is sent.
+                        var item = ticketItems[ticketItems.Count - 1];
                         string Aciklama = "";
                         if (item.Description != null)
                         {

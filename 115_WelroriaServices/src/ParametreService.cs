@@ -561,6 +561,9 @@ namespace Welroria.Services
                     AppServices.Workspace.Refresh(objprm);
                     AppServices.Workspace.CommitChanges();
                 }
+                // The rows cached by ParametreGetir are read again, so the value saved here is
+                // the one read next.
+                if (chk) Parametreler = null;
 
                 IsSave = false;
                 // After a change, the matching public property on this service is updated so its

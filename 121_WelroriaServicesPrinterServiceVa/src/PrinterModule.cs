@@ -36,7 +36,12 @@ namespace Welroria.Services.PrinterService
                 + registry.ReplaceValues(sablon.Satir_Tasarim ?? "")
                 + registry.ReplaceValues(sablon.Son_Tasarim ?? "");
 
-            PrinterStandIn.Print(Printer.Aciklama, new FormattedDocument(text, Printer.Toplam_Karakter_Sayisi).GetFormattedText());
+            // An HTML printer is a file (the customer display's index.html): the page is written
+            // to its connection point as it is; the others go to the printer stand-in.
+            if (Printer.IsHtmlPrinter)
+                System.IO.File.WriteAllText(Printer.Yazici_Baglanti_Noktasi, text);
+            else
+                PrinterStandIn.Print(Printer.Aciklama, new FormattedDocument(text, Printer.Toplam_Karakter_Sayisi).GetFormattedText());
             return new RPrinterServicePrint();
         }
 

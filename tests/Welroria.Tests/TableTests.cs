@@ -9,7 +9,9 @@ using Welroria.Business.Ticket;
 using Welroria.Business.Ticket.Model;
 using Welroria.Infrastructure.Data.Model.Masa;
 using Welroria.Infrastructure;
+using Welroria.Infrastructure.Data.Model.Ayar;
 using Welroria.Infrastructure.Data.Model.Hareket;
+using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Infrastructure.Data.Model.Kullanıcı;
 using Welroria.Modules.TableModule;
 using Welroria.Modules.TicketModule;
@@ -165,9 +167,9 @@ namespace Welroria.Tests
             AppServices.ParametreService.SalesPrinterName = "FIS";
             // The fiscal register plug-in (036) takes each payment; it needs the register
             // department of the VAT rate, set for this terminal and read at login.
-            if (Dao.Count<Welroria.Infrastructure.Data.Model.Urun.TBL_KDV_DEPARTMAN_AYAR>(x => x.KDV == 18) == 0)
+            if (Dao.Count<TBL_KDV_DEPARTMAN_AYAR>(x => x.KDV == 18) == 0)
             {
-                AppServices.Workspace.Add(new Welroria.Infrastructure.Data.Model.Urun.TBL_KDV_DEPARTMAN_AYAR { KDV = 18, DepartmanId = 1, Terminal_Id = LocalSettings.Terminal.TerminalId });
+                AppServices.Workspace.Add(new TBL_KDV_DEPARTMAN_AYAR { KDV = 18, DepartmanId = 1, Terminal_Id = LocalSettings.Terminal.TerminalId });
                 AppServices.Workspace.CommitChanges();
                 Assert.True(LoginOperation.TryLogin("1", "Admin"));
             }
@@ -221,7 +223,7 @@ namespace Welroria.Tests
             Assert.Equal(new[] { "100", "120" }, Lines(form).Select(x => x.ProductCode));
             Click(form, "metroClosingButton");
 
-            var lines = Dao.Query<TBL_MASA_HAREKET>(x => x.MasaId == table.Id).ToDictionary(x => Dao.Single<Welroria.Infrastructure.Data.Model.Urun.TBL_URUN>(u => u.Id == x.UrunId).StokKod);
+            var lines = Dao.Query<TBL_MASA_HAREKET>(x => x.MasaId == table.Id).ToDictionary(x => Dao.Single<TBL_URUN>(u => u.Id == x.UrunId).StokKod);
             Assert.Equal(new[] { "100", "120" }, lines.Keys.OrderBy(x => x));
             Assert.Equal(lines["100"].Fiyat * 0.1, lines["100"].Indirim_Tutar, 2);
             Assert.Equal(lines["120"].Fiyat, lines["120"].Indirim_Tutar, 2);
@@ -279,7 +281,7 @@ namespace Welroria.Tests
             Click(form, "metroClosingButton");
 
             var bill = Assert.Single(Printed("FIS", started));
-            var names = Dao.Query<Welroria.Infrastructure.Data.Model.Urun.TBL_URUN>(x => x.StokKod == "100" || x.StokKod == "110").Select(x => x.UrunAdi);
+            var names = Dao.Query<TBL_URUN>(x => x.StokKod == "100" || x.StokKod == "110").Select(x => x.UrunAdi);
             Assert.All(names, x => Assert.Contains(x, bill));
             Assert.Contains("TOPLAM : ", bill);
             Assert.All(Dao.Query<TBL_MASA_HAREKET>(x => x.MasaId == table.Id), x => Assert.Equal(2, x.DurumId));
@@ -354,6 +356,123 @@ namespace Welroria.Tests
             Assert.Equal(new[] { 1, prices["100"] + prices["120"] - 1 }, split);
             Assert.Empty(Dao.Query<TBL_MASA_HAREKET>(x => x.MasaId == table.Id));
             Assert.NotEqual(guid, Dao.Single<TBL_MASA>(x => x.Id == table.Id).Adisyon_Guid);
+        }
+
+        [Fact]
+        public void CoverChargeIsAskedOnAnEmptyTicketAndOfTheSavedLinesOnlyItsOneGrowsByPlus()
+        {
+            Start();
+            AddArea("Kuver", "V", "1+1");
+            var table = Table("Kuver", "V1");
+            AppServices.ParametreService.KuverStokKodu = "130";
+            try
+            {
+                var form = new frmTicketView(table.Id);
+                Answer(() => { form.Show(); Assert.True(Until(() => Lines(form).Count == 1)); }, f => { Field<Control>(f, "metroValue").Text = "4"; Choose(f, "Tamam"); });
+                Assert.Equal("130", Lines(form)[0].ProductCode);
+                Assert.Equal(4, Lines(form)[0].Amount);
+                Type(form, "100");
+                Click(form, "metroClosingButton");
+
+                form = OpenTicket(table);
+                Select(form, "130", "100");
+                Click(form, "metroYukseltButton");
+                Assert.Equal(new[] { 5.0, 1.0 }, Lines(form).Select(x => x.Amount));
+                Click(form, "metroClosingButton");
+            }
+            finally
+            {
+                AppServices.ParametreService.KuverStokKodu = "";
+            }
+        }
+
+        [Fact]
+        public void NewLinesArePrintedOnTheKitchenPrinterOfTheirGroupWhenTheTicketIsSent()
+        {
+            Start();
+            if (Dao.Count<TBL_YAZICI>(x => x.Aciklama == "MUTFAK") == 0)
+            {
+                var kitchen = new TBL_YAZICI { Aciklama = "MUTFAK", Yazici_Turu = 5, Yazici_Baglanti_Noktasi = "COM2;9600", Toplam_Karakter_Sayisi = 42, Aktif_Sablon_Id = Dao.Single<TBL_YAZICI_SABLON>(x => x.Ad == "Mutfak Şablonu").Id };
+                AppServices.Workspace.Add(kitchen);
+                AppServices.Workspace.CommitChanges();
+                var group = Dao.Single<TBL_URUN_GRUP>(x => x.Grup_isim == "TEST");
+                group.Yazici_Id = kitchen.Id;
+                AppServices.Workspace.Refresh(group);
+                AppServices.Workspace.CommitChanges();
+            }
+            AddArea("Mutfak", "M", "1+1");
+            var started = System.DateTime.Now.AddSeconds(-1);
+            var form = OpenTicket(Table("Mutfak", "M1"));
+            Type(form, "100"); Type(form, "110");
+            Click(form, "metroClosingButton");
+
+            var order = Assert.Single(Printed("MUTFAK", started));
+            Assert.All(Dao.Query<TBL_URUN>(x => x.StokKod == "100" || x.StokKod == "110"), x => Assert.Contains(x.UrunAdi, order));
+            Assert.Contains("M1", order);
+        }
+
+        /// <summary>
+        /// The ticket sends its last line to the customer display (135) through the display's
+        /// HTML printer, whose page is index.html beside the program. The display window opens;
+        /// under Mono its WebBrowser has no engine, so the page itself is read here.
+        /// </summary>
+        [Fact]
+        public void TheCustomerDisplayOpensAndItsPageBesideTheProgramShowsTheLastLineOrdered()
+        {
+            Start();
+            if (Dao.Count<TBL_YAZICI>(x => x.Aciklama == "EKRAN") == 0)
+            {
+                AppServices.Workspace.Add(new TBL_YAZICI
+                {
+                    Aciklama = "EKRAN", Yazici_Turu = 1, Yazici_Baglanti_Noktasi = "index.html",
+                    Aktif_Sablon = new TBL_YAZICI_SABLON { Ad = "EKRAN", Baslik_Tasarim = "<html><body>", Satir_Tasarim = "<p>[Urun:Adi] [Urun:Miktar]</p>", Son_Tasarim = "</body></html>" }
+                });
+                AppServices.Workspace.CommitChanges();
+            }
+            AppServices.ParametreService.CustomerScreenTemplateName = "EKRAN";
+            File.Delete("index.html");
+            try
+            {
+                AddArea("Ekran", "E", "1+1");
+                var form = OpenTicket(Table("Ekran", "E1"));
+                Type(form, "100"); Type(form, "110");
+                var last = Dao.Single<TBL_URUN>(x => x.StokKod == "110").UrunAdi;
+                Assert.True(Until(() => File.Exists("index.html") && File.ReadAllText("index.html").Contains(last)));
+                Assert.DoesNotContain(Dao.Single<TBL_URUN>(x => x.StokKod == "100").UrunAdi, File.ReadAllText("index.html"));
+                Assert.NotNull(typeof(Welroria.Modules.CustomerScreenModule.CustomerScreenView).GetField("frm", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+                Click(form, "metroClosingButton");
+            }
+            finally
+            {
+                AppServices.ParametreService.CustomerScreenTemplateName = "";
+                File.Delete("index.html");
+            }
+        }
+
+        [Fact]
+        public void TheMapColoursATableEmptyOrderedBillPrintedOrInUse()
+        {
+            Start();
+            AddArea("Renk", "N", "1+4");
+            TBL_MASA ordered = Table("Renk", "N2"), printed = Table("Renk", "N3"), inUse = Table("Renk", "N4");
+            Assert.True(SaveTicket("Renk", ordered, "100"));
+            Assert.True(SaveTicket("Renk", printed, "100"));
+            Assert.True(SaveTicket("Renk", inUse, "100"));
+            Assert.True(new TicketModule().WriterDocumentClick(new QWriterDocumentQuery { TableLocation = "Renk", TableName = "N3" }).Successful);
+            // Printing took the table for the user, as an open ticket does; closing gives it back.
+            new TicketModule().KullaniciAta(null, printed.Id);
+            new TicketModule().LoadTicketItems(new QLoadTicketQuery { TableId = inUse.Id });
+
+            using (var map = new frmTableView(false))
+            {
+                map.Show();
+                map.GetType().GetMethod("frmTableView_Shown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, new object[] { map, System.EventArgs.Empty });
+                // The map's refresh pass (its timer's work) colours the tables by their state.
+                Field<TableController>(map, "tableController").CreateTableButton();
+                var colours = new[] { "N1", "N2", "N3", "N4" }.Select(x => Button(map, "Renk", x).UCBackColor).ToList();
+                Assert.Equal(4, colours.Distinct().Count());
+                map.Close();
+            }
         }
 
         [Fact]
