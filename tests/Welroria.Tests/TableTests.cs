@@ -22,8 +22,10 @@ using Xunit;
 namespace Welroria.Tests
 {
     /// <summary>
-    /// Restaurant tables: the add-table screen (090), a table's ticket saved and moved (019), and
-    /// the table map (017's TableController in 090's form) colouring each table by its state.
+    /// Restaurant tables: the add-table screen (090), the table map (017's TableController in
+    /// 090's form) colouring each table by its state, and a table's ticket (092 over 019) driven
+    /// through its own keys and buttons: order, cancel, complimentary, discount, cover charge,
+    /// kitchen and bill printing, the move to another table, payment in parts, the customer display.
     /// </summary>
     public class TableTests
     {
