@@ -361,6 +361,41 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void APaymentLeftUnfinishedIsKeptAsAPartPaymentAndFoldedIntoTheLastDocument()
+        {
+            Start();
+            AddArea("Kısmi", "P", "1+1");
+            var table = Table("Kısmi", "P1");
+            Assert.True(SaveTicket("Kısmi", table, "100", "110"));
+            var form = OpenTicket(table);
+            double total = Lines(form).Sum(x => x.Total);
+            var pay = Paid(0);
+
+            // 5 in cash, then the payment window is closed: the part paid is accepted.
+            Click(form, "metroHesapAl", f =>
+            {
+                if (f is Welroria.Controls.MultiplePaymentControl.MultiplePayForm)
+                {
+                    Field<Control>(f, "metroTextPaid").Text = "5";
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<Control>(f, "metroButtonNakit"), new object[] { System.EventArgs.Empty });
+                    f.DialogResult = DialogResult.Cancel;
+                }
+                else if (f is Welroria.Controls.OptionControl.DynamicOptionsList) pay(f);
+                else f.DialogResult = DialogResult.OK;
+            });
+            var part = Dao.Single<TBL_EVRAK>(x => x.Masa_Id == table.Id);
+            Assert.Equal(3, part.Evrak_Tipi);
+            Assert.Equal(5, part.Toplam_Tutar, 2);
+            Assert.Equal(2, Lines(form).Count);
+
+            Click(form, "metroHesapAl", Paid(total - 5));
+            var sale = Dao.Single<TBL_EVRAK>(x => x.Masa_Id == table.Id);
+            Assert.NotEqual(part.Id, sale.Id);
+            Assert.Equal(total, sale.Toplam_Tutar, 2);
+            Assert.Equal(total, Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == sale.Id).Sum(x => x.Ana_Alacak), 2);
+        }
+
+        [Fact]
         public void CoverChargeIsAskedOnAnEmptyTicketAndOfTheSavedLinesOnlyItsOneGrowsByPlus()
         {
             Start();
