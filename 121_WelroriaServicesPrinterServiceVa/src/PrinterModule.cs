@@ -37,10 +37,14 @@ namespace Welroria.Services.PrinterService
                 + registry.ReplaceValues(sablon.Satir_Tasarim ?? "")
                 + registry.ReplaceValues(sablon.Son_Tasarim ?? "");
 
+            // An HTML printer is a file (the customer display's index.html): the page is written
+            // to its connection point as it is. A demo or text printer prints to the file its
+            // connection point names (the e-mail and e-invoice callers read it back); the others
+            // are devices and go to the printer stand-in.
             var formatted = new FormattedDocument(text, Printer.Toplam_Karakter_Sayisi).GetFormattedText();
-            // A demo or text printer prints to the file its connection point names (the e-mail and
-            // e-invoice callers read it back); the others are devices.
-            if (Printer.IsDemoPrinter || Printer.IsTextPrinter)
+            if (Printer.IsHtmlPrinter)
+                File.WriteAllText(Printer.Yazici_Baglanti_Noktasi, text);
+            else if (Printer.IsDemoPrinter || Printer.IsTextPrinter)
                 File.WriteAllText(Printer.Yazici_Baglanti_Noktasi, formatted);
             else
                 PrinterStandIn.Print(Printer.Aciklama, formatted);
