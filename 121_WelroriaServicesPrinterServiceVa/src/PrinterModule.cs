@@ -5,17 +5,19 @@ using Welroria.Services.PrinterService.Formatters;
 using Welroria.Services.PrinterService.ValueChangers;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
+using System.Data;
 using System.IO;
 using System.Linq;
 
 namespace Welroria.Services.PrinterService
 {
     /// <summary>
-    /// The printer service: fills the printer's active template with a document's values and
-    /// sends the text to the printer.
+    /// The printer service: fills the printer's active template with a document's values, or a
+    /// screen's table, and sends the text to the printer.
     /// </summary>
     [Export(typeof(IPrinterModule))]
-    public class PrinterModule : IPrinterModule
+    [Export(typeof(IPrinterServiceV2))]
+    public class PrinterModule : IPrinterModule, IPrinterServiceV2
     {
         /// <summary>
         /// Prints one document on Printer with its active template. The header, the product lines
@@ -37,18 +39,47 @@ namespace Welroria.Services.PrinterService
                 + registry.ReplaceValues(sablon.Satir_Tasarim ?? "")
                 + registry.ReplaceValues(sablon.Son_Tasarim ?? "");
 
-            // An HTML printer is a file (the customer display's index.html): the page is written
-            // to its connection point as it is. A demo or text printer prints to the file its
-            // connection point names (the e-mail and e-invoice callers read it back); the others
-            // are devices and go to the printer stand-in.
-            var formatted = new FormattedDocument(text, Printer.Toplam_Karakter_Sayisi).GetFormattedText();
-            if (Printer.IsHtmlPrinter)
-                File.WriteAllText(Printer.Yazici_Baglanti_Noktasi, text);
-            else if (Printer.IsDemoPrinter || Printer.IsTextPrinter)
-                File.WriteAllText(Printer.Yazici_Baglanti_Noktasi, formatted);
-            else
-                PrinterStandIn.Print(Printer.Aciklama, formatted);
+            Output(Printer.IsHtmlPrinter, Printer.IsDemoPrinter || Printer.IsTextPrinter, Printer.Yazici_Baglanti_Noktasi, Printer.Aciklama, text, Printer.Toplam_Karakter_Sayisi);
             return new RPrinterServicePrint();
+        }
+
+        /// <summary>
+        /// Prints a screen's table (TabloYazdir) with the printer's template: each "[column]" of
+        /// the header and footer takes the value of the single-row table, and the line design is
+        /// repeated for each row of the many-row table (or of the single-row one when it comes
+        /// alone, as the per-row SMS and e-mail sends hand it).
+        /// </summary>
+        public void DoPrint(QPrinterInfo Printer, DataTable table1, DataTable table2)
+        {
+            var first = table1 != null && table1.Rows.Count > 0 ? table1.Rows[0] : null;
+            var rows = (table2 ?? table1)?.Rows.Cast<DataRow>() ?? Enumerable.Empty<DataRow>();
+            var text = Fill(Printer.Baslik_Tasarim, first) + string.Concat(rows.Select(r => Fill(Printer.Satir_Tasarim, r))) + Fill(Printer.Son_Tasarim, first);
+            Output(Printer.IsHtmlPrinter, Printer.IsDemoPrinter || Printer.IsTextPrinter, Printer.Yazici_Baglanti_Noktasi, "TABLO", text, Printer.Toplam_Karakter_Sayisi);
+        }
+
+        static string Fill(string design, DataRow row)
+        {
+            design = design ?? "";
+            if (row != null)
+                foreach (DataColumn column in row.Table.Columns)
+                    design = design.Replace("[" + column.ColumnName + "]", row[column].ToString());
+            return design;
+        }
+
+        /// <summary>
+        /// An HTML printer is a file (the customer display's index.html): the page is written to
+        /// its connection point as it is. A demo or text printer prints to the file its connection
+        /// point names (the e-mail, SMS and e-invoice callers read it back); the others are
+        /// devices and go to the printer stand-in.
+        /// </summary>
+        static void Output(bool html, bool file, string connectionPoint, string name, string text, int width)
+        {
+            if (html)
+                File.WriteAllText(connectionPoint, text);
+            else if (file)
+                File.WriteAllText(connectionPoint, new FormattedDocument(text, width).GetFormattedText());
+            else
+                PrinterStandIn.Print(name, new FormattedDocument(text, width).GetFormattedText());
         }
 
         /// <summary>

@@ -63,7 +63,7 @@ namespace Welroria.Tests
         }
 
         [Fact]
-        public void ScreensTableGoesToThePrinterChosenAmongTheScreensPrintersWithItsTemplate()
+        public void ScreensTableIsPrintedOnThePrinterChosenAmongTheScreensPrintersWithItsTemplate()
         {
             TestDatabase.Enable();
             Assert.True(LoginOperation.TryLogin("1", "Admin"));
@@ -75,6 +75,7 @@ namespace Welroria.Tests
             // The screen's printer settings (PrinterSettingsUI, modal) get a template and a printer
             // typed in; the printer choice of the print gets the first printer offered.
             var offered = new List<string>();
+            string list = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_liste.txt");
             var query = new QYaziciAyarlar { FormAdi = "CustomerSearch1", TabloAdi = "metroGrid1", TabloAlanlar = new List<QTabloAlanlar> { new QTabloAlanlar { AlanAdi = "CariKod" } } };
             RTabloYazdir result;
             using (var timer = new Timer { Interval = 100 })
@@ -89,7 +90,7 @@ namespace Welroria.Tests
                             Field<Control>(f, "txtSablonAdi").Text = "CARI LISTE";
                             Field<Control>(f, "txtSatir").Text = "[CariKod]";
                             Click(f, "btnSablonKaydet_Click");
-                            Field<System.ComponentModel.BindingList<TBL_YAZICI>>(f, "yazicilar").Add(new TBL_YAZICI { Aciklama = "Liste Yazıcısı", Yazici_Turu = (int)YAZICI_TURU.FATURA });
+                            Field<System.ComponentModel.BindingList<TBL_YAZICI>>(f, "yazicilar").Add(new TBL_YAZICI { Aciklama = "Liste Yazıcısı", Yazici_Turu = (int)YAZICI_TURU.FATURA, Yazici_Baglanti_Noktasi = list });
                             Click(f, "btnYaziciKaydet_Click");
                             f.Close();
                         }
@@ -110,8 +111,11 @@ namespace Welroria.Tests
             Assert.Equal("[CariKod]", sablon.Satir_Tasarim);
             Assert.Equal(sablon.Id, Dao.Single<TBL_YAZICI>(x => x.Aciklama == "Liste Yazıcısı").Aktif_Sablon_Id);
             Assert.Equal(new[] { "Liste Yazıcısı" }, offered);
-            // The table printer (IPrinterServiceV2) is a module this installation does not have.
-            Assert.Equal(Welroria.Localization.Properties.Resources.ErrorMessage_ModuleNotInstalled, result.HataMesaj);
+            // The table printer (IPrinterServiceV2 of 121) prints the line design for the row; this
+            // printer type (FATURA) is a file at its connection point.
+            Assert.Null(result.HataMesaj);
+            Assert.Equal("C1", File.ReadAllText(list).Trim());
+            File.Delete(list);
 
             // A table with no printer of its own is refused, unless the screen asks to ignore it.
             var other = new QTabloYazdir { FormAdi = "CustomerSearch1", TabloAdi = "metroGrid2", CokSatirliTablo = table };
