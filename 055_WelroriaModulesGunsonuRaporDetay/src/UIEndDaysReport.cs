@@ -180,7 +180,7 @@ namespace Welroria.Modules.GunsonuRaporDetay
                         ReportType = EZReportType.UrunRaporZ,
                         DisplayColumnNames = alangosterUrun,
                         StartDate = Welroria.Business.Convert.Translate.ToSQLDate(reportQuery.StartDate),
-                        EndDate = Welroria.Business.Convert.Translate.ToSQLDate(reportQuery.EndDate)
+                        EndDate = Welroria.Business.Convert.Translate.ToSQLDate(reportQuery.EndDate, false)
                     });
                     if (resultUrunZRapor != null)
                     {
@@ -192,7 +192,7 @@ namespace Welroria.Modules.GunsonuRaporDetay
                         ReportType = EZReportType.GrupRaporZ,
                         DisplayColumnNames = alangosterGrup,
                         StartDate = Welroria.Business.Convert.Translate.ToSQLDate(reportQuery.StartDate),
-                        EndDate = Welroria.Business.Convert.Translate.ToSQLDate(reportQuery.EndDate)
+                        EndDate = Welroria.Business.Convert.Translate.ToSQLDate(reportQuery.EndDate, false)
                     });
                     if (resultGrupZRapor != null)
                     {

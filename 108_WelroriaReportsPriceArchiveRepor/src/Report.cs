@@ -48,6 +48,8 @@ namespace Welroria.Reports.PriceArchiveReport
         {
             InitializeComponent();
             FiyatArsiv = new List<QFiyatArsiv>(); TarihYenile();
+            // The grid's columns are there before the first listing, which reads them.
+            metroProductList.Binding(FiyatArsiv, this);
 
         }
 

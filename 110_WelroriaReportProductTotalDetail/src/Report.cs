@@ -284,18 +284,20 @@ namespace Welroria.Report.ProductTotalDetailReport
                             else
                                 dr = foundRow;
 
+                            // A return (Iade) takes its quantity and amount off the period.
+                            double sign = doc.Iade ? -1 : 1;
                             #region 
                             switch (Query.ReportDateType)
                             {
                                 case EProductDetailDateType.Daily:
                                     string day = MonthToString(doc.Evrak_Tarih.Date.Day);
-                                    double totalMiktarDaily = Translate.ToDouble(dr[string.Format(miktar, day)]) + item.Evrak_Miktar;
+                                    double totalMiktarDaily = Translate.ToDouble(dr[string.Format(miktar, day)]) + sign * item.Evrak_Miktar;
                                     // Amount per movement is price with VAT, times rate and base
                                     // quantity, minus discount. For example, Orj_Fiyat 100,
                                     // Kdv_Oran 18, Kur 1, Ana_Miktar 2 and Iskonto_Tutar 10 give
                                     // 100 * 1.18 * 1 * 2 - 10 = 226. Quantity uses Evrak_Miktar,
                                     // not Ana_Miktar.
-                                    double totalTutarDaily = Translate.ToDouble(dr[string.Format(tutar, day)]) + (item.Orj_Fiyat * (1 + item.Kdv_Oran / 100d) * item.Kur * item.Ana_Miktar - item.Iskonto_Tutar);
+                                    double totalTutarDaily = Translate.ToDouble(dr[string.Format(tutar, day)]) + sign * (item.Orj_Fiyat * (1 + item.Kdv_Oran / 100d) * item.Kur * item.Ana_Miktar - item.Iskonto_Tutar);
 
                                     dr[string.Format(miktar, day)] = totalMiktarDaily;
                                     dr[string.Format(tutar, day)] = totalTutarDaily;
@@ -303,16 +305,16 @@ namespace Welroria.Report.ProductTotalDetailReport
                                 case EProductDetailDateType.Monthly:
                                     string month = Aylar[doc.Evrak_Tarih.Month - 1].ToString();
 
-                                    double totalMiktar = Translate.ToDouble(dr[string.Format(miktar, month)]) + item.Evrak_Miktar;
-                                    double totalTutar = Translate.ToDouble(dr[string.Format(tutar, month)]) + (item.Orj_Fiyat * (1 + item.Kdv_Oran / 100d) * item.Kur * item.Ana_Miktar - item.Iskonto_Tutar);
+                                    double totalMiktar = Translate.ToDouble(dr[string.Format(miktar, month)]) + sign * item.Evrak_Miktar;
+                                    double totalTutar = Translate.ToDouble(dr[string.Format(tutar, month)]) + sign * (item.Orj_Fiyat * (1 + item.Kdv_Oran / 100d) * item.Kur * item.Ana_Miktar - item.Iskonto_Tutar);
 
                                     dr[string.Format(miktar, month)] = totalMiktar;
                                     dr[string.Format(tutar, month)] = totalTutar;
                                     break;
                                 case EProductDetailDateType.Yearly:
                                     string year = doc.Evrak_Tarih.Year.ToString();
-                                    dr[string.Format(miktar, year)] = Translate.ToDouble(dr[string.Format(miktar, year)]) + item.Evrak_Miktar;
-                                    dr[string.Format(tutar, year)] = Translate.ToDouble(dr[string.Format(tutar, year)]) + (item.Orj_Fiyat * (1 + item.Kdv_Oran / 100d) * item.Kur * item.Ana_Miktar - item.Iskonto_Tutar);
+                                    dr[string.Format(miktar, year)] = Translate.ToDouble(dr[string.Format(miktar, year)]) + sign * item.Evrak_Miktar;
+                                    dr[string.Format(tutar, year)] = Translate.ToDouble(dr[string.Format(tutar, year)]) + sign * (item.Orj_Fiyat * (1 + item.Kdv_Oran / 100d) * item.Kur * item.Ana_Miktar - item.Iskonto_Tutar);
                                     break;
                             }
                             #endregion

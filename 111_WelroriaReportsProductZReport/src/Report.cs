@@ -120,7 +120,7 @@ namespace Welroria.Reports.ProductZReport
                             case QDateType.DocumentDate:
                                 // Both bounds are exclusive, so a record stamped exactly at a
                                 // bound is left out.
-                                DateFilter = x => x.Kayit_Tarih > query.StartDate && x.Kayit_Tarih < query.EndDate;
+                                DateFilter = x => x.Evrak_Tarih > query.StartDate && x.Evrak_Tarih < query.EndDate;
                                 break;
                             case QDateType.ApproveDate:
                                 // Records with no approve date never match in approve-date mode.
@@ -129,7 +129,7 @@ namespace Welroria.Reports.ProductZReport
                                     x.Kontrol_Tarih < query.EndDate;
                                 break;
                             case QDateType.SaveDate:
-                                DateFilter = x => x.Evrak_Tarih > query.StartDate && x.Evrak_Tarih < query.EndDate;
+                                DateFilter = x => x.Kayit_Tarih > query.StartDate && x.Kayit_Tarih < query.EndDate;
                                 break;
                         }
                         // The date filter is added only when both dates are given. A date type

@@ -64,7 +64,8 @@ namespace Welroria.Tests
                 list.SetSearchText(barcode);
                 var customers = typeof(CustomerSearch1).GetField("customers", BindingFlags.NonPublic | BindingFlags.Instance);
                 var wait = DateTime.Now.AddSeconds(20);
-                while (!((List<VIEW_CARI>)customers.GetValue(list)).Any(x => x.CariKod == code) && DateTime.Now < wait)
+                // Until the search has run: the list shows every customer when it opens.
+                while (!((List<VIEW_CARI>)customers.GetValue(list)).Select(x => x.CariKod).SequenceEqual(new[] { code }) && DateTime.Now < wait)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(50);

@@ -623,12 +623,12 @@ namespace Welroria.Business.Reports
                                                 // the gross price and the raw cost. FIFO costing,
                                                 // type 1, replaces either formula, and a null FIFO
                                                 // cost counts as zero.
-                                                Func<TBL_URUN_HAREKET, double> urunharketKar = x => (x.Orj_Fiyat * x.Kur * x.Ana_Miktar) - x.Iskonto_Tutar - ((x.Orj_Maliyet / (1 + (x.Maliyet_KDV / 100))) * x.Kur * x.Ana_Miktar);
+                                                Func<TBL_URUN_HAREKET, double> urunharketKar = x => (x.Orj_Fiyat * x.Kur * x.Ana_Miktar) - x.Iskonto_Tutar - ((x.Orj_Maliyet / (1 + (x.Maliyet_KDV / 100.0))) * x.Kur * x.Ana_Miktar);
                                                 if (RaporMaliyetiVergisizHesapla)
                                                     urunharketKar = x => (x.Orj_Fiyat_VergiDahil * x.Kur * x.Ana_Miktar) - x.Iskonto_Tutar - (x.Orj_Maliyet * x.Kur * x.Ana_Miktar);
 
                                                 if (AppServices.ParametreService.MaliyetHesaplamaTuru == 1)
-                                                    urunharketKar = x => (x.Orj_Fiyat * x.Kur * x.Ana_Miktar) - x.Iskonto_Tutar - ((x.Fifo_Maliyet == null ? 0 : (double)x.Fifo_Maliyet.Value) / (1 + (x.Maliyet_KDV / 100))) * x.Kur * x.Ana_Miktar;
+                                                    urunharketKar = x => (x.Orj_Fiyat * x.Kur * x.Ana_Miktar) - x.Iskonto_Tutar - ((x.Fifo_Maliyet == null ? 0 : (double)x.Fifo_Maliyet.Value) / (1 + (x.Maliyet_KDV / 100.0))) * x.Kur * x.Ana_Miktar;
 
                                                 var evrakKar = evrak.Urun_Hareketler.Sum(urunharketKar);
                                                 

@@ -1,0 +1,350 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Welroria.Business.Data;
+using Welroria.Business.Operation;
+using Welroria.Business.Reports;
+using Welroria.Business.Templates;
+using Welroria.Business.Types;
+using Welroria.Domain.Model;
+using Welroria.Infrastructure.Data.Model.Cari;
+using Welroria.Infrastructure.Data.Model.Urun;
+using Welroria.Persistance.Data;
+using Welroria.Services;
+using Xunit;
+
+namespace Welroria.Tests
+{
+    /// <summary>
+    /// The reports over one set of documents saved by EVRAK.Save on two days of March 2021, a
+    /// month no other test writes in: each figure is worked out by hand from what was entered.
+    /// </summary>
+    public class ReportFigureTests
+    {
+        internal static readonly DateTime Day1 = new DateTime(2021, 3, 10, 10, 0, 0), Day2 = new DateTime(2021, 3, 11, 10, 0, 0);
+        static readonly DateTime From = Day1.Date, To = Day2.Date.AddDays(1).AddSeconds(-1);
+        static bool made;
+
+        /// <summary>
+        /// Products A (118 with 18 % VAT) and B (54 with 8 %) in their own group, a customer, and:
+        /// day 1 a purchase invoice of 10 A at 50 and 10 B at 20 net, a sales invoice of 2 A at
+        /// 100 and 3 B at 50 net with 10.80 off B; day 2 a receipt of 1 A and its return; all paid
+        /// in cash. Then A's price goes up to 130, with 8 A and 7 B in stock.
+        /// </summary>
+        internal static void Make()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            if (made) return;
+            Product("RPA", 118, 18, 0);
+            Product("RPB", 54, 8, 0);
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "RPC", Unvan = "Rapor Carisi", Barkod = "RPC" }, null).Successful);
+            Save(Day1, EVRAK_TURLERI.AlışFaturası, false, Line("RPA", 10, 50, 18, 0), Line("RPB", 10, 20, 8, 0));
+            Save(Day1, EVRAK_TURLERI.SatışFaturası, false, Line("RPA", 2, 100, 18, 0), Line("RPB", 3, 50, 8, 10.8));
+            Save(Day2, EVRAK_TURLERI.SatışFişi, false, Line("RPA", 1, 100, 18, 0));
+            Save(Day2, EVRAK_TURLERI.SatışFişi, true, Line("RPA", 1, 100, 18, 0));
+            Product("RPA", 130, 18, 20);
+            made = true;
+        }
+
+        static void Product(string code, double price, int tax, int minimum)
+        {
+            int id = Dao.Select<TBL_URUN, int>(x => x.Id, x => x.StokKod == code).FirstOrDefault();
+            var result = URUNLER.AddOrUpdate(new QProductView
+            {
+                Id = id, StokKod = code, UrunAdi = "Rapor " + code, BirimAdi = "ADET", Grup = "RAPOR", Para_Birimi_Adi = "TL",
+                Satis_Fiyat = price, Satis_KDV = tax, Alis_KDV = tax, Aktif = true, MinimumStok = minimum
+            });
+            Assert.True(result.Successful, result.ErrorMessage);
+        }
+
+        /// <summary>A line as the basket hands it on: net unit price, discount with VAT, VAT of the line after the discount.</summary>
+        static QProduct Line(string code, double amount, double net, int tax, double discount)
+        {
+            double gross = net * (1 + tax / 100.0);
+            return new QProduct
+            {
+                Barkod = code, StokKod = code, Amount = amount, DocumentAmount = amount, Unit = "ADET", DocumentUnit = "ADET",
+                CurrencyRate = 1, Fiyat = net, FiyatVergili = gross, NetFiyat = net, TaxRate = tax, DiscountTotal = discount,
+                TaxTotal = (gross * amount - discount) * tax / (100.0 + tax), StoreName = AppServices.CurrentLoggedInUser.Depo.DepoAd
+            };
+        }
+
+        static void Save(DateTime date, EVRAK_TURLERI type, bool isReturn, params QProduct[] lines)
+        {
+            var user = AppServices.CurrentLoggedInUser;
+            double total = lines.Sum(x => x.FiyatVergili * x.Amount - x.DiscountTotal);
+            var document = new QDocument
+            {
+                MainTotal = total, Currency = PARA_BIRIMI.GetMainCurrency, Document_Type = (int)type, Date = date, Return = isReturn,
+                Customer = Dao.Single<TBL_CARI>(x => x.CariKod == "RPC"), SourceStore = user.Depo.DepoAd, TargetStore = user.Depo.DepoAd
+            };
+            var kasa = new List<QSafeRegister>
+            {
+                new QSafeRegister { Name = user.Kasa.KasaAdi, Kasa_Id = user.Kasa.Id, Payment_Type = (int)PaymentType.CASH, SafeCurrency = PARA_BIRIMI.GetMainCurrency, Tutar = total }
+            };
+            var response = EVRAK.Save(lines.ToList(), document, kasa, false, null);
+            Assert.True(response.Basarili, response.Mesaj);
+        }
+
+        internal static List<string> Columns<T>()
+        {
+            using (var form = new Form())
+            {
+                var grid = new DataGridView();
+                form.Controls.Add(grid);
+                GridViewTemplate.Binding(grid, new List<T>(), form);
+                return GridViewTemplate.ViewColumnNames(grid);
+            }
+        }
+
+        /// <summary>The screen's own (private) field of that name.</summary>
+        static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        static void SetField(object form, string name, object value) => form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value);
+
+        /// <summary>Presses a key on a report screen, as its tiles and keyboard do.</summary>
+        static void Press(Form form, Keys key)
+        {
+            var handler = form.GetType().GetMethod("Form_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            handler.Invoke(form, new object[] { form, new KeyEventArgs(key) });
+        }
+
+        static RCustomerZReport CustomerZ(DateTime start, DateTime end, int? customerId = null)
+        {
+            var response = new Welroria.Reports.CustomerZReport.Report().GetReport(new QCustomerZQuery
+            {
+                StartDate = start, EndDate = end, CustomerId = customerId, DisplayColumnNames = Columns<QCustomerZ>(), LoadControl = new Control()
+            });
+            Assert.True(response.Successful, response.ErrorMessage);
+            return response;
+        }
+
+        [Fact]
+        public void CustomerZReportSumsTheCustomersSalesReturnsPurchasesTurnoverProfitAndCash()
+        {
+            Make();
+
+            var row = CustomerZ(From, To).CustomerZ.Single(x => x.CariKodu == "RPC");
+
+            Assert.Equal(6, row.Satis);
+            Assert.Equal(1, row.SatisIade);
+            Assert.Equal(118, row.SatisIadeDeger, 2);
+            Assert.Equal(20, row.Alim);
+            Assert.Equal(806, row.AlimDeger, 2);
+            // Turnover: 2 × 118 + 3 × 54 − 10.80 + 118 (the return is its own column).
+            Assert.Equal(505.2, row.Ciro, 2);
+            // Profit on net prices less cost without VAT: (100 − 50) × 3 + (50 − 20) × 3 − 10.80;
+            // the return takes (100 − 50) off the net profit.
+            Assert.Equal(229.2, row.Kar, 2);
+            Assert.Equal(179.2, row.NetKar, 2);
+            Assert.Equal(505.2, row.NakitTahsilat, 2);
+            Assert.Equal(2, row.SatisEvrakAdet);
+
+            // A customer filter that matches nothing lists nothing.
+            Assert.Empty(CustomerZ(From, To, -1).CustomerZ);
+        }
+
+        [Fact]
+        public void ReportsTakeADocumentByTheDateTypeSetForReports()
+        {
+            Make();
+            int saved = AppServices.ParametreService.ReportsFilterDateType;
+            try
+            {
+                AppServices.ParametreService.ReportsFilterDateType = (int)QDateType.EvrakTarihi;
+                Assert.Equal(5, CustomerZ(From, Day1.Date.AddDays(1).AddSeconds(-1)).CustomerZ.Single(x => x.CariKodu == "RPC").Satis);
+
+                // By save date the same documents are today's.
+                AppServices.ParametreService.ReportsFilterDateType = (int)QDateType.KayıtTarihi;
+                Assert.DoesNotContain(CustomerZ(From, To).CustomerZ, x => x.CariKodu == "RPC");
+                Assert.Equal(6, CustomerZ(DateTime.Today, DateTime.Today.AddDays(1).AddSeconds(-1)).CustomerZ.Single(x => x.CariKodu == "RPC").Satis);
+                var productZ = new Welroria.Reports.ProductZReport.Report().GetReport(new QProductZQuery
+                {
+                    ReportType = EZReportType.Urun, StartDate = DateTime.Today, EndDate = DateTime.Today, LoadControl = new Control(), DisplayColumnNames = Columns<QProductZ>()
+                }, null);
+                Assert.Equal(3, productZ.ProductsZ.Single(x => x.StokKodu == "RPA").Satis);
+            }
+            finally
+            {
+                AppServices.ParametreService.ReportsFilterDateType = saved;
+            }
+        }
+
+        [Fact]
+        public void VatReportSplitsSalesAndPurchasesByRateWithReturnsTakenOff()
+        {
+            Make();
+            using (var form = new Welroria.Modules.KDVModule.frmReport2())
+            {
+                SetField(form, "StartDate", From);
+                SetField(form, "EndDate", To);
+                Press(form, Keys.F1);
+                var rows = Field<List<Welroria.Modules.KDVModule.frmReport2.QKDVRapor>>(form, "Rows");
+
+                var high = rows.Single(x => x.KdvOran == 18);
+                Assert.Equal(200, high.SatisMatrah, 2);
+                Assert.Equal(36, high.HesaplananKdv, 2);
+                Assert.Equal(500, high.AlisMatrah, 2);
+                Assert.Equal(90, high.IndirilecekKdv, 2);
+                Assert.Equal(-54, high.OdenecekKdv, 2);
+                // The discount comes off the sale before the VAT is split out: 162 − 10.80 = 151.20.
+                var low = rows.Single(x => x.KdvOran == 8);
+                Assert.Equal(140, low.SatisMatrah, 2);
+                Assert.Equal(11.2, low.HesaplananKdv, 2);
+                Assert.Equal(16, low.IndirilecekKdv, 2);
+            }
+        }
+
+        [Fact]
+        public void BaBsReportListsTheCustomersInvoicesOfTheMonthFromTheLimitOn()
+        {
+            Make();
+            using (var form = new Welroria.Reports.BaBsRaporu.frmBABSReport())
+            {
+                SetField(form, "StartDate", From);
+                SetField(form, "EndDate", To);
+                Field<Control>(form, "metroTextLimit").Text = "300";
+                Press(form, Keys.F1);
+                var row = Field<List<QBaBs>>(form, "Rows").Single(x => x.CariKodu == "RPC");
+                Assert.True(row.Donem.StartsWith("2021") && row.Donem.EndsWith("03"), row.Donem);
+                Assert.Equal(700, row.BA, 2);
+                Assert.Equal(1, row.BAAdet);
+                // Receipts are no invoices: only the sales invoice, without VAT.
+                Assert.Equal(340, row.BS, 2);
+                Assert.Equal(1, row.BSAdet);
+
+                Field<Control>(form, "metroTextLimit").Text = "1000";
+                Press(form, Keys.F1);
+                Assert.Empty(Field<List<QBaBs>>(form, "Rows"));
+            }
+        }
+
+        [Fact]
+        public void ProductTotalDetailReportGivesEachDaysAndMonthsNetQuantityAndAmount()
+        {
+            Make();
+            Func<EProductDetailDateType, DataRow[]> report = type =>
+            {
+                var response = new Welroria.Report.ProductTotalDetailReport.Report().GetReport(new QProductTotalDetailQuery
+                {
+                    StartDate = Day1, EndDate = Day2, ReportDateType = type, ReportCardType = EProductDetailCardType.StockCart, LoadControl = new Control()
+                });
+                Assert.True(response.Successful, response.ErrorMessage);
+                return response.Table.Rows.Cast<DataRow>().ToArray();
+            };
+
+            var daily = report(EProductDetailDateType.Daily);
+            DataRow a = daily.Single(x => (string)x["Kod"] == "RPA"), b = daily.Single(x => (string)x["Kod"] == "RPB");
+            Assert.Equal(2, (double)a["10 miktar"]);
+            Assert.Equal(236, (double)a["10 tutar"], 2);
+            // Day 2: a receipt of one and its return.
+            Assert.Equal(0, (double)a["11 miktar"]);
+            Assert.Equal(0, (double)a["11 tutar"], 2);
+            Assert.Equal(151.2, (double)b["10 tutar"], 2);
+            Assert.Equal(3, (double)b["Toplam miktar"]);
+
+            var monthly = report(EProductDetailDateType.Monthly).Single(x => (string)x["Kod"] == "RPA");
+            Assert.Equal(2, (double)monthly["Mart miktar"]);
+            Assert.Equal(236, (double)monthly["Toplam tutar"], 2);
+        }
+
+        [Fact]
+        public void DayDetailReportShowsEachDayAndTheProductsSoldOnEveryDayOfTheRange()
+        {
+            Make();
+            TestDatabase.LoadPlugins();
+            using (var form = new Welroria.Modules.GunsonuRaporDetay.UIEndDaysReport(new QEndDaysReportQuery { StartDate = From, EndDate = To }))
+            {
+                Func<string, IEnumerable<object>> rows = name => ((Field<DataGridView>(form, name).DataSource as BindingSource)?.DataSource as IEnumerable<object>) ?? new object[0];
+                var until = DateTime.Now.AddSeconds(30);
+                while (!rows("metroZRaporuUrun").OfType<QProductZ>().Any(x => x.StokKodu == "RPB") && DateTime.Now < until)
+                    Application.DoEvents();
+
+                // A row a day for each user, and a total.
+                var days = rows("metroGunSonu").Cast<ViewEndDays>().ToList();
+                Func<DateTime, Func<ViewEndDays, double>, double> day = (date, figure) => days.Where(x => x.BaslangicTarih == date.ToShortDateString()).Sum(figure);
+                Assert.Equal(387.2, day(Day1, x => x.Brut_Ciro), 2);
+                // Net price less cost without its VAT: (100 − 50) × 2 + (50 − 20) × 3 − 10.80.
+                Assert.Equal(179.2, day(Day1, x => x.Kar), 2);
+                Assert.Equal(118, day(Day2, x => x.Iade_Ciro), 2);
+                Assert.Equal(0, day(Day2, x => x.Kar), 2);
+                Assert.Equal(505.2, days.Last().Brut_Ciro, 2);
+
+                var products = rows("metroZRaporuUrun").Cast<QProductZ>().ToList();
+                Assert.Equal(3, products.Single(x => x.StokKodu == "RPA").Satis);
+                Assert.Equal(3, products.Single(x => x.StokKodu == "RPB").Satis);
+            }
+        }
+
+        [Fact]
+        public void MinimumStockReportListsAProductBelowItsMinimumWithWhatToOrderAndFromWhom()
+        {
+            Make();
+            var response = new Welroria.Reports.MinimumStockReport.ReportModule().GetReport(new QMinimumStockQuery { DisplayColumnNames = Columns<QMinimumStock>(), LoadControl = new Control() });
+
+            Assert.True(response.Successful, response.ErrorMessage);
+            var row = response.Reports.Single(x => x.ProductCode == "RPA");
+            Assert.Equal(8, row.Stock);
+            Assert.Equal(20, row.MinimumStock);
+            Assert.Equal(12, row.BuyingAmount);
+            Assert.Equal("RPC", row.BuyingCustomerCode);
+            // The last purchase price, with VAT as the card keeps it.
+            Assert.Equal(59, row.BuyingPrice, 2);
+            Assert.DoesNotContain(response.Reports, x => x.ProductCode == "RPB");
+        }
+
+        [Fact]
+        public void BusinessPositionCountsCashAndStockValueUpToTheDate()
+        {
+            Make();
+            Func<DateTime, RIsletmeDurum> report = date => new Welroria.Reports.IsletmeDurumReport.Report().GetReport(new QIsletmeDurumQuery { Tarih = date });
+
+            var day1 = report(Day1.Date.AddDays(1).AddSeconds(-1));
+            Assert.Null(day1.ErrorMessage);
+            // Cash: the sales invoice in, the purchase out; stock at cost with VAT: 8 × 59 + 7 × 21.60.
+            Assert.Equal(387.2 - 806, day1.Varliklar.Single(x => x.Tipi == 1 && x.VarlikAdi == Welroria.Localization.Properties.Resources.Nakit).Bakiye, 2);
+            Assert.Equal(623.2, day1.Varliklar.Where(x => x.Tipi == 2).Sum(x => x.Bakiye), 2);
+
+            var before = report(Day1.Date.AddSeconds(-1));
+            Assert.Equal(0, before.Varliklar.Single(x => x.Tipi == 1 && x.VarlikAdi == Welroria.Localization.Properties.Resources.Nakit).Bakiye, 2);
+            Assert.DoesNotContain(before.Varliklar, x => x.Tipi == 2);
+        }
+
+        [Fact]
+        public void PriceArchiveListsAPriceChangeWithTheStockValueItMoved()
+        {
+            Make();
+            using (var form = new Welroria.Reports.PriceArchiveReport.Report())
+            {
+                SetField(form, "BTarih", DateTime.Today);
+                SetField(form, "BSTarih", DateTime.Today);
+                SetField(form, "Depo_Id", (int?)AppServices.CurrentLoggedInUser.Depo_Id);
+                form.GetType().GetMethod("Yenile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+
+                var row = Field<List<Welroria.Reports.PriceArchiveReport.QFiyatArsiv>>(form, "FiyatArsiv").Single(x => x.UrunKodu == "RPA" && x.Yeni_Fiyat == 130);
+                Assert.Equal(118, row.Eski_Fiyat);
+                Assert.Equal(8, row.Stok);
+                Assert.Equal(96, row.DegerFark, 2);
+            }
+        }
+
+        [Fact]
+        public void TotalValuesReportGivesTheGroupsStockAndItsPurchaseAndSaleValues()
+        {
+            Make();
+            var response = new Welroria.Reports.TotalValuesReport.TotalValuesReport().GroupTotalValuesReport(new QTotalValuesQuery());
+
+            Assert.True(response.Successful, response.ErrorMessage);
+            var group = response.GroupsTotalValues.Single(x => x.Name == "RAPOR");
+            Assert.Equal(2, group.VarietyNumber);
+            Assert.Equal(15, group.TotalStock);
+            Assert.Equal(8 * 59 + 7 * 21.6, group.TotalBuyPrice, 2);
+            Assert.Equal(8 * 9 + 7 * 1.6, group.TotalBuyTax, 2);
+            Assert.Equal(8 * 130 + 7 * 54, group.TotalSalePrice, 2);
+        }
+    }
+}
