@@ -346,5 +346,85 @@ namespace Welroria.Tests
             Assert.Equal(8 * 9 + 7 * 1.6, group.TotalBuyTax, 2);
             Assert.Equal(8 * 130 + 7 * 54, group.TotalSalePrice, 2);
         }
+    
+        /// <summary>
+        /// Every report of the quick-sale screen's RAPORLAR menu, and the report screens its keys
+        /// open through their plug-ins, opened as a user clicks them: a date dialog is answered
+        /// with its dates, each report screen is left to list for two seconds and closed; what
+        /// opened, its grids' rows and any message shown are returned.
+        /// </summary>
+        [Fact]
+        public void EveryReportOpensFromTheQuickSaleScreenWithoutAMessage()
+        {
+            Make();
+            TestDatabase.LoadPlugins();
+            using (var sale = new Welroria.Modules.QuickSaleModule.SaleViewForm())
+            {
+                sale.Show();
+                Application.DoEvents();
+                var menu = (ToolStripMenuItem)typeof(Welroria.Modules.QuickSaleModule.SaleViewForm).GetField("rAPORLARToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sale);
+                var reports = menu.DropDownItems.OfType<ToolStripMenuItem>().Where(x => x.Tag is IReportView).ToDictionary(x => x.Text, x => (Action)x.PerformClick);
+                Assert.True(reports.Count >= 6, string.Join(", ", reports.Keys));
+                reports["Z RAPORU"] = () => Welroria.Services.AddonService.AddonService.ProductReportZView.OpenModule();
+                reports["CARİ Z RAPORU"] = () => Welroria.Services.AddonService.AddonService.CustomerReportZView.OpenModule();
+                reports["MİNİMUM STOK"] = () => Welroria.Services.AddonService.AddonService.MinimumStockReportView.OpenView();
+                reports["ÜRÜN ANALİZ"] = () => Welroria.Services.AddonService.AddonService.ProductDetailReportView.OpenView(new QProductDetailViewQuery());
+                reports["GÜN SONU"] = () => AppServices.SimpleReportModule.OpenModule(new QEndDaysReportQuery());
+                var failed = new List<string>();
+                foreach (var report in reports)
+                {
+                    var shown = Walk(report.Value);
+                    if (!shown.Any(x => x.StartsWith("form")) || shown.Any(x => x.StartsWith("message")))
+                        failed.Add(report.Key + ": " + string.Join(" | ", shown));
+                }
+                Assert.Empty(failed);
+                typeof(Welroria.Modules.QuickSaleModule.SaleViewForm).GetField("Closing", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(sale, true);
+                sale.Close();
+            }
+        }
+
+        static List<string> Walk(Action open)
+        {
+            var shown = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var opened = new Dictionary<Form, DateTime>();
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Visible).ToList())
+                    {
+                        var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        if (text != null || f is Welroria.Controls.DateControl.ChooseDate)
+                        {
+                            seen.Add(f);
+                            if (text != null) shown.Add("message " + text.GetValue(f));
+                            f.DialogResult = DialogResult.OK;
+                        }
+                        else if (!opened.ContainsKey(f))
+                        {
+                            opened[f] = DateTime.Now;
+                            // A screen that lists on F1 is asked to: its F1 tile, else the key.
+                            var tile = Controls(f).OfType<Button>().FirstOrDefault(b => b.Text.StartsWith("F1"));
+                            if (f.Modal && Controls(f).OfType<DataGridView>().All(g => g.Rows.Count == 0))
+                                if (tile != null) tile.PerformClick();
+                                else typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new Message(), Keys.F1 });
+                        }
+                        else if (DateTime.Now - opened[f] > TimeSpan.FromSeconds(2) && f.Modal)
+                        {
+                            seen.Add(f);
+                            shown.Add("form " + f.Text + " " + string.Join(",", Controls(f).OfType<DataGridView>().Select(g => g.Name + "=" + g.Rows.Count)));
+                            f.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                open();
+                timer.Stop();
+            }
+            return shown;
+        }
+
+        static IEnumerable<Control> Controls(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
     }
 }
