@@ -10,10 +10,10 @@ namespace Welroria.Domain.Model
         AylikGrup = 1,
         TarihlerArasiToplu = 2,
         Gun = TarihlerArasi,
-        MonthlyDaily = TarihlerArasi,
         cumulative_monthly = TarihlerArasi,
         Ay = AylikGrup,
         Day = AylikGrup,
+        MonthlyDaily = AylikGrup,
         cumulative_yearly = AylikGrup,
         Aralik = TarihlerArasiToplu,
         Custom = TarihlerArasiToplu

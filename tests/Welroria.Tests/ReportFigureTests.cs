@@ -378,6 +378,8 @@ namespace Welroria.Tests
                         failed.Add(report.Key + ": " + string.Join(" | ", shown));
                 }
                 Assert.Empty(failed);
+                // The plain end-of-day report is no monthly one.
+                Assert.StartsWith("form Gün Sonu Raporu", Walk(reports["GÜN SONU"]).First());
                 typeof(Welroria.Modules.QuickSaleModule.SaleViewForm).GetField("Closing", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(sale, true);
                 sale.Close();
             }
@@ -404,11 +406,12 @@ namespace Welroria.Tests
                         else if (!opened.ContainsKey(f))
                         {
                             opened[f] = DateTime.Now;
-                            // A screen that lists on F1 is asked to: its F1 tile, else the key.
+                            // A screen that lists on F1 is asked to: its F1 tile, else its key handler.
                             var tile = Controls(f).OfType<Button>().FirstOrDefault(b => b.Text.StartsWith("F1"));
+                            var keys = f.GetType().GetMethod("Form_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
                             if (f.Modal && Controls(f).OfType<DataGridView>().All(g => g.Rows.Count == 0))
                                 if (tile != null) tile.PerformClick();
-                                else typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new Message(), Keys.F1 });
+                                else if (keys != null) keys.Invoke(f, new object[] { f, new KeyEventArgs(Keys.F1) });
                         }
                         else if (DateTime.Now - opened[f] > TimeSpan.FromSeconds(2) && f.Modal)
                         {
