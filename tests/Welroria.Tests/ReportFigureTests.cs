@@ -413,7 +413,7 @@ namespace Welroria.Tests
                                 if (tile != null) tile.PerformClick();
                                 else if (keys != null) keys.Invoke(f, new object[] { f, new KeyEventArgs(Keys.F1) });
                         }
-                        else if (DateTime.Now - opened[f] > TimeSpan.FromSeconds(2) && f.Modal)
+                        else if (DateTime.Now - opened[f] > TimeSpan.FromSeconds(2) && f.Modal && !Waiting())
                         {
                             seen.Add(f);
                             shown.Add("form " + f.Text + " " + string.Join(",", Controls(f).OfType<DataGridView>().Select(g => g.Name + "=" + g.Rows.Count)));
@@ -425,8 +425,14 @@ namespace Welroria.Tests
                 open();
                 timer.Stop();
             }
+            // The screen's report tasks end before the next one opens.
+            for (var until = DateTime.Now.AddSeconds(5); Waiting() && DateTime.Now < until; )
+                Application.DoEvents();
             return shown;
         }
+
+        /// <summary>Whether the wait window of a running report task is up.</summary>
+        static bool Waiting() => typeof(Welroria.Services.Message.Wait).GetField("form", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null) != null;
 
         static IEnumerable<Control> Controls(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
     }
