@@ -1,0 +1,243 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Welroria.Business.Basket;
+using Welroria.Business.Data;
+using Welroria.Business.Operation;
+using Welroria.Business.Types;
+using Welroria.Domain.Model;
+using Welroria.Infrastructure.Data.Model.Finans;
+using Welroria.Infrastructure.Data.Model.Plasiyer;
+using Welroria.Infrastructure.Data.Model.Hareket;
+using Welroria.Modules.QuickSaleModule;
+using Welroria.Persistance.Data;
+using Xunit;
+
+namespace Welroria.Tests
+{
+    /// <summary>
+    /// The quick-sale screen's commands (077 with its basket 004), each through the screen's own
+    /// entry box and keys, with the dialogs they open answered as a cashier does.
+    /// </summary>
+    public class QuickSaleCommandTests
+    {
+        [Fact]
+        public void LineCommandsSetPriceUnitPriceQuantityReturnAndRemoveAndTheSaleIsSavedSo()
+        {
+            using (var form = Open())
+            {
+                Press(form, "100", Keys.Enter);
+                Press(form, "110", Keys.Enter);
+                var basket = Basket(form);
+                Press(form, "=50", Keys.Enter);
+                Assert.Equal(50, basket.Urunler.Single(x => x.StokKod == "110").TutarKdvli, 2);
+                Press(form, "/40", Keys.Enter);
+                Press(form, "*5", Keys.Enter);
+                var line = basket.Urunler.Single(x => x.StokKod == "110");
+                Assert.Equal(40, line.VergiliFiyat, 2);
+                Assert.Equal(5, line.Miktar);
+                Press(form, "-100", Keys.Enter);
+                Assert.DoesNotContain(basket.Urunler, x => x.StokKod == "100");
+                Press(form, "-120", Keys.Enter);
+                var returned = basket.Urunler.Single(x => x.StokKod == "120");
+                Assert.Equal(-1, returned.Miktar);
+                double total = 200 + returned.TutarKdvli;
+                // An unknown code opens the product card to add it; closed, nothing is added.
+                var asked = Press(form, "UNKNOWN-9", Keys.Enter, f => f.DialogResult = DialogResult.Cancel);
+                Assert.Equal(2, basket.Urunler.Count);
+
+                Press(form, null, Keys.F1);
+                var moves = Dao.Query<TBL_URUN_HAREKET>(x => x.Evrak_Id == form.RecentDocumentId);
+                Assert.Equal(5, moves.Single(x => x.StokKodu == "110").Ana_Miktar);
+                Assert.Equal(40, moves.Single(x => x.StokKodu == "110").Ana_Fiyat_VergiDahil, 2);
+                Assert.Equal(-1, moves.Single(x => x.StokKodu == "120").Ana_Miktar);
+                Assert.Equal(total, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar, 2);
+            }
+        }
+
+        [Fact]
+        public void LineMenuSetsADocumentDiscountRateAndZeroesTheVatAndTheDiscountedTotalIsSaved()
+        {
+            using (var form = Open())
+            {
+                Press(form, "100", Keys.Enter);
+                Press(form, "3*110", Keys.Enter);
+                var basket = Basket(form);
+                double before = basket.DocumentMainTotal;
+                Press(form, "10", Keys.F4, Pick("Evrak İskonto %"));
+                Assert.All(basket.Urunler, x => Assert.Equal("10", x.IndirimOranS));
+                // Each line's discount is rounded to the cent.
+                Assert.InRange(basket.DocumentMainTotal - before * 0.9, -0.011, 0.011);
+                Press(form, null, Keys.F4, Pick("KDV Sıfırla"));
+                Assert.All(basket.Urunler, x => Assert.Equal(0, x.Vergi));
+                double total = basket.DocumentMainTotal;
+                Press(form, null, Keys.F1);
+                Assert.Equal(total, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar, 2);
+            }
+        }
+
+        [Fact]
+        public void DocumentKeysSetReturnTypeDocumentTypeSalesRepresentativeTabsPriceCheckAndClear()
+        {
+            if (Dao.Count<TBL_PLASIYER>(x => x.Ad == "Ayşe") == 0)
+                Assert.True(PLASIYERLER.Add(new QSalesRepresentatives { Ad = "Ayşe", Soyad = "Kaya" }));
+            using (var form = Open())
+            {
+                Press(form, "100", Keys.Enter);
+                var basket = Basket(form);
+                Press(form, null, Keys.F9);
+                Assert.True(basket.GetReturnType);
+                Press(form, null, Keys.F9);
+                Assert.False(basket.GetReturnType);
+                Press(form, null, Keys.F11, Pick("Satış Faturası"));
+                Assert.Equal(EVRAK_TURLERI.SATIS_FATURASI, basket.GetDocumentType);
+                Press(form, null, Keys.F15, f => Answer(f, "metroPlasiyerList", "Ayşe"));
+                Assert.Equal("Ayşe Kaya", basket.Urunler.Single().Plasiyer);
+
+                // F10 opens a second basket in a new tab; the first keeps its line.
+                Press(form, null, Keys.F10);
+                Assert.NotSame(basket, Basket(form));
+                Press(form, "110", Keys.Enter);
+                var tabs = Screen<TabControl>(form, "metroAlisverisTab");
+                tabs.SelectedIndex = 0;
+                Application.DoEvents();
+                Assert.Same(basket, Basket(form));
+                Press(form, null, Keys.F18);
+                Assert.Empty(basket.Urunler);
+
+                // Insert opens a price-check basket: a code shows its price and Escape clears it.
+                Press(form, null, Keys.Insert);
+                var check = Basket(form);
+                Assert.True(check.FiyatGor);
+                Press(form, "120", Keys.Enter);
+                Assert.Equal("120", check.Urunler.Single().StokKod);
+                Press(form, null, Keys.Escape);
+                Assert.Empty(check.Urunler);
+            }
+        }
+
+        [Fact]
+        public void SplitPaymentSavesEachPaymentIntoItsSafe()
+        {
+            using (var form = Open())
+            {
+                Press(form, "100", Keys.Enter);
+                Press(form, "110", Keys.Enter);
+                var basket = Basket(form);
+                double total = basket.DocumentMainTotal;
+                // F8: 10 in cash, the rest by card.
+                Press(form, null, Keys.F8, f => { Pay(f, "metroButtonNakit", 10); Pay(f, "metroButtonKredi", total - 10); }, Pick(null), Pick("POS"));
+                var moves = Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == form.RecentDocumentId);
+                Assert.Equal(2, moves.Count);
+                Assert.Equal(10, moves.Single(x => x.Kasa_Id == 1).Ana_Alacak, 2);
+                Assert.Equal(total - 10, moves.Single(x => x.Kasa_Id == 2).Ana_Alacak, 2);
+                Assert.Equal(total, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar, 2);
+            }
+        }
+
+        // ---- the screen and its dialogs ----
+
+        static SaleViewForm Open()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            var form = new ClosingForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Closed as after a confirmed exit (Escape asks first, in a dialog).</summary>
+        class ClosingForm : SaleViewForm
+        {
+            protected override void Dispose(bool disposing)
+            {
+                typeof(SaleViewForm).GetField("Closing", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(this, true);
+                base.Dispose(disposing);
+            }
+        }
+
+        /// <summary>Puts the amount in the split-payment box and presses that payment's button.</summary>
+        static void Pay(Form f, string button, double amount)
+        {
+            Screen<Control>(f, "metroTextPaid").Text = amount.ToString();
+            f.GetType().GetMethod("PayClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { Screen<Control>(f, button), EventArgs.Empty });
+        }
+
+        /// <summary>Selects the row holding that text in the dialog's grid and presses Enter.</summary>
+        static void Answer(Form f, string grid, string text)
+        {
+            var view = Screen<DataGridView>(f, grid);
+            view.CurrentCell = view.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => Equals(c.Value, text));
+            f.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new Message(), Keys.Return });
+        }
+
+        /// <summary>A form's own (private) field or property of that name.</summary>
+        static T Screen<T>(object form, string name)
+        {
+            for (var t = form.GetType(); t != null; t = t.BaseType)
+            {
+                var field = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (field != null) return (T)field.GetValue(form);
+                var property = t.GetProperty(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (property != null) return (T)property.GetValue(form);
+            }
+            throw new ArgumentException(name);
+        }
+
+        static Basket Basket(SaleViewForm form)
+        {
+            return (Basket)typeof(SaleViewForm).GetProperty("SelectedBasket", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>Picks the option of that caption (null: the first) in the options dialog.</summary>
+        static Action<Form> Pick(string caption)
+        {
+            return f => f.GetType().GetMethod("option_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f, new object[] { All(f).First(c => c is Button && (caption == null ? Equals(c.Tag, 0) : c.Text == caption)), EventArgs.Empty });
+        }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        }
+
+        /// <summary>
+        /// Types the text in the entry box and presses the key there. Each dialog that opens gets
+        /// the next answer, or OK when none is left; the texts of the dialogs come back.
+        /// </summary>
+        static List<string> Press(SaleViewForm form, string text, Keys key, params Action<Form>[] answers)
+        {
+            var texts = new List<string>();
+            var queue = new Queue<Action<Form>>(answers);
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Modal && f.Visible).ToList())
+                    {
+                        seen.Add(f);
+                        var message = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        texts.Add(message != null ? (string)message.GetValue(f) : f.Text);
+                        var answer = queue.Count > 0 ? queue.Dequeue() : (x => x.DialogResult = DialogResult.OK);
+                        // Answered after this tick, so a dialog that the answer opens is seen too.
+                        f.BeginInvoke(new Action(() => answer(f)));
+                    }
+                };
+                timer.Start();
+                if (text != null)
+                    form.TextBox.Text = text;
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form.TextBox, new object[] { new KeyEventArgs(key) });
+                Application.DoEvents();
+                timer.Stop();
+            }
+            return texts;
+        }
+    }
+}
