@@ -488,7 +488,7 @@ namespace Welroria.Business.Basket {
                     if(AppServices.TaxPOSService != null) {
                         return TutarKdvli - Indirim;
                     } else {
-                        return Translate.ToTax((Tutar * ((100 - IndirimOran) / 100.0D)) * (1 + (Vergi / 100.0D)));
+                        return Translate.ToTax((_tutar * ((100 - IndirimOran) / 100.0D)) * (1 + (Vergi / 100.0D)));
                     }
                 } else {
 

@@ -10,9 +10,11 @@ using Welroria.Business.Types;
 using Welroria.Domain.Model;
 using Welroria.Infrastructure.Data.Model.Finans;
 using Welroria.Infrastructure.Data.Model.Plasiyer;
+using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Modules.QuickSaleModule;
 using Welroria.Persistance.Data;
+using Welroria.Services;
 using Xunit;
 
 namespace Welroria.Tests
@@ -134,6 +136,28 @@ namespace Welroria.Tests
                 Assert.Equal(10, moves.Single(x => x.Kasa_Id == 1).Ana_Alacak, 2);
                 Assert.Equal(total - 10, moves.Single(x => x.Kasa_Id == 2).Ana_Alacak, 2);
                 Assert.Equal(total, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar, 2);
+            }
+        }
+
+        [Fact]
+        public void AVatInclusivePriceKeepsItsCentsOnTheLineAndInTheSavedTotal()
+        {
+            using (var form = Open())
+            {
+                // 10.00 at 18 %: the net amount is 8.4746; rounded to 8.47 before the VAT is added
+                // it would come back as 9.99.
+                var product = Dao.Single<TBL_URUN>(x => x.StokKod == "130");
+                product.Satis_Fiyat = 10;
+                product.Satis_KDV = 18;
+                AppServices.Workspace.Refresh(product);
+                Assert.True(AppServices.Workspace.CommitChanges());
+                Press(form, "130", Keys.Enter);
+                var line = Basket(form).Urunler.Single();
+                Assert.Equal(18, line.Vergi);
+                Assert.Equal(10, line.VergiliFiyat);
+                Assert.Equal(10, Basket(form).DocumentMainTotal);
+                Press(form, null, Keys.F1);
+                Assert.Equal(10, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar, 2);
             }
         }
 
