@@ -56,13 +56,7 @@ namespace Welroria.Business.Templates
             // same on every runtime; ViewColumnNames returns these header texts.
             PropertyDescriptorCollection properties = ((ITypedList)bindingSource).GetItemProperties(null);
             foreach (DataGridViewColumn column in grid.Columns)
-            {
-                PropertyDescriptor property = string.IsNullOrEmpty(column.DataPropertyName) ? null : properties.Find(column.DataPropertyName, false);
-                if (property == null)
-                    continue;
-                column.Name = property.Name;
-                column.HeaderText = string.IsNullOrEmpty(property.DisplayName) ? property.Name : property.DisplayName;
-            }
+                Name(column, properties);
 
             // "Tablo yazı font ölçüsü" of the local settings; 0 keeps the grid's own font.
             if (LocalSettings.GridFontSize > 0)
@@ -78,6 +72,10 @@ namespace Welroria.Business.Templates
             // Unsubscribing first keeps repeated Binding calls from attaching the handlers twice.
             grid.KeyUp -= KeyUp;
             grid.KeyUp += KeyUp;
+            // Mono makes the columns later (and again when the bound list is reset), with the name
+            // and the header the other way round; they are named as above when they come.
+            grid.ColumnAdded -= ColumnAdded;
+            grid.ColumnAdded += ColumnAdded;
             grid.ColumnHeaderMouseDoubleClick -= ColumnHeaderMouseDoubleClick;
             grid.ColumnHeaderMouseDoubleClick += ColumnHeaderMouseDoubleClick;
 
@@ -181,6 +179,22 @@ namespace Welroria.Business.Templates
         {
             foreach (GridColumnSetting ayar in TableDesignService.GetTableDesign(grid.Name, panel))
                 TableDesignService.DeleteTableDesign(ayar);
+        }
+
+        private static void ColumnAdded(object sender, DataGridViewColumnEventArgs e)
+        {
+            ITypedList source = ((DataGridView)sender).DataSource as ITypedList;
+            if (source != null)
+                Name(e.Column, source.GetItemProperties(null));
+        }
+
+        private static void Name(DataGridViewColumn column, PropertyDescriptorCollection properties)
+        {
+            PropertyDescriptor property = string.IsNullOrEmpty(column.DataPropertyName) ? null : properties.Find(column.DataPropertyName, false);
+            if (property == null)
+                return;
+            column.Name = property.Name;
+            column.HeaderText = string.IsNullOrEmpty(property.DisplayName) ? property.Name : property.DisplayName;
         }
 
         private static void KeyUp(object sender, KeyEventArgs e)

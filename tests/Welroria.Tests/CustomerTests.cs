@@ -64,7 +64,9 @@ namespace Welroria.Tests
                 list.SetSearchText(barcode);
                 var customers = typeof(CustomerSearch1).GetField("customers", BindingFlags.NonPublic | BindingFlags.Instance);
                 var wait = DateTime.Now.AddSeconds(20);
-                while (!((List<VIEW_CARI>)customers.GetValue(list)).Any(x => x.CariKod == code) && DateTime.Now < wait)
+                // Until the list shows only the customer searched for (other tests add customers).
+                Func<List<VIEW_CARI>> shown = () => (List<VIEW_CARI>)customers.GetValue(list);
+                while (!(shown().Any(x => x.CariKod == code) && shown().All(x => x.CariKod == code)) && DateTime.Now < wait)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(50);

@@ -8,6 +8,9 @@ using Welroria.Business.Data;
 using Welroria.Business.Operation;
 using Welroria.Business.Types;
 using Welroria.Domain.Model;
+using Welroria.Domain;
+using Welroria.Infrastructure;
+using Welroria.Infrastructure.Data.Model.Cari;
 using Welroria.Infrastructure.Data.Model.Finans;
 using Welroria.Infrastructure.Data.Model.Plasiyer;
 using Welroria.Infrastructure.Data.Model.Urun;
@@ -121,21 +124,134 @@ namespace Welroria.Tests
         }
 
         [Fact]
-        public void SplitPaymentSavesEachPaymentIntoItsSafe()
+        public void PaymentKeysSaveOnOpenAccountByCardForTheChosenCustomerAndSplitIntoEachSafe()
         {
             using (var form = Open())
             {
+                if (Dao.Count<TBL_CARI>(x => x.CariKod == "QS1") == 0)
+                    Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "QS1", Unvan = "Deniz Market", Barkod = "QS1", Durum = true }, null).Successful);
+                var basket = Basket(form);
+                // F7 chooses the customer, and the sale goes on the customer's open account.
+                int customer = Dao.Single<TBL_CARI>(x => x.CariKod == "QS1").Id;
+                Press(form, "110", Keys.Enter);
+                double total = basket.DocumentMainTotal;
+                Press(form, null, Keys.F7, Customer("QS1"));
+                Assert.Equal(PaymentType.Term, basket.GetPaymentType);
+                Press(form, null, Keys.F1);
+                Assert.Equal(customer, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Cari_Id);
+                var account = Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == form.RecentDocumentId).Single();
+                Assert.Null(account.Kasa_Id);
+                Assert.Equal(customer, account.Cari_Id);
+                Assert.Equal(total, account.Ana_Alacak, 2);
+
+                // F2 turns it to cash, then (with a customer) to card, on the card safe chosen.
+                Press(form, "100", Keys.Enter);
+                total = basket.DocumentMainTotal;
+                Press(form, null, Keys.F7, Customer("QS1"));
+                Press(form, null, Keys.F2);
+                Assert.Equal(PaymentType.Cash, basket.GetPaymentType);
+                Press(form, null, Keys.F2, Pick("POS"));
+                Assert.Equal(PaymentType.CreditCart, basket.GetPaymentType);
+                Press(form, null, Keys.F1);
+                var card = Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == form.RecentDocumentId && x.Kasa_Id != null).Single();
+                Assert.Equal(2, card.Kasa_Id);
+                Assert.Equal(total, card.Ana_Alacak, 2);
+
+                // F8 splits the payment: 10 in cash, the rest by card.
                 Press(form, "100", Keys.Enter);
                 Press(form, "110", Keys.Enter);
-                var basket = Basket(form);
-                double total = basket.DocumentMainTotal;
-                // F8: 10 in cash, the rest by card.
+                total = basket.DocumentMainTotal;
                 Press(form, null, Keys.F8, f => { Pay(f, "metroButtonNakit", 10); Pay(f, "metroButtonKredi", total - 10); }, Pick(null), Pick("POS"));
                 var moves = Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == form.RecentDocumentId);
                 Assert.Equal(2, moves.Count);
                 Assert.Equal(10, moves.Single(x => x.Kasa_Id == 1).Ana_Alacak, 2);
                 Assert.Equal(total - 10, moves.Single(x => x.Kasa_Id == 2).Ana_Alacak, 2);
                 Assert.Equal(total, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar, 2);
+
+            }
+        }
+
+        [Fact]
+        public void LockAsksForAPasswordAndAWrongOneKeepsTheScreenLocked()
+        {
+            using (var form = Open())
+            {
+                // F5 outside a sale locks; the login form takes a wrong password, then the right one.
+                Press(form, null, Keys.F5, f =>
+                {
+                    // The form connects the company and branch when it shows.
+                    for (var until = DateTime.Now.AddSeconds(20); Screen<ComboBox>(f, "metroComboSube").SelectedIndex < 0 && DateTime.Now < until; )
+                        Application.DoEvents();
+                    Screen<Control>(f, "metroTextKullanici").Text = "Admin";
+                    Screen<Control>(f, "metroTextSifre").Text = "2";
+                    f.GetType().GetMethod("metroButtonGiris_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+                    Assert.False(AppServices.LoggedUser);
+                    Assert.True(f.Visible);
+                    Screen<Control>(f, "metroTextSifre").Text = "1";
+                    f.GetType().GetMethod("metroButtonGiris_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+                });
+                Assert.True(AppServices.LoggedUser);
+                Assert.True(form.Visible);
+                Press(form, "100", Keys.Enter);
+                Assert.Single(Basket(form).Urunler);
+            }
+        }
+
+        [Fact]
+        public void CashRegisterMenuReportsNoModuleThenWithTheRegisterConnectsSellsAndTakesXAndZ()
+        {
+            using (var form = Open())
+            {
+                Assert.Equal(new[] { "YAZARKASA MODÜL YÜKLÜ DEĞİL" }, Press(form, null, Keys.F23));
+                // The register's department of the VAT rate, read when the company is connected.
+                if (Dao.Count<TBL_KDV_DEPARTMAN_AYAR>(x => x.KDV == 18) == 0)
+                {
+                    AppServices.Workspace.Add(new TBL_KDV_DEPARTMAN_AYAR { KDV = 18, DepartmanId = 1, Terminal_Id = LocalSettings.Terminal.TerminalId });
+                    Assert.True(AppServices.Workspace.CommitChanges());
+                }
+                string branch = AppServices.AktifSube.Sube_Adi;
+                Assert.Null(AppServices.EditCompany(TestDatabase.CompanyName));
+                Assert.Equal(SubeLoginStatus.Success, AppServices.SetSube(branch));
+                Assert.True(LoginOperation.TryLogin("1", "Admin"));
+                string journal = System.IO.Path.GetTempFileName();
+                var settings = LocalSettings.CashRegisterPOS;
+                Environment.SetEnvironmentVariable("GMP3_JOURNAL", journal);
+                LocalSettings.CashRegisterPOS = new Tax { FiscalId = "BK30000003", IpAdress = "/dev/ttyS9" };
+                // The point-of-sale program (141) names itself so, which lets the register in.
+                AppServices.ProgramName = "DordaRen";
+                var register = new IImport("Welroria.Modules.BekoModule.dll").TaxModule.Single();
+                ExtensionService.TaxService = register;
+                try
+                {
+                    Press(form, null, Keys.F21);
+                    Press(form, "100", Keys.Enter);
+                    double total = Basket(form).DocumentMainTotal;
+                    // The register's receipt is printed in the background; the document follows.
+                    Press(form, null, Keys.F1);
+                    for (var until = DateTime.Now.AddSeconds(30); form.RecentDocumentId == 0 && DateTime.Now < until; )
+                        Application.DoEvents();
+                    Assert.Equal(total, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar, 2);
+                    Press(form, null, Keys.F23);
+                    int zBefore = Dao.Count<TBL_EVRAK>(x => x.Evrak_Tipi == (int)EVRAK_TURLERI.ZRapor);
+                    Press(form, null, Keys.F22);
+                    for (var until = DateTime.Now.AddSeconds(30); Dao.Count<TBL_EVRAK>(x => x.Evrak_Tipi == (int)EVRAK_TURLERI.ZRapor) == zBefore && DateTime.Now < until; )
+                        Application.DoEvents();
+                    var printed = System.IO.File.ReadAllText(journal);
+                    Assert.Contains("TOPLAM " + total.ToString("0.00"), printed);
+                    Assert.Contains("X RAPORU", printed);
+                    Assert.Contains("Z RAPORU", printed);
+                    Assert.Equal(zBefore + 1, Dao.Count<TBL_EVRAK>(x => x.Evrak_Tipi == (int)EVRAK_TURLERI.ZRapor));
+                }
+                finally
+                {
+                    ExtensionService.TaxService = null;
+                    AppServices.ProgramName = "";
+                    register.CloseConnection();
+                    LocalSettings.CashRegisterPOS = settings;
+                    // The sale wrote the settings file with the register in it.
+                    LocalSettings.SaveSettings();
+                    Environment.SetEnvironmentVariable("GMP3_JOURNAL", null);
+                }
             }
         }
 
@@ -183,6 +299,18 @@ namespace Welroria.Tests
                 typeof(SaleViewForm).GetField("Closing", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(this, true);
                 base.Dispose(disposing);
             }
+        }
+
+        /// <summary>Loads every customer in the search dialog and double-clicks the one of that code.</summary>
+        static Action<Form> Customer(string code)
+        {
+            return f =>
+            {
+                f.GetType().GetMethod("metroTile3_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+                var list = Screen<DataGridView>(f, "metroCustomerList");
+                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => ((VIEW_CARI)r.DataBoundItem).CariKod == code).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                f.GetType().GetMethod("metroCustomerList_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+            };
         }
 
         /// <summary>Puts the amount in the split-payment box and presses that payment's button.</summary>
