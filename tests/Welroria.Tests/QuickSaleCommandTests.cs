@@ -10,6 +10,7 @@ using Welroria.Business.Types;
 using Welroria.Domain.Model;
 using Welroria.Domain;
 using Welroria.Infrastructure;
+using Welroria.Infrastructure.Data.Model;
 using Welroria.Infrastructure.Data.Model.Cari;
 using Welroria.Infrastructure.Data.Model.Finans;
 using Welroria.Infrastructure.Data.Model.Plasiyer;
@@ -63,7 +64,7 @@ namespace Welroria.Tests
         }
 
         [Fact]
-        public void LineMenuSetsADocumentDiscountRateAndZeroesTheVatAndTheDiscountedTotalIsSaved()
+        public void LineMenuSetsADocumentDiscountRateZeroesTheVatDeletesALineAndTheStoreKeyTheStoreAndTheTotalIsSaved()
         {
             using (var form = Open())
             {
@@ -77,6 +78,15 @@ namespace Welroria.Tests
                 Assert.InRange(basket.DocumentMainTotal - before * 0.9, -0.011, 0.011);
                 Press(form, null, Keys.F4, Pick("KDV Sıfırla"));
                 Assert.All(basket.Urunler, x => Assert.Equal(0, x.Vergi));
+                // F4 "Satır Sil" arms the delete; the next entry removes the selected line.
+                var grid = Screen<DataGridView>(form, "GridView");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => ((BasketView)r.DataBoundItem).StokKod == "100").Cells["StokKod"];
+                Press(form, null, Keys.F4, Pick("Satır Sil"));
+                Press(form, "1", Keys.Enter);
+                Assert.Equal("110", basket.Urunler.Single().StokKod);
+                // F17: the store chosen in the store list, for all lines.
+                Press(form, null, Keys.F17, f => f.DialogResult = DialogResult.OK, Pick("TÜMÜ"));
+                Assert.Equal("Merkez Depo", basket.Urunler.Single().Depo);
                 double total = basket.DocumentMainTotal;
                 Press(form, null, Keys.F1);
                 Assert.Equal(total, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar, 2);
@@ -277,6 +287,32 @@ namespace Welroria.Tests
             }
         }
 
+        [Fact]
+        public void ShiftMenuStartsAShiftThatASaleNeedsAndClosesIt()
+        {
+            using (var form = Open())
+            {
+                AppServices.ParametreService.VardiyaAktif = true;
+                try
+                {
+                    int user = AppServices.CurrentLoggedInUser.Id;
+                    Func<int> open = () => Dao.Count<TBL_VARDIYA_HAREKET>(x => x.Kullanici_Id == user && x.Bitis_Tarih == null);
+                    Assert.Equal(0, open());
+                    Answering(() => Screen<ToolStripMenuItem>(form, "vARDİYABAŞLATToolStripMenuItem").PerformClick());
+                    Assert.Equal(1, open());
+                    Press(form, "100", Keys.Enter);
+                    Press(form, null, Keys.F1);
+                    Assert.True(form.RecentDocumentId > 0);
+                    Answering(() => Screen<ToolStripMenuItem>(form, "vARDİYABİTİRToolStripMenuItem").PerformClick());
+                    Assert.Equal(0, open());
+                }
+                finally
+                {
+                    AppServices.ParametreService.VardiyaAktif = false;
+                }
+            }
+        }
+
         // ---- the screen and its dialogs ----
 
         static SaleViewForm Open()
@@ -358,11 +394,23 @@ namespace Welroria.Tests
             return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         }
 
-        /// <summary>
-        /// Types the text in the entry box and presses the key there. Each dialog that opens gets
-        /// the next answer, or OK when none is left; the texts of the dialogs come back.
-        /// </summary>
+        /// <summary>Types the text in the entry box and presses the key there, answering the dialogs.</summary>
         static List<string> Press(SaleViewForm form, string text, Keys key, params Action<Form>[] answers)
+        {
+            return Answering(() =>
+            {
+                if (text != null)
+                    form.TextBox.Text = text;
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form.TextBox, new object[] { new KeyEventArgs(key) });
+            }, answers);
+        }
+
+        /// <summary>
+        /// Runs the action; each dialog that opens gets the next answer, or OK when none is left.
+        /// The texts of the dialogs come back.
+        /// </summary>
+        static List<string> Answering(Action action, params Action<Form>[] answers)
         {
             var texts = new List<string>();
             var queue = new Queue<Action<Form>>(answers);
@@ -382,10 +430,7 @@ namespace Welroria.Tests
                     }
                 };
                 timer.Start();
-                if (text != null)
-                    form.TextBox.Text = text;
-                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form.TextBox, new object[] { new KeyEventArgs(key) });
+                action();
                 Application.DoEvents();
                 timer.Stop();
             }
