@@ -313,6 +313,36 @@ namespace Welroria.Tests
             }
         }
 
+        [Fact]
+        public void AMiscellaneousAmountAsksForTheLineNoteThatIsSavedOnTheLine()
+        {
+            using (var form = Open())
+            {
+                AppServices.ParametreService.MuhtelifStokKodu = "140";
+                AppServices.ParametreService.MuhtelifAciklamaSor = true;
+                try
+                {
+                    // "+25" sells 25.00 of the miscellaneous product; the note dialog names the line.
+                    Press(form, "+25", Keys.Enter, f =>
+                    {
+                        Screen<Control>(f, "metroDescription").Text = "Hediye paketi";
+                        f.DialogResult = DialogResult.OK;
+                    });
+                    var line = Basket(form).Urunler.Single();
+                    Assert.Equal("140", line.StokKod);
+                    Assert.Equal("Hediye paketi", line.SatirAciklama);
+                    Assert.Equal(25, line.TutarKdvli, 2);
+                    Press(form, null, Keys.F1);
+                    Assert.Equal("Hediye paketi", Dao.Query<TBL_URUN_HAREKET>(x => x.Evrak_Id == form.RecentDocumentId).Single().Satir_Aciklama);
+                }
+                finally
+                {
+                    AppServices.ParametreService.MuhtelifStokKodu = "";
+                    AppServices.ParametreService.MuhtelifAciklamaSor = false;
+                }
+            }
+        }
+
         // ---- the screen and its dialogs ----
 
         static SaleViewForm Open()
