@@ -263,6 +263,9 @@ namespace Welroria.Tests
                 var until = DateTime.Now.AddSeconds(30);
                 while (!rows("metroZRaporuUrun").OfType<QProductZ>().Any(x => x.StokKodu == "RPB") && DateTime.Now < until)
                     Application.DoEvents();
+                // The other grids fill on their own tasks; the screen closes once they are done.
+                while (Waiting() && DateTime.Now < until)
+                    Application.DoEvents();
 
                 // A row a day for each user, and a total.
                 var days = rows("metroGunSonu").Cast<ViewEndDays>().ToList();

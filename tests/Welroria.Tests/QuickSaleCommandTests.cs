@@ -1,0 +1,470 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Welroria.Business.Basket;
+using Welroria.Business.Data;
+using Welroria.Business.Operation;
+using Welroria.Business.Types;
+using Welroria.Domain.Model;
+using Welroria.Domain;
+using Welroria.Infrastructure;
+using Welroria.Infrastructure.Data.Model;
+using Welroria.Infrastructure.Data.Model.Cari;
+using Welroria.Infrastructure.Data.Model.Finans;
+using Welroria.Infrastructure.Data.Model.Plasiyer;
+using Welroria.Infrastructure.Data.Model.Urun;
+using Welroria.Infrastructure.Data.Model.Hareket;
+using Welroria.Modules.QuickSaleModule;
+using Welroria.Persistance.Data;
+using Welroria.Services;
+using Xunit;
+
+namespace Welroria.Tests
+{
+    /// <summary>
+    /// The quick-sale screen's commands (077 with its basket 004), each through the screen's own
+    /// entry box and keys, with the dialogs they open answered as a cashier does.
+    /// </summary>
+    public class QuickSaleCommandTests
+    {
+        [Fact]
+        public void LineCommandsSetPriceUnitPriceQuantityReturnAndRemoveAndTheSaleIsSavedSo()
+        {
+            using (var form = Open())
+            {
+                Press(form, "100", Keys.Enter);
+                Press(form, "110", Keys.Enter);
+                var basket = Basket(form);
+                Press(form, "=50", Keys.Enter);
+                Assert.Equal(50, basket.Urunler.Single(x => x.StokKod == "110").TutarKdvli, 2);
+                Press(form, "/40", Keys.Enter);
+                Press(form, "*5", Keys.Enter);
+                var line = basket.Urunler.Single(x => x.StokKod == "110");
+                Assert.Equal(40, line.VergiliFiyat, 2);
+                Assert.Equal(5, line.Miktar);
+                Press(form, "-100", Keys.Enter);
+                Assert.DoesNotContain(basket.Urunler, x => x.StokKod == "100");
+                Press(form, "-120", Keys.Enter);
+                var returned = basket.Urunler.Single(x => x.StokKod == "120");
+                Assert.Equal(-1, returned.Miktar);
+                double total = 200 + returned.TutarKdvli;
+                // An unknown code opens the product card to add it; closed, nothing is added.
+                var asked = Press(form, "UNKNOWN-9", Keys.Enter, f => f.DialogResult = DialogResult.Cancel);
+                Assert.Equal(2, basket.Urunler.Count);
+
+                Press(form, null, Keys.F1);
+                var moves = Dao.Query<TBL_URUN_HAREKET>(x => x.Evrak_Id == form.RecentDocumentId);
+                Assert.Equal(5, moves.Single(x => x.StokKodu == "110").Ana_Miktar);
+                Assert.Equal(40, moves.Single(x => x.StokKodu == "110").Ana_Fiyat_VergiDahil, 2);
+                Assert.Equal(-1, moves.Single(x => x.StokKodu == "120").Ana_Miktar);
+                Assert.Equal(total, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar, 2);
+            }
+        }
+
+        [Fact]
+        public void LineMenuSetsADocumentDiscountRateZeroesTheVatDeletesALineAndTheStoreKeyTheStoreAndTheTotalIsSaved()
+        {
+            using (var form = Open())
+            {
+                Press(form, "100", Keys.Enter);
+                Press(form, "3*110", Keys.Enter);
+                var basket = Basket(form);
+                double before = basket.DocumentMainTotal;
+                Press(form, "10", Keys.F4, Pick("Evrak İskonto %"));
+                Assert.All(basket.Urunler, x => Assert.Equal("10", x.IndirimOranS));
+                // Each line's discount is rounded to the cent.
+                Assert.InRange(basket.DocumentMainTotal - before * 0.9, -0.011, 0.011);
+                Press(form, null, Keys.F4, Pick("KDV Sıfırla"));
+                Assert.All(basket.Urunler, x => Assert.Equal(0, x.Vergi));
+                // F4 "Satır Sil" arms the delete; the next entry removes the selected line.
+                var grid = Screen<DataGridView>(form, "GridView");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => ((BasketView)r.DataBoundItem).StokKod == "100").Cells["StokKod"];
+                Press(form, null, Keys.F4, Pick("Satır Sil"));
+                Press(form, "1", Keys.Enter);
+                Assert.Equal("110", basket.Urunler.Single().StokKod);
+                // F17: the store chosen in the store list, for all lines.
+                Press(form, null, Keys.F17, f => f.DialogResult = DialogResult.OK, Pick("TÜMÜ"));
+                Assert.Equal("Merkez Depo", basket.Urunler.Single().Depo);
+                double total = basket.DocumentMainTotal;
+                Press(form, null, Keys.F1);
+                Assert.Equal(total, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar, 2);
+            }
+        }
+
+        [Fact]
+        public void DocumentKeysSetReturnTypeDocumentTypeSalesRepresentativeTabsPriceCheckAndClear()
+        {
+            if (Dao.Count<TBL_PLASIYER>(x => x.Ad == "Ayşe") == 0)
+                Assert.True(PLASIYERLER.Add(new QSalesRepresentatives { Ad = "Ayşe", Soyad = "Kaya" }));
+            using (var form = Open())
+            {
+                Press(form, "100", Keys.Enter);
+                var basket = Basket(form);
+                Press(form, null, Keys.F9);
+                Assert.True(basket.GetReturnType);
+                Press(form, null, Keys.F9);
+                Assert.False(basket.GetReturnType);
+                Press(form, null, Keys.F11, Pick("Satış Faturası"));
+                Assert.Equal(EVRAK_TURLERI.SATIS_FATURASI, basket.GetDocumentType);
+                Press(form, null, Keys.F15, f => Answer(f, "metroPlasiyerList", "Ayşe"));
+                Assert.Equal("Ayşe Kaya", basket.Urunler.Single().Plasiyer);
+
+                // F10 opens a second basket in a new tab; the first keeps its line.
+                Press(form, null, Keys.F10);
+                Assert.NotSame(basket, Basket(form));
+                Press(form, "110", Keys.Enter);
+                var tabs = Screen<TabControl>(form, "metroAlisverisTab");
+                tabs.SelectedIndex = 0;
+                Application.DoEvents();
+                Assert.Same(basket, Basket(form));
+                Press(form, null, Keys.F18);
+                Assert.Empty(basket.Urunler);
+
+                // Insert opens a price-check basket: a code shows its price and Escape clears it.
+                Press(form, null, Keys.Insert);
+                var check = Basket(form);
+                Assert.True(check.FiyatGor);
+                Press(form, "120", Keys.Enter);
+                Assert.Equal("120", check.Urunler.Single().StokKod);
+                Press(form, null, Keys.Escape);
+                Assert.Empty(check.Urunler);
+            }
+        }
+
+        [Fact]
+        public void PaymentKeysSaveOnOpenAccountByCardForTheChosenCustomerAndSplitIntoEachSafe()
+        {
+            using (var form = Open())
+            {
+                if (Dao.Count<TBL_CARI>(x => x.CariKod == "QS1") == 0)
+                    Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "QS1", Unvan = "Deniz Market", Barkod = "QS1", Durum = true }, null).Successful);
+                var basket = Basket(form);
+                // F7 chooses the customer, and the sale goes on the customer's open account.
+                int customer = Dao.Single<TBL_CARI>(x => x.CariKod == "QS1").Id;
+                Press(form, "110", Keys.Enter);
+                double total = basket.DocumentMainTotal;
+                Press(form, null, Keys.F7, Customer("QS1"));
+                Assert.Equal(PaymentType.Term, basket.GetPaymentType);
+                Press(form, null, Keys.F1);
+                Assert.Equal(customer, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Cari_Id);
+                var account = Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == form.RecentDocumentId).Single();
+                Assert.Null(account.Kasa_Id);
+                Assert.Equal(customer, account.Cari_Id);
+                Assert.Equal(total, account.Ana_Alacak, 2);
+
+                // F2 turns it to cash, then (with a customer) to card, on the card safe chosen.
+                Press(form, "100", Keys.Enter);
+                total = basket.DocumentMainTotal;
+                Press(form, null, Keys.F7, Customer("QS1"));
+                Press(form, null, Keys.F2);
+                Assert.Equal(PaymentType.Cash, basket.GetPaymentType);
+                Press(form, null, Keys.F2, Pick("POS"));
+                Assert.Equal(PaymentType.CreditCart, basket.GetPaymentType);
+                Press(form, null, Keys.F1);
+                var card = Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == form.RecentDocumentId && x.Kasa_Id != null).Single();
+                Assert.Equal(2, card.Kasa_Id);
+                Assert.Equal(total, card.Ana_Alacak, 2);
+
+                // F8 splits the payment: 10 in cash, the rest by card.
+                Press(form, "100", Keys.Enter);
+                Press(form, "110", Keys.Enter);
+                total = basket.DocumentMainTotal;
+                Press(form, null, Keys.F8, f => { Pay(f, "metroButtonNakit", 10); Pay(f, "metroButtonKredi", total - 10); }, Pick(null), Pick("POS"));
+                var moves = Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == form.RecentDocumentId);
+                Assert.Equal(2, moves.Count);
+                Assert.Equal(10, moves.Single(x => x.Kasa_Id == 1).Ana_Alacak, 2);
+                Assert.Equal(total - 10, moves.Single(x => x.Kasa_Id == 2).Ana_Alacak, 2);
+                Assert.Equal(total, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar, 2);
+
+            }
+        }
+
+        [Fact]
+        public void LockAsksForAPasswordAndAWrongOneKeepsTheScreenLocked()
+        {
+            using (var form = Open())
+            {
+                // F5 outside a sale locks; the login form takes a wrong password, then the right one.
+                Press(form, null, Keys.F5, f =>
+                {
+                    // The form connects the company and branch when it shows.
+                    for (var until = DateTime.Now.AddSeconds(20); Screen<ComboBox>(f, "metroComboSube").SelectedIndex < 0 && DateTime.Now < until; )
+                        Application.DoEvents();
+                    Screen<Control>(f, "metroTextKullanici").Text = "Admin";
+                    Screen<Control>(f, "metroTextSifre").Text = "2";
+                    f.GetType().GetMethod("metroButtonGiris_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+                    Assert.False(AppServices.LoggedUser);
+                    Assert.True(f.Visible);
+                    Screen<Control>(f, "metroTextSifre").Text = "1";
+                    f.GetType().GetMethod("metroButtonGiris_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+                });
+                Assert.True(AppServices.LoggedUser);
+                Assert.True(form.Visible);
+                Press(form, "100", Keys.Enter);
+                Assert.Single(Basket(form).Urunler);
+            }
+        }
+
+        [Fact]
+        public void CashRegisterMenuReportsNoModuleThenWithTheRegisterConnectsSellsAndTakesXAndZ()
+        {
+            using (var form = Open())
+            {
+                Assert.Equal(new[] { "YAZARKASA MODÜL YÜKLÜ DEĞİL" }, Press(form, null, Keys.F23));
+                // The register's department of the VAT rate, read when the company is connected.
+                if (Dao.Count<TBL_KDV_DEPARTMAN_AYAR>(x => x.KDV == 18) == 0)
+                {
+                    AppServices.Workspace.Add(new TBL_KDV_DEPARTMAN_AYAR { KDV = 18, DepartmanId = 1, Terminal_Id = LocalSettings.Terminal.TerminalId });
+                    Assert.True(AppServices.Workspace.CommitChanges());
+                }
+                string branch = AppServices.AktifSube.Sube_Adi;
+                Assert.Null(AppServices.EditCompany(TestDatabase.CompanyName));
+                Assert.Equal(SubeLoginStatus.Success, AppServices.SetSube(branch));
+                Assert.True(LoginOperation.TryLogin("1", "Admin"));
+                string journal = System.IO.Path.GetTempFileName();
+                var settings = LocalSettings.CashRegisterPOS;
+                Environment.SetEnvironmentVariable("GMP3_JOURNAL", journal);
+                LocalSettings.CashRegisterPOS = new Tax { FiscalId = "BK30000003", IpAdress = "/dev/ttyS9" };
+                // The point-of-sale program (141) names itself so, which lets the register in.
+                AppServices.ProgramName = "DordaRen";
+                var register = new IImport("Welroria.Modules.BekoModule.dll").TaxModule.Single();
+                ExtensionService.TaxService = register;
+                try
+                {
+                    Press(form, null, Keys.F21);
+                    Press(form, "100", Keys.Enter);
+                    double total = Basket(form).DocumentMainTotal;
+                    // The register's receipt is printed in the background; the document follows.
+                    Press(form, null, Keys.F1);
+                    for (var until = DateTime.Now.AddSeconds(30); form.RecentDocumentId == 0 && DateTime.Now < until; )
+                        Application.DoEvents();
+                    Assert.Equal(total, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar, 2);
+                    Press(form, null, Keys.F23);
+                    int zBefore = Dao.Count<TBL_EVRAK>(x => x.Evrak_Tipi == (int)EVRAK_TURLERI.ZRapor);
+                    Press(form, null, Keys.F22);
+                    for (var until = DateTime.Now.AddSeconds(30); Dao.Count<TBL_EVRAK>(x => x.Evrak_Tipi == (int)EVRAK_TURLERI.ZRapor) == zBefore && DateTime.Now < until; )
+                        Application.DoEvents();
+                    var printed = System.IO.File.ReadAllText(journal);
+                    Assert.Contains("TOPLAM " + total.ToString("0.00"), printed);
+                    Assert.Contains("X RAPORU", printed);
+                    Assert.Contains("Z RAPORU", printed);
+                    Assert.Equal(zBefore + 1, Dao.Count<TBL_EVRAK>(x => x.Evrak_Tipi == (int)EVRAK_TURLERI.ZRapor));
+                }
+                finally
+                {
+                    ExtensionService.TaxService = null;
+                    AppServices.ProgramName = "";
+                    register.CloseConnection();
+                    LocalSettings.CashRegisterPOS = settings;
+                    // The sale wrote the settings file with the register in it.
+                    LocalSettings.SaveSettings();
+                    Environment.SetEnvironmentVariable("GMP3_JOURNAL", null);
+                }
+            }
+        }
+
+        [Fact]
+        public void AVatInclusivePriceKeepsItsCentsOnTheLineAndInTheSavedTotal()
+        {
+            using (var form = Open())
+            {
+                // 10.00 at 18 %: the net amount is 8.4746; rounded to 8.47 before the VAT is added
+                // it would come back as 9.99.
+                var product = Dao.Single<TBL_URUN>(x => x.StokKod == "130");
+                product.Satis_Fiyat = 10;
+                product.Satis_KDV = 18;
+                AppServices.Workspace.Refresh(product);
+                Assert.True(AppServices.Workspace.CommitChanges());
+                Press(form, "130", Keys.Enter);
+                var line = Basket(form).Urunler.Single();
+                Assert.Equal(18, line.Vergi);
+                Assert.Equal(10, line.VergiliFiyat);
+                Assert.Equal(10, Basket(form).DocumentMainTotal);
+                Press(form, null, Keys.F1);
+                Assert.Equal(10, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar, 2);
+            }
+        }
+
+        [Fact]
+        public void ShiftMenuStartsAShiftThatASaleNeedsAndClosesIt()
+        {
+            using (var form = Open())
+            {
+                AppServices.ParametreService.VardiyaAktif = true;
+                try
+                {
+                    int user = AppServices.CurrentLoggedInUser.Id;
+                    Func<int> open = () => Dao.Count<TBL_VARDIYA_HAREKET>(x => x.Kullanici_Id == user && x.Bitis_Tarih == null);
+                    Assert.Equal(0, open());
+                    Answering(() => Screen<ToolStripMenuItem>(form, "vARDİYABAŞLATToolStripMenuItem").PerformClick());
+                    Assert.Equal(1, open());
+                    Press(form, "100", Keys.Enter);
+                    Press(form, null, Keys.F1);
+                    Assert.True(form.RecentDocumentId > 0);
+                    Answering(() => Screen<ToolStripMenuItem>(form, "vARDİYABİTİRToolStripMenuItem").PerformClick());
+                    Assert.Equal(0, open());
+                }
+                finally
+                {
+                    AppServices.ParametreService.VardiyaAktif = false;
+                }
+            }
+        }
+
+        [Fact]
+        public void AMiscellaneousAmountAsksForTheLineNoteThatIsSavedOnTheLine()
+        {
+            using (var form = Open())
+            {
+                AppServices.ParametreService.MuhtelifStokKodu = "140";
+                AppServices.ParametreService.MuhtelifAciklamaSor = true;
+                try
+                {
+                    // "+25" sells 25.00 of the miscellaneous product; the note dialog names the line.
+                    Press(form, "+25", Keys.Enter, f =>
+                    {
+                        Screen<Control>(f, "metroDescription").Text = "Hediye paketi";
+                        f.DialogResult = DialogResult.OK;
+                    });
+                    var line = Basket(form).Urunler.Single();
+                    Assert.Equal("140", line.StokKod);
+                    Assert.Equal("Hediye paketi", line.SatirAciklama);
+                    Assert.Equal(25, line.TutarKdvli, 2);
+                    Press(form, null, Keys.F1);
+                    Assert.Equal("Hediye paketi", Dao.Query<TBL_URUN_HAREKET>(x => x.Evrak_Id == form.RecentDocumentId).Single().Satir_Aciklama);
+                }
+                finally
+                {
+                    AppServices.ParametreService.MuhtelifStokKodu = "";
+                    AppServices.ParametreService.MuhtelifAciklamaSor = false;
+                }
+            }
+        }
+
+        // ---- the screen and its dialogs ----
+
+        static SaleViewForm Open()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            var form = new ClosingForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Closed as after a confirmed exit (Escape asks first, in a dialog).</summary>
+        class ClosingForm : SaleViewForm
+        {
+            protected override void Dispose(bool disposing)
+            {
+                typeof(SaleViewForm).GetField("Closing", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(this, true);
+                base.Dispose(disposing);
+            }
+        }
+
+        /// <summary>Loads every customer in the search dialog and double-clicks the one of that code.</summary>
+        static Action<Form> Customer(string code)
+        {
+            return f =>
+            {
+                f.GetType().GetMethod("metroTile3_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+                var list = Screen<DataGridView>(f, "metroCustomerList");
+                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => ((VIEW_CARI)r.DataBoundItem).CariKod == code).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                f.GetType().GetMethod("metroCustomerList_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+            };
+        }
+
+        /// <summary>Puts the amount in the split-payment box and presses that payment's button.</summary>
+        static void Pay(Form f, string button, double amount)
+        {
+            Screen<Control>(f, "metroTextPaid").Text = amount.ToString();
+            f.GetType().GetMethod("PayClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { Screen<Control>(f, button), EventArgs.Empty });
+        }
+
+        /// <summary>Selects the row holding that text in the dialog's grid and presses Enter.</summary>
+        static void Answer(Form f, string grid, string text)
+        {
+            var view = Screen<DataGridView>(f, grid);
+            view.CurrentCell = view.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => Equals(c.Value, text));
+            f.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new Message(), Keys.Return });
+        }
+
+        /// <summary>A form's own (private) field or property of that name.</summary>
+        static T Screen<T>(object form, string name)
+        {
+            for (var t = form.GetType(); t != null; t = t.BaseType)
+            {
+                var field = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (field != null) return (T)field.GetValue(form);
+                var property = t.GetProperty(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (property != null) return (T)property.GetValue(form);
+            }
+            throw new ArgumentException(name);
+        }
+
+        static Basket Basket(SaleViewForm form)
+        {
+            return (Basket)typeof(SaleViewForm).GetProperty("SelectedBasket", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>Picks the option of that caption (null: the first) in the options dialog.</summary>
+        static Action<Form> Pick(string caption)
+        {
+            return f => f.GetType().GetMethod("option_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f, new object[] { All(f).First(c => c is Button && (caption == null ? Equals(c.Tag, 0) : c.Text == caption)), EventArgs.Empty });
+        }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        }
+
+        /// <summary>Types the text in the entry box and presses the key there, answering the dialogs.</summary>
+        static List<string> Press(SaleViewForm form, string text, Keys key, params Action<Form>[] answers)
+        {
+            return Answering(() =>
+            {
+                if (text != null)
+                    form.TextBox.Text = text;
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form.TextBox, new object[] { new KeyEventArgs(key) });
+            }, answers);
+        }
+
+        /// <summary>
+        /// Runs the action; each dialog that opens gets the next answer, or OK when none is left.
+        /// The texts of the dialogs come back.
+        /// </summary>
+        static List<string> Answering(Action action, params Action<Form>[] answers)
+        {
+            var texts = new List<string>();
+            var queue = new Queue<Action<Form>>(answers);
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Modal && f.Visible).ToList())
+                    {
+                        seen.Add(f);
+                        var message = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        texts.Add(message != null ? (string)message.GetValue(f) : f.Text);
+                        var answer = queue.Count > 0 ? queue.Dequeue() : (x => x.DialogResult = DialogResult.OK);
+                        // Answered after this tick, so a dialog that the answer opens is seen too.
+                        f.BeginInvoke(new Action(() => answer(f)));
+                    }
+                };
+                timer.Start();
+                action();
+                Application.DoEvents();
+                timer.Stop();
+            }
+            return texts;
+        }
+    }
+}
