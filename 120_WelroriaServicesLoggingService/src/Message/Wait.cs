@@ -8,17 +8,17 @@ using Welroria.Localization.Properties;
 namespace Welroria.Services.Message
 {
     /// <summary>
-    /// The "please wait" window shown while a long job runs. It lives on its own thread, so it
-    /// keeps drawing while the caller's thread is busy. Message is its text; Total and Line show
-    /// progress ("Line/Total" and a bar) while Total is above zero. Close hides it and clears the
-    /// values.
+    /// The "please wait" window shown while a long job runs. It lives on the window thread that
+    /// shows it (WinForms under Mono runs one window loop safely, not two); Close and the values
+    /// may come from the job's own thread. Message is its text; Total and Line show progress
+    /// ("Line/Total" and a bar) while Total is above zero. Close hides it and clears the values.
     /// </summary>
     public static class Wait
     {
         static readonly object sync = new object();
         static WaitForm form;
         // The control that had the focus when the window was shown: it gets it back on Close
-        // (under Mono the window on its own thread takes the keyboard from the caller's form).
+        // (the window takes the keyboard from the caller's form).
         static Control focused;
         static string message = "";
         static int total;
@@ -46,32 +46,22 @@ namespace Welroria.Services.Message
         {
             lock (sync)
             {
-                if (form != null)
+                // A job started off a window thread goes on without a window.
+                if (form != null || !(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
                     return;
 
                 focused = FocusedControl();
-                ManualResetEvent ready = new ManualResetEvent(false);
-                Thread thread = new Thread(() =>
+                try
                 {
-                    try
-                    {
-                        WaitForm waitForm = new WaitForm();
-                        waitForm.Shown += (s, e) => ready.Set();
-                        form = waitForm;
-                        Application.Run(waitForm);
-                    }
-                    catch
-                    {
-                        // No window can be shown (no display): the job goes on without one.
-                        form = null;
-                        ready.Set();
-                    }
-                });
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.IsBackground = true;
-                thread.Start();
-                // The window is up before the caller goes on, so a quick Close finds it.
-                ready.WaitOne(5000);
+                    form = new WaitForm();
+                    form.Show();
+                    form.Update();
+                }
+                catch
+                {
+                    // No window can be shown (no display): the job goes on without one.
+                    form = null;
+                }
             }
         }
 
@@ -84,13 +74,21 @@ namespace Welroria.Services.Message
                 message = "";
                 total = 0;
                 line = 0;
-                if (waitForm != null && waitForm.IsHandleCreated)
-                    waitForm.BeginInvoke(new Action(waitForm.Close));
+                if (waitForm != null)
+                    OnWindowThread(waitForm, waitForm.Close);
                 Control control = focused;
                 focused = null;
-                if (control != null && control.IsHandleCreated && !control.IsDisposed)
-                    control.BeginInvoke(new Action(() => control.Focus()));
+                if (control != null && !control.IsDisposed)
+                    OnWindowThread(control, () => control.Focus());
             }
+        }
+
+        static void OnWindowThread(Control control, Action action)
+        {
+            if (!control.InvokeRequired)
+                action();
+            else if (control.IsHandleCreated)
+                control.BeginInvoke(action);
         }
 
         static Control FocusedControl()
@@ -109,8 +107,8 @@ namespace Welroria.Services.Message
         static void Refresh()
         {
             WaitForm waitForm = form;
-            if (waitForm != null && waitForm.IsHandleCreated)
-                waitForm.BeginInvoke(new Action(waitForm.ShowValues));
+            if (waitForm != null && !waitForm.IsDisposed)
+                OnWindowThread(waitForm, () => { waitForm.ShowValues(); waitForm.Update(); });
         }
 
         class WaitForm : Form
