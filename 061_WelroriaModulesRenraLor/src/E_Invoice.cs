@@ -1,6 +1,8 @@
 using Welroria.Domain.Model;
 using Welroria.Modules.RenraLor.GalrorixService;
 using Welroria.Modules.RenraLor.OldGalrorixService;
+using FaturaKalemi = Welroria.Modules.RenraLor.GalrorixService.FaturaKalemi;
+using NetleEFatura = Welroria.Modules.RenraLor.GalrorixService.NetleEFatura;
 using System;
 using System.Collections.Generic;
 using System.Linq;

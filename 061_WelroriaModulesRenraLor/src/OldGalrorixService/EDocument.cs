@@ -5,6 +5,7 @@ namespace Welroria.Modules.RenraLor.OldGalrorixService
     using System.ComponentModel;
     using System.Diagnostics;
     using System.Xml.Serialization;
+    using Welroria.Modules.RenraLor.GalrorixService;
 
     [GeneratedCodeAttribute("System.Xml", "4.6.1586.0")]
     [SerializableAttribute()]

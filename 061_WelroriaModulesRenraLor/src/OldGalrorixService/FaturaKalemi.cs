@@ -1,3 +1,4 @@
+using Welroria.Modules.RenraLor.GalrorixService;
 using System.Xml.Serialization;
 
 namespace Welroria.Modules.RenraLor.OldGalrorixService
