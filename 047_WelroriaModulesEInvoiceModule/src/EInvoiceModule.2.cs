@@ -51,10 +51,10 @@ namespace Welroria.Modules.EInvoiceModule
                         }
                         else if (evrak.EFatura_Onay_Tarih == null || invoiceOperationQuery.GonderimKontroluYapilmasin)
                         {
-                            // Only documents that do not put the customer's balance into debt may
-                            // be sent. This also excludes cancelling documents such as purchase
-                            // invoices.
-                            if (EVRAK.DocumentCustomerBalanceDebt((EVRAK_TURLERI)evrak.Evrak_Tipi, evrak.Iade) == false)//Cari hesabını etkiliyor alım faturası gibi iptal yapanlar da göndermesin
+                            // Only outgoing documents, those whose payments the sale side books
+                            // (sales, purchase returns), may be sent; purchase invoices and sales
+                            // returns are refused.
+                            if (EVRAK.DocumentCustomerBalanceDebt((EVRAK_TURLERI)evrak.Evrak_Tipi, evrak.Iade))//Cari hesabını etkiliyor alım faturası gibi iptal yapanlar da göndermesin
                             {
                                 var eFaturaTerminalId = 0;
                                 if (!int.TryParse(AppServices.ParametreService.EFaturaYil, out eFaturaTerminalId))

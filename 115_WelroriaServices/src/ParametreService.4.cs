@@ -832,10 +832,10 @@ namespace Welroria.Services
             }
             set
             {
-                _eArsivKullaniciAdi = value;
                 // The cache holds the plain value while the store receives only the encrypted
                 // form. Both must stay in step, or the next reload will differ from the cache.
                 ParametreKaydet("EArsivKullaniciAdi", EncryptionService.Encrypt(value.ToString()));
+                _eArsivKullaniciAdi = value;
             }
         }
 
@@ -865,8 +865,8 @@ namespace Welroria.Services
             }
             set
             {
-                _eArsivKullaniciSifre = value;
                 ParametreKaydet("EArsivKullaniciSifre", EncryptionService.Encrypt(value.ToString()));
+                _eArsivKullaniciSifre = value;
             }
         }
 
@@ -896,8 +896,8 @@ namespace Welroria.Services
             }
             set
             {
-                _eFaturaKullaniciSifre = value;
                 ParametreKaydet("EFaturaKullaniciSifre", EncryptionService.Encrypt(value.ToString()));
+                _eFaturaKullaniciSifre = value;
             }
         }
 
@@ -926,8 +926,8 @@ namespace Welroria.Services
             }
             set
             {
-                _eFaturaKullaniciAdi = value;
                 ParametreKaydet("EFaturaKullaniciAdi", EncryptionService.Encrypt(value.ToString()));
+                _eFaturaKullaniciAdi = value;
             }
         }
         /// <summary>

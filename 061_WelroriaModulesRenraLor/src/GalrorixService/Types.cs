@@ -170,7 +170,7 @@ namespace Welroria.Modules.RenraLor.GalrorixService {
     }
 
     [XmlType(Namespace = Integration10.NS)]
-    public enum OKCBilgiFisiTipi { }
+    public enum OKCBilgiFisiTipi { FIS, FATURA }
 
     [XmlType(Namespace = Integration10.NS)]
     public enum GonderimTipi { ELEKTRONIK, KAGIT }

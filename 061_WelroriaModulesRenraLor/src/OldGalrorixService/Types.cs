@@ -38,10 +38,10 @@ namespace Welroria.Modules.RenraLor.OldGalrorixService {
     public class KeyValueOption { }
 
     [XmlType(Namespace = "http://www.ibm.com.tr/einvoice/ver11/")]
-    public enum EFaturaDokumanTuru { }
+    public enum EFaturaDokumanTuru { FATURA, UYGULAMAYANITI }
 
     [XmlType(Namespace = "http://www.ibm.com.tr/einvoice/ver11/")]
-    public enum DokumanAramaYonu { }
+    public enum DokumanAramaYonu { GELEN, GIDEN }
 
     public delegate void OturumAcCompletedEventHandler(object sender, AsyncCompletedEventArgs e);
 
