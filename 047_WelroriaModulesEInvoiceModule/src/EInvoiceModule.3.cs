@@ -390,7 +390,7 @@ namespace Welroria.Modules.EInvoiceModule
                                             detail.EvrakBirim = birimler.Where(a => a.EFatura_BirimAdi == detail.EvrakBirim || a.BirimAdi == detail.EvrakBirim).Select(a => a.BirimAdi).FirstOrDefault() ?? detail.EvrakBirim;
 
                                             detail.UrunKodu = stokKod;
-                                            detail.VergisizKartMaliyetiDoviz = urun.AlisFiyat / (1 + urun.KDV / 100);
+                                            detail.VergisizKartMaliyetiDoviz = urun.AlisFiyat / (1 + urun.KDV / 100.0);
                                             detail.EslesmisUrunAdi = urun.UrunAdi;
                                         }
                                     }

@@ -89,10 +89,10 @@ namespace Welroria.Modules.EInvoiceModule
                         {
                             // KDV / 100 is integer division if KDV is an integer type, and this
                             // removal depends on it being fractional.
-                            urun.VergisizFiyat /= (1 + urun.KDV / 100);
-                            urun.VergiliFiyat /= (1 + urun.KDV / 100);
-                            urun.VergisizFiyatDoviz /= (1 + urun.KDV / 100);
-                            urun.IskontoTutar /= (1 + urun.KDV / 100);
+                            urun.VergisizFiyat /= (1 + urun.KDV / 100.0);
+                            urun.VergiliFiyat /= (1 + urun.KDV / 100.0);
+                            urun.VergisizFiyatDoviz /= (1 + urun.KDV / 100.0);
+                            urun.IskontoTutar /= (1 + urun.KDV / 100.0);
                         }
                     }
 
@@ -266,10 +266,10 @@ namespace Welroria.Modules.EInvoiceModule
                                     CurrencyRate = ieq.Kur,
                                     DiscountTotal = ieq.IskontoTutar,
                                     Fiyat = edUnitPrice,
-                                    FiyatVergili = edUnitPrice * (1 + ieq.KDV / 100),
+                                    FiyatVergili = edUnitPrice * (1 + ieq.KDV / 100.0),
                                     StokKod = ieq.UrunKodu,
                                     TaxRate = ieq.KDV,
-                                    TaxTotal = (edUnitPrice * ieq.ToplamAnaMiktar - ieq.IskontoTutar) * (ieq.KDV / 100)
+                                    TaxTotal = (edUnitPrice * ieq.ToplamAnaMiktar - ieq.IskontoTutar) * (ieq.KDV / 100.0)
                                 });
                             }
                             else
@@ -315,7 +315,7 @@ namespace Welroria.Modules.EInvoiceModule
                         // edSubTotal is the tax total and tSubTotal is the gross total with tax,
                         // both converted by each line's rate.
                         var edSubTotal = sProducts.Sum(a => a.TaxTotal * a.CurrencyRate);
-                        var tSubTotal = sProducts.Sum(a => (a.Fiyat * a.Amount - a.DiscountTotal) * a.CurrencyRate * (1 + a.TaxRate / 100));
+                        var tSubTotal = sProducts.Sum(a => (a.Fiyat * a.Amount - a.DiscountTotal) * a.CurrencyRate * (1 + a.TaxRate / 100.0));
                         // These differences are rounded to 2 places and compared against the
                         // tolerance. Example: a computed 1000.07 against an invoice total of
                         // 1000.00 gives 0.07, which is inside the default 0.15.
@@ -399,7 +399,7 @@ namespace Welroria.Modules.EInvoiceModule
                         {
                             sProducts.ForEach(z =>
                             {
-                                z.DiscountTotal = z.DiscountTotal * (1 + z.TaxRate / 100);
+                                z.DiscountTotal = z.DiscountTotal * (1 + z.TaxRate / 100.0);
                             });
                         }
 

@@ -599,6 +599,8 @@ namespace Welroria.Services
                 // IsSave is restored only if the code above does not throw outside the inner try.
                 // Writes to the database that throw would leave saving disabled for this instance.
                 IsSave = true;
+                // The next read takes the saved value, not the one the cache held.
+                Parametreler = null;
             }
         }
         #endregion

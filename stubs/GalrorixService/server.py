@@ -96,7 +96,7 @@ def summary(d):
               'PaymentCurrencyCode': text(inv, 'DovizTipi') or 'TRY'}
     digest = '<Fields>%s</Fields>' % ''.join('<%s>%s</%s>' % (k, escape(v), k) for k, v in fields.items())
     state = {'KABUL': 'Kabul edildi', 'RED': 'Reddedildi'}.get(d['state'], 'Alıcıya iletildi' if d['direction'] == 'Outbound' else 'Alındı')
-    return [('DocumentId', d['id']), ('Code', '1300'), ('Detail', state), ('DigestValue', digest),
+    return [('DocumentId', d['id']), ('Code', '0'), ('Detail', state), ('DigestValue', digest),
             ('CreateDate', d['created']), ('InvoiceEnvelopeGUID', d['id']), ('InvoiceState', d['state']),
             ('SenderName', text(inv, 'Tedarikci', 'FirmaAdi')), ('SenderTaxNumber', text(inv, 'Tedarikci', 'VergiNoTCKimlikNo')),
             ('ReceiverName', text(inv, 'Musteri', 'FirmaAdi')), ('ReceiverTaxNumber', text(inv, 'Musteri', 'VergiNoTCKimlikNo'))]

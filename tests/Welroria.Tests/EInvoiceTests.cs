@@ -9,6 +9,7 @@ using Welroria.Business.Data;
 using Welroria.Business.Operation;
 using Welroria.Business.Types;
 using Welroria.Domain.Model;
+using Welroria.Infrastructure.Data.Model;
 using Welroria.Infrastructure.Data.Model.Cari;
 using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Infrastructure.Data.Model.Urun;
@@ -80,14 +81,17 @@ namespace Welroria.Tests
             return Dao.Single<TBL_CARI>(x => x.CariKod == code);
         }
 
-        /// <summary>A sales invoice of two of product 100 to the customer, saved as the basket saves it.</summary>
-        static int Sell(TBL_CARI customer)
+        /// <summary>
+        /// A sales invoice to the customer, saved as the basket saves it: two of each product at
+        /// its card price, at the given VAT rate (18 when none is given).
+        /// </summary>
+        static int Sell(TBL_CARI customer, string stockCode = "100", int taxRate = 18)
         {
             var user = AppServices.CurrentLoggedInUser;
-            double price = Dao.Single<TBL_URUN>(x => x.StokKod == "100").Satis_Fiyat, net = price / 1.18;
+            double price = Dao.Single<TBL_URUN>(x => x.StokKod == stockCode).Satis_Fiyat, net = price / (1 + taxRate / 100.0);
             var products = new List<QProduct> { new QProduct {
-                Barkod = "100", StokKod = "100", Amount = 2, DocumentAmount = 2, Unit = "ADET", DocumentUnit = "ADET", CurrencyRate = 1,
-                Fiyat = net, FiyatVergili = price, NetFiyat = net, TaxRate = 18, TaxTotal = (price - net) * 2, StoreName = user.Depo.DepoAd } };
+                Barkod = stockCode, StokKod = stockCode, Amount = 2, DocumentAmount = 2, Unit = "ADET", DocumentUnit = "ADET", CurrencyRate = 1,
+                Fiyat = net, FiyatVergili = price, NetFiyat = net, TaxRate = taxRate, TaxTotal = (price - net) * 2, StoreName = user.Depo.DepoAd } };
             var document = new QDocument
             {
                 MainTotal = price * 2, Currency = PARA_BIRIMI.GetMainCurrency, Document_Type = (int)EVRAK_TURLERI.SatışFaturası,
@@ -103,9 +107,9 @@ namespace Welroria.Tests
             return saved.Evrak_Id;
         }
 
-        static QEInvoiceResponse Send(int documentId)
+        static QEInvoiceResponse Send(int documentId, bool previewXml = false)
         {
-            return AddonService.EInvoiceOperationModule.CreateEInvoice(new QEInvoiceOperationQuery { DocumentId = documentId, Online = true });
+            return AddonService.EInvoiceOperationModule.CreateEInvoice(new QEInvoiceOperationQuery { DocumentId = documentId, Online = true, PreviewXml = previewXml });
         }
 
         static List<QGetEInvoice> List(bool outgoing)
@@ -131,11 +135,121 @@ namespace Welroria.Tests
             var document = Dao.Single<TBL_EVRAK>(x => x.Id == id);
             Assert.Equal(sent.UniqueId, document.EFatura_Guid);
             Assert.NotNull(document.EFatura_Onay_Tarih);
-            Assert.StartsWith("WEL" + DateTime.Now.Year, document.EFatura_Fatura_Numarasi);
+            Assert.Matches("^[A-Z]{3}" + DateTime.Now.Year + "[0-9]{9}$", document.EFatura_Fatura_Numarasi);
             var found = List(true).Single(x => x.UniqueId == sent.UniqueId);
             Assert.Equal(document.EFatura_Fatura_Numarasi, found.FaturaNo);
             Assert.Equal("9876543210", found.GonderenVKN);
             Assert.Equal(document.Toplam_Tutar, found.FaturaToplam, 2);
+        }
+        [Fact]
+        public void AnIncomingInvoiceIsListedAcceptedAndImportedAsAPurchase()
+        {
+            Begin();
+            var supplier = Customer("TEDARIK1", "5555555555");
+            var product = Dao.Single<TBL_URUN>(x => x.StokKod == "110");
+            double stockBefore = Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Id == product.Id).Sum(x => x.Ana_Giris - x.Ana_Cikis);
+            var guid = Guid.NewGuid();
+            Place(new NetleEFatura
+            {
+                GUID = guid.ToString(), No = "TED" + DateTime.Now.Year + (DateTime.Now.Ticks % 1000000000).ToString("D9"), DuzenlenmeTarihi = DateTime.Now,
+                Senaryo = NetleEFaturaSenaryoType.TICARIFATURA, Tip = NetleEFaturaType.SATIS, DovizTipi = "TRY",
+                Tedarikci = new Tedarikci { FirmaAdi = supplier.Unvan, VergiNoTCKimlikNo = "5555555555" },
+                Musteri = new Musteri { FirmaAdi = "Welroria Ticaret Ltd", VergiNoTCKimlikNo = CompanyTaxNumber },
+                FaturaKalemleri = new[] { new FaturaKalemi {
+                    TedarikciStokNo = "110", StokAdi = product.UrunAdi, Miktar = 3, Birim = "ADET", BirimFiyat = 10, ToplamTutar = 30,
+                    KDVOrani = 20, KDVTutari = 6, DovizTipi = "TRY",
+                    Vergiler = new[] { new Vergi { Matrah = 30, Oran = 20, Tutar = 6, Tur = TaxCodeContentType.Item0015 } } } },
+                Vergiler = new[] { new Vergi { Matrah = 30, Oran = 20, Tutar = 6, Tur = TaxCodeContentType.Item0015 } },
+                ToplamTutar = 30, KDVMatrahi = 30, KDVTutari = 6, OdenecekToplamTutar = 36
+            });
+
+            var listed = List(false).Single(x => x.UniqueId == guid.ToString());
+            Assert.Equal("5555555555", listed.GonderenVKN);
+            Assert.False(listed.Onay);
+            var accepted = AddonService.EInvoiceOperationModule.AcceptReject(new QEInvoiceAcceptRejectQuery { UniqueId = listed.UniqueId, Accept = true });
+            Assert.True(accepted.Successful, accepted.ErrorMessage);
+            Assert.True(List(false).Single(x => x.UniqueId == guid.ToString()).Onay);
+
+            var invoice = AddonService.EInvoiceOperationModule.GetEInvoice(new QGetEInvoiceQuery { EFaturaGuid = guid, StartDate = DateTime.Now, EndDate = DateTime.Now }).Invoices.Single();
+            Assert.Equal("110", invoice.Urunler.Single().UrunKodu);
+            var imported = AddonService.EInvoiceOperationModule.ImportEInvoice(new QImportEInvoiceQuery { Invoice = invoice });
+
+            Assert.True(imported.Successful, imported.ErrorMessage);
+            var purchase = Dao.Single<TBL_EVRAK>(x => x.EFatura_Guid == invoice.UniqueId);
+            Assert.Equal(supplier.Id, purchase.Cari_Id);
+            Assert.Equal(36, purchase.Toplam_Tutar, 2);
+            Assert.Equal(stockBefore + 3, Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Id == product.Id).Sum(x => x.Ana_Giris - x.Ana_Cikis), 3);
+        }
+
+        /// <summary>Places an incoming invoice in the stand-in's mailbox, as the supplier's integrator delivers it.</summary>
+        static void Place(NetleEFatura invoice)
+        {
+            string inbox = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".welroria-galrorix", "data.json.inbox");
+            string file = Path.Combine(inbox, invoice.GUID + ".xml");
+            using (var writer = File.Create(file + ".tmp"))
+                new XmlSerializer(typeof(NetleEFatura)).Serialize(writer, invoice);
+            File.Move(file + ".tmp", file);
+        }
+
+        [Fact]
+        public void ACustomerWithoutATaxNumberIsRefusedAndTheDocumentStaysUnsent()
+        {
+            Begin();
+            var customer = Customer("EMUS2", "");
+            int id = Sell(customer);
+
+            var refused = Send(id);
+
+            Assert.StartsWith("Cari vergi dairesi/numarası bilgileri doldurulmalıdır", refused.ErrorMessage);
+            Assert.Null(Dao.Single<TBL_EVRAK>(x => x.Id == id).EFatura_Onay_Tarih);
+        }
+
+        [Fact]
+        public void TheFirstInvoiceOfANewYearRestartsTheSeriesAndTheNextNumberFollows()
+        {
+            Begin();
+            int year = DateTime.Now.Year;
+            Series(year - 1, "YIL-57");
+            int id = Sell(Customer("EMUS1", "9876543210"));
+
+            var sent = Send(id);
+
+            Assert.StartsWith("e-Fatura gönderildi.", sent.ErrorMessage);
+            Assert.Equal("YIL" + year + "000000001", Dao.Single<TBL_EVRAK>(x => x.Id == id).EFatura_Fatura_Numarasi);
+            Reload();
+            Assert.Equal("YIL-2", AppServices.ParametreService.EFaturaFaturaNo);
+            Assert.Equal(year.ToString(), AppServices.ParametreService.EFaturaYil);
+            Assert.Contains((year - 1).ToString(), AppServices.ParametreService.EFaturaDevirYillar);
+        }
+
+        [Fact]
+        public void AnExemptLineMakesAPartlyExemptInvoiceWithOneTaxEntryPerRateAndCode()
+        {
+            Begin();
+            if (Dao.Count<TBL_EFATURA_ISTISNA_KOD>(x => x.Istisna_Kodu == "301") == 0)
+            {
+                AppServices.Workspace.Add(new TBL_EFATURA_ISTISNA_KOD { Istisna_Kodu = "301", Istisna_Adi = "Mal ihracatı", Aktif = true });
+                AppServices.Workspace.CommitChanges();
+            }
+            var product = Dao.Single<TBL_URUN>(x => x.StokKod == "120");
+            product.KDV_Muafiyet_Kodu = "301";
+            AppServices.Workspace.Refresh(product);
+            AppServices.Workspace.CommitChanges();
+            int id = Sell(Customer("EMUS1", "9876543210"), "120", 0);
+
+            var preview = Send(id, previewXml: true);
+
+            Assert.True(preview.Successful, preview.ErrorMessage);
+            var invoice = (NetleEFatura)new XmlSerializer(typeof(NetleEFatura)).Deserialize(new StringReader(preview.PreviewXMLNetle));
+            var document = Dao.Single<TBL_EVRAK>(x => x.Id == id);
+            Assert.Equal(NetleEFaturaType.KISMIISTISNA, invoice.Tip);
+            var tax = invoice.Vergiler.Single();
+            Assert.Equal(TaxExemptionReasonCodeContentType.Item301, tax.MuafiyetKodu);
+            Assert.Equal("Mal ihracatı", tax.MuafiyetNedeni);
+            Assert.Equal(0, tax.Tutar);
+            Assert.Equal(document.Toplam_Tutar, tax.Matrah, 2);
+            Assert.Equal(document.Toplam_Tutar, invoice.OdenecekToplamTutar, 2);
+            Assert.Null(document.EFatura_Onay_Tarih);
         }
     }
 }
