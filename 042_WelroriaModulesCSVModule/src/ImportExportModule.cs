@@ -44,9 +44,9 @@ namespace Welroria.Modules.CSVModule
                 if (ofd.ShowDialog() == DialogResult.OK)
                 {
 
-                    // Reads with the same code page 28591 that Export writes with, so a file this
+                    // Reads with the same Turkish code page 1254 that Export writes with, so a file this
                     // module exported comes back with the same characters.
-                    List<string> data = File.ReadAllLines(ofd.FileName, Encoding.GetEncoding(28591)).ToList();
+                    List<string> data = File.ReadAllLines(ofd.FileName, Encoding.GetEncoding(1254)).ToList();
 
                     int lastRemovedRow = data
                         .IndexOf(data
@@ -141,9 +141,8 @@ namespace Welroria.Modules.CSVModule
                 {
                     if (col.DataType == typeof(double))
                     {
-                        // Field<double> throws on a null cell, which ends the export in the catch
-                        // block.
-                        hsl[col] = dataSource.AsEnumerable().Sum(x => x.Field<Double>(col.ColumnName)).ToString();
+                        // Empty cells are left out of the total, as the Excel export does.
+                        hsl[col] = dataSource.AsEnumerable().Where(x => x.Field<object>(col.ColumnName) != null).Sum(x => x.Field<Double>(col.ColumnName)).ToString();
                     }
 
                 }
@@ -157,7 +156,7 @@ namespace Welroria.Modules.CSVModule
                 {
                     File.Delete(filepath);
                 }
-                using (StreamWriter streamWriter = new StreamWriter(filepath, false, Encoding.GetEncoding(28591), 65536))
+                using (StreamWriter streamWriter = new StreamWriter(filepath, false, Encoding.GetEncoding(1254), 65536))
                 {
                     foreach (string titleL in title)
                     {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Xml.Serialization;
 using Welroria.Business.Data;
 using Welroria.Business.Operation;
@@ -41,7 +40,6 @@ namespace Welroria.Tests
             p.EFaturaKullaniciAdi = p.EArsivKullaniciAdi = "TESTwelroria";
             p.EFaturaKullaniciSifre = p.EArsivKullaniciSifre = "1";
             p.EFaturaEntegrator = "";
-            Reload();
             if (string.IsNullOrEmpty(p.EFaturaFaturaNo)) Series(DateTime.Now.Year, "WEL-1");
             var branch = AppServices.AktifSube;
             branch.Unvan = "Welroria Ticaret Ltd";
@@ -51,18 +49,11 @@ namespace Welroria.Tests
             branch.Ilce = "Kadıköy";
         }
 
-        /// <summary>The parameters as read after the service's cache time, as the next reader sees them.</summary>
-        static void Reload()
-        {
-            typeof(ParametreService).GetField("Parametreler", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(AppServices.ParametreService, null);
-        }
-
         static void Series(int year, string number)
         {
             AppServices.ParametreService.EFaturaYil = year.ToString();
             AppServices.ParametreService.EFaturaFaturaNo = number;
             AppServices.ParametreService.EArsivFaturaNo = "ARS-1";
-            Reload();
         }
 
         static TBL_CARI Customer(string code, string taxNumber)
@@ -216,7 +207,6 @@ namespace Welroria.Tests
 
             Assert.StartsWith("e-Fatura gönderildi.", sent.ErrorMessage);
             Assert.Equal("YIL" + year + "000000001", Dao.Single<TBL_EVRAK>(x => x.Id == id).EFatura_Fatura_Numarasi);
-            Reload();
             Assert.Equal("YIL-2", AppServices.ParametreService.EFaturaFaturaNo);
             Assert.Equal(year.ToString(), AppServices.ParametreService.EFaturaYil);
             Assert.Contains((year - 1).ToString(), AppServices.ParametreService.EFaturaDevirYillar);
