@@ -12,5 +12,10 @@ namespace Welroria.Business.Data
         public int StoreCode { get; set; }
         public List<string> ProductSerials { get; set; }
         public string Beden { get; set; }
+        /// <summary>The variant of the stock row, by the ids of RENKLER, BEDENLER and URUN_VARYANTLAR.</summary>
+        public int BoxColor_Id { get; set; }
+        public int Tip { get; set; }
+        public int BoxSizeInt_Id { get; set; }
+        public int BoxSizeLong_Id { get; set; }
     }
 }

@@ -95,6 +95,9 @@ namespace Welroria.Persistance.Data
         public DbSet<TBL_URUN_KART_TURU> Urun_Kart_Turu { get; set; }
         public DbSet<TBL_URUN_DEPO_STOK_DETAY> Urun_Depo_Stok { get; set; }
         public DbSet<TBL_URUN_BEDEN> Urun_Beden { get; set; }
+        public DbSet<TBL_RENK> Renkler { get; set; }
+        public DbSet<TBL_BEDEN> Bedenler { get; set; }
+        public DbSet<TBL_URUN_VARYANT> Urun_Varyantlar { get; set; }
         public DbSet<TBL_KDV_DEPARTMAN_AYAR> KdvDepartmanAyar { get; set; }
         public DbSet<TBL_URUN_BARKOD> Urun_Barkodlar { get; set; }
         public DbSet<TBL_URUN> Urunler { get; set; }

@@ -362,9 +362,10 @@ namespace Welroria.Services.SYNCService
 
                                         productStockDB.Add(new QProductStock
                                         {
-                                            StoreId = storeCode.Id,
-                                            SKU_Id = productId,
-                                            Quantity = duzeltilmisMiktar,
+                                            StoreCode = storeCode.Id,
+                                            ProductCode = productCode,
+                                            ProductStock = duzeltilmisMiktar,
+                                            Beden = size == "0" ? null : size,
                                             BoxColor_Id = colorId,
                                             Tip = x.VaryantTip == 2 ? 0 : (x.VaryantTip == 3 ? (color == "0" ? 2 : 0) : 1),
                                             BoxSizeInt_Id = productSizeIntId,

@@ -387,4 +387,32 @@ namespace Welroria.Services.SYNCService.SYNCService
 
         public double VaryasyonFiyat { get; set; }
     }
+
+    // The variant fields of a stock row that 122's stock step reads beside Reference.cs's members.
+    public partial class QProductStock
+    {
+        public string StokKodu { get; set; }
+
+        public string Grup { get; set; }
+
+        public string AltGrup { get; set; }
+
+        public string RengiAdi { get; set; }
+
+        public string BedenAdi { get; set; }
+
+        public int VaryantTip { get; set; }
+
+        public string BirimAdi { get; set; }
+
+        public QDepoStok[] DepoStoklari { get; set; }
+    }
+
+    [XmlType(Namespace = "http://tempuri.org/")]
+    public partial class QDepoStok
+    {
+        public int DepoKodu { get; set; }
+
+        public int Miktar { get; set; }
+    }
 }
