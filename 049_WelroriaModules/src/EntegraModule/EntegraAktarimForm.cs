@@ -309,8 +309,8 @@ namespace Welroria.Modules.EntegraModule
 
                 var ef = Welroria.Business.Data.PARA_BIRIMI.GetMainCurrency;
 
-                // The loop exits only through the break below. That break is reached when a page
-                // brings no new orders and the incremented page counter is past MaxSayfa.
+                // The loop exits through the breaks below: when a page brings no new orders and the
+                // incremented page counter is past MaxSayfa, or when an answer has no order list.
                 while (true)
                 {
                     // "%3D" is the URL-encoded "=", so the path carries "page=N". The dates come
@@ -599,6 +599,12 @@ namespace Welroria.Modules.EntegraModule
                         {
                             break;
                         }
+                    }
+                    else
+                    {
+                        // An answer with no order list (a refused token, a wrong password) ends
+                        // the run.
+                        break;
                     }
 
 

@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Welroria.Business.Data;
+using Welroria.Business.Operation;
+using Welroria.Infrastructure.Data.Model.Cari;
+using Welroria.Infrastructure.Data.Model.Hareket;
+using Welroria.Infrastructure.Data.Model.Urun;
+using Welroria.Persistance.Data;
+using Welroria.Services;
+using Xunit;
+
+namespace Welroria.Tests
+{
+    /// <summary>
+    /// The web-shop screens (049 Entegra, 059 Ideasoft, 094 T-Soft), the accounting integration
+    /// (122), the fuel import (126) and the updater (140), each against its stand-in in stubs/.
+    /// </summary>
+    public class IntegrationTests
+    {
+        /// <summary>A stand-in server of stubs/ on a free port of this machine, with its data file.</summary>
+        internal sealed class StandIn : IDisposable
+        {
+            readonly Process process;
+            public readonly string Url, Data;
+
+            public StandIn(string name, object data, string folder = null)
+            {
+                var l = new TcpListener(System.Net.IPAddress.Loopback, 0);
+                l.Start();
+                int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+                l.Stop();
+                Url = "http://127.0.0.1:" + port + "/";
+                Data = folder ?? Path.Combine(Path.GetTempPath(), name + "-" + port + ".json");
+                if (folder == null) File.WriteAllText(Data, JsonConvert.SerializeObject(data));
+                string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../stubs", name, "server.py"));
+                process = Process.Start(new ProcessStartInfo("python3", $"\"{script}\" {port} \"{Data}\"") { UseShellExecute = false });
+                for (int i = 0; i < 100; i++)
+                {
+                    try { using (new TcpClient("127.0.0.1", port)) return; }
+                    catch (SocketException) { System.Threading.Thread.Sleep(100); }
+                }
+            }
+
+            public JObject State => JObject.Parse(File.ReadAllText(Data));
+
+            public void Dispose()
+            {
+                process.Kill();
+                process.WaitForExit();
+            }
+        }
+
+        internal static void LogIn()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+        }
+
+        internal static object Call(object target, string method)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, null);
+        }
+
+        internal static void Type(Form form, params string[] nameAndText)
+        {
+            for (int i = 0; i < nameAndText.Length; i += 2)
+                ProductTests.Field<Control>(form, nameAndText[i]).Text = nameAndText[i + 1];
+        }
+
+        static object EntegraOrder(int id, string email, params object[] lines)
+        {
+            return new
+            {
+                id, no = "W" + id, datetime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), customer_code = "C", customer_id = id.ToString(),
+                email, firstname = "Ayşe", lastname = "Yılmaz", invoice_fullname = "Ayşe Yılmaz", invoice_address = "Çarşı Sk. 1",
+                invoice_city = "İzmir", invoice_district = "Konak", tax_number = "", tc_id = "12345678901", status = "1",
+                cargo_company = "Kargo", cargo_code = "K" + id, order_number = "N" + id, supplier = "", order_product = lines
+            };
+        }
+
+        static object EntegraLine(string code, string name, double quantity, double price)
+        {
+            return new { model = code, store_stock_code = code, barcode = code, name, store_stock_name = name, quantity, price, tax_id = "18" };
+        }
+
+        static Welroria.Modules.EntegraModule.EntegraAktarimForm EntegraForm(StandIn shop, string password)
+        {
+            var form = new Welroria.Modules.EntegraModule.EntegraAktarimForm();
+            Type(form, "metroKullaniciAdi", "magaza@ornek.com", "metroSifre", password, "metroURL", shop.Url, "metroLimit", "2", "metroSayfa", "1");
+            Click(form, "metroAyarKaydet_Click");
+            return form;
+        }
+
+        internal static void Click(object target, string method)
+        {
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void EntegraOrdersBecomeSalesDocumentsWithTheirCustomerAndProductsOnlyOnce()
+        {
+            LogIn();
+            var order = EntegraOrder(7001, "ayse@ornek.com", EntegraLine("150", "Ürün - 5", 2, 10), EntegraLine("WEB-7001", "Web ürünü", 1, 50));
+            using (var shop = new StandIn("EntegraService", new { user = new { email = "magaza@ornek.com", password = "gizli" }, orders = new[] { order } }))
+            using (var form = EntegraForm(shop, "gizli"))
+            {
+                Assert.Contains("Entegra-URL=" + shop.Url, File.ReadAllText("Ayar.ini"));
+                Call(form, "Basla");
+                Call(form, "Basla");
+            }
+            var document = Dao.Query<TBL_EVRAK>(x => x.Aciklama10 == "7001").Single();
+            var customer = Dao.Single<TBL_CARI>(x => x.Id == document.Cari_Id);
+            Assert.Equal(("Ayşe Yılmaz", "ayse@ornek.com"), (customer.Unvan, customer.Email));
+            var lines = Dao.Query<TBL_URUN_HAREKET>(x => x.Evrak_Id == document.Id);
+            Assert.Equal(new[] { "150", "WEB-7001" }, lines.Select(x => x.StokKodu).OrderBy(x => x));
+            Assert.Equal(2, lines.Single(x => x.StokKodu == "150").Evrak_Miktar);
+            // Net order prices with 18 % tax: 2 × 11.8 + 59.
+            Assert.Equal(82.6, document.Toplam_Tutar, 2);
+            Assert.Equal(59, Dao.Single<TBL_URUN>(x => x.StokKod == "WEB-7001").Satis_Fiyat, 2);
+        }
+
+        [Fact]
+        public void EntegraEndsARunRefusedForAWrongPasswordWithNothingImported()
+        {
+            LogIn();
+            var order = EntegraOrder(7002, "ali@ornek.com", EntegraLine("150", "Ürün - 5", 1, 10));
+            using (var shop = new StandIn("EntegraService", new { user = new { email = "magaza@ornek.com", password = "gizli" }, orders = new[] { order } }))
+            using (var form = EntegraForm(shop, "yanlis"))
+            {
+                Call(form, "Basla");
+            }
+            Assert.Equal(0, Dao.Count<TBL_EVRAK>(x => x.Aciklama10 == "7002"));
+        }
+
+        [Fact]
+        public void EntegraSendsTheStockOfEveryProductInBatchesOf200()
+        {
+            LogIn();
+            for (int i = Dao.Count<TBL_URUN>(x => x.Id > 0); i <= 200; i++)
+                Assert.True(URUNLER.AddOrUpdate(new Welroria.Domain.Model.QProductView { Aktif = true, StokKod = "PARTI-" + i, Barkod = "PARTI-" + i, UrunAdi = "Parti " + i, Satis_Fiyat = 1, Satis_KDV = 18, Alis_KDV = 18, Para_Birimi_Adi = PARA_BIRIMI.GetMainCurrency.Para_Birimi_Ad }).Successful);
+            var codes = Dao.Select<TBL_URUN, string>(x => x.StokKod, x => x.Id > 0).ToList();
+            using (var shop = new StandIn("EntegraService", new { user = new { email = "magaza@ornek.com", password = "gizli" } }))
+            using (var form = EntegraForm(shop, "gizli"))
+            {
+                Call(form, "StokMiktariGuncelleBasla");
+                var sent = (JObject)shop.State["stock"];
+                Assert.Equal(codes.OrderBy(x => x), sent.Properties().Select(x => x.Name).OrderBy(x => x));
+                int id = Dao.Single<TBL_URUN>(x => x.StokKod == "150").Id;
+                double stock = Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Id == id).Sum(x => x.Ana_Giris - x.Ana_Cikis);
+                Assert.Equal((int)stock, (int)sent["150"]);
+            }
+        }
+    }
+}
