@@ -577,7 +577,7 @@ namespace Welroria.Modules.IdeasoftModule.Model
                                                     // grossed up here, because the document is flagged
                                                     // IskontoKDVDahil. Example: discount 10 at 18% gives
                                                     // 11.8.
-                                                    var iskonto = sipUrun.productDiscount * (1 + (sipUrun.productTax / 100));
+                                                    var iskonto = sipUrun.productDiscount * (1 + (sipUrun.productTax / 100d));
                                                     urunListe.Add(new QProduct()
                                                     {
                                                         StokKod = productResult.Product.StokKod,
@@ -588,7 +588,7 @@ namespace Welroria.Modules.IdeasoftModule.Model
                                                         Currency = PARA_BIRIMI.ToCurrency(parabirimi),
                                                         CurrencyRate = currencyValue,
                                                         Fiyat = fiyat,
-                                                        FiyatVergili = fiyat * (1 + sipUrun.productTax / 100),
+                                                        FiyatVergili = fiyat * (1 + sipUrun.productTax / 100d),
                                                         TaxRate = sipUrun.productTax
                                                     });
                                                 }

@@ -159,5 +159,70 @@ namespace Welroria.Tests
                 Assert.Equal((int)stock, (int)sent["150"]);
             }
         }
+                static StandIn IdeasoftShop(params object[] orders)
+        {
+            var shop = new StandIn("IdeasoftService", new
+            {
+                client = new { id = "istemci", secret = "sir" }, refresh_token = "ilk", orders,
+                products = new[] { new { id = 1, sku = "170", stockAmount = 99.0 } }
+            });
+            // What the settings form (Ayar) saves.
+            foreach (var pair in new[] { ("URL", shop.Url), ("KullaniciAdi", "istemci"), ("Sifre", "sir"), ("RefreshToken", "ilk") })
+                Welroria.Services.IniService.Ini.Yaz("IDEASOFT-" + pair.Item1, pair.Item2);
+            return shop;
+        }
+
+        [Fact]
+        public void IdeasoftOrdersBecomeInvoicesOnceWithGrossPricesAndTheRefreshTokenIsKept()
+        {
+            LogIn();
+            var address = new { id = 5, firstname = "Can", surname = "Demir", address = "Kordon 3", location = "İzmir", subLocation = "Konak", taxNo = "" };
+            var order = new
+            {
+                id = 8001, transactionId = "IS8001", createdAt = DateTime.Now, generalAmount = 35.4, finalAmount = 35.4, customerEmail = "can@ornek.com",
+                customerFirstname = "Can", customerSurname = "Demir", paymentTypeName = "Kredi", paymentProviderName = "Banka", billingAddress = address,
+                shippingAddress = address, shippingCompanyName = "Yurtiçi Kargo", shippingProviderName = "yurtici", shippingTrackingCode = "T1",
+                orderItems = new[] { new { productSku = "160", productBarcode = "", productName = "Ürün - 6", productQuantity = 3.0, productPrice = 10.0, productTax = 18 } }
+            };
+            using (var shop = IdeasoftShop(order))
+            {
+                using (var form = new Welroria.Modules.IdeasoftModule.Model.IdeaAktarimForm())
+                {
+                    Call(form, "Basla");
+                    Call(form, "Basla");
+                }
+                Assert.Equal((string)shop.State["refresh_token"], Welroria.Services.IniService.Ini.Oku("IDEASOFT-RefreshToken"));
+            }
+            var document = Dao.Query<TBL_EVRAK>(x => x.Aciklama10 == "IS8001").Single();
+            Assert.Equal((int)Welroria.Business.Types.EVRAK_TURLERI.SATIS_FATURASI, document.Evrak_Tipi);
+            Assert.Equal(35.4, document.Toplam_Tutar, 2);
+            Assert.Equal("can@ornek.com", Dao.Single<TBL_CARI>(x => x.Id == document.Cari_Id).Email);
+        }
+
+        [Fact]
+        public void IdeasoftRefusesAWrongClientSecretWithAMessage()
+        {
+            LogIn();
+            using (IdeasoftShop())
+            {
+                Welroria.Services.IniService.Ini.Yaz("IDEASOFT-Sifre", "yanlis");
+                using (var form = new Welroria.Modules.IdeasoftModule.Model.IdeaAktarimForm())
+                    Assert.Equal(new[] { "Bir hata oluştu" }, Dialogs.Answer(() => Call(form, "Basla")));
+            }
+        }
+
+        [Fact]
+        public void IdeasoftSendsTheStockOfTheShopsProducts()
+        {
+            LogIn();
+            using (var shop = IdeasoftShop())
+            {
+                using (var form = new Welroria.Modules.IdeasoftModule.Model.IdeaAktarimForm())
+                    Call(form, "StokMiktariGuncelleBasla");
+                int id = Dao.Single<TBL_URUN>(x => x.StokKod == "170").Id;
+                double stock = Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Id == id).Sum(x => x.Ana_Giris - x.Ana_Cikis);
+                Assert.Equal(stock, (double)shop.State["products"][0]["stockAmount"]);
+            }
+        }
     }
 }
