@@ -57,8 +57,9 @@ namespace Welroria.Modules.TSoftModule
 
             // The response is read as a whole string and returned unparsed; callers deserialize it
             // themselves and the reader is never disposed here.
-            StreamReader SR = new StreamReader(webRequest.GetResponse().GetResponseStream());
-            return SR.ReadToEnd();
+            // Closing the reader closes the response, which frees the connection for the next call.
+            using (StreamReader SR = new StreamReader(webRequest.GetResponse().GetResponseStream()))
+                return SR.ReadToEnd();
         }
         #endregion
         /// <summary>
@@ -983,10 +984,7 @@ namespace Welroria.Modules.TSoftModule
                                                 {
                                                     _urun.UrunAdi = _urun.UrunAdi.Substring(0, 80);
                                                 }
-                                                // If Vat is an integer the division is integer
-                                                // division, so any rate under 100 adds nothing and
-                                                // the price is stored without tax.
-                                                _urun.Satis_Fiyat = od.SellingPriceWithoutDiscount * (1 + (od.Vat / 100));
+                                                _urun.Satis_Fiyat = od.SellingPriceWithoutDiscount * (1 + (od.Vat / 100d));
                                                 _urun.Satis_KDV = od.Vat;
                                                 _urun.Alis_KDV = od.Vat;
                                                 _urun.Para_Birimi_Adi = PB.Para_Birimi_Ad;
@@ -1089,7 +1087,7 @@ namespace Welroria.Modules.TSoftModule
                                                         Currency = pb,
                                                         CurrencyRate = ParaBirmiKuru,
                                                         DiscountRate = od.DiscountPercent,
-                                                        Fiyat = Fiyat / (1 + (od.Vat / 100)),
+                                                        Fiyat = Fiyat / (1 + (od.Vat / 100d)),
                                                         FiyatVergili = Fiyat,
                                                         TaxRate = od.Vat
                                                     });

@@ -224,5 +224,52 @@ namespace Welroria.Tests
                 Assert.Equal(stock, (double)shop.State["products"][0]["stockAmount"]);
             }
         }
+
+        static StandIn TSoftShop(params object[] orders)
+        {
+            var products = new[] { new { ProductCode = "180", SupplierProductCode = "", Stock = 99 } };
+            return new StandIn("TSoftService", new { user = new { name = "magaza", pass = "gizli" }, products, orders });
+        }
+
+        [Fact]
+        public void TSoftOrdersBecomeDocumentsOnceAndNewProductsGetTheirGrossPrice()
+        {
+            LogIn();
+            string currency = PARA_BIRIMI.GetMainCurrency.Para_Birimi_Ad;
+            Func<string, double, double, object> line = (code, quantity, gross) => new
+            {
+                ProductCode = code, SupplierProductCode = "", Barcode = code, ProductName = "T-Soft " + code, Quantity = quantity,
+                SellingPrice = gross, SellingPriceWithoutDiscount = gross / 1.18, Vat = 18, SellingCurrency = currency, SellingCurrencyExchangeRate = 1
+            };
+            var order = new
+            {
+                OrderId = 9001, OrderCode = "TS9001", OrderDate = DateTime.Now, OrderTotalPrice = 2 * 23.6 + 59, CustomerId = 4, CustomerCode = "TSM",
+                CustomerName = "Ece Kaya", CustomerUserName = "ece@ornek.com", InvoiceName = "Ece Kaya", InvoiceTaxno = "", InvoiceAddress = "Liman 2",
+                DeliveryAddress = "Liman 2", PaymentInfo = "Kredi Kartı", Cargo = "Aras Kargo", CargoTrackingCode = "A1",
+                OrderDetails = new[] { line("190", 2, 23.6), line("TS-YENI", 1, 59) }
+            };
+            var api = new Welroria.Modules.TSoftModule.TSoftAPIModule();
+            using (var shop = TSoftShop(order))
+                for (int run = 0; run < 2; run++)
+                    Assert.Empty(api.SiparisleriOku(shop.Url + "rest1/", false, false, "magaza", "gizli", 0, "", "", 0, null, "", null));
+            var document = Dao.Query<TBL_EVRAK>(x => x.Aciklama10 == "9001").Single();
+            Assert.Equal(106.2, document.Toplam_Tutar, 2);
+            Assert.Equal(new[] { "190", "TS-YENI" }, Dao.Query<TBL_URUN_HAREKET>(x => x.Evrak_Id == document.Id).Select(x => x.StokKodu).OrderBy(x => x));
+            Assert.Equal(59, Dao.Single<TBL_URUN>(x => x.StokKod == "TS-YENI").Satis_Fiyat, 2);
+        }
+
+        [Fact]
+        public void TSoftSendsTheStockOfTheShopsProducts()
+        {
+            LogIn();
+            using (var shop = TSoftShop())
+            {
+                var failed = new Welroria.Modules.TSoftModule.TSoftAPIModule().StokMiktariGuncelleBasla(shop.Url + "rest1/", false, false, "magaza", "gizli", (v, m, t) => { });
+                Assert.Empty(failed);
+                int id = Dao.Single<TBL_URUN>(x => x.StokKod == "180").Id;
+                double stock = Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Id == id).Sum(x => x.Ana_Giris - x.Ana_Cikis);
+                Assert.Equal((int)stock, (int)shop.State["products"][0]["Stock"]);
+            }
+        }
     }
 }
