@@ -271,5 +271,42 @@ namespace Welroria.Tests
                 Assert.Equal((int)stock, (int)shop.State["products"][0]["Stock"]);
             }
         }
+
+        [Fact]
+        public void SYNCSendsTheDocumentsOnceAndTakesTheAccountingStock()
+        {
+            LogIn();
+            var user = AppServices.CurrentLoggedInUser;
+            Assert.True(DocumentTests.SellForCash("140").Basarili);
+            // The branch's document series of the accounting software (branch settings).
+            var branch = Dao.Single<Welroria.Infrastructure.Data.Model.TBL_SUBE>(x => x.Id == user.Sube_Id);
+            branch.EntegrasyonEvrakSeri = "WEL";
+            var workspace = WorkspaceFactory.Create();
+            workspace.Refresh(branch);
+            Assert.True(workspace.CommitChanges());
+            var row = new object[][]
+            {
+                new object[] { "StoreCode", user.Depo.EntegrasyonKodu.ToString() }, new object[] { "StokKodu", "140" }, new object[] { "RengiAdi", "0" },
+                new object[] { "BedenAdi", "0" }, new object[] { "VaryantTip", 1 }, new object[] { "BirimAdi", "ADET" },
+                new object[] { "DepoStoklari", new object[] { new object[] { "QDepoStok", new object[][] { new object[] { "DepoKodu", user.Depo.EntegrasyonKodu }, new object[] { "Miktar", 12 } } } } }
+            };
+            using (var service = new StandIn("SYNCService", new { stock = new[] { row } }))
+            {
+                Welroria.Infrastructure.LocalSettings.SoftwareIntegrationSettings = new Welroria.Infrastructure.SoftwareIntegrationSetting { ServiceURL = service.Url + "Web.asmx", PerakendeCariKod = "PERAKENDE" };
+                // As SYNCForm does: the integration plug-in of the program folder, its login, then
+                // the stock step, which sends the documents first; run twice.
+                Welroria.SYNC.Domain.ExtensionService.Start();
+                var sync = Welroria.SYNC.Domain.ExtensionService.SoftwareIntegrationService;
+                var log = new List<string>();
+                sync.SetLog += log.Add;
+                sync.Logout();
+                Assert.True(sync.Login(user.KullaniciAdi, user.Sifre, user.Depo.EntegrasyonKodu, user.SorumlulukKodu).Successful, string.Join("\n", log));
+                sync.ProductStockSYNC();
+                sync.ProductStockSYNC();
+                Assert.Equal(Dao.Count<TBL_EVRAK>(x => x.Id > 0), service.State["documents"].Count());
+            }
+            int id = Dao.Single<TBL_URUN>(x => x.StokKod == "140").Id;
+            Assert.Equal(12, Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Id == id && x.Depo_Id == user.Depo_Id).Sum(x => x.Ana_Giris - x.Ana_Cikis), 3);
+        }
     }
 }
