@@ -308,5 +308,43 @@ namespace Welroria.Tests
             int id = Dao.Single<TBL_URUN>(x => x.StokKod == "140").Id;
             Assert.Equal(12, Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Id == id && x.Depo_Id == user.Depo_Id).Sum(x => x.Ana_Giris - x.Ana_Cikis), 3);
         }
+
+        [Fact]
+        public void AFuelStationFileIsImportedAsADocumentOnlyOnce()
+        {
+            LogIn();
+            var user = AppServices.CurrentLoggedInUser;
+            // What the fuel settings screen (085, Turpak) saves for the branch.
+            var settings = WorkspaceFactory.Create();
+            settings.Add(new Welroria.Infrastructure.Data.Model.TBL_YAKIT_AKTARIM_AYAR
+            {
+                Aktarim_Format = "TURPAKXML", Sube_Id = AppServices.AktifSube.Id, Evrak_Tipi = (int)Welroria.Business.Types.EVRAK_TURLERI.FIS,
+                Filo_Evrak_Tipi = (int)Welroria.Business.Types.EVRAK_TURLERI.FIS, Filo_CariKodu = "", Nakit_Kasa_Id = user.Kasa_Id, GruplandirilacakFiloAdi = ""
+            });
+            Assert.True(settings.CommitChanges());
+            // The fuel lines carry tax rate -1 (the product's own), which the company's allowed
+            // rates (sale parameters) must list for a document to be saved.
+            AppServices.ParametreService.SirketKDVIzinliOran += ",-1";
+            // 20 litres of product 150 at 42.50, paid in cash, by attendant tag P7.
+            string file = Path.Combine(Path.GetTempPath(), "akaryakit-" + Guid.NewGuid() + ".xml");
+            File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"windows-1254\"?><Satislar><SaleDetails><ReceiptNr>5001</ReceiptNr><DateTime>" + DateTime.Now.ToString("yyyyMMddHHmmss") +
+                "</DateTime><UnitPrice>4250</UnitPrice><FuelType>150</FuelType><PaymentType>1</PaymentType><Amount>20000</Amount><ECRPlate>35ABC35</ECRPlate></SaleDetails>" +
+                "<TagDetails><TagNr>P7</TagNr><Plate>Pompacı Şükrü</Plate><FleetCode>F1</FleetCode><FleetName>Filo</FleetName></TagDetails></Satislar>", System.Text.Encoding.GetEncoding("windows-1254"));
+            for (int run = 0; run < 2; run++)
+            {
+                // As the fuel program (126) reads the station's file.
+                var answer = AKARYAKIT.AkaryakitVeriAl(new QAkaryakitVeriAl { Xml = File.ReadAllText(file, System.Text.Encoding.GetEncoding("windows-1254")) });
+                Assert.True(answer.Basarili, answer.HataMesaj);
+            }
+            var fuel = Dao.Query<TBL_YAKIT_HAREKET>(x => x.Islem_Numarasi == "5001").Single();
+            int line = fuel.Urun_Hareket_Id;
+            var sale = Dao.Single<TBL_URUN_HAREKET>(x => x.Id == line);
+            Assert.Equal(20, sale.Evrak_Miktar, 3);
+            int documentId = sale.Evrak_Id;
+            var document = Dao.Single<TBL_EVRAK>(x => x.Id == documentId);
+            Assert.Equal(850, document.Toplam_Tutar, 2);
+            int customer = document.Cari_Id.Value;
+            Assert.Equal("Pompacı Şükrü", Dao.Single<TBL_CARI>(x => x.Id == customer).Unvan);
+        }
     }
 }
