@@ -31,7 +31,7 @@ namespace Welroria.SYNC.Presentation
 
             if (args.Length > 1 && args[1].ToString().Length > 0)
             {
-                var paths = args[0].ToString().Split('\\');
+                var paths = args[0].ToString().Split('\\', '/');
                 Environment.CurrentDirectory = args[0].Substring(0, args[0].Length - paths[paths.Length - 1].Length);
 
                 var sirketKodu = args[1].Replace("|", " ");
