@@ -277,7 +277,8 @@ namespace Welroria.Tests
         {
             LogIn();
             var user = AppServices.CurrentLoggedInUser;
-            Assert.True(DocumentTests.SellForCash("140").Basarili);
+            var sold = DocumentTests.SellForCash("140");
+            Assert.True(sold.Basarili);
             // The branch's document series of the accounting software (branch settings).
             var branch = Dao.Single<Welroria.Infrastructure.Data.Model.TBL_SUBE>(x => x.Id == user.Sube_Id);
             branch.EntegrasyonEvrakSeri = "WEL";
@@ -303,7 +304,8 @@ namespace Welroria.Tests
                 Assert.True(sync.Login(user.KullaniciAdi, user.Sifre, user.Depo.EntegrasyonKodu, user.SorumlulukKodu).Successful, string.Join("\n", log));
                 sync.ProductStockSYNC();
                 sync.ProductStockSYNC();
-                Assert.Equal(Dao.Count<TBL_EVRAK>(x => x.Id > 0), service.State["documents"].Count());
+                var sent = service.State["documents"].Select(d => d["header"].Single(f => (string)f[0] == "EvrakId")[1].ToString());
+                Assert.Single(sent, x => x == sold.Evrak_Id.ToString());
             }
             int id = Dao.Single<TBL_URUN>(x => x.StokKod == "140").Id;
             Assert.Equal(12, Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Id == id && x.Depo_Id == user.Depo_Id).Sum(x => x.Ana_Giris - x.Ana_Cikis), 3);
