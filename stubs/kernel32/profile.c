@@ -9,7 +9,7 @@
 
 static char *read_all(const char *path)
 {
-    FILE *f = fopen(path, "rb");
+    FILE *f = path ? fopen(path, "rb") : NULL;
     long n = 0;
     char *s;
     if (f) { fseek(f, 0, SEEK_END); n = ftell(f); fseek(f, 0, SEEK_SET); }
@@ -47,7 +47,8 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
     long start, end, value;
     const char *v = def ? def : "";
     long len = (long)strlen(v);
-    if (find(s, section, key, &start, &end, &value)) {
+    if (size <= 0 || !buf) { free(s); return 0; }
+    if (section && key && find(s, section, key, &start, &end, &value)) {
         v = s + value;
         len = end - value;
         if (len > 0 && v[len - 1] == '\r') len--;
@@ -64,7 +65,9 @@ int WritePrivateProfileString(const char *section, const char *key, const char *
     char *s = read_all(path);
     long start, end, value, n = (long)strlen(s);
     FILE *f;
-    int found = find(s, section, key, &start, &end, &value);
+    int found;
+    if (!section || !key || !path) { free(s); return 0; }
+    found = find(s, section, key, &start, &end, &value);
     f = fopen(path, "wb");
     if (!f) { free(s); return 0; }
     if (found) {
