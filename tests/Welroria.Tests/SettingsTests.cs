@@ -12,6 +12,7 @@ using Welroria.Modules.SettingsModule;
 using Welroria.Modules.SettingsModule.UI;
 using Welroria.Persistance.Data;
 using Welroria.Services;
+using Welroria.Services.ControlService;
 using Xunit;
 
 namespace Welroria.Tests
@@ -127,6 +128,60 @@ namespace Welroria.Tests
             {
                 LocalSettings.CompanyList.RemoveAll(x => x.CompanyName == name);
                 LocalSettings.SaveSettings();
+                TestDatabase.Enable();
+            }
+        }
+
+        /// <summary>
+        /// The licence page with no licence (the demo state) and no licence web service: the page
+        /// shows the machine and control codes; AutoLicense shows the service's failure and the
+        /// state stays demo; a licence file read from the page is kept as the key, and its check
+        /// fails on the unreachable service with a WebException out of the click (the program's
+        /// thread-exception handler drops it), so no licence is granted.
+        /// </summary>
+        [Fact]
+        public void LicencePageShowsTheMachineCodesAndWithNoLicenceServiceNeitherAutoLicenceNorAFileGrantsALicence()
+        {
+            TestDatabase.Enable();
+            LicenseGate.Close();
+            string key = LocalSettings.LicenceKey, file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "bir lisans isteği");
+            try
+            {
+                using (var page = new LocalSettingsUI())
+                {
+                    page.Show();
+                    Field<ListBox>(page, "lstIslemler").SelectedIndex = 1;
+                    Assert.Equal(License.GetMachine(), Field<Control>(page, "metroMakineKodu").Text);
+                    Assert.Equal(License.ControlCode(), Field<Control>(page, "metroMakineKontrolKodu").Text);
+
+                    Assert.Equal(new[] { "Unable to connect to the remote server" }, Dialogs.Answer(() => Click(page, "metroButtonLisans_Click")));
+                    Assert.Equal(LicenseStatus.DEMO, License.CheckLicense().LicenseStatus);
+
+                    using (var timer = new Timer { Interval = 100 })
+                    {
+                        // The file dialog gets the file's name typed and its Open button clicked.
+                        timer.Tick += (s, e) =>
+                        {
+                            var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal);
+                            var dialog = form?.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as FileDialog;
+                            if (dialog == null) return;
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+                            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                        };
+                        timer.Start();
+                        var thrown = Assert.Throws<TargetInvocationException>(() => Click(page, "metroButton1_Click"));
+                        Assert.IsType<System.Net.WebException>(thrown.InnerException);
+                    }
+                }
+                Assert.Equal("bir lisans isteği", LocalSettings.LicenceKey);
+                Assert.Throws<System.Net.WebException>(() => License.CheckLicense());
+            }
+            finally
+            {
+                LocalSettings.LicenceKey = key;
+                LocalSettings.SaveSettings();
+                System.IO.File.Delete(file);
                 TestDatabase.Enable();
             }
         }
