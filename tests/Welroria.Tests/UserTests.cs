@@ -119,5 +119,47 @@ namespace Welroria.Tests
                 LoginOperation.TryLogin("1", "Admin");
             }
         }
+
+        [Fact]
+        public void PermissionsToggledOnTheUserCardAreTheUsersOwnAfterTheLogin()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            // A user without a role has permissions of their own: the program (126) has no roles.
+            string program = AppServices.ProgramName;
+            AppServices.ProgramName = "DordaRen Akaryakıt";
+            try
+            {
+                using (var card = new UserNew(-1))
+                {
+                    card.Show();
+                    Field<Control>(card, "metroAd").Text = "Zeynep";
+                    Field<Control>(card, "metroSoyad").Text = "Ak";
+                    Field<Control>(card, "metroKullaniciAdi").Text = "zeynep";
+                    Field<Control>(card, "metroSifre").Text = "2684";
+                    var tabs = Field<TabControl>(card, "metroTabControl2");
+                    tabs.SelectedTab = Field<TabPage>(card, "metroKullaniciYetkilendir");
+                    var grid = Field<DataGridView>(card, "metroGrid1");
+                    var products = ((IEnumerable<UserPermissonView>)((BindingSource)grid.DataSource).DataSource).Single(x => x.Yetki == "Ürün Yönetimi");
+                    products.Sil = false;
+                    Field<Control>(card, "flowLayoutPanel3").Controls.OfType<UserPermissionUC>().Single(x => x.ParameterName == "Stok bakiyesi gör").Value = false;
+                    PressF1(card);
+                    Assert.Equal(DialogResult.OK, card.DialogResult);
+                }
+
+                AppServices.LogoutUserAccount();
+                Assert.True(LoginOperation.TryLogin("2684", "zeynep"));
+                Assert.False(PermissionService.UrunYonetim.Value.Sil);
+                Assert.True(PermissionService.UrunYonetim.Value.Ekle);
+                Assert.False(PermissionService.StokBakiyeGor);
+                Assert.True(PermissionService.IskontoYapabilsin);
+            }
+            finally
+            {
+                AppServices.ProgramName = program;
+                AppServices.LogoutUserAccount();
+                LoginOperation.TryLogin("1", "Admin");
+            }
+        }
     }
 }
