@@ -428,6 +428,12 @@ namespace Welroria.Tests
                 open();
                 timer.Stop();
             }
+            // A screen shown without a modal loop (the web-shop transfers) is open once the click returns.
+            foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Visible && !f.Modal).ToList())
+            {
+                shown.Add("form " + f.Text);
+                f.Close();
+            }
             // The screen's report tasks end before the next one opens.
             for (var until = DateTime.Now.AddSeconds(5); Waiting() && DateTime.Now < until; )
                 Application.DoEvents();
