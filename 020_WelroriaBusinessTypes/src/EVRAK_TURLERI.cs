@@ -90,7 +90,7 @@ namespace Welroria.Business.Types {
         KASA_TRANSFER_EVRAKI = KasaTransfer, KASA = KasaTransfer, Kasa = KasaTransfer,
         YAZARKASA_IPTAL = YazarkasaIptal, TaxCancel = YazarkasaIptal,
         FISLI_SATIS_IPTAL = YazarkasaIptal,
-        VIRMAN = Virman, VirmanDekontu = Virman, InterAccountVirmanDekontu = Virman,
+        VIRMAN = Virman, VirmanDekontu = Virman, InterAccountVirmanDekontu = Virman, Borc_Dekontu = Virman,
         MUSTAHSIL_MAKBUZU = MustahsilMakbuzu, MUSTAHSIL = MustahsilMakbuzu,
         MUSTAHSIL_ALIS = MustahsilMakbuzu, Konsinye_Cikis = MustahsilMakbuzu,
         GIDER_PUSULASI = GiderPusulasi,
@@ -115,7 +115,7 @@ namespace Welroria.Business.Types {
         // Kinds that have no number above.
         Perakende_Satis_Irsaliye = 32, Perakende_Satis_Iade = 33,
         Parekende_Satis_Iade = Perakende_Satis_Iade, Sevk_Irsaliyesi = 34, Mal_Kabul_Irsaliye = 35,
-        Borc_Dekontu = 36, Alacak_Dekontu = 37, CariAlacakDekont = Alacak_Dekontu, IRSALIYE = 38,
+        Alacak_Dekontu = 37, CariAlacakDekont = Alacak_Dekontu, IRSALIYE = 38,
         SIPARIS_KAPAT = 39, WEBSIPARIS = 40, Konsinye = 41, SiparisKonsinye = 42, SiparisOnayi = 43,
         SiparisIptal = 44, KilitliSiparis = 45, AlisIade = 46, SatisIade = 47, AlisIadeIrsaliye = 48,
         SatisIadeIrsaliyesi = 49, IADE = 50, TEDARIKCI_IADE_IRSALIYESI = 51, ALIS_IADE_FATURASI = 52,

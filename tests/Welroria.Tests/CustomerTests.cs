@@ -7,6 +7,7 @@ using Welroria.Business.Data;
 using Welroria.Business.Data.Model.Cari;
 using Welroria.Business.Operation;
 using Welroria.Infrastructure.Data.Model.Cari;
+using Welroria.Infrastructure.Data.Model.Finans;
 using Welroria.Modules.CustomerModule;
 using Welroria.Persistance.Data;
 using Welroria.Services;
@@ -105,6 +106,40 @@ namespace Welroria.Tests
             Assert.Equal(1, Dao.Count<TBL_CARI>(x => x.CariKod == "BRL2"));
             Assert.Equal(0, Dao.Count<TBL_CARI_MUTABAKAT>(x => x.Cari_Id == first));
             Assert.Equal(1, Dao.Count<TBL_CARI_MUTABAKAT>(x => x.Cari_Id == second));
+        }
+
+        [Fact]
+        public void AVirmanFromALiraToADollarCustomerMovesTheAmountAtTheRateGiven()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            AppServices.Workspace.Add(new TBL_PARA_BIRIMI { ParaBirimAdi = "USD", ParaBirimSembol = "$", Kur = 30, Sube_Id = 1 });
+            AppServices.Workspace.CommitChanges();
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "VRM1", Unvan = "Virman TL", Barkod = "VRM1" }, null).Successful);
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "VRM2", Unvan = "Virman USD", Barkod = "VRM2", ParaBirimi = "USD" }, null).Successful);
+
+            using (var form = new CustomerVirman())
+            {
+                form.Show();
+                ProductTests.Field<Control>(form, "metroKaynakCariKod").Text = "VRM1";
+                ProductTests.Field<Control>(form, "metroHedefCariKod").Text = "VRM2";
+                var amount = ProductTests.Field<Control>(form, "metroTutar");
+                amount.Text = "300";
+                // Enter on the amount: the invoice details dialog, then the dollar rate (30 proposed), both confirmed.
+                var dialogs = Dialogs.Answer(() => Call(form, "metroTutar_KeyDown", amount, new KeyEventArgs(Keys.Return)));
+                Assert.Equal(2, dialogs.Count);
+                Assert.Equal("", amount.Text);
+            }
+            Assert.Equal(-300, CARILER.CustomerBalance("VRM1"), 2);
+            Assert.Equal(10, CARILER.CustomerBalance("VRM2"), 2);
+        }
+
+        internal static object Call(object form, string method, params object[] args)
+        {
+            var result = form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(form, args);
+            Application.DoEvents();
+            return result;
         }
     }
 }
