@@ -50,7 +50,7 @@ namespace Welroria.Modules.CustomerModule
             this.Load += new EventHandler(Search_Load);
             this.metroCustomerList.ContextMenuStrip = this.metroGridViewColumnsMenu;
             this.metroGridViewColumnsMenu.Opening += new System.ComponentModel.CancelEventHandler(this.metroGridViewColumnsMenu_Opening);
-            TimerText = new Timer();
+            TimerText = new Timer(components);
             TimerText.Interval = 600;
             TimerText.Tick += new EventHandler(Tick);
 

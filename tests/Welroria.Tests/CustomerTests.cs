@@ -65,17 +65,17 @@ namespace Welroria.Tests
                 list.SetSearchText(barcode);
                 var customers = typeof(CustomerSearch1).GetField("customers", BindingFlags.NonPublic | BindingFlags.Instance);
                 var wait = DateTime.Now.AddSeconds(20);
-                while (!((List<VIEW_CARI>)customers.GetValue(list)).Any(x => x.CariKod == code) && DateTime.Now < wait)
+                while (string.Join(",", ((List<VIEW_CARI>)customers.GetValue(list)).Select(x => x.CariKod)) != code && DateTime.Now < wait)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(50);
                 }
                 var found = (List<VIEW_CARI>)customers.GetValue(list);
                 Assert.Equal(code, found.Single().CariKod);
-                // The typing timer is not the form's component and outlives it: stopped here so it
-                // does not search again on the closed list during a later test.
-                ((Timer)typeof(CustomerSearch1).GetProperty("TimerText", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).Stop();
+                // Typed again and closed before the typing pause: the timer goes with the list.
+                list.SetSearchText("Deneme");
                 list.Close();
+                Assert.False(((Timer)typeof(CustomerSearch1).GetProperty("TimerText", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).Enabled);
             }
         }
 
@@ -133,6 +133,37 @@ namespace Welroria.Tests
             }
             Assert.Equal(-300, CARILER.CustomerBalance("VRM1"), 2);
             Assert.Equal(10, CARILER.CustomerBalance("VRM2"), 2);
+        }
+
+        [Fact]
+        public void TheListShowsTheBalanceAtTheReportDateAndTheResetBringsItToZero()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            foreach (var c in new[] { "BKY1", "BKY2" })
+                Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = c, Unvan = "Bakiye " + c, Barkod = c }, null).Successful);
+            Assert.True(CARILER.VirmanKaydiOlustur(new QVirmanBilgi { KCariKod = "BKY1", HCariKod = "BKY2", Tutar = 100 }).Successful);
+            TestDatabase.LoadPlugins();
+
+            using (var list = (CustomerSearch1)Activator.CreateInstance(typeof(CustomerSearch1), true))
+            {
+                list.Show();
+                list.SetSearchText("BKY1");
+                Call(list, "RefreshData");
+                var customers = typeof(CustomerSearch1).GetField("customers", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Equal(-100, ((List<VIEW_CARI>)customers.GetValue(list)).Single().Bakiye, 2);
+
+                // The balance report asks for its date, proposing the last one: yesterday, before the transfer.
+                typeof(CustomerSearch1).GetField("BalanceDate", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(list, DateTime.Today.AddDays(-1));
+                Dialogs.Answer(() => Call(list, "bAKİYERAPORUToolStripMenuItem_Click_1", list, EventArgs.Empty));
+                Assert.Equal(0, ((List<VIEW_CARI>)customers.GetValue(list)).Single().Bakiye, 2);
+
+                var messages = Dialogs.Answer(() => Call(list, "bAKİYESIFIRLAMAToolStripMenuItem_Click", list, EventArgs.Empty));
+                Assert.Equal(new[] { Welroria.Localization.Properties.Resources.Message_IslemBasarili }, messages);
+                list.Close();
+            }
+            Assert.Equal(0, CARILER.CustomerBalance("BKY1"), 2);
+            Assert.Equal(100, CARILER.CustomerBalance("BKY2"), 2);
         }
 
         internal static object Call(object form, string method, params object[] args)
