@@ -28,28 +28,14 @@ namespace Welroria.Tests
             Assert.True(LoginOperation.TryLogin("1", "Admin"));
 
             string code, barcode;
-            using (var card = new CustomerEditMetroUI(""))
+            using (var card = ShownCard())
             {
-                card.Show();
-                // The card loads on a worker task when shown: wait for its proposed code.
-                var until = DateTime.Now.AddSeconds(20);
-                while (card.CariKod.Length == 0 && DateTime.Now < until)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(50);
-                }
-                for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
                 code = card.CariKod;
                 barcode = ProductTests.Field<Control>(card, "metroBarkod").Text;
                 Assert.NotEmpty(code);
                 Assert.NotEmpty(barcode);
                 ProductTests.Field<Control>(card, "metroUnvan").Text = "Deneme Müşterisi";
-                Dialogs.Answer(() =>
-                {
-                    typeof(CustomerEditMetroUI).GetMethod("Screen_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(card, new object[] { card, new KeyEventArgs(Keys.F1) });
-                    Application.DoEvents();
-                });
+                Dialogs.Answer(() => Call(card, "Screen_KeyDown", card, new KeyEventArgs(Keys.F1)));
                 Assert.Equal(DialogResult.OK, card.DialogResult);
             }
 
@@ -164,6 +150,52 @@ namespace Welroria.Tests
             }
             Assert.Equal(0, CARILER.CustomerBalance("BKY1"), 2);
             Assert.Equal(100, CARILER.CustomerBalance("BKY2"), 2);
+        }
+
+        [Fact]
+        public void TheCardRefusesAnEmptyNameAndATaxNumberThatAnotherCustomerHas()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "VKN1", Unvan = "Vergili", Barkod = "VKN1", VNo = "1234567890" }, null).Successful);
+            int before = Dao.Count<TBL_CARI>(x => x.Id > 0);
+
+            using (var card = ShownCard())
+            {
+                var messages = Dialogs.Answer(() => Call(card, "Screen_KeyDown", card, new KeyEventArgs(Keys.F1)));
+                Assert.Single(messages);
+                Assert.NotEqual(DialogResult.OK, card.DialogResult);
+
+                AppServices.ParametreService.VergiNumarasiSorgula = true;
+                try
+                {
+                    foreach (var f in new[] { "metroUnvan", "metroIl", "metroIlce", "metroAdres" })
+                        ProductTests.Field<Control>(card, f).Text = "Yeni Vergili";
+                    ProductTests.Field<Control>(card, "metroVNumarasi").Text = "1234567890";
+                    messages = Dialogs.Answer(() => Call(card, "Screen_KeyDown", card, new KeyEventArgs(Keys.F1)));
+                    Assert.Equal(new[] { "Mükerrer vergi numarası. Kayıt yapılamaz" }, messages);
+                }
+                finally
+                {
+                    AppServices.ParametreService.VergiNumarasiSorgula = false;
+                }
+            }
+            Assert.Equal(before, Dao.Count<TBL_CARI>(x => x.Id > 0));
+        }
+
+        /// <summary>A new customer card, shown and loaded (it loads on a worker task: its proposed code comes last).</summary>
+        static CustomerEditMetroUI ShownCard()
+        {
+            var card = new CustomerEditMetroUI("");
+            card.Show();
+            var until = DateTime.Now.AddSeconds(20);
+            while (card.CariKod.Length == 0 && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            return card;
         }
 
         internal static object Call(object form, string method, params object[] args)
