@@ -6,6 +6,9 @@ using System.Windows.Forms;
 using Welroria.Business.Data;
 using Welroria.Business.Data.Model.Cari;
 using Welroria.Business.Operation;
+using Welroria.Controls.UI;
+using Welroria.Domain.Model;
+using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Infrastructure.Data.Model.Cari;
 using Welroria.Infrastructure.Data.Model.Finans;
 using Welroria.Modules.CustomerModule;
@@ -181,6 +184,57 @@ namespace Welroria.Tests
                 }
             }
             Assert.Equal(before, Dao.Count<TBL_CARI>(x => x.Id > 0));
+        }
+
+        [Fact]
+        public void SpecialPricesAreAddedUpdatedAndDeletedAndSavedOnF2()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            var type = new TBL_CARI_FIYATTIPI { FiyatTipi_Ad = "Özel", Sube_Id = 1 };
+            AppServices.Workspace.Add(type);
+            AppServices.Workspace.CommitChanges();
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "OZF1", Unvan = "Özel Fiyatlı", Barkod = "OZF1" }, null).Successful);
+            int customer = CARILER.GetirCariId("OZF1");
+
+            using (var view = ShownPrices(customer, type.Id, 0))
+            {
+                // Code and price, Enter: a row each; the same code again updates its row.
+                foreach (var entry in new[] { "100=80", "110=30", "100=75" })
+                {
+                    ProductTests.Field<ProTextBox>(view, "proTextBox1").ProText.Text = entry.Split('=')[0];
+                    ProductTests.Field<Control>(view, "metroTextBox").Text = entry.Split('=')[1];
+                    Call(view, "CustomerPriceView_KeyDown", null, new KeyEventArgs(Keys.Return));
+                }
+                Assert.Empty(Dialogs.Answer(() => Call(view, "CustomerPriceView_KeyDown", null, new KeyEventArgs(Keys.F2))));
+                Assert.Equal(DialogResult.OK, view.DialogResult);
+            }
+            var prices = Dao.Query<TBL_CARI_FIYATTIPI_URUN>(x => x.Cari_Id == customer).ToDictionary(x => Dao.Single<TBL_URUN>(u => u.Id == x.Urun_Id).StokKod, x => x.Ozel_Fiyat);
+            Assert.Equal(new Dictionary<string, double> { { "100", 75 }, { "110", 30 } }, prices);
+
+            using (var view = ShownPrices(customer, type.Id, 2))
+            {
+                var grid = ProductTests.Field<DataGridView>(view, "metroCustomerPriceList");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((QCustomerProductSpecialPrice)r.DataBoundItem).ProductCode == "110").Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Call(view, "CustomerPriceView_KeyDown", null, new KeyEventArgs(Keys.F3));
+                Call(view, "CustomerPriceView_KeyDown", null, new KeyEventArgs(Keys.F2));
+            }
+            Assert.Equal(new[] { 75d }, Dao.Query<TBL_CARI_FIYATTIPI_URUN>(x => x.Cari_Id == customer).Select(x => x.Ozel_Fiyat));
+        }
+
+        /// <summary>The special-price list of 044, shown and loaded (it loads on a worker task).</summary>
+        static Welroria.Modules.CustomerPriceModule.CustomerPriceView ShownPrices(int customer, int type, int rows)
+        {
+            var view = new Welroria.Modules.CustomerPriceModule.CustomerPriceView(customer, type);
+            view.Show();
+            var grid = ProductTests.Field<DataGridView>(view, "metroCustomerPriceList");
+            var until = DateTime.Now.AddSeconds(20);
+            while ((ProductTests.Field<object>(view, "Result") == null || grid.Rows.Count < rows) && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            return view;
         }
 
         /// <summary>A new customer card, shown and loaded (it loads on a worker task: its proposed code comes last).</summary>
