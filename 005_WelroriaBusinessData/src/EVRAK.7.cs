@@ -60,7 +60,10 @@ namespace Welroria.Business.Data
         {
             if (DocumentType == EVRAK_TURLERI.Invoices)
                 return AppServices.ParametreService.IrsaliyeIslemKasaCalistir;
-            return DocumentType == EVRAK_TURLERI.RestaurantOrders ||
+            // Safe transfers (16, which the callers of this check leave out by number) and opening
+            // balances (10) post their cash lines too.
+            return DocumentType == EVRAK_TURLERI.KasaTransfer || DocumentType == EVRAK_TURLERI.Devir ||
+                    DocumentType == EVRAK_TURLERI.RestaurantOrders ||
                     DocumentType == EVRAK_TURLERI.PurchaseReturn ||
                     DocumentType == EVRAK_TURLERI.SalesReturn ||
                      DocumentType == EVRAK_TURLERI.Purchases ||
