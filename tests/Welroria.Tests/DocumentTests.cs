@@ -17,7 +17,7 @@ namespace Welroria.Tests
         /// A receipt paid in cash, with its arguments built as the basket builds them when it
         /// saves (Basket.SaveChanges): two of each sample product, the user's store and cash box.
         /// </summary>
-        static QDocumentEditResponse SellForCash(params string[] stockCodes)
+        internal static QDocumentEditResponse SellForCash(params string[] stockCodes)
         {
             var user = AppServices.CurrentLoggedInUser;
             var products = new List<QProduct>();

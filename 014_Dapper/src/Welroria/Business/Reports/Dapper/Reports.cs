@@ -589,6 +589,10 @@ namespace Welroria.Business.Reports.Dapper
                         // MySQL has no FOR XML PATH, so the packing names are joined with
                         // GROUP_CONCAT and cast to char(2000).
                         PackingDetailsParameters = $",  cast(IFNULL((SELECT  GROUP_CONCAT(',' + g.Ambalaj_Adi )FROM EVRAK_GONDERIM_AMBALAJLAR g WHERE g.Evrak_Guid = e.Evrak_Guid  ),'')  as char(2000)) AS 'Ambalaj_Detay' ";
+                        // Nor TOP, LEN or nvarchar: the upper and lower document numbers take
+                        // LIMIT, LENGTH, char and GROUP_CONCAT.
+                        UstEvrakNumaralariParameters = ", (SELECT (CASE WHEN Fatura_No IS NOT NULL and LENGTH(Fatura_No)>0 THEN Fatura_No ELSE CAST(Id as char) END) FROM EVRAKLAR er where er.Evrak_Guid=e.Fatura_UUID LIMIT 1) as 'UstEvrakNumaralari' ";
+                        DownDocumentNumbersParameters = ", (SELECT GROUP_CONCAT(CASE WHEN Fatura_No IS NOT NULL and LENGTH(Fatura_No)>0 THEN Fatura_No ELSE CAST(Id as char) END) FROM EVRAKLAR g WHERE g.Fatura_UUID = e.Evrak_Guid) as 'AltEvrakNumaralari' ";
                     }
                     // A document is flagged as containing free items when any line has a 100
                     // discount rate.
