@@ -36,6 +36,37 @@ namespace Welroria.Tests
             Assert.Equal(0, Dao.Count<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == id));
         }
 
+        [Fact]
+        public void LockingADocumentShowsItUnderTheLockedFilterAndTheCancelIsLeftToTheCloudService()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            int id = DocumentTests.SellForCash("140").Evrak_Id;
+            int stock = Dao.Count<TBL_URUN_HAREKET_OZET>(x => x.Evrak_Id == id), cash = Dao.Count<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == id);
+
+            using (var view = Shown())
+            {
+                Select(view, id);
+                Assert.Equal(new[] { "1 adet evrak kilitleme başarılı" }, Dialogs.Answer(() => CustomerTests.Call(view, "kİLİTLEToolStripMenuItem_Click", view, EventArgs.Empty)));
+                // The locked-documents filter lists it; the unlocked one does not.
+                CustomerTests.Call(view, "kİLİTLİEVRAKFİLTRELEToolStripMenuItem_Click", view, EventArgs.Empty);
+                Assert.Contains(id, Documents(view).Select(x => x.DocumentId));
+                CustomerTests.Call(view, "kİLİTSİZEVRAKFİLTRELEToolStripMenuItem_Click", view, EventArgs.Empty);
+                Assert.DoesNotContain(id, Documents(view).Select(x => x.DocumentId));
+                CustomerTests.Call(view, "kİLİTSİZEVRAKFİLTRELEToolStripMenuItem_Click", view, EventArgs.Empty);
+                Select(view, id);
+
+                Assert.Equal(new[] { Welroria.Localization.Properties.Resources.Message_IslemBasarili },
+                    Dialogs.Answer(() => CustomerTests.Call(view, "kİLİTKALDIRToolStripMenuItem_Click", view, EventArgs.Empty)));
+                Assert.False(Dao.Single<TBL_EVRAK>(x => x.Id == id).Kilitli);
+                // Cancel goes through the cloud service; with no cloud key the document stays as it is.
+                Dialogs.Answer(() => CustomerTests.Call(view, "toolIptal_Click", view, EventArgs.Empty));
+            }
+            Assert.Equal(stock, Dao.Count<TBL_URUN_HAREKET_OZET>(x => x.Evrak_Id == id));
+            Assert.Equal(cash, Dao.Count<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == id));
+            Assert.True(Dao.Single<TBL_EVRAK>(x => x.Id == id).Aktif);
+        }
+
         /// <summary>The browser with no filter (today's documents), shown and listed.</summary>
         internal static DocumentDetailView Shown(QDocumentDetailProperty property = null)
         {
