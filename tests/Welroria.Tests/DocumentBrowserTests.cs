@@ -67,6 +67,39 @@ namespace Welroria.Tests
             Assert.True(Dao.Single<TBL_EVRAK>(x => x.Id == id).Aktif);
         }
 
+        [Fact]
+        public void ASafesStatementListsItsTransferAndACustomerIsChangedWithItsBalance()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            foreach (var name in new[] { "Kasa S1", "Kasa S2" })
+                Assert.True(Welroria.Business.Data.KASALAR.Refresh(null, name, 0, 1, true, true, null, null, null).Successful);
+            var transfer = Welroria.Business.Data.KASALAR.CreatePay(new Welroria.Business.Data.QPay { SourceSafe = "Kasa S1", TargetSafe = "Kasa S2", Total = 40, Rate = 1, Invoice = new Welroria.Domain.Model.Model.Invoice.QInvoice { InvoiceDate = DateTime.Now } });
+            Assert.True(transfer.Successful, transfer.ErrorMessage);
+            // The statement (F4 on the safes list) is the browser for the safe.
+            using (var view = Shown(new QDocumentDetailProperty { SafeId = Welroria.Business.Data.KASALAR.GetId("Kasa S2") }))
+                Assert.Equal(new[] { transfer.DocumentId }, Documents(view).Select(x => x.DocumentId));
+
+            foreach (var c in new[] { "DEG1", "DEG2", "DEG3" })
+                Assert.True(Welroria.Business.Data.CARILER.AddOrUpdate(new Welroria.Infrastructure.Data.Model.Cari.VIEW_CARI { CariKod = c, Unvan = "Değişecek " + c, Barkod = c }, null).Successful);
+            int id = Welroria.Business.Data.CARILER.VirmanKaydiOlustur(new Welroria.Business.Data.QVirmanBilgi { KCariKod = "DEG1", HCariKod = "DEG2", Tutar = 70 }).Evrak_Id;
+            using (var view = Shown(new QDocumentDetailProperty { CustomerCode = "DEG1" }))
+            {
+                Select(view, id);
+                // The customer list picks DEG3; the question that names both customers is confirmed.
+                var picked = Dao.Single<Welroria.Infrastructure.Data.Model.Cari.TBL_CARI>(x => x.CariKod == "DEG3");
+                var messages = Pick(() => CustomerTests.Call(view, "cARİDEĞİŞTİRToolStripMenuItem_Click", view, EventArgs.Empty), f =>
+                {
+                    if (f is Welroria.Modules.CustomerModule.CustomerSearch1 list)
+                        list._selectedCustomer = new Welroria.Infrastructure.Data.Model.Cari.VIEW_CARI { Id = picked.Id, CariKod = picked.CariKod, Unvan = picked.Unvan };
+                });
+                Assert.Equal(Welroria.Localization.Properties.Resources.Message_IslemBasarili, messages.Last());
+            }
+            Assert.Equal(0, Welroria.Business.Data.CARILER.CustomerBalance("DEG1"), 2);
+            Assert.Equal(-70, Welroria.Business.Data.CARILER.CustomerBalance("DEG3"), 2);
+        }
+
         /// <summary>The browser with no filter (today's documents), shown and listed.</summary>
         internal static DocumentDetailView Shown(QDocumentDetailProperty property = null)
         {
@@ -88,6 +121,33 @@ namespace Welroria.Tests
             grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             grid.ClearSelection();
             row.Selected = true;
+        }
+
+        /// <summary>
+        /// As Dialogs.Answer, with a chance to fill each modal form (a pick list's choice) before
+        /// it is confirmed.
+        /// </summary>
+        static List<string> Pick(Action action, Action<Form> fill)
+        {
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var texts = new List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Modal).ToList())
+                    {
+                        seen.Add(f);
+                        var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                        texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                        fill(f);
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
         }
     }
 }
