@@ -60,9 +60,11 @@ namespace Welroria.Business.Data
         {
             if (DocumentType == EVRAK_TURLERI.Invoices)
                 return AppServices.ParametreService.IrsaliyeIslemKasaCalistir;
-            // Safe transfers (16, which the callers of this check leave out by number) and opening
-            // balances (10) post their cash lines too.
+            // Safe transfers (16, which the callers of this check leave out by number), opening
+            // balances (10) and cheque/note payments and collections (28, 29: their totals come
+            // from the cash lines, as for 3, 4 and 25) post their cash lines too.
             return DocumentType == EVRAK_TURLERI.KasaTransfer || DocumentType == EVRAK_TURLERI.Devir ||
+                    DocumentType == EVRAK_TURLERI.CekSenetOdeme || DocumentType == EVRAK_TURLERI.CekSenetTahsilat ||
                     DocumentType == EVRAK_TURLERI.RestaurantOrders ||
                     DocumentType == EVRAK_TURLERI.PurchaseReturn ||
                     DocumentType == EVRAK_TURLERI.SalesReturn ||

@@ -48,12 +48,13 @@ namespace Welroria.Tests
             {
                 Select(view, id);
                 Assert.Equal(new[] { "1 adet evrak kilitleme başarılı" }, Dialogs.Answer(() => CustomerTests.Call(view, "kİLİTLEToolStripMenuItem_Click", view, EventArgs.Empty)));
-                // The locked-documents filter lists it; the unlocked one does not.
-                CustomerTests.Call(view, "kİLİTLİEVRAKFİLTRELEToolStripMenuItem_Click", view, EventArgs.Empty);
+                // The locked-documents filter lists it; the unlocked one does not. (The list is read
+                // without painting: Mono's grid can resize its scroll bars in turn without end.)
+                Filter(view, "kİLİTLİEVRAKFİLTRELEToolStripMenuItem_Click");
                 Assert.Contains(id, Documents(view).Select(x => x.DocumentId));
-                CustomerTests.Call(view, "kİLİTSİZEVRAKFİLTRELEToolStripMenuItem_Click", view, EventArgs.Empty);
+                Filter(view, "kİLİTSİZEVRAKFİLTRELEToolStripMenuItem_Click");
                 Assert.DoesNotContain(id, Documents(view).Select(x => x.DocumentId));
-                CustomerTests.Call(view, "kİLİTSİZEVRAKFİLTRELEToolStripMenuItem_Click", view, EventArgs.Empty);
+                Filter(view, "kİLİTSİZEVRAKFİLTRELEToolStripMenuItem_Click");
                 Select(view, id);
 
                 Assert.Equal(new[] { Welroria.Localization.Properties.Resources.Message_IslemBasarili },
@@ -104,6 +105,9 @@ namespace Welroria.Tests
         internal static DocumentDetailView Shown(QDocumentDetailProperty property = null)
         {
             var view = new DocumentDetailView(property);
+            // Mono's grid can show and hide its scroll bars in turn without end when painted at
+            // some sizes (under Xvfb's small screen): the list is read here, not scrolled.
+            ProductTests.Field<DataGridView>(view, "metroDocumentDetail").ScrollBars = ScrollBars.None;
             view.Show();
             Application.DoEvents();
             return view;
@@ -148,6 +152,11 @@ namespace Welroria.Tests
                 action();
             }
             return texts;
+        }
+
+        static void Filter(DocumentDetailView view, string handler)
+        {
+            typeof(DocumentDetailView).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(view, new object[] { view, EventArgs.Empty });
         }
     }
 }

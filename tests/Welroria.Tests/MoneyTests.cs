@@ -111,6 +111,43 @@ namespace Welroria.Tests
             }
         }
 
+        [Fact]
+        public void AChequeTakenFromACustomerIsCollectedIntoASafeOnceOnly()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            Assert.True(KASALAR.Refresh(null, "Çek Kasası", 3, 1, true, true, null, null, null).Successful);
+            Assert.True(CARILER.AddOrUpdate(new Welroria.Infrastructure.Data.Model.Cari.VIEW_CARI { CariKod = "CEK1", Unvan = "Çekli", Barkod = "CEK1" }, null).Successful);
+            // The cheque as the entry dialog saves it, taken from the customer into the cheque safe as the basket does.
+            var cheque = CEK_SENET.KayitEkleGuncelle(new QCekSenet { Numarasi = "C-100", Tutar = 200, Vade_Tarih = System.DateTime.Today.AddDays(5), Tipi = Welroria.Localization.Properties.Resources.PaymentType_Cek });
+            Assert.True(cheque.Basarili, cheque.HataMesaj);
+            var safe = KASALAR.Get("Çek Kasası");
+            var taken = EVRAK.Save(new System.Collections.Generic.List<QProduct>(), new QDocument
+            {
+                Document_Type = (int)EVRAK_TURLERI.CekSenetTahsilat, MainTotal = 200, Total = 200, Currency = PARA_BIRIMI.GetMainCurrency,
+                Customer = Dao.Single<Welroria.Infrastructure.Data.Model.Cari.TBL_CARI>(x => x.CariKod == "CEK1"), Date = System.DateTime.Now
+            }, new System.Collections.Generic.List<QSafeRegister>
+            {
+                new QSafeRegister { Name = safe.KasaAdi, Kasa_Id = safe.Id, Payment_Type = 3, CekId = cheque.Id, Tutar = 200, SafeCurrency = PARA_BIRIMI.GetMainCurrency }
+            });
+            Assert.True(taken.Basarili, taken.Mesaj);
+
+            using (var list = new Welroria.Modules.CekSenetModule.frmCekSenetListesi(ECekSenetTuru.Cek))
+            {
+                list.Show();
+                // F1 lists by due date (the proposed range confirmed); the safe pick takes the first safe.
+                Dialogs.Answer(() => CustomerTests.Call(list, "Screen_KeyDown", list, new KeyEventArgs(Keys.F1)));
+                var grid = ProductTests.Field<DataGridView>(list, "metroCekSenetList");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((QCekSenet)r.DataBoundItem).Id == cheque.Id).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Assert.Equal(new[] { "Kasalar", Welroria.Localization.Properties.Resources.Message_IslemBasarili },
+                    Dialogs.Answer(() => CustomerTests.Call(list, "öDENDİToolStripMenuItem_Click", list, System.EventArgs.Empty)));
+                Assert.Equal(new[] { "Kasalar", "Tahsil edilmiş çek/senet tekrar tahsil edilemez." },
+                    Dialogs.Answer(() => CustomerTests.Call(list, "öDENDİToolStripMenuItem_Click", list, System.EventArgs.Empty)));
+            }
+            Assert.Equal(0, Dao.Sum<Welroria.Infrastructure.Data.Model.Hareket.TBL_CARI_HESAP_HAREKET>(x => x.Orj_Alacak - x.Orj_Borc, x => x.Kasa_Id == safe.Id), 2);
+        }
+
         static SafeView Row(Safes list, string name)
         {
             return ProductTests.Field<DataGridView>(list, "metroKasaListe").Rows.Cast<DataGridViewRow>().Select(r => (SafeView)r.DataBoundItem).SingleOrDefault(x => x.KasaAdi == name);
