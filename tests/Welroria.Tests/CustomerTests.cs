@@ -6,7 +6,11 @@ using System.Windows.Forms;
 using Welroria.Business.Data;
 using Welroria.Business.Data.Model.Cari;
 using Welroria.Business.Operation;
+using Welroria.Controls.UI;
+using Welroria.Domain.Model;
+using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Infrastructure.Data.Model.Cari;
+using Welroria.Infrastructure.Data.Model.Finans;
 using Welroria.Modules.CustomerModule;
 using Welroria.Persistance.Data;
 using Welroria.Services;
@@ -27,28 +31,14 @@ namespace Welroria.Tests
             Assert.True(LoginOperation.TryLogin("1", "Admin"));
 
             string code, barcode;
-            using (var card = new CustomerEditMetroUI(""))
+            using (var card = ShownCard())
             {
-                card.Show();
-                // The card loads on a worker task when shown: wait for its proposed code.
-                var until = DateTime.Now.AddSeconds(20);
-                while (card.CariKod.Length == 0 && DateTime.Now < until)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(50);
-                }
-                for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
                 code = card.CariKod;
                 barcode = ProductTests.Field<Control>(card, "metroBarkod").Text;
                 Assert.NotEmpty(code);
                 Assert.NotEmpty(barcode);
                 ProductTests.Field<Control>(card, "metroUnvan").Text = "Deneme Müşterisi";
-                Dialogs.Answer(() =>
-                {
-                    typeof(CustomerEditMetroUI).GetMethod("Screen_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(card, new object[] { card, new KeyEventArgs(Keys.F1) });
-                    Application.DoEvents();
-                });
+                Dialogs.Answer(() => Call(card, "Screen_KeyDown", card, new KeyEventArgs(Keys.F1)));
                 Assert.Equal(DialogResult.OK, card.DialogResult);
             }
 
@@ -72,10 +62,10 @@ namespace Welroria.Tests
                 }
                 var found = (List<VIEW_CARI>)customers.GetValue(list);
                 Assert.Equal(code, found.Single().CariKod);
-                // The typing timer is not the form's component and outlives it: stopped here so it
-                // does not search again on the closed list during a later test.
-                ((Timer)typeof(CustomerSearch1).GetProperty("TimerText", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).Stop();
+                // Typed again and closed before the typing pause: the timer goes with the list.
+                list.SetSearchText("Deneme");
                 list.Close();
+                Assert.False(((Timer)typeof(CustomerSearch1).GetProperty("TimerText", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).Enabled);
             }
         }
 
@@ -106,6 +96,168 @@ namespace Welroria.Tests
             Assert.Equal(1, Dao.Count<TBL_CARI>(x => x.CariKod == "BRL2"));
             Assert.Equal(0, Dao.Count<TBL_CARI_MUTABAKAT>(x => x.Cari_Id == first));
             Assert.Equal(1, Dao.Count<TBL_CARI_MUTABAKAT>(x => x.Cari_Id == second));
+        }
+
+        [Fact]
+        public void AVirmanFromALiraToADollarCustomerMovesTheAmountAtTheRateGiven()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            AppServices.Workspace.Add(new TBL_PARA_BIRIMI { ParaBirimAdi = "USD", ParaBirimSembol = "$", Kur = 30, Sube_Id = 1 });
+            AppServices.Workspace.CommitChanges();
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "VRM1", Unvan = "Virman TL", Barkod = "VRM1" }, null).Successful);
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "VRM2", Unvan = "Virman USD", Barkod = "VRM2", ParaBirimi = "USD" }, null).Successful);
+
+            using (var form = new CustomerVirman())
+            {
+                form.Show();
+                ProductTests.Field<Control>(form, "metroKaynakCariKod").Text = "VRM1";
+                ProductTests.Field<Control>(form, "metroHedefCariKod").Text = "VRM2";
+                var amount = ProductTests.Field<Control>(form, "metroTutar");
+                amount.Text = "300";
+                // Enter on the amount: the invoice details dialog, then the dollar rate (30 proposed), both confirmed.
+                var dialogs = Dialogs.Answer(() => Call(form, "metroTutar_KeyDown", amount, new KeyEventArgs(Keys.Return)));
+                Assert.Equal(2, dialogs.Count);
+                Assert.Equal("", amount.Text);
+            }
+            Assert.Equal(-300, CARILER.CustomerBalance("VRM1"), 2);
+            Assert.Equal(10, CARILER.CustomerBalance("VRM2"), 2);
+        }
+
+        [Fact]
+        public void TheListShowsTheBalanceAtTheReportDateAndTheResetBringsItToZero()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            foreach (var c in new[] { "BKY1", "BKY2" })
+                Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = c, Unvan = "Bakiye " + c, Barkod = c }, null).Successful);
+            Assert.True(CARILER.VirmanKaydiOlustur(new QVirmanBilgi { KCariKod = "BKY1", HCariKod = "BKY2", Tutar = 100 }).Successful);
+            TestDatabase.LoadPlugins();
+
+            using (var list = (CustomerSearch1)Activator.CreateInstance(typeof(CustomerSearch1), true))
+            {
+                list.Show();
+                list.SetSearchText("BKY1");
+                Call(list, "RefreshData");
+                var customers = typeof(CustomerSearch1).GetField("customers", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Equal(-100, ((List<VIEW_CARI>)customers.GetValue(list)).Single().Bakiye, 2);
+
+                // The balance report asks for its date, proposing the last one: yesterday, before the transfer.
+                typeof(CustomerSearch1).GetField("BalanceDate", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(list, DateTime.Today.AddDays(-1));
+                Dialogs.Answer(() => Call(list, "bAKİYERAPORUToolStripMenuItem_Click_1", list, EventArgs.Empty));
+                Assert.Equal(0, ((List<VIEW_CARI>)customers.GetValue(list)).Single().Bakiye, 2);
+
+                var messages = Dialogs.Answer(() => Call(list, "bAKİYESIFIRLAMAToolStripMenuItem_Click", list, EventArgs.Empty));
+                Assert.Equal(new[] { Welroria.Localization.Properties.Resources.Message_IslemBasarili }, messages);
+                list.Close();
+            }
+            Assert.Equal(0, CARILER.CustomerBalance("BKY1"), 2);
+            Assert.Equal(100, CARILER.CustomerBalance("BKY2"), 2);
+        }
+
+        [Fact]
+        public void TheCardRefusesAnEmptyNameAndATaxNumberThatAnotherCustomerHas()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "VKN1", Unvan = "Vergili", Barkod = "VKN1", VNo = "1234567890" }, null).Successful);
+            int before = Dao.Count<TBL_CARI>(x => x.Id > 0);
+
+            using (var card = ShownCard())
+            {
+                var messages = Dialogs.Answer(() => Call(card, "Screen_KeyDown", card, new KeyEventArgs(Keys.F1)));
+                Assert.Single(messages);
+                Assert.NotEqual(DialogResult.OK, card.DialogResult);
+
+                AppServices.ParametreService.VergiNumarasiSorgula = true;
+                try
+                {
+                    foreach (var f in new[] { "metroUnvan", "metroIl", "metroIlce", "metroAdres" })
+                        ProductTests.Field<Control>(card, f).Text = "Yeni Vergili";
+                    ProductTests.Field<Control>(card, "metroVNumarasi").Text = "1234567890";
+                    messages = Dialogs.Answer(() => Call(card, "Screen_KeyDown", card, new KeyEventArgs(Keys.F1)));
+                    Assert.Equal(new[] { "Mükerrer vergi numarası. Kayıt yapılamaz" }, messages);
+                }
+                finally
+                {
+                    AppServices.ParametreService.VergiNumarasiSorgula = false;
+                }
+            }
+            Assert.Equal(before, Dao.Count<TBL_CARI>(x => x.Id > 0));
+        }
+
+        [Fact]
+        public void SpecialPricesAreAddedUpdatedAndDeletedAndSavedOnF2()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            var type = new TBL_CARI_FIYATTIPI { FiyatTipi_Ad = "Özel", Sube_Id = 1 };
+            AppServices.Workspace.Add(type);
+            AppServices.Workspace.CommitChanges();
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "OZF1", Unvan = "Özel Fiyatlı", Barkod = "OZF1" }, null).Successful);
+            int customer = CARILER.GetirCariId("OZF1");
+
+            using (var view = ShownPrices(customer, type.Id, 0))
+            {
+                // Code and price, Enter: a row each; the same code again updates its row.
+                foreach (var entry in new[] { "100=80", "110=30", "100=75" })
+                {
+                    ProductTests.Field<ProTextBox>(view, "proTextBox1").ProText.Text = entry.Split('=')[0];
+                    ProductTests.Field<Control>(view, "metroTextBox").Text = entry.Split('=')[1];
+                    Call(view, "CustomerPriceView_KeyDown", null, new KeyEventArgs(Keys.Return));
+                }
+                Assert.Empty(Dialogs.Answer(() => Call(view, "CustomerPriceView_KeyDown", null, new KeyEventArgs(Keys.F2))));
+                Assert.Equal(DialogResult.OK, view.DialogResult);
+            }
+            var prices = Dao.Query<TBL_CARI_FIYATTIPI_URUN>(x => x.Cari_Id == customer).ToDictionary(x => Dao.Single<TBL_URUN>(u => u.Id == x.Urun_Id).StokKod, x => x.Ozel_Fiyat);
+            Assert.Equal(new Dictionary<string, double> { { "100", 75 }, { "110", 30 } }, prices);
+
+            using (var view = ShownPrices(customer, type.Id, 2))
+            {
+                var grid = ProductTests.Field<DataGridView>(view, "metroCustomerPriceList");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((QCustomerProductSpecialPrice)r.DataBoundItem).ProductCode == "110").Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Call(view, "CustomerPriceView_KeyDown", null, new KeyEventArgs(Keys.F3));
+                Call(view, "CustomerPriceView_KeyDown", null, new KeyEventArgs(Keys.F2));
+            }
+            Assert.Equal(new[] { 75d }, Dao.Query<TBL_CARI_FIYATTIPI_URUN>(x => x.Cari_Id == customer).Select(x => x.Ozel_Fiyat));
+        }
+
+        /// <summary>The special-price list of 044, shown and loaded (it loads on a worker task).</summary>
+        static Welroria.Modules.CustomerPriceModule.CustomerPriceView ShownPrices(int customer, int type, int rows)
+        {
+            var view = new Welroria.Modules.CustomerPriceModule.CustomerPriceView(customer, type);
+            view.Show();
+            var grid = ProductTests.Field<DataGridView>(view, "metroCustomerPriceList");
+            var until = DateTime.Now.AddSeconds(20);
+            while ((ProductTests.Field<object>(view, "Result") == null || grid.Rows.Count < rows) && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            return view;
+        }
+
+        /// <summary>A new customer card, shown and loaded (it loads on a worker task: its proposed code comes last).</summary>
+        static CustomerEditMetroUI ShownCard()
+        {
+            var card = new CustomerEditMetroUI("");
+            card.Show();
+            var until = DateTime.Now.AddSeconds(20);
+            while (card.CariKod.Length == 0 && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            return card;
+        }
+
+        internal static object Call(object form, string method, params object[] args)
+        {
+            var result = form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(form, args);
+            Application.DoEvents();
+            return result;
         }
     }
 }
