@@ -186,5 +186,20 @@ namespace Welroria.Tests
 
             Assert.Equal(before - 2, stock(), 2);
         }
+
+        [Fact]
+        public void PriceListReportListsTheProductsWithTheirSalesPrices()
+        {
+            Login();
+            TestDatabase.LoadPlugins();
+            // The price list screen (095) as the RAPORLAR entry opens it, over the 114 engine.
+            using (var form = new Welroria.Modules.StoreProductModule.UrunFiyatListesiReport())
+            {
+                var table = (DataTable)typeof(Welroria.Modules.StoreProductModule.UrunFiyatListesiReport)
+                    .GetField("Table", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                DataRow row = table.Rows.Cast<DataRow>().Single(x => (x[0] as string) == "100");
+                Assert.Equal(Price("100"), Convert.ToDouble(row[Welroria.Localization.Properties.Resources.Sepet_Urun_SatisFiyat]), 2);
+            }
+        }
     }
 }
