@@ -1,8 +1,9 @@
 // Stand-in for the client of the update web service (Service1, a SOAP service) that 140 calls,
 // and its data classes; compiled into 140. It is a plain SOAP client: it posts to the address in
-// the appSettings key "UpdateServiceURL" of the running program's config file (the updater's
-// ZalnoVio.Presentation.exe.config). With no address set, the call fails the way a call to an
-// unreachable server fails. server.py beside this file is the small stand-in service on 127.0.0.1.
+// the appSettings key "UpdateServiceURL" of the updater's config file ZalnoVio.Presentation.exe.config
+// in the program folder (the current directory, where 140 writes the update; the elevated copy
+// ZalnoVio.PresentationTemp.exe that runs the update has no config of its own). With no address
+// set, the call fails the way a call to an unreachable server fails. server.py beside this file is the small stand-in service on 127.0.0.1.
 namespace Welroria.Business.Update.Service
 {
     using System.Configuration;
@@ -16,7 +17,8 @@ namespace Welroria.Business.Update.Service
     {
         public Service1()
         {
-            Url = ConfigurationManager.AppSettings["UpdateServiceURL"];
+            var file = new ExeConfigurationFileMap { ExeConfigFilename = System.IO.Path.Combine(System.Environment.CurrentDirectory, "ZalnoVio.Presentation.exe.config") };
+            Url = ConfigurationManager.OpenMappedExeConfiguration(file, ConfigurationUserLevel.None).AppSettings.Settings["UpdateServiceURL"]?.Value;
         }
 
         [SoapDocumentMethod("http://tempuri.org/UpdateApplicatonDownload", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]

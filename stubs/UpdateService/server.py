@@ -1,6 +1,7 @@
 # Stand-in for the update web service (Service1, SOAP 1.1) that Welroria.Business.Update calls.
 # Usage: python3 server.py PORT FOLDER  -- listens on 127.0.0.1:PORT; UpdateApplicatonDownload
-# answers with the files in FOLDER (name and bytes, base64), Successful=false when FOLDER is empty.
+# answers with the files in FOLDER (name and bytes, base64), Successful=false when FOLDER is empty;
+# the updater plug-in Welroria.Services.UpdateService.dll (Plugin/, built into bin/update/) first.
 # Point the updater at it with the appSettings key UpdateServiceURL = http://127.0.0.1:PORT/Service1.asmx
 import base64, os, sys
 from http.server import BaseHTTPRequestHandler, HTTPServer
@@ -15,7 +16,8 @@ class Handler(BaseHTTPRequestHandler):
         if 'UpdateApplicatonDownload' not in self.headers.get('SOAPAction', ''):
             self.send_error(500)
             return
-        names = sorted(n for n in os.listdir(FOLDER) if os.path.isfile(os.path.join(FOLDER, n)))
+        names = sorted((n for n in os.listdir(FOLDER) if os.path.isfile(os.path.join(FOLDER, n))),
+                       key=lambda n: (n != 'Welroria.Services.UpdateService.dll', n))
         files = ''.join('<QFile><Filename>%s</Filename><File>%s</File></QFile>' % (
             escape(n), base64.b64encode(open(os.path.join(FOLDER, n), 'rb').read()).decode()) for n in names)
         body = ('<?xml version="1.0" encoding="utf-8"?><soap:Envelope xmlns:soap="http://schemas.xmlsoap.org/soap/envelope/">'

@@ -348,5 +348,26 @@ namespace Welroria.Tests
             int customer = document.Cari_Id.Value;
             Assert.Equal("Pompacı Şükrü", Dao.Single<TBL_CARI>(x => x.Id == customer).Unvan);
         }
+
+        [Fact]
+        public void TheUpdaterWritesTheFilesOfTheUpdateServiceIntoTheProgramFolder()
+        {
+            // What the update service hands over: its updater plug-in first, then the new files.
+            string served = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "update-" + Guid.NewGuid())).FullName;
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../bin/update/Welroria.Services.UpdateService.dll"), Path.Combine(served, "Welroria.Services.UpdateService.dll"));
+            File.WriteAllText(Path.Combine(served, "Surum.txt"), "2");
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            using (var service = new StandIn("UpdateService", null, served))
+            {
+                // The updater's config in the program folder, as an installation has it.
+                File.WriteAllText("ZalnoVio.Presentation.exe.config", "<configuration><appSettings><add key=\"UpdateServiceURL\" value=\"" + service.Url + "Service1.asmx\" /></appSettings></configuration>");
+                // As the update form's button does.
+                Welroria.Domain.Update.ExtensionService.Start("Welroria.Business.Update.dll");
+                var result = Welroria.Domain.Update.ExtensionService.UpdateBusiness.UpdateApplication();
+                Assert.True(result.Successful, result.ErrorMessage);
+            }
+            Assert.Equal("2", File.ReadAllText("Surum.txt"));
+            File.Delete("Surum.txt");
+        }
     }
 }
