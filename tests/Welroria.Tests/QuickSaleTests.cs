@@ -99,6 +99,46 @@ namespace Welroria.Tests
             }
         }
 
+        [Fact]
+        public void ASaleOfAProductMarkedForTheOrderServiceKeepsTheServicesConfirmationOnItsLine()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            AppServices.ParametreService.SalesPrinterName = "FIS";
+            if (Dao.Count<TBL_KDV_DEPARTMAN_AYAR>(x => x.KDV == 18) == 0)
+            {
+                AppServices.Workspace.Add(new TBL_KDV_DEPARTMAN_AYAR { KDV = 18, DepartmanId = 1, Terminal_Id = LocalSettings.Terminal.TerminalId });
+                AppServices.Workspace.CommitChanges();
+            }
+            // Product 130 is confirmed by the general order service (054, module 1) under its code there.
+            var product = Dao.Single<TBL_URUN>(x => x.StokKod == "130");
+            product.Alan3 = "SIP-130";
+            product.Alan4 = "1";
+            var workspace = WorkspaceFactory.Create();
+            workspace.Refresh(product);
+            Assert.True(workspace.CommitChanges());
+
+            using (var service = new IntegrationTests.StandIn("ProductOrderService", new { }))
+            {
+                AppServices.ParametreService.UrunSiparisAPIGenelParametre = service.Url + "onay?firma=1";
+                Assert.True(LoginOperation.TryLogin("1", "Admin"));
+                using (var form = new SaleViewForm())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Type("", form, "130", Keys.Enter);
+                    Type("F1 saves the sale and asks the service for the confirmation", form, null, Keys.F1);
+                    int id = form.RecentDocumentId;
+                    typeof(SaleViewForm).GetField("Closing", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
+                    form.Close();
+                    Assert.Equal("ONAY-SIP-130-1", Dao.Single<TBL_URUN_HAREKET>(x => x.Evrak_Id == id).Satir_Aciklama);
+                }
+                Assert.Equal("SIP-130", (string)service.State["calls"].Single()["urunkodu"]);
+            }
+        }
+
         /// <summary>The screen's own (private) member of that name.</summary>
         static T Screen<T>(SaleViewForm form, string name)
         {
