@@ -316,6 +316,32 @@ namespace Welroria.Tests
             }
         }
 
+        [Fact]
+        public void ACallOnTheCallerIdDeviceSelectsTheCallingCustomerOnTheQuickSaleScreen()
+        {
+            TestDatabase.Enable();
+            Assert.True(Welroria.Business.Operation.LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            var phone = Welroria.Business.Convert.Translate.IsPhoneNumberFormat("05321234567");
+            var workspace = Welroria.Services.AppServices.Workspace;
+            workspace.Add(new Welroria.Infrastructure.Data.Model.Cari.TBL_CARI { CariKod = "T0532", Unvan = "Arayan Müşteri", Telefon = phone, Sube_Id = 1, Para_Birimi_Id = 1, Sorumlu_Id = 1, Durum = true });
+            Assert.True(workspace.CommitChanges());
+            using (var sale = new Welroria.Modules.QuickSaleModule.SaleViewForm())
+            {
+                sale.Show();
+                System.Windows.Forms.Application.DoEvents();
+                // The caller-id device stand-in rings with the number, as the device does on a call.
+                Axcidv5callerid.AxCIDv5.Ring("05321234567");
+                var basket = (Welroria.Business.Basket.Basket)typeof(Welroria.Modules.QuickSaleModule.SaleViewForm)
+                    .GetProperty("SelectedBasket", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(sale);
+                for (var until = DateTime.Now.AddSeconds(10); basket.GetCustomerCode != "T0532" && DateTime.Now < until; )
+                    System.Windows.Forms.Application.DoEvents();
+                Assert.Equal("T0532", basket.GetCustomerCode);
+                typeof(Welroria.Modules.QuickSaleModule.SaleViewForm).GetField("Closing", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(sale, true);
+                sale.Close();
+            }
+        }
+
         static object Field(object form, string name)
         {
             return form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
