@@ -20,8 +20,8 @@ namespace Welroria.Tests
     {
         const string LongName = "Tam Yağlı Beyaz Peynir 500 g";
 
-        /// <summary>A sale as the basket hands it to the register: two lines paid in cash.</summary>
-        static Ticket Sale(double discountRate = 0)
+        /// <summary>A sale as the basket hands it to the register: two lines paid in cash (and by card).</summary>
+        static Ticket Sale(double discountRate = 0, double card = 0)
         {
             var ticket = new Ticket
             {
@@ -31,21 +31,26 @@ namespace Welroria.Tests
             ticket.TicketItems.Add(new TicketItem { ProductCode = "100", ProductName = LongName, ProductQuantity = 2, Price = 12.5, DepartmanId = 1, TaxRate = 8,
                 DiscountRate = discountRate, Discount = 25 * discountRate / 100 });
             ticket.TicketItems.Add(new TicketItem { ProductCode = "110", ProductName = "Ekmek", ProductQuantity = 1, Price = 5, DepartmanId = 2, TaxRate = 1 });
-            ticket.AddPayment(ticket.Total, TaxPaymentType.Nakit);
+            ticket.AddPayment(Math.Round(ticket.Total - card, 2), TaxPaymentType.Nakit);
+            if (card > 0)
+                ticket.AddPayment(card, TaxPaymentType.Kredi);
             return ticket;
         }
 
         /// <summary>
         /// Loads the register module by file with its stand-in journal in a file of its own, with
-        /// the register entry of the settings; both are put back afterwards.
+        /// the register entry of the settings; both are put back afterwards. Behind the licence gate
+        /// (the TaxModule licence that some modules ask for before connecting).
         /// </summary>
-        static void WithRegister(string module, string journalVariable, Action<ITax, string> test, string fiscalId = "BK10000001")
+        static void WithRegister(string module, string journalVariable, Action<ITax, string> test, string fiscalId = "BK10000001", string address = "/dev/ttyS9")
         {
+            LicenseGate.Full();
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             string journal = Path.GetTempFileName();
             var settings = LocalSettings.CashRegisterPOS;
-            Environment.SetEnvironmentVariable(journalVariable, journal);
-            LocalSettings.CashRegisterPOS = new Tax { FiscalId = fiscalId, IpAdress = "/dev/ttyS9" };
+            if (journalVariable != null)
+                Environment.SetEnvironmentVariable(journalVariable, journal);
+            LocalSettings.CashRegisterPOS = new Tax { FiscalId = fiscalId, IpAdress = address };
             ITax register = null;
             try
             {
@@ -57,7 +62,8 @@ namespace Welroria.Tests
                 if (register != null)
                     register.CloseConnection();
                 LocalSettings.CashRegisterPOS = settings;
-                Environment.SetEnvironmentVariable(journalVariable, null);
+                if (journalVariable != null)
+                    Environment.SetEnvironmentVariable(journalVariable, null);
                 File.Delete(journal);
             }
         }
@@ -146,6 +152,104 @@ namespace Welroria.Tests
                     "NAKİT 27.50",
                     "MALİ FİŞ SONU"
                 }, printed.Skip(1));
+            });
+        }
+
+        /// <summary>
+        /// The Hugin module against its register stand-in (stubs/HuginFP300/device.py) on
+        /// 127.0.0.1:4444, where the module connects by TCP; the test reads what it printed.
+        /// </summary>
+        static void WithHugin(Action<ITax, Func<List<string>>> test)
+        {
+            WithRegister("Welroria.Modules.HuginV3Module.dll", null, (register, journal) =>
+            {
+                var device = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("python3",
+                    $"\"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "stubs", "HuginFP300", "device.py")}\" \"{journal}\" 4444") { UseShellExecute = false });
+                try
+                {
+                    System.Threading.Thread.Sleep(1000);
+                    test(register, () =>
+                    {
+                        System.Threading.Thread.Sleep(500);
+                        return File.ReadAllLines(journal).Select(x => x.Substring(x.IndexOf("] ") + 2)).ToList();
+                    });
+                }
+                finally
+                {
+                    register.CloseConnection();
+                    device.Kill();
+                }
+            }, address: "127.0.0.1");
+        }
+
+        [Fact]
+        public void HuginRefusesASaleBeforeConnectingThenPrintsTheLinesAndPaymentsAndRunsXAndZ()
+        {
+            WithHugin((register, printed) =>
+            {
+                var refused = register.ApplyPOS(Sale());
+                Assert.False(refused.Successful);
+                Assert.Equal(Resources.ErrorMessage_YazarkasaBaglantisiKapali, refused.ErrorMesssage);
+
+                Assert.True(register.OpenConnection().Successful);
+                Assert.True(register.Login(new LoggedItem()).Successful);
+                var sold = register.ApplyPOS(Sale(10, 20));
+                Assert.True(sold.Successful, sold.ErrorMesssage);
+                Assert.Equal(new[]
+                {
+                    "SATIŞ FİŞİ",
+                    LongName + " 2 x 12.50 = 25.00 (KISIM 1)",
+                    "İNDİRİM -2.50",
+                    "Ekmek                1 x 5.00 = 5.00 (KISIM 2)",
+                    "TOPLAM 27.50",
+                    "NAKİT 7.50",
+                    "KREDİ KARTI 1 20.00",
+                    ("DordaRen-" + register.GetType().GetField("Version").GetValue(null)).Substring(0, 16),
+                    "MALİ FİŞ SONU"
+                }, printed().SkipWhile(x => !x.StartsWith("FİŞ NO:")).Skip(1));
+
+                // The X report shows the day so far; the Z report closes it with the same totals.
+                Assert.True(register.ReportX().Successful);
+                Assert.True(register.ReportZ().Successful);
+                Assert.True(register.ReportX().Successful);
+                var lines = printed();
+                var report = Enumerable.Range(0, lines.Count).Where(i => lines[i].Contains(" RAPORU ")).Reverse().Take(3).Reverse()
+                    .Select(i => lines.Skip(i).Take(5).ToList()).ToList();
+                Assert.StartsWith("Z RAPORU", report[1][0]);
+                Assert.Equal(report[0].Skip(1), report[1].Skip(1));
+                Assert.Contains("KREDİ 20.00", report[1]);
+                Assert.Equal(new[] { "FİŞ SAYISI 0", "NAKİT 0.00", "KREDİ 0.00", "TOPLAM 0.00" }, report[2].Skip(1));
+            });
+        }
+
+        [Fact]
+        public void TremolSellsTheLinesWithTheLineDiscountPrintsTheCardSlipAfterTheReceiptAndRunsXAndZ()
+        {
+            WithRegister("Welroria.Modules.PidionTaxModule.dll", "TREMOL_JOURNAL", (register, journal) =>
+            {
+                Assert.StartsWith(Resources.ErrorMessage_YazarkasaBaglantiHatasi, register.ApplyPOS(Sale()).ErrorMesssage);
+                Assert.True(register.OpenConnection().Successful);
+                var sold = register.ApplyPOS(Sale(10, 20));
+                Assert.True(sold.Successful, sold.ErrorMesssage);
+                Assert.True(register.ReportX().Successful);
+                Assert.True(register.ReportZ().Successful);
+
+                var printed = File.ReadAllLines(journal).ToList();
+                Assert.StartsWith("SATIŞ FİŞİ ", printed[1]);
+                Assert.Equal(new[]
+                {
+                    LongName + " 2 x 12.50 = 25.00 (KISIM 1)",
+                    "İndirim " + LongName + " -2.50",
+                    "Ekmek                1 x 5.00 = 5.00 (KISIM 2)",
+                    "TOPLAM 27.50",
+                    "NAKİT 7.50",
+                    "ÖDEME 1 20.00",
+                    "MALİ FİŞ SONU",
+                    "BANKA SLİP 1 BANKA KARTI 20.00"
+                }, printed.Skip(2).Take(8));
+                Assert.Equal(new[] { "FİŞ SAYISI 1", "NAKİT 7.50", "KREDİ 20.00" }, printed.Skip(11).Take(3));
+                Assert.StartsWith("Z RAPORU", printed[14]);
+                Assert.Equal(printed.Skip(11).Take(3), printed.Skip(15).Take(3));
             });
         }
 
