@@ -223,13 +223,12 @@ namespace Welroria.Modules.BekoModule
                                 else
                                 {
                                     // Item discounts and the ticket discount are added together
-                                    // and sent as one percentage adjustment on the receipt.
-                                    // Example: item discounts of 5 and 3 with a ticket discount of
-                                    // 2 give a 10 percent discount.
+                                    // and sent as one amount off the receipt. Example: item
+                                    // discounts of 5 and 3 with a ticket discount of 2 give 10 off.
                                     var zcount = ticket.TicketItems.Sum(x => x.Discount) + ticket.TotalDiscount;
                                     if (zcount > 0)
                                     {
-                                        stat = controller.receiptAdjustment("İNDİRİM", AdjustmentMode.ADJUSTMENT_MODE_DISCOUNT, AdjustmentType.ADJUSTMENT_TYPE_PERCENTAGE, ticket.TicketItems.Sum(x => x.Discount) + ticket.TotalDiscount, receiptId);
+                                        stat = controller.receiptAdjustment("İNDİRİM", AdjustmentMode.ADJUSTMENT_MODE_DISCOUNT, AdjustmentType.ADJUSTMENT_TYPE_AMOUNT, ticket.TicketItems.Sum(x => x.Discount) + ticket.TotalDiscount, receiptId);
                                         if (stat != ARStatus.ERROR_OK)
                                             processResponse.ErrorMesssage = string.Format("Error: {0} => {1}", stat, controller.strerror(stat));
                                     }

@@ -254,6 +254,39 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void TheBasketsDiscountsReachTheRegistersAsAmountsOffTheReceipt()
+        {
+            // Beko: the line discounts and the document's own discount, summed into one amount off.
+            WithRegister("Welroria.Modules.BekoModule.dll", "GMP3_JOURNAL", (register, journal) =>
+            {
+                var ticket = Sale(10);
+                ticket.TotalDiscount = 2.5;
+                ticket.PaymentList[0].Total = 25;
+                Assert.True(register.OpenConnection().Successful);
+                var sold = register.ApplyPOS(ticket);
+                Assert.True(sold.Successful, sold.ErrorMesssage);
+                Assert.Equal(new[] { "İNDİRİM " + 5 + " = " + N(-5), "TOPLAM " + N(25), Resources.Nakit + " " + N(25), "MALİ FİŞ SONU" },
+                    File.ReadAllLines(journal).Skip(3).Select(x => x.Replace("[BK30000003] ", "")));
+            }, "BK30000003");
+
+            // Hugin: a document discount of 1.00 that the basket spread over the lines by their
+            // share (25 : 5, so shares of more than two decimals) goes out as one receipt discount.
+            WithHugin((register, printed) =>
+            {
+                var ticket = Sale();
+                ticket.TicketItems[0].Discount = 25 / 30.0;
+                ticket.TicketItems[1].Discount = 5 / 30.0;
+                ticket.TicketItems.ForEach(x => x.DiscountRate = 100 / 30.0);
+                ticket.PaymentList[0].Total = 29;
+                Assert.True(register.OpenConnection().Successful);
+                Assert.True(register.Login(new LoggedItem()).Successful);
+                Assert.True(register.ApplyPOS(ticket).Successful);
+                Assert.Equal(new[] { "İNDİRİM -1.00", "TOPLAM 29.00", "NAKİT 29.00" },
+                    printed().SkipWhile(x => !x.StartsWith("Ekmek")).Skip(1).Take(3));
+            });
+        }
+
+        [Fact]
         public void AclassWritesThePluFileAnewWithFixedWidthLinesAndTurkishLettersFolded()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
