@@ -308,6 +308,68 @@ namespace Welroria.Tests
             }, lines);
         }
         [Fact]
+        public void BizerbaWritesThePluFileWithTheFlagOfASevenDigitBarcodeAndThePriceInKurus()
+        {
+            LicenseGate.Full();
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            var scale = new IImport("Welroria.Modules.BizerbaModule.dll").ScaleModule.Single();
+            var cheese = new QScaleView { Barkod = "12345", Aciklama = "Kaşar Peyniri Tam Yağlı Özel", Satis_Fiyat = 12.5 };
+            var milk = new QScaleView { Barkod = "2800042", Aciklama = "Çiğ Süt", Satis_Fiyat = 1234.56 };
+            Assert.True(scale.Export(new List<QScaleView> { cheese, milk }, new QScaleProperty { ScaleFlagCode = 27, PriceFormat = "000.00" }).Successful);
+
+            // Tare no, flag and PLU, GTIN, kilo price flag, price, name, the general line.
+            Assert.Equal(new[]
+            {
+                "00000000" + "2712345" + "0000000000" + "1" + "0000001250" + "Kasar Peyniri Tam " + "0010101000000000",
+                "00000000" + "2800042" + "0000000000" + "1" + "0000123456" + "Cig Sut           " + "0010101000000000"
+            }, File.ReadAllLines(@"\Barkomatik\Terazi\Bizerba\PLU.txt"));
+        }
+
+        [Fact]
+        public void TheCasScalesWriteTheirPluTextAndHandTheirTableToTheChosenExport()
+        {
+            TestDatabase.Enable();
+            TestDatabase.LoadPlugins();
+            var products = new List<QScaleView>
+            {
+                new QScaleView { Barkod = "12345", Aciklama = "Beyaz Peynir", Satis_Fiyat = 12.5, Plu_No = "12", Raf_Omru = "7" },
+                new QScaleView { Barkod = "2800042", Aciklama = "Süt", Satis_Fiyat = 1234.56, Alan2 = "2" }
+            };
+            // Each module hands its table to the export the user picks: CSV, which writes CSV.csv
+            // (an empty title, the "--" mark, the column names, the rows).
+            List<string> Export(string module)
+            {
+                var scale = new IImport(module).ScaleModule.Single();
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var f in System.Windows.Forms.Application.OpenForms.OfType<Welroria.Controls.OptionControl.DynamicOptionsList>().ToList())
+                            ((System.Windows.Forms.Control)Field(f, "panelOptions")).Controls.OfType<System.Windows.Forms.Button>().Single(x => x.Text == "CSV").PerformClick();
+                    };
+                    timer.Start();
+                    Assert.True(scale.Export(products, new QScaleProperty { ScaleFlagCode = 27 }).Successful);
+                }
+                return File.ReadAllLines("CSV.csv", System.Text.Encoding.GetEncoding(28591)).ToList();
+            }
+
+            // CL3000: department, PLU (the barcode less its first digit), type (Alan2 "2": by
+            // piece), item code (the last five digits of a seven-digit barcode), name, price, life.
+            Assert.Equal(new[] { "1;2345;1;12345;Beyaz Peynir;00001250;7", "1;800042;2;00042;Süt;00123456;" },
+                Export("Welroria.Modules.CASCL3000Module.dll").Skip(3).Take(2));
+
+            // CAS: the tab-separated PLU text in Terazi/CAS, and the table: PLU no (else the item
+            // code), item code, name, price, life, valid date, tare, flag.
+            var table = Export("Welroria.Modules.CASModule.dll");
+            Assert.Equal(new[] { "12;12345;Beyaz Peynir;00001250;0;0;;27", "00042;00042;Süt;00123456;0;0;;28" }, table.Skip(3).Take(2));
+            Assert.Equal(new[]
+            {
+                "12  \tBeyaz Peynir                \t" + new string(' ', 28) + "\t00001250\t7  \t    \t12345\t27 \t",
+                "    \tSut                         \t" + new string(' ', 28) + "\t00123456\t   \t    \t00042\t28 \t"
+            }, File.ReadAllLines(Path.Combine("Terazi", "CAS", "CAS.TXT")));
+        }
+
+        [Fact]
         public void AttendanceEventsReadFromTheHikvisionDeviceArePairedIntoTheReport()
         {
             TestDatabase.Enable();
