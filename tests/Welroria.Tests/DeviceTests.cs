@@ -329,6 +329,7 @@ namespace Welroria.Tests
         public void TheCasScalesWriteTheirPluTextAndHandTheirTableToTheChosenExport()
         {
             TestDatabase.Enable();
+            Assert.True(Welroria.Business.Operation.LoginOperation.TryLogin("1", "Admin"));
             TestDatabase.LoadPlugins();
             var products = new List<QScaleView>
             {
