@@ -204,7 +204,7 @@ namespace Welroria.Tests
                     "TOPLAM 27.50",
                     "NAKİT 7.50",
                     "KREDİ KARTI 1 20.00",
-                    ("DordaRen-" + register.GetType().GetField("Version").GetValue(null)).Substring(0, 16),
+                    new string(("DordaRen-" + register.GetType().GetField("Version").GetValue(null)).Take(18).ToArray()),
                     "MALİ FİŞ SONU"
                 }, printed().SkipWhile(x => !x.StartsWith("FİŞ NO:")).Skip(1));
 
