@@ -20,8 +20,8 @@ namespace Welroria.Tests
     {
         const string LongName = "Tam Yağlı Beyaz Peynir 500 g";
 
-        /// <summary>A sale as the basket hands it to the register: two lines paid in cash.</summary>
-        static Ticket Sale(double discountRate = 0)
+        /// <summary>A sale as the basket hands it to the register: two lines paid in cash (and by card).</summary>
+        static Ticket Sale(double discountRate = 0, double card = 0)
         {
             var ticket = new Ticket
             {
@@ -31,21 +31,26 @@ namespace Welroria.Tests
             ticket.TicketItems.Add(new TicketItem { ProductCode = "100", ProductName = LongName, ProductQuantity = 2, Price = 12.5, DepartmanId = 1, TaxRate = 8,
                 DiscountRate = discountRate, Discount = 25 * discountRate / 100 });
             ticket.TicketItems.Add(new TicketItem { ProductCode = "110", ProductName = "Ekmek", ProductQuantity = 1, Price = 5, DepartmanId = 2, TaxRate = 1 });
-            ticket.AddPayment(ticket.Total, TaxPaymentType.Nakit);
+            ticket.AddPayment(Math.Round(ticket.Total - card, 2), TaxPaymentType.Nakit);
+            if (card > 0)
+                ticket.AddPayment(card, TaxPaymentType.Kredi);
             return ticket;
         }
 
         /// <summary>
         /// Loads the register module by file with its stand-in journal in a file of its own, with
-        /// the register entry of the settings; both are put back afterwards.
+        /// the register entry of the settings; both are put back afterwards. Behind the licence gate
+        /// (the TaxModule licence that some modules ask for before connecting).
         /// </summary>
-        static void WithRegister(string module, string journalVariable, Action<ITax, string> test, string fiscalId = "BK10000001")
+        static void WithRegister(string module, string journalVariable, Action<ITax, string> test, string fiscalId = "BK10000001", string address = "/dev/ttyS9")
         {
+            LicenseGate.Full();
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             string journal = Path.GetTempFileName();
             var settings = LocalSettings.CashRegisterPOS;
-            Environment.SetEnvironmentVariable(journalVariable, journal);
-            LocalSettings.CashRegisterPOS = new Tax { FiscalId = fiscalId, IpAdress = "/dev/ttyS9" };
+            if (journalVariable != null)
+                Environment.SetEnvironmentVariable(journalVariable, journal);
+            LocalSettings.CashRegisterPOS = new Tax { FiscalId = fiscalId, IpAdress = address };
             ITax register = null;
             try
             {
@@ -57,7 +62,8 @@ namespace Welroria.Tests
                 if (register != null)
                     register.CloseConnection();
                 LocalSettings.CashRegisterPOS = settings;
-                Environment.SetEnvironmentVariable(journalVariable, null);
+                if (journalVariable != null)
+                    Environment.SetEnvironmentVariable(journalVariable, null);
                 File.Delete(journal);
             }
         }
@@ -149,6 +155,137 @@ namespace Welroria.Tests
             });
         }
 
+        /// <summary>
+        /// The Hugin module against its register stand-in (stubs/HuginFP300/device.py) on
+        /// 127.0.0.1:4444, where the module connects by TCP; the test reads what it printed.
+        /// </summary>
+        static void WithHugin(Action<ITax, Func<List<string>>> test)
+        {
+            WithRegister("Welroria.Modules.HuginV3Module.dll", null, (register, journal) =>
+            {
+                var device = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("python3",
+                    $"\"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "stubs", "HuginFP300", "device.py")}\" \"{journal}\" 4444") { UseShellExecute = false });
+                try
+                {
+                    System.Threading.Thread.Sleep(1000);
+                    test(register, () =>
+                    {
+                        System.Threading.Thread.Sleep(500);
+                        return File.ReadAllLines(journal).Select(x => x.Substring(x.IndexOf("] ") + 2)).ToList();
+                    });
+                }
+                finally
+                {
+                    register.CloseConnection();
+                    device.Kill();
+                }
+            }, address: "127.0.0.1");
+        }
+
+        [Fact]
+        public void HuginRefusesASaleBeforeConnectingThenPrintsTheLinesAndPaymentsAndRunsXAndZ()
+        {
+            WithHugin((register, printed) =>
+            {
+                var refused = register.ApplyPOS(Sale());
+                Assert.False(refused.Successful);
+                Assert.Equal(Resources.ErrorMessage_YazarkasaBaglantisiKapali, refused.ErrorMesssage);
+
+                Assert.True(register.OpenConnection().Successful);
+                Assert.True(register.Login(new LoggedItem()).Successful);
+                var sold = register.ApplyPOS(Sale(10, 20));
+                Assert.True(sold.Successful, sold.ErrorMesssage);
+                Assert.Equal(new[]
+                {
+                    "SATIŞ FİŞİ",
+                    LongName + " 2 x 12.50 = 25.00 (KISIM 1)",
+                    "İNDİRİM -2.50",
+                    "Ekmek                1 x 5.00 = 5.00 (KISIM 2)",
+                    "TOPLAM 27.50",
+                    "NAKİT 7.50",
+                    "KREDİ KARTI 1 20.00",
+                    new string(("DordaRen-" + register.GetType().GetField("Version").GetValue(null)).Take(18).ToArray()),
+                    "MALİ FİŞ SONU"
+                }, printed().SkipWhile(x => !x.StartsWith("FİŞ NO:")).Skip(1));
+
+                // The X report shows the day so far; the Z report closes it with the same totals.
+                Assert.True(register.ReportX().Successful);
+                Assert.True(register.ReportZ().Successful);
+                Assert.True(register.ReportX().Successful);
+                var lines = printed();
+                var report = Enumerable.Range(0, lines.Count).Where(i => lines[i].Contains(" RAPORU ")).Reverse().Take(3).Reverse()
+                    .Select(i => lines.Skip(i).Take(5).ToList()).ToList();
+                Assert.StartsWith("Z RAPORU", report[1][0]);
+                Assert.Equal(report[0].Skip(1), report[1].Skip(1));
+                Assert.Contains("KREDİ 20.00", report[1]);
+                Assert.Equal(new[] { "FİŞ SAYISI 0", "NAKİT 0.00", "KREDİ 0.00", "TOPLAM 0.00" }, report[2].Skip(1));
+            });
+        }
+
+        [Fact]
+        public void TremolSellsTheLinesWithTheLineDiscountPrintsTheCardSlipAfterTheReceiptAndRunsXAndZ()
+        {
+            WithRegister("Welroria.Modules.PidionTaxModule.dll", "TREMOL_JOURNAL", (register, journal) =>
+            {
+                Assert.StartsWith(Resources.ErrorMessage_YazarkasaBaglantiHatasi, register.ApplyPOS(Sale()).ErrorMesssage);
+                Assert.True(register.OpenConnection().Successful);
+                var sold = register.ApplyPOS(Sale(10, 20));
+                Assert.True(sold.Successful, sold.ErrorMesssage);
+                Assert.True(register.ReportX().Successful);
+                Assert.True(register.ReportZ().Successful);
+
+                var printed = File.ReadAllLines(journal).ToList();
+                Assert.StartsWith("SATIŞ FİŞİ ", printed[1]);
+                Assert.Equal(new[]
+                {
+                    LongName + " 2 x 12.50 = 25.00 (KISIM 1)",
+                    "İndirim " + LongName + " -2.50",
+                    "Ekmek                1 x 5.00 = 5.00 (KISIM 2)",
+                    "TOPLAM 27.50",
+                    "NAKİT 7.50",
+                    "ÖDEME 1 20.00",
+                    "MALİ FİŞ SONU",
+                    "BANKA SLİP 1 BANKA KARTI 20.00"
+                }, printed.Skip(2).Take(8));
+                Assert.Equal(new[] { "FİŞ SAYISI 1", "NAKİT 7.50", "KREDİ 20.00" }, printed.Skip(11).Take(3));
+                Assert.StartsWith("Z RAPORU", printed[14]);
+                Assert.Equal(printed.Skip(11).Take(3), printed.Skip(15).Take(3));
+            });
+        }
+
+        [Fact]
+        public void TheBasketsDiscountsReachTheRegistersAsAmountsOffTheReceipt()
+        {
+            // Beko: the line discounts and the document's own discount, summed into one amount off.
+            WithRegister("Welroria.Modules.BekoModule.dll", "GMP3_JOURNAL", (register, journal) =>
+            {
+                var ticket = Sale(10);
+                ticket.TotalDiscount = 2.5;
+                ticket.PaymentList[0].Total = 25;
+                Assert.True(register.OpenConnection().Successful);
+                var sold = register.ApplyPOS(ticket);
+                Assert.True(sold.Successful, sold.ErrorMesssage);
+                Assert.Equal(new[] { "İNDİRİM " + 5 + " = " + N(-5), "TOPLAM " + N(25), Resources.Nakit + " " + N(25), "MALİ FİŞ SONU" },
+                    File.ReadAllLines(journal).Skip(3).Select(x => x.Replace("[BK30000003] ", "")));
+            }, "BK30000003");
+
+            // Hugin: a document discount of 1.00 that the basket spread over the lines by their
+            // share (25 : 5, so shares of more than two decimals) goes out as one receipt discount.
+            WithHugin((register, printed) =>
+            {
+                var ticket = Sale();
+                ticket.TicketItems[0].Discount = 25 / 30.0;
+                ticket.TicketItems[1].Discount = 5 / 30.0;
+                ticket.TicketItems.ForEach(x => x.DiscountRate = 100 / 30.0);
+                ticket.PaymentList[0].Total = 29;
+                Assert.True(register.OpenConnection().Successful);
+                Assert.True(register.Login(new LoggedItem()).Successful);
+                Assert.True(register.ApplyPOS(ticket).Successful);
+                Assert.Equal(new[] { "İNDİRİM -1.00", "TOPLAM 29.00", "NAKİT 29.00" },
+                    printed().SkipWhile(x => !x.StartsWith("Ekmek")).Skip(1).Take(3));
+            });
+        }
+
         [Fact]
         public void AclassWritesThePluFileAnewWithFixedWidthLinesAndTurkishLettersFolded()
         {
@@ -170,6 +307,69 @@ namespace Welroria.Tests
                 "2800042" + "Cig Sut                  " + "   1234,56" + "                Inek Sutu"
             }, lines);
         }
+        [Fact]
+        public void BizerbaWritesThePluFileWithTheFlagOfASevenDigitBarcodeAndThePriceInKurus()
+        {
+            LicenseGate.Full();
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            var scale = new IImport("Welroria.Modules.BizerbaModule.dll").ScaleModule.Single();
+            var cheese = new QScaleView { Barkod = "12345", Aciklama = "Kaşar Peyniri Tam Yağlı Özel", Satis_Fiyat = 12.5 };
+            var milk = new QScaleView { Barkod = "2800042", Aciklama = "Çiğ Süt", Satis_Fiyat = 1234.56 };
+            Assert.True(scale.Export(new List<QScaleView> { cheese, milk }, new QScaleProperty { ScaleFlagCode = 27, PriceFormat = "000.00" }).Successful);
+
+            // Tare no, flag and PLU, GTIN, kilo price flag, price, name, the general line.
+            Assert.Equal(new[]
+            {
+                "00000000" + "2712345" + "0000000000" + "1" + "0000001250" + "Kasar Peyniri Tam " + "0010101000000000",
+                "00000000" + "2800042" + "0000000000" + "1" + "0000123456" + "Cig Sut           " + "0010101000000000"
+            }, File.ReadAllLines(@"\Barkomatik\Terazi\Bizerba\PLU.txt"));
+        }
+
+        [Fact]
+        public void TheCasScalesWriteTheirPluTextAndHandTheirTableToTheChosenExport()
+        {
+            TestDatabase.Enable();
+            Assert.True(Welroria.Business.Operation.LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            var products = new List<QScaleView>
+            {
+                new QScaleView { Barkod = "12345", Aciklama = "Beyaz Peynir", Satis_Fiyat = 12.5, Plu_No = "12", Raf_Omru = "7" },
+                new QScaleView { Barkod = "2800042", Aciklama = "Süt", Satis_Fiyat = 1234.56, Alan2 = "2" }
+            };
+            // Each module hands its table to the export the user picks: CSV, which writes CSV.csv
+            // (an empty title, the "--" mark, the column names, the rows).
+            List<string> Export(string module)
+            {
+                var scale = new IImport(module).ScaleModule.Single();
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var f in System.Windows.Forms.Application.OpenForms.OfType<Welroria.Controls.OptionControl.DynamicOptionsList>().ToList())
+                            ((System.Windows.Forms.Control)Field(f, "panelOptions")).Controls.OfType<System.Windows.Forms.Button>().Single(x => x.Text == "CSV").PerformClick();
+                    };
+                    timer.Start();
+                    Assert.True(scale.Export(products, new QScaleProperty { ScaleFlagCode = 27 }).Successful);
+                }
+                return File.ReadAllLines("CSV.csv", System.Text.Encoding.GetEncoding(28591)).ToList();
+            }
+
+            // CL3000: department, PLU (the barcode less its first digit), type (Alan2 "2": by
+            // piece), item code (the last five digits of a seven-digit barcode), name, price, life.
+            Assert.Equal(new[] { "1;2345;1;12345;Beyaz Peynir;00001250;7", "1;800042;2;00042;Süt;00123456;" },
+                Export("Welroria.Modules.CASCL3000Module.dll").Skip(3).Take(2));
+
+            // CAS: the tab-separated PLU text in Terazi/CAS, and the table: PLU no (else the item
+            // code), item code, name, price, life, valid date, tare, flag.
+            var table = Export("Welroria.Modules.CASModule.dll");
+            Assert.Equal(new[] { "12;12345;Beyaz Peynir;00001250;0;0;;27", "00042;00042;Süt;00123456;0;0;;28" }, table.Skip(3).Take(2));
+            Assert.Equal(new[]
+            {
+                "12  \tBeyaz Peynir                \t" + new string(' ', 28) + "\t00001250\t7  \t    \t12345\t27 \t",
+                "    \tSut                         \t" + new string(' ', 28) + "\t00123456\t   \t    \t00042\t28 \t"
+            }, File.ReadAllLines(Path.Combine("Terazi", "CAS", "CAS.TXT")));
+        }
+
         [Fact]
         public void AttendanceEventsReadFromTheHikvisionDeviceArePairedIntoTheReport()
         {
