@@ -10,7 +10,9 @@ using Welroria.Domain.Model;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Modules.ProductModule;
 using Welroria.Persistance.Data;
+using Welroria.Services;
 using Xunit;
+using ClosedXML.Excel;
 
 namespace Welroria.Tests
 {
@@ -51,18 +53,25 @@ namespace Welroria.Tests
 
         /// <summary>
         /// Runs the action and answers its dialogs as a user does: the module list by the module's
-        /// button, messages with OK.
+        /// button, Mono's file dialog by typing the file's name and clicking Open, messages with OK.
         /// </summary>
-        static void Answer(Action action, string module)
+        static void Answer(Action action, string module, string file = null)
         {
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Modal).ToList())
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Modal && f.Visible).ToList())
                     {
                         seen.Add(f);
+                        var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as FileDialog;
+                        if (dialog != null)
+                        {
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+                            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                            continue;
+                        }
                         var choice = Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text == module);
                         if (choice != null) choice.PerformClick();
                         else f.DialogResult = DialogResult.OK;
@@ -117,6 +126,92 @@ namespace Welroria.Tests
                 Assert.Equal("PK", Encoding.ASCII.GetString(File.ReadAllBytes(book), 0, 2));
                 var pdf = Written(() => Answer(() => Command(list, "_X"), "PDF")).Single(f => f.EndsWith(".pdf"));
                 Assert.Equal("%PDF", Encoding.ASCII.GetString(File.ReadAllBytes(pdf), 0, 4));
+            }
+        }
+            static TBL_URUN Card(string code)
+        {
+            return Dao.Query<TBL_URUN>(x => x.StokKod == code).Single();
+        }
+
+        /// <summary>
+        /// The list given out as CSV and as a workbook, edited as a user does in a spreadsheet (a
+        /// card's name and price changed, a new card on a copied row), comes back through the
+        /// take-in command (_U) and the module picked: the cards in the database are the edited ones.
+        /// </summary>
+        [Fact]
+        public void CsvAndWorkbookGivenOutAndEditedAreTakenBackIntoTheProductCards()
+        {
+            using (var list = OpenList())
+            {
+                var csv = Written(() => Answer(() => Command(list, "_X"), "CSV")).Single(f => f.EndsWith("CSV.csv"));
+                var lines = File.ReadAllLines(csv, Turkish).ToList();
+                var titles = lines[lines.IndexOf("--") + 1].Split(';').ToList();
+                int id = titles.IndexOf("Id"), code = titles.IndexOf("Stok Kodu"), name = titles.IndexOf("Ürün Adı"), price = titles.IndexOf("Satış Fiyatı");
+                int row = lines.FindIndex(l => l.Split(';').ElementAtOrDefault(code) == "100");
+                var cells = lines[row].Split(';');
+                cells[name] = "Çay Bardağı";
+                cells[price] = "21,5";
+                lines[row] = string.Join(";", cells);
+                cells[id] = "";
+                cells[code] = "YENİ-1";
+                cells[name] = "Şeker Kavanozu";
+                lines.Add(string.Join(";", cells));
+                File.WriteAllLines(csv, lines, Turkish);
+                Answer(() => Command(list, "_U"), "CSV", csv);
+                Assert.Equal("Çay Bardağı", Card("100").UrunAdi);
+                Assert.Equal(21.5, Card("100").Satis_Fiyat);
+                Assert.Equal("Şeker Kavanozu", Card("YENİ-1").UrunAdi);
+
+                var book = Written(() => Answer(() => Command(list, "_X"), "Excel")).Single(f => f.EndsWith(".xlsx"));
+                using (var workbook = new XLWorkbook(book))
+                {
+                    var sheet = workbook.Worksheets.First();
+                    var header = sheet.Column(1).CellsUsed().First(c => c.GetString() == "--").Address.RowNumber + 1;
+                    Func<string, int> column = t => sheet.Row(header).CellsUsed().First(c => c.GetString() == t).Address.ColumnNumber;
+                    var line = sheet.Column(column("Stok Kodu")).CellsUsed().First(c => c.GetString() == "110").Address.RowNumber;
+                    sheet.Cell(line, column("Ürün Adı")).Value = "Ölçü Kabı";
+                    sheet.Cell(line, column("Satış Fiyatı")).Value = 12.25;
+                    workbook.Save();
+                }
+                Answer(() => Command(list, "_U"), "Excel", book);
+                Assert.Equal("Ölçü Kabı", Card("110").UrunAdi);
+                Assert.Equal(12.25, Card("110").Satis_Fiyat);
+            }
+        }
+
+        /// <summary>
+        /// The take-in matches the file's columns to the card's fields by their titles: a title that
+        /// is no field is passed over; with "previous data kept on import" on, a card keeps the fields
+        /// the file has no column for; with it off, every field is
+        /// written, so a file without the name column is refused for that card and its error lines
+        /// are given out.
+        /// </summary>
+        [Fact]
+        public void TheTakeInMatchesColumnsByTitleAndKeepsOrRefusesFieldsTheFileLacks()
+        {
+            using (var list = OpenList())
+            {
+                var file = Path.Combine(Path.GetTempPath(), "aktarim.csv");
+                var names = Card("130").UrunAdi;
+                File.WriteAllLines(file, new[] { "Stok Kodu;Satış Fiyatı;Not", "130;77;bir not" }, Turkish);
+                AppServices.ParametreService.ImportIslemlerdeOncekiVeriyiAl = true;
+                Answer(() => Command(list, "_U"), "CSV", file);
+                Assert.Equal(77, Card("130").Satis_Fiyat);
+                Assert.Equal(names, Card("130").UrunAdi);
+
+                AppServices.ParametreService.ImportIslemlerdeOncekiVeriyiAl = false;
+                try
+                {
+                    File.WriteAllLines(file, new[] { "Stok Kodu;Satış Fiyatı", "130;88" }, Turkish);
+                    var errors = Written(() => Answer(() => Command(list, "_U"), "CSV", file)).Single(f => f.EndsWith("CSV.csv"));
+                    Assert.Equal(77, Card("130").Satis_Fiyat);
+                    Assert.Contains(File.ReadAllLines(errors, Turkish), l => l.Contains("130"));
+                }
+                finally
+                {
+                    AppServices.ParametreService.ImportIslemlerdeOncekiVeriyiAl = true;
+                    File.Delete(file);
+                }
             }
         }
     }
