@@ -128,7 +128,29 @@ namespace Welroria.Tests
                 Assert.Equal("%PDF", Encoding.ASCII.GetString(File.ReadAllBytes(pdf), 0, 4));
             }
         }
-            static TBL_URUN Card(string code)
+            /// <summary>
+        /// "Yazıcı" (081): the list's layout saved earlier (stock code and name) opens in the report
+        /// designer, is kept on OK and saved again, and the print dialog prints the list in it.
+        /// </summary>
+        [Fact]
+        public void TheProductListIsPrintedInItsSavedReportLayout()
+        {
+            using (var list = OpenList())
+            {
+                Directory.CreateDirectory("Designs/Reports");
+                File.WriteAllText("Designs/Reports/" + list.Name + ".repx", "<XtraReportsLayout><Column>Stok Kodu</Column><Column>Ürün Adı</Column></XtraReportsLayout>");
+                var printed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Documents", "Printer");
+                Directory.CreateDirectory(printed);
+                var before = Directory.GetFiles(printed);
+                Answer(() => Command(list, "_X"), "Yazıcı");
+                var lines = File.ReadAllLines(Directory.GetFiles(printed).Except(before).Single());
+                Assert.Contains(lines, l => System.Text.RegularExpressions.Regex.IsMatch(l, "^Stok Kodu +Ürün Adı$"));
+                Assert.Contains(lines, l => l.StartsWith("100 ") && l.EndsWith(Card("100").UrunAdi));
+                Assert.Equal(new[] { "Stok Kodu", "Ürün Adı" }, System.Xml.Linq.XDocument.Load("Designs/Reports/" + list.Name + ".repx").Root.Elements("Column").Select(c => c.Value));
+            }
+        }
+
+        static TBL_URUN Card(string code)
         {
             return Dao.Query<TBL_URUN>(x => x.StokKod == code).Single();
         }
