@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Xml.Serialization;
 using Welroria.Business.Data;
 using Welroria.Business.Operation;
@@ -22,7 +24,8 @@ namespace Welroria.Tests
 {
     /// <summary>
     /// e-Invoices: 047 builds the invoice from a saved document, 061 sends it to the integrator,
-    /// here its stand-in (stubs/GalrorixService, started by its own set-up script).
+    /// here its stand-in (stubs/GalrorixService, started by its own set-up script); 048 lists the
+    /// invoices on its screen; 050 checks a saved document's lines by barcode.
     /// </summary>
     public class EInvoiceTests
     {
@@ -140,19 +143,7 @@ namespace Welroria.Tests
             var product = Dao.Single<TBL_URUN>(x => x.StokKod == "110");
             double stockBefore = Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Id == product.Id).Sum(x => x.Ana_Giris - x.Ana_Cikis);
             var guid = Guid.NewGuid();
-            Place(new NetleEFatura
-            {
-                GUID = guid.ToString(), No = "TED" + DateTime.Now.Year + (DateTime.Now.Ticks % 1000000000).ToString("D9"), DuzenlenmeTarihi = DateTime.Now,
-                Senaryo = NetleEFaturaSenaryoType.TICARIFATURA, Tip = NetleEFaturaType.SATIS, DovizTipi = "TRY",
-                Tedarikci = new Tedarikci { FirmaAdi = supplier.Unvan, VergiNoTCKimlikNo = "5555555555" },
-                Musteri = new Musteri { FirmaAdi = "Welroria Ticaret Ltd", VergiNoTCKimlikNo = CompanyTaxNumber },
-                FaturaKalemleri = new[] { new FaturaKalemi {
-                    TedarikciStokNo = "110", StokAdi = product.UrunAdi, Miktar = 3, Birim = "ADET", BirimFiyat = 10, ToplamTutar = 30,
-                    KDVOrani = 20, KDVTutari = 6, DovizTipi = "TRY",
-                    Vergiler = new[] { new Vergi { Matrah = 30, Oran = 20, Tutar = 6, Tur = TaxCodeContentType.Item0015 } } } },
-                Vergiler = new[] { new Vergi { Matrah = 30, Oran = 20, Tutar = 6, Tur = TaxCodeContentType.Item0015 } },
-                ToplamTutar = 30, KDVMatrahi = 30, KDVTutari = 6, OdenecekToplamTutar = 36
-            });
+            Place(Incoming(guid, supplier, product));
 
             var listed = List(false).Single(x => x.UniqueId == guid.ToString());
             Assert.Equal("5555555555", listed.GonderenVKN);
@@ -170,6 +161,24 @@ namespace Welroria.Tests
             Assert.Equal(supplier.Id, purchase.Cari_Id);
             Assert.Equal(36, purchase.Toplam_Tutar, 2);
             Assert.Equal(stockBefore + 3, Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Id == product.Id).Sum(x => x.Ana_Giris - x.Ana_Cikis), 3);
+        }
+
+        /// <summary>An incoming invoice from the supplier: three of the product at 10, VAT 20 %.</summary>
+        static NetleEFatura Incoming(Guid guid, TBL_CARI supplier, TBL_URUN product)
+        {
+            return new NetleEFatura
+            {
+                GUID = guid.ToString(), No = "TED" + DateTime.Now.Year + (DateTime.Now.Ticks % 1000000000).ToString("D9"), DuzenlenmeTarihi = DateTime.Now,
+                Senaryo = NetleEFaturaSenaryoType.TICARIFATURA, Tip = NetleEFaturaType.SATIS, DovizTipi = "TRY",
+                Tedarikci = new Tedarikci { FirmaAdi = supplier.Unvan, VergiNoTCKimlikNo = "5555555555" },
+                Musteri = new Musteri { FirmaAdi = "Welroria Ticaret Ltd", VergiNoTCKimlikNo = CompanyTaxNumber },
+                FaturaKalemleri = new[] { new FaturaKalemi {
+                    TedarikciStokNo = "110", StokAdi = product.UrunAdi, Miktar = 3, Birim = "ADET", BirimFiyat = 10, ToplamTutar = 30,
+                    KDVOrani = 20, KDVTutari = 6, DovizTipi = "TRY",
+                    Vergiler = new[] { new Vergi { Matrah = 30, Oran = 20, Tutar = 6, Tur = TaxCodeContentType.Item0015 } } } },
+                Vergiler = new[] { new Vergi { Matrah = 30, Oran = 20, Tutar = 6, Tur = TaxCodeContentType.Item0015 } },
+                ToplamTutar = 30, KDVMatrahi = 30, KDVTutari = 6, OdenecekToplamTutar = 36
+            };
         }
 
         /// <summary>Places an incoming invoice in the stand-in's mailbox, as the supplier's integrator delivers it.</summary>
@@ -240,6 +249,98 @@ namespace Welroria.Tests
             Assert.Equal(document.Toplam_Tutar, tax.Matrah, 2);
             Assert.Equal(document.Toplam_Tutar, invoice.OdenecekToplamTutar, 2);
             Assert.Null(document.EFatura_Onay_Tarih);
+        }
+
+        /// <summary>
+        /// The incoming list screen (048) as IEInvoiceView opens it: the stand-in's invoice is
+        /// listed, a double-click shows its lines, F7 accepts it and F1 lists it accepted.
+        /// </summary>
+        [Fact]
+        public void TheIncomingListScreenShowsTheStandInsInvoiceWithItsLinesAndAcceptsItOnF7()
+        {
+            Begin();
+            var guid = Guid.NewGuid();
+            Place(Incoming(guid, Customer("TEDARIK1", "5555555555"), Dao.Single<TBL_URUN>(x => x.StokKod == "110")));
+            Func<Form, List<QGetEInvoice>> invoices = f => ProductTests.Field<List<QGetEInvoice>>(f, "Invoices");
+            Action<Form, string, object[]> call = (f, name, args) => f.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
+            QGetEInvoice listed = null, accepted = null;
+            List<string> messages = null;
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "frmFaturalar" && f.Visible);
+                    if (form == null) return;
+                    timer.Stop();
+                    try
+                    {
+                        var grid = ProductTests.Field<DataGridView>(form, "metroInvoiceList");
+                        int row = invoices(form).FindIndex(x => x.UniqueId == guid.ToString());
+                        grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        call(form, "metroInvoiceList_CellDoubleClick", new object[] { grid, new DataGridViewCellEventArgs(0, row) });
+                        listed = invoices(form)[row];
+                        messages = Dialogs.Answer(() => call(form, "frmFaturalar_KeyDown", new object[] { form, new KeyEventArgs(Keys.F7) }));
+                        call(form, "frmFaturalar_KeyDown", new object[] { form, new KeyEventArgs(Keys.F1) });
+                        accepted = invoices(form).Single(x => x.UniqueId == guid.ToString());
+                    }
+                    finally
+                    {
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                Assert.Null(AddonService.EInvoiceView.ShowEInvoiceView(new QEInvoiceViewQuery { GidenFaturalar = false }));
+            }
+            Assert.Equal("5555555555", listed.GonderenVKN);
+            Assert.Equal(3, listed.Urunler.Single().EvrakMiktar);
+            Assert.Equal(new[] { "İşlem onaylandı. Güncel verileri görmek için listeyi yenilemelisiniz." }, messages);
+            Assert.True(accepted.Onay);
+        }
+            /// <summary>
+        /// The document check (050) as IEvrakKontrolView opens it: the sale's number brings its
+        /// line of two; a barcode not on the document is refused; F1 refuses the check while one
+        /// unit is unread, and records it once both are read.
+        /// </summary>
+        [Fact]
+        public void TheDocumentCheckReadsTheLinesByBarcodeAndRecordsTheCheckOnceEveryUnitIsRead()
+        {
+            Begin();
+            int id = Sell(Customer("EMUS1", "9876543210"));
+            var messages = new List<string>();
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "frmEvrakKontrol" && f.Visible);
+                    if (form == null) return;
+                    timer.Stop();
+                    var key = form.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(Message).MakeByRefType(), typeof(Keys) }, null);
+                    Action<string, string, Keys> type = (box, text, pressed) =>
+                    {
+                        var control = ProductTests.Field<Control>(form, box);
+                        control.Text = text;
+                        form.ActiveControl = control;
+                        messages.AddRange(Dialogs.Answer(() => key.Invoke(form, new object[] { new Message(), pressed })));
+                    };
+                    try
+                    {
+                        type("txtEvrak", id.ToString(), Keys.Enter);
+                        type("txtBarkod", "999", Keys.Enter);
+                        type("txtBarkod", "100", Keys.Enter);
+                        type("txtBarkod", "", Keys.F1);
+                        type("txtBarkod", "100", Keys.Enter);
+                        type("txtBarkod", "", Keys.F1);
+                    }
+                    finally
+                    {
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                AddonService.EvrakKontrolView.KontrolEkranGoster();
+            }
+            Assert.Equal(new[] { "Ürün evrakta yok: 999", "Kontrol edilmemiş ürünler var.", Welroria.Localization.Properties.Resources.Message_IslemBasarili }, messages);
+            Assert.NotNull(Dao.Single<TBL_EVRAK>(x => x.Id == id).Kontrol_Tarih);
         }
     }
 }
