@@ -6,8 +6,9 @@
 # e-archive one when its scenario is e-archive); an incoming invoice is placed by writing its XML
 # (a NetleEFatura element) as a file into DATAFILE.inbox/, taken in on the next request.
 # It answers: CreateUserToken (any user and password), UploadInvoice / UploadCommonDocument
-# (a UUID sent twice is refused), SearchEInvoice (keys by direction, date range and sender tax
-# number), SearchEArchive, GetEInvoiceDocument (state and summary fields), DownloadInvoice,
+# (a UUID sent twice is refused), SearchEInvoice (keys by direction, date range and the other
+# party's tax number: the customer's on outgoing, the supplier's on incoming), SearchEArchive,
+# GetEInvoiceDocument (state and summary fields), DownloadInvoice,
 # GetEArchiveStatus, AcceptInvoiceDocument / RejectInvoiceDocument (incoming commercial invoices
 # only), GetCommonDocumentHtmlByNetleFatura / ByUUID (an HTML rendering), GetCommonDocumentSignedXmlByUUID.
 import datetime, json, os, ssl, sys, uuid
@@ -146,7 +147,8 @@ def call(op, args, state):
                     and text(opt, 'ReceiverTaxNumber') in ('', text(document(d), 'Musteri', 'VergiNoTCKimlikNo'))]
             return ''.join('<guid>%s</guid>' % d['id'] for d in docs)
         docs = [d for d in state['documents'] if not d['earchive'] and d['direction'] == text(opt, 'DocumentDirection')
-                and in_range(d, opt) and text(opt, 'SenderIdentifier') in ('', text(document(d), 'Tedarikci', 'VergiNoTCKimlikNo'))]
+                and in_range(d, opt) and text(opt, 'SenderIdentifier') in
+                ('', text(document(d), 'Musteri' if d['direction'] == 'Outbound' else 'Tedarikci', 'VergiNoTCKimlikNo'))]
         return ''.join('<DocumentKey><Id>%s</Id><DocumentDirection>%s</DocumentDirection></DocumentKey>'
                        % (d['id'], d['direction']) for d in docs)
     if op == 'GetEInvoiceDocument':

@@ -252,36 +252,21 @@ namespace Welroria.Tests
         }
 
         /// <summary>
-        /// The incoming list screen (048) as IEInvoiceView opens it: the stand-in's invoice is
-        /// listed, a double-click shows its lines, F7 accepts it and F1 lists it accepted.
+        /// Opens the list screen (048) as IEInvoiceView does and, once it shows, runs the action on
+        /// it through its handlers (name, arguments), then closes it.
         /// </summary>
-        [Fact]
-        public void TheIncomingListScreenShowsTheStandInsInvoiceWithItsLinesAndAcceptsItOnF7()
+        static void OnListScreen(QEInvoiceViewQuery query, Action<Form, Action<string, object[]>> action)
         {
-            Begin();
-            var guid = Guid.NewGuid();
-            Place(Incoming(guid, Customer("TEDARIK1", "5555555555"), Dao.Single<TBL_URUN>(x => x.StokKod == "110")));
-            Func<Form, List<QGetEInvoice>> invoices = f => ProductTests.Field<List<QGetEInvoice>>(f, "Invoices");
-            Action<Form, string, object[]> call = (f, name, args) => f.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
-            QGetEInvoice listed = null, accepted = null;
-            List<string> messages = null;
             using (var timer = new Timer { Interval = 200 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "frmFaturalar" && f.Visible);
+                    var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name.StartsWith("frmFaturalar") && f.Visible);
                     if (form == null) return;
                     timer.Stop();
                     try
                     {
-                        var grid = ProductTests.Field<DataGridView>(form, "metroInvoiceList");
-                        int row = invoices(form).FindIndex(x => x.UniqueId == guid.ToString());
-                        grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                        call(form, "metroInvoiceList_CellDoubleClick", new object[] { grid, new DataGridViewCellEventArgs(0, row) });
-                        listed = invoices(form)[row];
-                        messages = Dialogs.Answer(() => call(form, "frmFaturalar_KeyDown", new object[] { form, new KeyEventArgs(Keys.F7) }));
-                        call(form, "frmFaturalar_KeyDown", new object[] { form, new KeyEventArgs(Keys.F1) });
-                        accepted = invoices(form).Single(x => x.UniqueId == guid.ToString());
+                        action(form, (name, args) => form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args));
                     }
                     finally
                     {
@@ -289,14 +274,50 @@ namespace Welroria.Tests
                     }
                 };
                 timer.Start();
-                Assert.Null(AddonService.EInvoiceView.ShowEInvoiceView(new QEInvoiceViewQuery { GidenFaturalar = false }));
+                Assert.Null(AddonService.EInvoiceView.ShowEInvoiceView(query));
             }
+        }
+
+        /// <summary>
+        /// The list screen (048): the stand-in's incoming invoice is listed, a double-click shows
+        /// its lines, F7 accepts it and F1 lists it accepted; the outgoing list by a customer's tax
+        /// number holds the invoice sent to that customer, and F7 refuses to accept it.
+        /// </summary>
+        [Fact]
+        public void TheListScreenShowsTheStandInsInvoicesInAndOutAndAcceptsAnIncomingOneOnF7()
+        {
+            Begin();
+            var guid = Guid.NewGuid();
+            Place(Incoming(guid, Customer("TEDARIK1", "5555555555"), Dao.Single<TBL_URUN>(x => x.StokKod == "110")));
+            var sent = Send(Sell(Customer("EMUS1", "9876543210")));
+            Func<Form, List<QGetEInvoice>> invoices = f => ProductTests.Field<List<QGetEInvoice>>(f, "Invoices");
+            var key = new Func<Keys, object[]>(k => new object[] { null, new KeyEventArgs(k) });
+            QGetEInvoice listed = null, accepted = null;
+            List<string> messages = new List<string>(), outgoing = null;
+            OnListScreen(new QEInvoiceViewQuery { GidenFaturalar = false }, (form, call) =>
+            {
+                var grid = ProductTests.Field<DataGridView>(form, "metroInvoiceList");
+                int row = invoices(form).FindIndex(x => x.UniqueId == guid.ToString());
+                grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                call("metroInvoiceList_CellDoubleClick", new object[] { grid, new DataGridViewCellEventArgs(0, row) });
+                listed = invoices(form)[row];
+                messages.AddRange(Dialogs.Answer(() => call("frmFaturalar_KeyDown", key(Keys.F7))));
+                call("frmFaturalar_KeyDown", key(Keys.F1));
+                accepted = invoices(form).Single(x => x.UniqueId == guid.ToString());
+            });
+            OnListScreen(new QEInvoiceViewQuery { GidenFaturalar = true, VKN = "9876543210" }, (form, call) =>
+            {
+                outgoing = invoices(form).Select(x => x.UniqueId).ToList();
+                messages.AddRange(Dialogs.Answer(() => call("frmFaturalar_KeyDown", key(Keys.F7))));
+            });
             Assert.Equal("5555555555", listed.GonderenVKN);
             Assert.Equal(3, listed.Urunler.Single().EvrakMiktar);
-            Assert.Equal(new[] { "İşlem onaylandı. Güncel verileri görmek için listeyi yenilemelisiniz." }, messages);
             Assert.True(accepted.Onay);
+            Assert.Contains(sent.UniqueId, outgoing);
+            Assert.Equal(new[] { "İşlem onaylandı. Güncel verileri görmek için listeyi yenilemelisiniz.", "Giden faturalar onaylanamaz." }, messages);
         }
-            /// <summary>
+
+        /// <summary>
         /// The document check (050) as IEvrakKontrolView opens it: the sale's number brings its
         /// line of two; a barcode not on the document is refused; F1 refuses the check while one
         /// unit is unread, and records it once both are read.
