@@ -542,6 +542,33 @@ namespace Welroria.Tests
             }
         }
 
+        [Fact]
+        public void TheZKTecoModuleReadsTheTerminalsPunchesOfTheDatesAsEntriesAndExits()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            string day = DateTime.Today.ToString("yyyy-MM-dd"), logs = Path.GetTempFileName(), journal = Path.GetTempFileName();
+            // enrollNo, date and time, verify mode, in/out mode (0 in, 1 out); one punch of yesterday.
+            File.WriteAllLines(logs, new[] { "7 " + day + " 17:30:00 1 1", "7 " + day + " 08:00:00 1 0", "7 " + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + " 09:00:00 1 0" });
+            var device = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("python3",
+                $"\"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "stubs", "zkemkeeper", "device.py")}\" --logs \"{logs}\" --journal \"{journal}\"") { UseShellExecute = false });
+            try
+            {
+                System.Threading.Thread.Sleep(1000);
+                var module = new IImport("Welroria.Modules.ZKTecoModule.dll").PDKSModule.Single();
+                var report = module.RaporOlustur(new QPDKSCihazBilgi { IPNumarasi = new List<string> { "127.0.0.1" }, Baslangic_Tarih = DateTime.Today, Bitis_Tarih = DateTime.Today.AddDays(1) });
+                Assert.Null(report.HataMesaj);
+                Assert.Equal(new[] { DateTime.Today.AddHours(8), DateTime.Today.AddHours(17.5) }, report.Rapor.Select(x => x.Tarih));
+                Assert.Equal(new bool?[] { true, false }, report.Rapor.Select(x => x.Giris));
+                Assert.All(report.Rapor, x => Assert.Equal("7", x.Kullanici_Kodu));
+            }
+            finally
+            {
+                if (!device.HasExited) device.Kill();
+                File.Delete(logs);
+                File.Delete(journal);
+            }
+        }
+
         static object Field(object form, string name)
         {
             return form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
