@@ -16,6 +16,7 @@ using Welroria.Infrastructure.Data.Model.Finans;
 using Welroria.Infrastructure.Data.Model.Plasiyer;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Infrastructure.Data.Model.Hareket;
+using Welroria.Localization.Properties;
 using Welroria.Modules.QuickSaleModule;
 using Welroria.Persistance.Data;
 using Welroria.Services;
@@ -138,11 +139,9 @@ namespace Welroria.Tests
         {
             using (var form = Open())
             {
-                if (Dao.Count<TBL_CARI>(x => x.CariKod == "QS1") == 0)
-                    Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "QS1", Unvan = "Deniz Market", Barkod = "QS1", Durum = true }, null).Successful);
                 var basket = Basket(form);
                 // F7 chooses the customer, and the sale goes on the customer's open account.
-                int customer = Dao.Single<TBL_CARI>(x => x.CariKod == "QS1").Id;
+                int customer = Customer();
                 Press(form, "110", Keys.Enter);
                 double total = basket.DocumentMainTotal;
                 Press(form, null, Keys.F7, Customer("QS1"));
@@ -343,7 +342,94 @@ namespace Welroria.Tests
             }
         }
 
+        [Fact]
+        public void AChequeTakenOnTheCollectionKeyIsKeptWithItsDocumentForTheCustomer()
+        {
+            using (var form = Open())
+            {
+                int customer = Customer();
+                if (Dao.Count<TBL_KASA>(x => x.KasaAdi == "Çek Portföy") == 0)
+                {
+                    AppServices.Workspace.Add(new TBL_KASA { KasaAdi = "Çek Portföy", Kasa_Cinsi = 3, Giris = true, Cikis = true, Para_Birimi_Id = PARA_BIRIMI.GetMainCurrency.Id, Sube_Id = AppServices.AktifSube.Id });
+                    Assert.True(AppServices.Workspace.CommitChanges());
+                }
+                // F9 outside a sale takes the typed amount as a collection: customer, direction,
+                // kind, safe, then the cheque's own dialog (041).
+                Press(form, "50", Keys.F9, Customer("QS1"), Pick(Resources.Tahsilat), Pick(Resources.EvrakTurleri_CekSenetTahsilat), Pick("Çek Portföy"), f =>
+                {
+                    Screen<Control>(f, "txtCekNumarasi").Text = "C-1001";
+                    Screen<Control>(f, "txtBanka").Text = "Ziraat";
+                    f.GetType().GetMethod("Screen_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, new KeyEventArgs(Keys.F1) });
+                });
+                var cheque = Dao.Single<TBL_CEKSENET>(x => x.Cek_Numarasi == "C-1001");
+                Assert.Equal(50, cheque.Tutar, 2);
+                var document = Dao.Query<TBL_EVRAK>(x => x.Evrak_Tipi == (int)EVRAK_TURLERI.CekSenetTahsilat).Last();
+                Assert.Equal(customer, document.Cari_Id);
+                Assert.Equal(50, document.Toplam_Tutar, 2);
+            }
+        }
+
+        [Fact]
+        public void TheSearchKeyPicksAProductFromTheListIntoTheBasket()
+        {
+            using (var form = Open())
+            {
+                Press(form, null, Keys.F3, f =>
+                {
+                    Screen<Control>(f, "metroTextBox").Text = "110";
+                    var products = f.GetType().GetProperty("Products", BindingFlags.NonPublic | BindingFlags.Instance);
+                    for (var until = DateTime.Now.AddSeconds(20); !(((List<QProductView>)products.GetValue(f)) ?? new List<QProductView>()).Any(x => x.StokKod == "110") && DateTime.Now < until; )
+                        Application.DoEvents();
+                    var list = Screen<DataGridView>(f, "metroProductList");
+                    list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => ((QProductView)r.DataBoundItem).StokKod == "110").Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    f.GetType().GetMethod("ProductSearch_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, new KeyEventArgs(Keys.F13) });
+                });
+                Assert.Equal("110", Basket(form).Urunler.Single().StokKod);
+            }
+        }
+
+        [Fact]
+        public void TheDiscountKeysMenuTakesAnAmountOrARateAndTheSavedDocumentCarriesIt()
+        {
+            using (var form = Open())
+            {
+                // A rate reaches the lines of the products that take automatic discounts.
+                foreach (var product in Dao.Query<TBL_URUN>(x => x.StokKod == "100" || x.StokKod == "110"))
+                {
+                    product.OtomatikIndirimAktif = true;
+                    AppServices.Workspace.Refresh(product);
+                }
+                Assert.True(AppServices.Workspace.CommitChanges());
+                Press(form, "100", Keys.Enter);
+                Press(form, "110", Keys.Enter);
+                var basket = Basket(form);
+                double before = basket.DocumentMainTotal;
+                // F5 opens the discount menu; its total discount takes the typed amount ...
+                Press(form, "10", Keys.F5);
+                Answering(() => Click(form, "toplamİndirimToolStripMenuItem_Click"), Pick(Resources.Option_IskontoTutar));
+                Assert.Equal(before - 10, basket.DocumentMainTotal, 2);
+                // ... or, as a rate, puts it on every line.
+                Press(form, "20", Keys.F5);
+                Answering(() => Click(form, "toplamİndirimToolStripMenuItem_Click"), Pick(Resources.Option_IskontoOran));
+                Assert.All(basket.Urunler, x => Assert.Equal("20", x.IndirimOranS));
+                double total = basket.DocumentMainTotal;
+                Assert.True(total < before - 10);
+                Press(form, null, Keys.F1);
+                var document = Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId);
+                Assert.Equal(total, document.Toplam_Tutar, 2);
+                Assert.Equal(before - total, document.Toplam_Iskonto, 2);
+            }
+        }
+
         // ---- the screen and its dialogs ----
+
+        /// <summary>The customer QS1 (made once), its id.</summary>
+        static int Customer()
+        {
+            if (Dao.Count<TBL_CARI>(x => x.CariKod == "QS1") == 0)
+                Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "QS1", Unvan = "Deniz Market", Barkod = "QS1", Durum = true }, null).Successful);
+            return Dao.Single<TBL_CARI>(x => x.CariKod == "QS1").Id;
+        }
 
         static SaleViewForm Open()
         {
@@ -405,6 +491,14 @@ namespace Welroria.Tests
                 if (property != null) return (T)property.GetValue(form);
             }
             throw new ArgumentException(name);
+        }
+
+        /// <summary>Calls the screen's own (private) click handler of that name.</summary>
+        static void Click(SaleViewForm form, string handler)
+        {
+            // A menu's item closes its menu when it is clicked.
+            Screen<ContextMenuStrip>(form, "contextDiscountMenu").Close();
+            typeof(SaleViewForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
         static Basket Basket(SaleViewForm form)
