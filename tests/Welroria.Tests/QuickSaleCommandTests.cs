@@ -421,6 +421,66 @@ namespace Welroria.Tests
             }
         }
 
+        [Fact]
+        public void HeldBasketsComeBackInTheirTabsFromTheirFilesWhenTheScreenOpensAgain()
+        {
+            Open().Dispose();
+            AppServices.ParametreService.ShoppingMemorySave = true;
+            try
+            {
+                // Each basket keeps its lines in its own file as they are added ...
+                using (var form = Open())
+                {
+                    Press(form, "100", Keys.Enter);
+                    Press(form, "3*110", Keys.Enter);
+                    Press(form, null, Keys.F10);
+                    Press(form, "120", Keys.Enter);
+                }
+                // ... and a screen opened after a power cut brings both back, each in its tab.
+                using (var form = Open())
+                {
+                    var baskets = Screen<List<Basket>>(form, "basketList");
+                    Assert.Equal(2, baskets.Count);
+                    Assert.Equal(new[] { "100:1", "110:3" }, baskets[0].Urunler.Select(x => x.StokKod + ":" + x.Miktar).OrderBy(x => x));
+                    Assert.Equal("120", baskets[1].Urunler.Single().StokKod);
+                    // The last tab is the one shown; finished, its file goes.
+                    Press(form, null, Keys.F1);
+                    Assert.Equal("120", Dao.Query<TBL_URUN_HAREKET>(x => x.Evrak_Id == form.RecentDocumentId).Single().StokKodu);
+                    Assert.Equal(new[] { "1-SaleViewForm.txt" }, System.IO.Directory.GetFiles(LocalSettings.DataPath, "*-SaleViewForm.txt").Select(System.IO.Path.GetFileName));
+                }
+            }
+            finally
+            {
+                AppServices.ParametreService.ShoppingMemorySave = false;
+                foreach (var file in System.IO.Directory.GetFiles(LocalSettings.DataPath, "*-SaleViewForm.txt"))
+                    System.IO.File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void SaveAndPrintPrintsTheBasketKeepingNoDocumentAndAfterASaleTheLastReceiptIsPrintedAgain()
+        {
+            using (var form = Open())
+            {
+                AppServices.ParametreService.SalesPrinterName = "FIS";
+                string printed = System.IO.Path.Combine(LocalSettings.DocumentPath, "Printer");
+                Func<DateTime, List<string>> since = t => System.IO.Directory.GetFiles(printed).Where(f => System.IO.File.GetLastWriteTime(f) >= t).Select(System.IO.File.ReadAllText).ToList();
+                Press(form, "120", Keys.Enter);
+                int documents = Dao.Count<TBL_EVRAK>(x => x.Id > 0);
+                var started = DateTime.Now.AddSeconds(-1);
+                // F12 in a sale prints the basket as it stands; the document is not kept.
+                Press(form, null, Keys.F12);
+                Assert.Contains(since(started), r => r.Contains("Urun - 2"));
+                Assert.Equal(documents, Dao.Count<TBL_EVRAK>(x => x.Id > 0));
+                // After the sale, F12 prints its receipt again.
+                Press(form, null, Keys.F1);
+                started = DateTime.Now.AddSeconds(-1);
+                Press(form, null, Keys.F12);
+                double total = Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar;
+                Assert.Contains(since(started), r => r.Contains("Urun - 2") && r.Contains("Nakit") && r.Contains("TOPLAM : " + total.ToString("N2")));
+            }
+        }
+
         // ---- the screen and its dialogs ----
 
         /// <summary>The customer QS1 (made once), its id.</summary>
