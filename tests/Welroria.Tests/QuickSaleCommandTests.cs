@@ -481,6 +481,37 @@ namespace Welroria.Tests
             }
         }
 
+        [Fact]
+        public void AQuickKeyAddsItsProductInTheTypedQuantityAndTheTotalsPanelShowsAndFinishesTheSale()
+        {
+            Open().Dispose();
+            // The quick keys of the default group (HIZLI_TUSLAR) are read when the screen opens.
+            var product = Dao.Single<TBL_URUN>(x => x.StokKod == "130");
+            if (Dao.Count<TBL_URUN_HIZLITUS>(x => x.Urun_Id == product.Id) == 0)
+            {
+                AppServices.Workspace.Add(new TBL_URUN_HIZLITUS { Urun_Id = product.Id, Default_Group = true, Child_Index = 1, Width = 122, Height = 101 });
+                Assert.True(AppServices.Workspace.CommitChanges());
+            }
+            using (var form = Open())
+            {
+                Press(form, "2*120", Keys.Enter);
+                // The quick key (026; its panel shows on touch screens) sells its product in the
+                // typed quantity.
+                form.TextBox.Text = "3";
+                var keys = Screen<Control>(form, "shortcutsModernUI1");
+                var key = All(keys).First(c => c.Text == product.UrunAdi);
+                Answering(() => keys.GetType().GetMethod("productButton_Click").Invoke(keys, new object[] { key, EventArgs.Empty }));
+                Assert.Equal(3, Basket(form).Urunler.Single(x => x.StokKod == "130").Miktar);
+                // The totals panel (102, the modern style that shows no count) shows the total; its
+                // button finishes the sale.
+                var panel = Screen<Control>(form, "totalScreenModernUI1");
+                double total = Basket(form).DocumentMainTotal;
+                Assert.Equal(total.ToString("N2"), Screen<Control>(panel, "ToplamTutar").Text);
+                Answering(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Screen<Control>(panel, "FinishButton"), new object[] { EventArgs.Empty }));
+                Assert.Equal(total, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar, 2);
+            }
+        }
+
         // ---- the screen and its dialogs ----
 
         /// <summary>The customer QS1 (made once), its id.</summary>
