@@ -512,6 +512,34 @@ namespace Welroria.Tests
             }
         }
 
+        [Fact]
+        public void AWeightFromTheScaleIsTheQuantityOfTheProductThatAsksForIt()
+        {
+            Open().Dispose();
+            // The scale's own test port weighs 1,25 kg; receipts ask every product's quantity.
+            LocalSettings.ScalePort = "TEST1,25";
+            AppServices.ParametreService.MiktarSorSurekliAktifEvraKTurleri = ((int)EVRAK_TURLERI.SATIS_FISI).ToString();
+            try
+            {
+                using (var form = Open())
+                {
+                    Press(form, "130", Keys.Enter);
+                    var basket = Basket(form);
+                    Assert.Empty(basket.Urunler);
+                    // The weight box (084) reads the scale while it has the focus and hands a
+                    // steady weight on to the basket.
+                    for (var until = DateTime.Now.AddSeconds(15); basket.Urunler.Count == 0 && DateTime.Now < until; )
+                        Application.DoEvents();
+                    Assert.Equal(1.25, basket.Urunler.Single().Miktar, 3);
+                }
+            }
+            finally
+            {
+                LocalSettings.ScalePort = "";
+                AppServices.ParametreService.MiktarSorSurekliAktifEvraKTurleri = "";
+            }
+        }
+
         // ---- the screen and its dialogs ----
 
         /// <summary>The customer QS1 (made once), its id.</summary>
