@@ -772,7 +772,7 @@ namespace Welroria.Business.Data
                             MalzemeHareket.Orj_Maliyet = row.Maliyet;
                             MalzemeHareket.Ana_Birim_Id = borc.Birim_Id;
                             MalzemeHareket.Evrak_Birim_Id = borc.Birim_Id;
-                            MalzemeHareket.Ana_Miktar = row.Miktar;
+                            MalzemeHareket.Ana_Miktar = (Miktar * row.Miktar) * -1;
                             MalzemeHareket.Depo_Id = RowDepo_Id;
                             MalzemeHareket.Evrak_Miktar = MalzemeHareket.Ana_Miktar;
                             MalzemeHareket.Iskonto_Tutar = 0;

@@ -163,5 +163,71 @@ namespace Welroria.Tests
             int id = Dao.Single<TBL_URUN>(x => x.StokKod == "190").Id;
             Assert.Equal(0, Dao.Count<TBL_URUN_RECETE>(x => x.Ana_Urun_Id == id));
         }
+
+        [Fact]
+        public void TheRecipeScreenDeletesALineCostsPlansAndConsumesTheAmountTimesEachLine()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            Assert.Empty(ProductTests.SaveCard("TK976", "Tüketilen", stock: "5"));
+            double first = Stock("170");
+            // Each reload of the saved recipe asks to clear the screen's basket; the questions are answered OK.
+            Dialogs.Answer(() =>
+            {
+                using (var view = new Welroria.Modules.ReceteModule.ReceteView("TK976", 0))
+                {
+                    view.Show();
+                    Application.DoEvents();
+                    var basket = (Welroria.Business.Basket.Basket)view.GetType().GetProperty("SelectedBasket", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+                    var box = ProductTests.Field<Welroria.Controls.UI.ProTextBox>(view, "proTextBox1").ProText;
+                    foreach (var code in new[] { "170", "180" })
+                    {
+                        box.Text = code;
+                        Press(box, Keys.Enter);
+                    }
+                    Key(view, Keys.F1);
+                    int id = Dao.Single<TBL_URUN>(x => x.StokKod == "TK976").Id;
+                    Assert.Equal(2, Dao.Count<TBL_URUN_RECETE>(x => x.Ana_Urun_Id == id));
+
+                    // F3 deletes the current line from the stored recipe and the screen.
+                    var grid = ProductTests.Field<DataGridView>(view, "GridView");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((Welroria.Business.Basket.BasketView)r.DataBoundItem).StokKod == "180").Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Key(view, Keys.F3);
+                    Assert.Equal("170", basket.Urunler.Single().StokKod);
+                    Assert.Equal(1, Dao.Count<TBL_URUN_RECETE>(x => x.Ana_Urun_Id == id));
+
+                    // The cost: the line's price times its quantity, with the product's purchase VAT.
+                    Menu(view, "mALİUETHESAPLAToolStripMenuItem_Click");
+                    var line = basket.Urunler.Single();
+                    var cost = line.BirimFiyat * line.Miktar * (1 + Dao.Single<TBL_URUN>(x => x.Id == id).Alis_KDV / 100);
+                    Assert.NotEqual(0, cost);
+                    Assert.Equal("Maliyet : " + cost.ToString("N4"), ProductTests.Field<Control>(view, "metroMaliyet").Text);
+
+                    // The work order fills each line's use for the quantity to produce.
+                    var amount = ProductTests.Field<Control>(view, "metroUretilecekMiktar");
+                    amount.Text = "3";
+                    Menu(view, "iŞEMRİOLUŞTURToolStripMenuItem_Click");
+                    Assert.Equal(3, line.KullanimMiktar, 3);
+
+                    // F11 consumes two: the product goes out, each line comes back two times over.
+                    amount.Text = "2";
+                    Key(view, Keys.F11);
+                }
+            });
+            Assert.Equal(3, Stock("TK976"), 3);
+            Assert.Equal(first + 2, Stock("170"), 3);
+        }
+
+        static void Key(Form view, Keys key)
+        {
+            view.GetType().GetMethod("ReceteView_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { view, new KeyEventArgs(key) });
+            Application.DoEvents();
+        }
+
+        static void Menu(Form view, string handler)
+        {
+            view.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { view, EventArgs.Empty });
+        }
     }
 }
