@@ -44,9 +44,9 @@ namespace Welroria.Modules.CSVModule
                 if (ofd.ShowDialog() == DialogResult.OK)
                 {
 
-                    // Reads with the same code page 28591 that Export writes with, so a file this
-                    // module exported comes back with the same characters.
-                    List<string> data = File.ReadAllLines(ofd.FileName, Encoding.GetEncoding(28591)).ToList();
+                    // Reads with the same Turkish code page 28599 that Export writes with, so a file this
+                    // module exported comes back with the same characters, Turkish letters included.
+                    List<string> data = File.ReadAllLines(ofd.FileName, Encoding.GetEncoding(28599)).ToList();
 
                     int lastRemovedRow = data
                         .IndexOf(data
@@ -157,7 +157,7 @@ namespace Welroria.Modules.CSVModule
                 {
                     File.Delete(filepath);
                 }
-                using (StreamWriter streamWriter = new StreamWriter(filepath, false, Encoding.GetEncoding(28591), 65536))
+                using (StreamWriter streamWriter = new StreamWriter(filepath, false, Encoding.GetEncoding(28599), 65536))
                 {
                     foreach (string titleL in title)
                     {

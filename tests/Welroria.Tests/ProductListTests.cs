@@ -293,5 +293,111 @@ namespace Welroria.Tests
             }
             Assert.Equal(0, Dao.Count<TBL_URUN_GRUP>(x => x.Grup_isim == "KIRTASİYE"));
         }
+
+        [Fact]
+        public void ASerialNotInTheStoreIsRefusedOnAnExitAndAStockedOneIsPickedFromTheSerialList()
+        {
+            Login();
+            Assert.Empty(ProductTests.SaveCard("TK985", "Serili"));
+            var store = Welroria.Services.AppServices.CurrentLoggedInUser.Depo;
+            var line = new QReceteProductView { Sira = 1, Stokkod = "170", Miktar = 1, Evrak_Miktar = 1, Birim = "ADET", Depo = store.DepoAd };
+            Assert.True(URUN_RECETELER.Save("TK985", new List<QReceteProductView> { line }, "").Basarili);
+            // Produced with its serial: the serial is now in the user's store.
+            Assert.True(URUN_RECETELER.UretimYapV2("TK985", 1, "", 0, 0, new List<string> { "SN85A" }, null).Successful);
+            Welroria.Services.AppServices.ParametreService.SeriNumarasiHareketKontrolu = true;
+            try
+            {
+                using (var form = new SerialNumberTracking(new QSerialQuery { ProductCode = "TK985", StoreId = store.Id, Cikis = true, Amount = 2 }))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var grid = ProductTests.Field<DataGridView>(form, "metroSerialTracking");
+                    form.serialTrackingList[0].SerialNumber = "SN85X";
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    form.GetType().GetMethod("metroSerialTracking_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(0, 0) });
+                    Assert.Equal(string.Format(Welroria.Localization.Properties.Resources.ErrorMessage_SerinoHareketYok, "SN85X"), form.serialTrackingList[0].Hata);
+
+                    // "Seri Seç" opens the product's serial list; the stocked serial is picked into the free row.
+                    using (var timer = new Timer { Interval = 100 })
+                    {
+                        timer.Tick += (s, e) =>
+                        {
+                            foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != form).ToList())
+                            {
+                                var rows = ProductTests.Field<DataGridView>(f, "metroProductList").Rows.Cast<DataGridViewRow>();
+                                var row = rows.FirstOrDefault(r => ((QProductView)r.DataBoundItem).SeriNumarasi == "SN85A");
+                                if (row == null) continue;
+                                row.DataGridView.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                f.DialogResult = DialogResult.OK;
+                            }
+                        };
+                        timer.Start();
+                        form.GetType().GetMethod("metroSeriSec_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                    }
+                    Assert.Equal("SN85A", form.serialTrackingList[1].SerialNumber);
+                }
+            }
+            finally
+            {
+                Welroria.Services.AppServices.ParametreService.SeriNumarasiHareketKontrolu = false;
+            }
+        }
+
+        [Fact]
+        public void SerialsExportedToAFileComeBackIntoTheRowsOnImport()
+        {
+            Login();
+            string file = System.IO.Path.Combine(Environment.CurrentDirectory, "CSV.csv");
+            using (var form = new SerialNumberTracking(new QSerialQuery { SerialList = new List<string> { "SX1", "SX2" }, Amount = 2 }))
+            {
+                form.Show();
+                Application.DoEvents();
+                Choose(() => Click(form, "metroAktar_Click"), Welroria.Localization.Properties.Resources.Ekran_SerialTrackingView_DisariyaAktar, null);
+                Assert.Contains("SX2", System.IO.File.ReadAllText(file));
+                // F5 clears the serials; the import puts them back.
+                Key(form, "SerialNumberTracking_KeyDown", Keys.F5);
+                Choose(() => Click(form, "metroAktar_Click"), Welroria.Localization.Properties.Resources.Ekran_SerialTrackingView_IceriyeAktar, file);
+                Assert.Equal(new[] { "SX1", "SX2" }, form.serialTrackingList.Select(x => x.SerialNumber));
+            }
+        }
+
+        static void Click(Form form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Runs an action that asks for choices: in an option list the option of that text is taken
+        /// (else the first, such as the only file module), a file dialog gets the file, a message is
+        /// answered.
+        /// </summary>
+        static void Choose(Action action, string option, string file)
+        {
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        if (f is Welroria.Controls.OptionControl.DynamicOptionsList)
+                        {
+                            var buttons = f.Controls.Find("option0", true).Concat(f.Controls.Find("option1", true)).Cast<Button>().ToList();
+                            (buttons.FirstOrDefault(b => b.Text == option) ?? buttons[0]).PerformClick();
+                        }
+                        else if (f.GetType().Name == "DialogForm" && file != null)
+                        {
+                            var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                            ProductTests.Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
+                            ProductTests.Field<Button>(dialog, "openSaveButton").PerformClick();
+                        }
+                        else if (f.GetType().Name == "MessageBoxForm")
+                            f.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+        }
     }
 }
