@@ -304,7 +304,8 @@ namespace Welroria.Modules.ProductModule
 					_Urun = new QProductSYNC
 					{
 						ProductView = new QProductView(),
-						BarcodeList = new List<string>()
+						BarcodeList = new List<string>(),
+						BarcodeUnit = new List<QProductBarcodeUnit>()
 					};
 					_Eklendi = false;
 				}

@@ -399,5 +399,75 @@ namespace Welroria.Tests
                 action();
             }
         }
+
+        [Fact]
+        public void F10TakesTheStorePickedAmongTheProductsStoresAndF11OpensTheProductAnalysis()
+        {
+            Login();
+            Assert.Empty(ProductTests.SaveCard("TK993", "Depolu", stock: "4"));
+            var store = Welroria.Services.AppServices.CurrentLoggedInUser.Depo;
+            using (var list = List("TK993"))
+            using (var timer = new Timer { Interval = 100 })
+            {
+                // In the product's stores (with a total row) the user's store is picked.
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f is StoreForm && f.Modal).ToList())
+                    {
+                        var grid = ProductTests.Field<DataGridView>(f, "metroStoreList");
+                        var row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((ViewProductDepo)r.DataBoundItem).DepoAdi == store.DepoAd);
+                        if (row == null) continue;
+                        Assert.Equal(4, ((ViewProductDepo)row.DataBoundItem).Stok, 3);
+                        grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                Menu(list, "F10");
+                timer.Stop();
+                Assert.Equal(store.Id, list.GetType().GetField("StoreId", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list));
+                Assert.Equal(new[] { "FrmProductDetailReport" }, Opened(() => Menu(list, "F11")));
+            }
+        }
+
+        static void Menu(Form list, string key)
+        {
+            list.GetType().GetMethod("toolDepo_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(list, new object[] { new ToolStripMenuItem { Tag = key }, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void PriceApprovalTakesThePendingPriceAndRefusesAProductWithoutOne()
+        {
+            Login();
+            Assert.Empty(ProductTests.SaveCard("TK994", "Onaylanacak"));
+            var product = Welroria.Services.AppServices.Workspace.Query<TBL_URUN>(x => x.StokKod == "TK994").Single();
+            product.Onay_Bekleyen_Fiyat = 30;
+            Assert.True(Welroria.Services.AppServices.Workspace.CommitChanges());
+            using (var list = List("TK994"))
+            {
+                Dialogs.Answer(() => Click(list, "fİYATONAYLAToolStripMenuItem_Click"));
+                Assert.Contains(Welroria.Localization.Properties.Resources.ErrorMessage_OnayBekleyenFiyatyok, Dialogs.Answer(() => Click(list, "fİYATONAYLAToolStripMenuItem_Click")));
+            }
+            var approved = Dao.Single<TBL_URUN>(x => x.StokKod == "TK994");
+            Assert.Equal(30, approved.Satis_Fiyat, 2);
+            Assert.Null(approved.Onay_Bekleyen_Fiyat);
+        }
+
+        [Fact]
+        public void ATextFileOfProductsIsImportedFromTheListMenu()
+        {
+            Login();
+            // Columns apart by three spaces: code, name, barcode, price, VAT; a second line adds a barcode.
+            string file = System.IO.Path.Combine(Environment.CurrentDirectory, "urunler.txt");
+            System.IO.File.WriteAllLines(file, new[] { "TK995   Metin Kalem   8690000099501   12.50   18", "TK995   Metin Kalem   8690000099502   12.50   18" });
+            using (var list = List("150"))
+                Choose(() => Click(list, "ıBMALToolStripMenuItem_Click"), null, file);
+            var product = Dao.Single<TBL_URUN>(x => x.StokKod == "TK995");
+            Assert.Equal("Metin Kalem", product.UrunAdi);
+            Assert.Equal(12.5, product.Satis_Fiyat, 2);
+            Assert.Equal(2, Dao.Count<TBL_URUN_BARKOD>(x => x.Urun_Id == product.Id));
+        }
     }
 }
