@@ -29,7 +29,7 @@ namespace Welroria.Business.Data
             {
                 var pathParts = addProductPicture.ProductPictureURL == null
                     ? new string[] { "", ".jpg" }
-                    : addProductPicture.ProductPictureURL.Replace("//", "\\").Split(new char[] { '\\' });
+                    : addProductPicture.ProductPictureURL.Replace("//", "\\").Split(new char[] { '\\', Path.DirectorySeparatorChar });
                 var pictureName = Translate.TextToURLText(productDb.StokKod + " " + productDb.UrunAdi);
                 var extension = pathParts[pathParts.Length - 1].Split(new char[] { '.' })[1];
                 productDb.ResimYolu = pictureName + "." + extension;

@@ -372,7 +372,7 @@ namespace Welroria.Tests
         /// (else the first, such as the only file module), a file dialog gets the file, a message is
         /// answered.
         /// </summary>
-        static void Choose(Action action, string option, string file)
+        internal static void Choose(Action action, string option, string file)
         {
             using (var timer = new Timer { Interval = 100 })
             {

@@ -170,6 +170,65 @@ namespace Welroria.Tests
             Assert.Equal(4, StockTests.Stock("TK922"), 3);
         }
 
+        [Fact]
+        public void ASavedCardKeepsAUnitASizeAPhotoAndThePickedExemptionAndWithholding()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            var space = Welroria.Services.AppServices.Workspace;
+            space.Add(new Welroria.Infrastructure.Data.Model.TBL_EFATURA_ISTISNA_KOD { Istisna_Kodu = "T301", Istisna_Adi = "İhracat", Aktif = true });
+            space.Add(new Welroria.Infrastructure.Data.Model.TBL_URUN_TEVKIFAT_ORANLARI { Tevkifat_Kodu = "T601", Tevkifat_Adi = "Yapım", Tevkifat_Oran = "4/10" });
+            Assert.True(space.CommitChanges());
+            Assert.Empty(SaveCard("TK957", "Birimli"));
+            string photo = System.IO.Path.Combine(Environment.CurrentDirectory, "TK957.png");
+            using (var image = new System.Drawing.Bitmap(4, 4)) image.Save(photo, System.Drawing.Imaging.ImageFormat.Png);
+            using (var card = Open("TK957"))
+            {
+                var tabs = Field<TabControl>(card, "metroTabControl2");
+                tabs.SelectedTab = Field<TabPage>(card, "metroBirimler");
+                var unit = Field<ComboBox>(card, "metroBirimK");
+                unit.SelectedIndex = unit.Items.Cast<object>().ToList().FindIndex(x => unit.GetItemText(x) != "ADET");
+                string unitName = unit.Text;
+                var amount = Field<Control>(card, "metroBirimMiktar");
+                amount.Text = "12";
+                // Enter on the last box of the row (the price type) adds the unit.
+                Handler(card, "Birimler_KeyDown", Field<Control>(card, "metroFiyatTipi"), new KeyEventArgs(Keys.Enter));
+                tabs.SelectedTab = Field<TabPage>(card, "metroBedenler");
+                Field<Control>(card, "metroBeden1").Text = "L";
+                Handler(card, "metroBeden1_KeyDown", card, new KeyEventArgs(Keys.Enter));
+                ProductListTests.Choose(() => Handler(card, "metroFotografSec_Click", card, EventArgs.Empty), null, photo);
+                Assert.NotNull(Field<PictureBox>(card, "productPicture").Image);
+
+                // Each picker list opens; its first row is picked.
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f is Welroria.Modules.EInvoiceModule.Istisnalar && f.Modal).ToList())
+                            Handler(f, "Pick");
+                    };
+                    timer.Start();
+                    Handler(card, "btnKDVMuafiyetListesi_Click", card, EventArgs.Empty);
+                    Handler(card, "btnTevkifat_Click", card, EventArgs.Empty);
+                }
+                Assert.Equal("T601", Field<Control>(card, "metroTevkifat").Text);
+                Assert.Equal("T301", Field<Control>(card, "metroKDVMuafiyetKodu").Text);
+                Assert.Empty(Dialogs.Answer(() => Press(card, Keys.F1)));
+                Assert.Equal(unitName, URUN_BIRIMLER.GetProductUnit(card.Id).Single().BirimAdi);
+            }
+            var saved = Dao.Single<TBL_URUN>(x => x.StokKod == "TK957");
+            Assert.Equal("T301", saved.KDV_Muafiyet_Kodu);
+            Assert.False(string.IsNullOrEmpty(saved.ResimYolu));
+            Assert.Equal(1, Dao.Count<TBL_URUN_BEDEN>(x => x.Urun_Id == saved.Id && x.Beden == "L"));
+        }
+
+        static void Handler(object form, string name, params object[] args)
+        {
+            form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+            Application.DoEvents();
+        }
+
         internal static void Press(ProductEditMetroUI card, Keys key)
         {
             typeof(ProductEditMetroUI).GetMethod("FormKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
