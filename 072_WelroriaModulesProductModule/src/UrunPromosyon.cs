@@ -152,7 +152,7 @@ namespace Welroria.Modules.ProductModule
                 Bitis_Saat = this.txtIzinliSaatBitis.Text.ToTicks(),
                 Bitis_Tarih = !this.dtBitis.Enabled ? this.Bitis_Tarih : this.dtBitis.Value.Date.Add(new TimeSpan(0, 0, 0)),
                 Cari_SQLKosul = this.txtCariSQLKosul.Text,
-                Fiyat_Tipi_Kodu = this.cmbFiyatListesi.SelectedValue != null ? (int?)this.cmbFiyatListesi.SelectedValue : null,
+                Fiyat_Tipi_Kodu = (this.cmbFiyatListesi.SelectedValue as int?) > 0 ? (int?)this.cmbFiyatListesi.SelectedValue : null,
                 Maksimum_Kullanim = this.txtMaksimumKullanimAdet.Text.ToInt(),
                 Oncelik_Sira = this.txtOncelikSira.Text.ToInt(),
                 PromosyonAdi = this.txtPromosyonAdi.Text,

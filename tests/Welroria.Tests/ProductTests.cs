@@ -223,6 +223,59 @@ namespace Welroria.Tests
             Assert.Equal(1, Dao.Count<TBL_URUN_BEDEN>(x => x.Urun_Id == saved.Id && x.Beden == "L"));
         }
 
+        [Fact]
+        public void APromotionCardWithAProductIsSavedActiveForEveryPriceList()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            using (var form = new UrunPromosyon(new QUrunPromosyonEkran()))
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<Control>(form, "txtPromosyonAdi").Text = "İKİSİ BİR";
+                Field<Control>(form, "txtIzinliSaatBaslangic").Text = "00:00";
+                Field<Control>(form, "txtIzinliSaatBitis").Text = "23:59";
+                var days = Field<CheckedListBox>(form, "chkGunler");
+                for (int i = 0; i < days.Items.Count; i++) days.SetItemChecked(i, true);
+                Handler(form, "btnKaydet_Click", form, EventArgs.Empty);
+
+                // The saved card is taken from the list, a product picked for it and saved again.
+                var cards = Field<DataGridView>(form, "metroPromosyonListe");
+                var row = cards.Rows.Cast<DataGridViewRow>().Single(r => ((QPromosyonDetay)r.DataBoundItem).PromosyonAdi == "İKİSİ BİR");
+                cards.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Handler(form, "metroPromosyonListe_CellClick", cards, new DataGridViewCellEventArgs(0, row.Index));
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != form).ToList())
+                        {
+                            if (f.Tag == null)
+                                Field<Control>(f, "metroTextBox").Text = (string)(f.Tag = "170");
+                            else if ((Field<DataGridView>(f, "metroProductList").CurrentRow?.DataBoundItem as QProductView)?.StokKod == "170")
+                                f.DialogResult = DialogResult.OK;
+                        }
+                    };
+                    timer.Start();
+                    Handler(form, "btnUrunSec_Click", form, EventArgs.Empty);
+                }
+                Field<Control>(form, "txtMiktar").Text = "2";
+                Field<Control>(form, "txtFiyat").Text = "1";
+                Handler(form, "metroButton2_Click", form, EventArgs.Empty);
+                // A card with no product was stored inactive; with its product it is switched on.
+                Field<CheckBox>(form, "metroAktif").Checked = true;
+                Handler(form, "btnKaydet_Click", form, EventArgs.Empty);
+            }
+            // Read as a sale reads the promotions it applies: active, for every price list, with its product.
+            var card = Welroria.Business.Data.Dapper.Model.DPROMOSYON.PromosyonlariGetir(new Welroria.Business.Data.Dapper.Model.PROMOSYON.QPromosyonlariGetir { KosulGetir = true }).Promosyonlar.Single(x => x.PromosyonAdi == "İKİSİ BİR");
+            Assert.Null(card.Fiyat_Tipi_Kodu);
+            var condition = card.Urunler.Single();
+            Assert.Equal("170", condition.StokKodu);
+            Assert.Equal(2, condition.Miktar, 3);
+            Assert.Equal(1, condition.Fiyat.Value, 3);
+        }
+
         static void Handler(object form, string name, params object[] args)
         {
             form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
