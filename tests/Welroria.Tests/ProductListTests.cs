@@ -469,5 +469,36 @@ namespace Welroria.Tests
             Assert.Equal(12.5, product.Satis_Fiyat, 2);
             Assert.Equal(2, Dao.Count<TBL_URUN_BARKOD>(x => x.Urun_Id == product.Id));
         }
+
+        [Fact]
+        public void BulkUpdateRaisesTheSalePriceOfTheListedProductsByARate()
+        {
+            Login();
+            Assert.Empty(ProductTests.SaveCard("TK997", "Zamlanacak"));
+            var seen = new List<string>();
+            using (var list = List("TK997"))
+            using (var timer = new Timer { Interval = 100 })
+            {
+                // In the bulk screen: the sale price field, raised by 50 %, then started.
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f is TopluUrunIslemler && f.Modal && f.Tag == null).ToList())
+                    {
+                        f.Tag = "";
+                        var fields = ProductTests.Field<ComboBox>(f, "metroSayisalAlanlar");
+                        seen.AddRange(fields.Items.Cast<string>());
+                        fields.SelectedItem = Welroria.Localization.Properties.Resources.Sepet_Urun_SatisFiyat;
+                        ProductTests.Field<Control>(f, "metroOranVeri").Text = "50";
+                        ProductTests.Field<Button>(f, "metroButton1").PerformClick();
+                        Click((Form)f, "metroBedenBarkodUretButton_Click");
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                Click(list, "tOPLUİŞLEMToolStripMenuItem_Click");
+            }
+            Assert.Contains(Welroria.Localization.Properties.Resources.Sepet_Urun_SatisFiyat, seen);
+            Assert.Equal(15, Dao.Single<TBL_URUN>(x => x.StokKod == "TK997").Satis_Fiyat, 2);
+        }
     }
 }
