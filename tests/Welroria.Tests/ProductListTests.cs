@@ -370,9 +370,9 @@ namespace Welroria.Tests
         /// <summary>
         /// Runs an action that asks for choices: in an option list the option of that text is taken
         /// (else the first, such as the only file module), a file dialog gets the file, a message is
-        /// answered.
+        /// answered, any other dialog goes to the given answer.
         /// </summary>
-        internal static void Choose(Action action, string option, string file)
+        internal static void Choose(Action action, string option, string file, Action<Form> other = null)
         {
             using (var timer = new Timer { Interval = 100 })
             {
@@ -393,6 +393,8 @@ namespace Welroria.Tests
                         }
                         else if (f.GetType().Name == "MessageBoxForm")
                             f.DialogResult = DialogResult.OK;
+                        else if (other != null)
+                            other(f);
                     }
                 };
                 timer.Start();
@@ -499,6 +501,31 @@ namespace Welroria.Tests
             }
             Assert.Contains(Welroria.Localization.Properties.Resources.Sepet_Urun_SatisFiyat, seen);
             Assert.Equal(15, Dao.Single<TBL_URUN>(x => x.StokKod == "TK997").Satis_Fiyat, 2);
+        }
+
+        [Fact]
+        public void F11ListsTheStockAtAPickedDate()
+        {
+            Login();
+            Assert.Empty(ProductTests.SaveCard("TK998", "Dünkü", stock: "4"));
+            var day = DateTime.Today.AddDays(-1);
+            using (var list = List("TK998"))
+            {
+                // The stock at once option, then yesterday (a date with no time counts the whole day).
+                Choose(() => Key(list, "ProductSearch_KeyDown", Keys.F11), Welroria.Localization.Properties.Resources.Ekran_ProductSearch_EnvanterRaporuAnlikMaliyet, null, f =>
+                {
+                    ProductTests.Field<DateTimePicker>(f, "date1").Value = day;
+                    ProductTests.Field<Control>(f, "metroSaat").Text = "0";
+                    ProductTests.Field<Control>(f, "metroDakika").Text = "0";
+                    f.DialogResult = DialogResult.OK;
+                });
+                var grid = ProductTests.Field<DataGridView>(list, "metroProductList");
+                for (var until = DateTime.Now.AddSeconds(20); !list.Text.StartsWith(day.ToShortDateString()) && DateTime.Now < until; System.Threading.Thread.Sleep(50))
+                    Application.DoEvents();
+                Assert.Equal(day.ToShortDateString() + " tarihli stok raporu", list.Text);
+                Assert.Equal(0, ((QProductView)grid.Rows[0].DataBoundItem).Stok, 3);
+            }
+            Assert.Equal(4, StockTests.Stock("TK998"), 3);
         }
     }
 }
