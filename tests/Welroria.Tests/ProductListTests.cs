@@ -293,5 +293,239 @@ namespace Welroria.Tests
             }
             Assert.Equal(0, Dao.Count<TBL_URUN_GRUP>(x => x.Grup_isim == "KIRTASİYE"));
         }
+
+        [Fact]
+        public void ASerialNotInTheStoreIsRefusedOnAnExitAndAStockedOneIsPickedFromTheSerialList()
+        {
+            Login();
+            Assert.Empty(ProductTests.SaveCard("TK985", "Serili"));
+            var store = Welroria.Services.AppServices.CurrentLoggedInUser.Depo;
+            var line = new QReceteProductView { Sira = 1, Stokkod = "170", Miktar = 1, Evrak_Miktar = 1, Birim = "ADET", Depo = store.DepoAd };
+            Assert.True(URUN_RECETELER.Save("TK985", new List<QReceteProductView> { line }, "").Basarili);
+            // Produced with its serial: the serial is now in the user's store.
+            Assert.True(URUN_RECETELER.UretimYapV2("TK985", 1, "", 0, 0, new List<string> { "SN85A" }, null).Successful);
+            Welroria.Services.AppServices.ParametreService.SeriNumarasiHareketKontrolu = true;
+            try
+            {
+                using (var form = new SerialNumberTracking(new QSerialQuery { ProductCode = "TK985", StoreId = store.Id, Cikis = true, Amount = 2 }))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var grid = ProductTests.Field<DataGridView>(form, "metroSerialTracking");
+                    form.serialTrackingList[0].SerialNumber = "SN85X";
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    form.GetType().GetMethod("metroSerialTracking_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(0, 0) });
+                    Assert.Equal(string.Format(Welroria.Localization.Properties.Resources.ErrorMessage_SerinoHareketYok, "SN85X"), form.serialTrackingList[0].Hata);
+
+                    // "Seri Seç" opens the product's serial list; the stocked serial is picked into the free row.
+                    using (var timer = new Timer { Interval = 100 })
+                    {
+                        timer.Tick += (s, e) =>
+                        {
+                            foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != form).ToList())
+                            {
+                                var rows = ProductTests.Field<DataGridView>(f, "metroProductList").Rows.Cast<DataGridViewRow>();
+                                var row = rows.FirstOrDefault(r => ((QProductView)r.DataBoundItem).SeriNumarasi == "SN85A");
+                                if (row == null) continue;
+                                row.DataGridView.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                f.DialogResult = DialogResult.OK;
+                            }
+                        };
+                        timer.Start();
+                        form.GetType().GetMethod("metroSeriSec_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                    }
+                    Assert.Equal("SN85A", form.serialTrackingList[1].SerialNumber);
+                }
+            }
+            finally
+            {
+                Welroria.Services.AppServices.ParametreService.SeriNumarasiHareketKontrolu = false;
+            }
+        }
+
+        [Fact]
+        public void SerialsExportedToAFileComeBackIntoTheRowsOnImport()
+        {
+            Login();
+            string file = System.IO.Path.Combine(Environment.CurrentDirectory, "CSV.csv");
+            using (var form = new SerialNumberTracking(new QSerialQuery { SerialList = new List<string> { "SX1", "SX2" }, Amount = 2 }))
+            {
+                form.Show();
+                Application.DoEvents();
+                Choose(() => Click(form, "metroAktar_Click"), Welroria.Localization.Properties.Resources.Ekran_SerialTrackingView_DisariyaAktar, null);
+                Assert.Contains("SX2", System.IO.File.ReadAllText(file));
+                // F5 clears the serials; the import puts them back.
+                Key(form, "SerialNumberTracking_KeyDown", Keys.F5);
+                Choose(() => Click(form, "metroAktar_Click"), Welroria.Localization.Properties.Resources.Ekran_SerialTrackingView_IceriyeAktar, file);
+                Assert.Equal(new[] { "SX1", "SX2" }, form.serialTrackingList.Select(x => x.SerialNumber));
+            }
+        }
+
+        static void Click(Form form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Runs an action that asks for choices: in an option list the option of that text is taken
+        /// (else the first, such as the only file module), a file dialog gets the file, a message is
+        /// answered, any other dialog goes to the given answer.
+        /// </summary>
+        internal static void Choose(Action action, string option, string file, Action<Form> other = null)
+        {
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        if (f is Welroria.Controls.OptionControl.DynamicOptionsList)
+                        {
+                            var buttons = f.Controls.Find("option0", true).Concat(f.Controls.Find("option1", true)).Cast<Button>().ToList();
+                            (buttons.FirstOrDefault(b => b.Text == option) ?? buttons[0]).PerformClick();
+                        }
+                        else if (f.GetType().Name == "DialogForm" && file != null)
+                        {
+                            var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                            ProductTests.Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
+                            ProductTests.Field<Button>(dialog, "openSaveButton").PerformClick();
+                        }
+                        else if (f.GetType().Name == "MessageBoxForm")
+                            f.DialogResult = DialogResult.OK;
+                        else if (other != null)
+                            other(f);
+                    }
+                };
+                timer.Start();
+                action();
+            }
+        }
+
+        [Fact]
+        public void F10TakesTheStorePickedAmongTheProductsStoresAndF11OpensTheProductAnalysis()
+        {
+            Login();
+            Assert.Empty(ProductTests.SaveCard("TK993", "Depolu", stock: "4"));
+            var store = Welroria.Services.AppServices.CurrentLoggedInUser.Depo;
+            using (var list = List("TK993"))
+            using (var timer = new Timer { Interval = 100 })
+            {
+                // In the product's stores (with a total row) the user's store is picked.
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f is StoreForm && f.Modal).ToList())
+                    {
+                        var grid = ProductTests.Field<DataGridView>(f, "metroStoreList");
+                        var row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((ViewProductDepo)r.DataBoundItem).DepoAdi == store.DepoAd);
+                        if (row == null) continue;
+                        Assert.Equal(4, ((ViewProductDepo)row.DataBoundItem).Stok, 3);
+                        grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                Menu(list, "F10");
+                timer.Stop();
+                Assert.Equal(store.Id, list.GetType().GetField("StoreId", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list));
+                Assert.Equal(new[] { "FrmProductDetailReport" }, Opened(() => Menu(list, "F11")));
+            }
+        }
+
+        static void Menu(Form list, string key)
+        {
+            list.GetType().GetMethod("toolDepo_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(list, new object[] { new ToolStripMenuItem { Tag = key }, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void PriceApprovalTakesThePendingPriceAndRefusesAProductWithoutOne()
+        {
+            Login();
+            Assert.Empty(ProductTests.SaveCard("TK994", "Onaylanacak"));
+            var product = Welroria.Services.AppServices.Workspace.Query<TBL_URUN>(x => x.StokKod == "TK994").Single();
+            product.Onay_Bekleyen_Fiyat = 30;
+            Assert.True(Welroria.Services.AppServices.Workspace.CommitChanges());
+            using (var list = List("TK994"))
+            {
+                Dialogs.Answer(() => Click(list, "fİYATONAYLAToolStripMenuItem_Click"));
+                Assert.Contains(Welroria.Localization.Properties.Resources.ErrorMessage_OnayBekleyenFiyatyok, Dialogs.Answer(() => Click(list, "fİYATONAYLAToolStripMenuItem_Click")));
+            }
+            var approved = Dao.Single<TBL_URUN>(x => x.StokKod == "TK994");
+            Assert.Equal(30, approved.Satis_Fiyat, 2);
+            Assert.Null(approved.Onay_Bekleyen_Fiyat);
+        }
+
+        [Fact]
+        public void ATextFileOfProductsIsImportedFromTheListMenu()
+        {
+            Login();
+            // Columns apart by three spaces: code, name, barcode, price, VAT; a second line adds a barcode.
+            string file = System.IO.Path.Combine(Environment.CurrentDirectory, "urunler.txt");
+            System.IO.File.WriteAllLines(file, new[] { "TK995   Metin Kalem   8690000099501   12.50   18", "TK995   Metin Kalem   8690000099502   12.50   18" });
+            using (var list = List("150"))
+                Choose(() => Click(list, "ıBMALToolStripMenuItem_Click"), null, file);
+            var product = Dao.Single<TBL_URUN>(x => x.StokKod == "TK995");
+            Assert.Equal("Metin Kalem", product.UrunAdi);
+            Assert.Equal(12.5, product.Satis_Fiyat, 2);
+            Assert.Equal(2, Dao.Count<TBL_URUN_BARKOD>(x => x.Urun_Id == product.Id));
+        }
+
+        [Fact]
+        public void BulkUpdateRaisesTheSalePriceOfTheListedProductsByARate()
+        {
+            Login();
+            Assert.Empty(ProductTests.SaveCard("TK997", "Zamlanacak"));
+            var seen = new List<string>();
+            using (var list = List("TK997"))
+            using (var timer = new Timer { Interval = 100 })
+            {
+                // In the bulk screen: the sale price field, raised by 50 %, then started.
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f is TopluUrunIslemler && f.Modal && f.Tag == null).ToList())
+                    {
+                        f.Tag = "";
+                        var fields = ProductTests.Field<ComboBox>(f, "metroSayisalAlanlar");
+                        seen.AddRange(fields.Items.Cast<string>());
+                        fields.SelectedItem = Welroria.Localization.Properties.Resources.Sepet_Urun_SatisFiyat;
+                        ProductTests.Field<Control>(f, "metroOranVeri").Text = "50";
+                        ProductTests.Field<Button>(f, "metroButton1").PerformClick();
+                        Click((Form)f, "metroBedenBarkodUretButton_Click");
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                Click(list, "tOPLUİŞLEMToolStripMenuItem_Click");
+            }
+            Assert.Contains(Welroria.Localization.Properties.Resources.Sepet_Urun_SatisFiyat, seen);
+            Assert.Equal(15, Dao.Single<TBL_URUN>(x => x.StokKod == "TK997").Satis_Fiyat, 2);
+        }
+
+        [Fact]
+        public void F11ListsTheStockAtAPickedDate()
+        {
+            Login();
+            Assert.Empty(ProductTests.SaveCard("TK998", "Dünkü", stock: "4"));
+            var day = DateTime.Today.AddDays(-1);
+            using (var list = List("TK998"))
+            {
+                // The stock at once option, then yesterday (a date with no time counts the whole day).
+                Choose(() => Key(list, "ProductSearch_KeyDown", Keys.F11), Welroria.Localization.Properties.Resources.Ekran_ProductSearch_EnvanterRaporuAnlikMaliyet, null, f =>
+                {
+                    ProductTests.Field<DateTimePicker>(f, "date1").Value = day;
+                    ProductTests.Field<Control>(f, "metroSaat").Text = "0";
+                    ProductTests.Field<Control>(f, "metroDakika").Text = "0";
+                    f.DialogResult = DialogResult.OK;
+                });
+                var grid = ProductTests.Field<DataGridView>(list, "metroProductList");
+                for (var until = DateTime.Now.AddSeconds(20); !list.Text.StartsWith(day.ToShortDateString()) && DateTime.Now < until; System.Threading.Thread.Sleep(50))
+                    Application.DoEvents();
+                Assert.Equal(day.ToShortDateString() + " tarihli stok raporu", list.Text);
+                Assert.Equal(0, ((QProductView)grid.Rows[0].DataBoundItem).Stok, 3);
+            }
+            Assert.Equal(4, StockTests.Stock("TK998"), 3);
+        }
     }
 }
