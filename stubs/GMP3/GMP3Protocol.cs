@@ -107,6 +107,20 @@ namespace Pridetra.Okc.External
             return d.Receipts.TryGetValue(receiptId, out r) ? r : null;
         }
 
+        /// <summary>
+        /// The device ready, then the receipt of that id: ERROR_NO_RECEIPT when there is none, or
+        /// when openOnly and it is not the open one.
+        /// </summary>
+        private ARStatus FindReceipt(int receiptId, bool openOnly, out Device d, out Receipt r)
+        {
+            r = null;
+            ARStatus s = Ready(out d);
+            if (s != ARStatus.ERROR_OK)
+                return s;
+            r = Find(d, receiptId);
+            return r == null || (openOnly && r != d.Open) ? ARStatus.ERROR_NO_RECEIPT : ARStatus.ERROR_OK;
+        }
+
         private static void Print(Device d, params string[] lines)
         {
             string path = Environment.GetEnvironmentVariable("GMP3_JOURNAL");
@@ -220,12 +234,10 @@ namespace Pridetra.Okc.External
         public ARStatus createBasket(int receiptId)
         {
             Device d;
-            ARStatus s = Ready(out d);
+            Receipt r;
+            ARStatus s = FindReceipt(receiptId, true, out d, out r);
             if (s != ARStatus.ERROR_OK)
                 return s;
-            Receipt r = Find(d, receiptId);
-            if (r == null || r != d.Open)
-                return ARStatus.ERROR_NO_RECEIPT;
             r.Basket = new List<Item>();
             return ARStatus.ERROR_OK;
         }
@@ -233,12 +245,10 @@ namespace Pridetra.Okc.External
         public ARStatus addItem2Basket(int receiptId, Item item)
         {
             Device d;
-            ARStatus s = Ready(out d);
+            Receipt r;
+            ARStatus s = FindReceipt(receiptId, false, out d, out r);
             if (s != ARStatus.ERROR_OK)
                 return s;
-            Receipt r = Find(d, receiptId);
-            if (r == null)
-                return ARStatus.ERROR_NO_RECEIPT;
             if (r.Basket == null)
                 return ARStatus.ERROR_NO_BASKET;
             if (item == null || string.IsNullOrEmpty(item.name) || item.quantity <= 0 || item.price < 0)
@@ -250,12 +260,10 @@ namespace Pridetra.Okc.External
         public ARStatus printProductItems(int receiptId)
         {
             Device d;
-            ARStatus s = Ready(out d);
+            Receipt r;
+            ARStatus s = FindReceipt(receiptId, true, out d, out r);
             if (s != ARStatus.ERROR_OK)
                 return s;
-            Receipt r = Find(d, receiptId);
-            if (r == null || r != d.Open)
-                return ARStatus.ERROR_NO_RECEIPT;
             if (r.Basket == null)
                 return ARStatus.ERROR_NO_BASKET;
             foreach (Item item in r.Basket)
@@ -271,12 +279,10 @@ namespace Pridetra.Okc.External
         public ARStatus destroyBasket(int receiptId)
         {
             Device d;
-            ARStatus s = Ready(out d);
+            Receipt r;
+            ARStatus s = FindReceipt(receiptId, false, out d, out r);
             if (s != ARStatus.ERROR_OK)
                 return s;
-            Receipt r = Find(d, receiptId);
-            if (r == null)
-                return ARStatus.ERROR_NO_RECEIPT;
             r.Basket = null;
             return ARStatus.ERROR_OK;
         }
@@ -284,12 +290,10 @@ namespace Pridetra.Okc.External
         public ARStatus receiptAdjustment(string text, AdjustmentMode mode, AdjustmentType type, double value, int receiptId)
         {
             Device d;
-            ARStatus s = Ready(out d);
+            Receipt r;
+            ARStatus s = FindReceipt(receiptId, true, out d, out r);
             if (s != ARStatus.ERROR_OK)
                 return s;
-            Receipt r = Find(d, receiptId);
-            if (r == null || r != d.Open)
-                return ARStatus.ERROR_NO_RECEIPT;
             double amount = type == AdjustmentType.ADJUSTMENT_TYPE_PERCENTAGE ? Math.Round(r.Net * value / 100, 2) : value;
             if (amount < 0 || (mode == AdjustmentMode.ADJUSTMENT_MODE_DISCOUNT && amount > r.Net))
                 return ARStatus.ERROR_INVALID_AMOUNT;
@@ -301,12 +305,10 @@ namespace Pridetra.Okc.External
         public ARStatus receiptSubtotal(int receiptId, ref double subtotal)
         {
             Device d;
-            ARStatus s = Ready(out d);
+            Receipt r;
+            ARStatus s = FindReceipt(receiptId, false, out d, out r);
             if (s != ARStatus.ERROR_OK)
                 return s;
-            Receipt r = Find(d, receiptId);
-            if (r == null)
-                return ARStatus.ERROR_NO_RECEIPT;
             subtotal = Math.Round(r.Net - r.Paid, 2);
             return ARStatus.ERROR_OK;
         }
@@ -320,12 +322,10 @@ namespace Pridetra.Okc.External
         public ARStatus paymentItem(string text, PaymentType type, CurrencyID currency, int receiptId, double amount)
         {
             Device d;
-            ARStatus s = Ready(out d);
+            Receipt r;
+            ARStatus s = FindReceipt(receiptId, true, out d, out r);
             if (s != ARStatus.ERROR_OK)
                 return s;
-            Receipt r = Find(d, receiptId);
-            if (r == null || r != d.Open)
-                return ARStatus.ERROR_NO_RECEIPT;
             double due = Math.Round(r.Net - r.Paid, 2);
             if (amount <= 0 || (type == PaymentType.PAYMENT_TYPE_CREDITCARD && amount > due))
                 return ARStatus.ERROR_INVALID_AMOUNT;
