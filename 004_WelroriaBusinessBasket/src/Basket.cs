@@ -86,7 +86,9 @@ namespace Welroria.Business.Basket
                     _promosyonAktifUUID = Urunler.Where(x => x.Promosyon_Bilgi != null).Select(x => x.Row_UUID).ToList();
                     _iptalPromosyonUUID = promosyonAktifSatirlar.Where(x => x.Iptal_Welroria_Promosyon_Id == -1).Select(x => x.Row_UUID).ToList();
                     _tutarliIptalEdilecekPromosyonId = Urunler.Where(x => x.Promosyon_Bilgi != null && x.Promosyon_Bilgi.Minimum_Tutar_Kosul > Promosyon_Uygun_Tutar).Select(x => x.Promosyon_Bilgi.Promosyon_Guid).ToList();
-                    foreach (var item in Urunler.Where(x => x.Promosyon_Bilgi != null).ToList())
+                    // Only promotions whose minimum amount no longer holds are undone; the others
+                    // stay, so each rerun works on the lines left and the reruns end.
+                    foreach (var item in Urunler.Where(x => x.Promosyon_Bilgi != null && _tutarliIptalEdilecekPromosyonId.Contains(x.Promosyon_Bilgi.Promosyon_Guid)).ToList())
                     {
                         item.PromosyonAdi = null;
                     }
@@ -218,7 +220,7 @@ namespace Welroria.Business.Basket
                             }
                         }
                     }
-                    var promosyonlanacakUrunler = Urunler.Where(x => x.Promosyon_Bilgi != null).ToList();
+                    var promosyonlanacakUrunler = Urunler.Where(x => x.Promosyon_Bilgi != null && x.Promosyon_Bilgi.ToplamBedel > 0).ToList();
                     double promosyonTutar = promosyonlanacakUrunler.Sum(x => x.UpdatePromosyonTutar);
 
                     foreach (var urun in promosyonlanacakUrunler)

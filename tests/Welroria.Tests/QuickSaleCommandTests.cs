@@ -413,7 +413,7 @@ namespace Welroria.Tests
                 Answering(() => Click(form, "toplamİndirimToolStripMenuItem_Click"), Pick(Resources.Option_IskontoOran));
                 Assert.All(basket.Urunler, x => Assert.Equal("20", x.IndirimOranS));
                 double total = basket.DocumentMainTotal;
-                Assert.True(total < before - 10);
+                Assert.InRange(total - before * 0.8, -0.021, 0.021);
                 Press(form, null, Keys.F1);
                 var document = Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId);
                 Assert.Equal(total, document.Toplam_Tutar, 2);
@@ -523,6 +523,10 @@ namespace Welroria.Tests
             {
                 using (var form = Open())
                 {
+                    // A reading that the screen's first focus started ends first: a reading goes
+                    // on while the box has the focus when it ends (each read takes 3,5 s).
+                    for (var until = DateTime.Now.AddSeconds(4); DateTime.Now < until; )
+                        Application.DoEvents();
                     Press(form, "130", Keys.Enter);
                     var basket = Basket(form);
                     Assert.Empty(basket.Urunler);
@@ -537,6 +541,62 @@ namespace Welroria.Tests
             {
                 LocalSettings.ScalePort = "";
                 AppServices.ParametreService.MiktarSorSurekliAktifEvraKTurleri = "";
+            }
+        }
+
+        [Fact]
+        public void APromotionOnTwoOfAProductDiscountsTheLineThatReachesItsQuantity()
+        {
+            using (var form = Open())
+            {
+                int product = Dao.Single<TBL_URUN>(x => x.StokKod == "110").Id;
+                // Saved as the promotion card (072 UrunPromosyon) saves it: two for half price,
+                // every day, all day. A new card keeps its products from its second save on.
+                var card = new Welroria.Business.Data.Model.Promosyonlar.QPromosyonKartEkle
+                {
+                    PromosyonDetay = new QPromosyonDetay
+                    {
+                        PromosyonAdi = "İkisi yarı fiyat",
+                        Aktif = true,
+                        Aktif_Gunler = string.Join(",", System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.DayNames),
+                        Baslangic_Saat = 0,
+                        Bitis_Saat = new TimeSpan(23, 59, 59).Ticks,
+                        Urunler = new List<QPromosyonUrun> { new QPromosyonUrun { Urun_Id = product, Miktar = 2, Iskonto_Oran = 50 } }
+                    }
+                };
+                Assert.Null(PROMOSYONLAR.PromosyonKartiEkle(card).HataMesaj);
+                Assert.Null(PROMOSYONLAR.PromosyonKartiEkle(card).HataMesaj);
+                Assert.True(LoginOperation.TryLogin("1", "Admin"));
+                // The second unit scanned makes the sale line's quantity the promotion's.
+                Press(form, "110", Keys.Enter);
+                Press(form, "110", Keys.Enter);
+                var line = Basket(form).Urunler.Single();
+                Assert.Equal(2, line.Miktar);
+                Assert.Equal("İkisi yarı fiyat", line.PromosyonAdi);
+                Assert.Equal(50, line.IndirimOran, 2);
+                // Half of two units: the price of one.
+                Assert.Equal(line.VergiliFiyat, line.Indirim, 2);
+            }
+        }
+
+        [Fact]
+        public void AFractionInTheRoundingRangeIsRoundedOffTheSavedTotal()
+        {
+            using (var form = Open())
+            {
+                var rounding = new QYuvarlamaParametre { MinimumKusurat = 0.01, MaximumKusurat = 0.5, YuvarlanacakKusurat = 0 };
+                AppServices.ParametreService.YuvarlamaListe.Add(rounding);
+                try
+                {
+                    Press(form, "100", Keys.Enter);
+                    Press(form, "=127,38", Keys.Enter);
+                    Press(form, null, Keys.F1);
+                    Assert.Equal(127, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar, 2);
+                }
+                finally
+                {
+                    AppServices.ParametreService.YuvarlamaListe.Remove(rounding);
+                }
             }
         }
 
