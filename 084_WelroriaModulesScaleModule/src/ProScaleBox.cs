@@ -34,9 +34,9 @@ namespace Welroria.Modules.ScaleModule
                 // Zero or negative totals leave the field empty.
                 if (value > 0)
                 {
-                    metroTutar.Text = value.ToTotalToString();
+                    metroTutar.ChangeControlText(value.ToTotalToString());
                 }
-                else metroTutar.Text = "";
+                else metroTutar.ChangeControlText("");
             }
         }
 
@@ -313,8 +313,8 @@ namespace Welroria.Modules.ScaleModule
 
                          // A reading is confirmed automatically only when it is stable, above the
                          // tare limit, and reading is still active. With SetData set it goes
-                         // through the same Enter path as a key press; otherwise an Enter key is
-                         // sent to the focused window.
+                         // through the same Enter path as a key press, on the screen's thread;
+                         // otherwise an Enter key is sent to the focused window.
                          if (this.CalismaAktif && _scale.Sabit)
                          {
                              if (textBox1.Enabled || metroMiktar.Enabled)
@@ -322,7 +322,7 @@ namespace Welroria.Modules.ScaleModule
                                  if (miktar > this.TeraziDaraUstLimit)
                                  {
                                      if (this.SetData != null)
-                                         this.metroMiktar_KeyDown(this, new KeyEventArgs(Keys.Enter));
+                                         this.Invoke(new Action(() => this.metroMiktar_KeyDown(this, new KeyEventArgs(Keys.Enter))));
                                      else
                                          System.Windows.Forms.SendKeys.SendWait("{ENTER}");
                                  }
