@@ -51,7 +51,7 @@ namespace Welroria.Business.Data
                || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.AlisIadeIrsaliye)
                || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.SatisIadeIrsaliyesi)
                || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.Sathis)
-               || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.Alis)
+               || DocumentTypeBuy(DocumentType)
                || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.SiparisOnayi)
                || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.Siparis)
                || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.UretimEmri)

@@ -567,15 +567,30 @@ namespace Welroria.Tests
                 Assert.Null(PROMOSYONLAR.PromosyonKartiEkle(card).HataMesaj);
                 Assert.Null(PROMOSYONLAR.PromosyonKartiEkle(card).HataMesaj);
                 Assert.True(LoginOperation.TryLogin("1", "Admin"));
-                // The second unit scanned makes the sale line's quantity the promotion's.
-                Press(form, "110", Keys.Enter);
-                Press(form, "110", Keys.Enter);
-                var line = Basket(form).Urunler.Single();
-                Assert.Equal(2, line.Miktar);
-                Assert.Equal("İkisi yarı fiyat", line.PromosyonAdi);
-                Assert.Equal(50, line.IndirimOran, 2);
-                // Half of two units: the price of one.
-                Assert.Equal(line.VergiliFiyat, line.Indirim, 2);
+                // The promotions are read again when the company opens (EditCompany).
+                AppServices.Promosyonlar = null;
+                try
+                {
+                    // The second unit scanned makes the sale line's quantity the promotion's; the
+                    // grid applies the promotions when a cell's edit ends.
+                    Press(form, "110", Keys.Enter);
+                    Press(form, "110", Keys.Enter);
+                    typeof(Basket).GetMethod("Basket_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Basket(form), new object[] { null, new DataGridViewCellEventArgs(0, 0) });
+                    var line = Basket(form).Urunler.Single();
+                    Assert.Equal(2, line.Miktar);
+                    Assert.Equal("İkisi yarı fiyat", line.PromosyonAdi);
+                    Assert.Equal(50, line.IndirimOran, 2);
+                    // Half of two units: the price of one, saved with the sale.
+                    Assert.Equal(line.VergiliFiyat, line.Indirim, 2);
+                    Press(form, null, Keys.F1);
+                    Assert.Equal(line.VergiliFiyat, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar, 2);
+                }
+                finally
+                {
+                    card.PromosyonDetay.Aktif = false;
+                    PROMOSYONLAR.PromosyonKartiEkle(card);
+                    AppServices.Promosyonlar = null;
+                }
             }
         }
 

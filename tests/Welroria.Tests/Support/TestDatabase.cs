@@ -37,6 +37,14 @@ namespace Welroria.Tests
                 WorkspaceFactory.Reset();
                 Assert.Null(AppServices.EditCompany(CompanyName));
                 Assert.Equal(SubeLoginStatus.Success, AppServices.SetSube(Dao.Select<TBL_SUBE, string>(x => x.Sube_Adi, x => x.Merkez).First()));
+                // The first run's sample products fill Alan3/Alan4, which 054 (order confirmation)
+                // reads as a product sold one a line, and leave the sales VAT at 0; the shop of the
+                // tests sells them freely at the purchase VAT (18).
+                using (var c = new MySqlConnection(Server + ";database=" + Name))
+                {
+                    c.Open();
+                    new MySqlCommand("UPDATE URUNLER SET Alan3 = NULL, Alan4 = NULL, Satis_KDV = Alis_KDV", c).ExecuteNonQuery();
+                }
                 made = true;
             }
             LocalSettings.SetEnabledCompany(CompanyName);
