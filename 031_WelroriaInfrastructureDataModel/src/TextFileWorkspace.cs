@@ -10,28 +10,41 @@ namespace Welroria.Infrastructure.Data.Text
     /// <summary>
     /// A workspace kept in one file (a backup file): the rows of each entity type as a table of
     /// their plain values (numbers, text, dates ...; navigation properties are not kept). The file
-    /// is read when the workspace is made and written by CommitChanges.
+    /// is read when its rows are first used (a restore of statement files makes one and never reads
+    /// it) and written by CommitChanges.
     /// </summary>
     public class TextFileWorkspace
     {
         private readonly string path;
         private readonly bool readOnly;
-        private readonly DataSet data = new DataSet("Workspace");
+        private DataSet data;
 
         public TextFileWorkspace(string path, bool readOnly)
         {
             this.path = path;
             this.readOnly = readOnly;
-            if (File.Exists(path))
+        }
+
+        private DataSet Data
+        {
+            get
             {
-                data.ReadXml(path, XmlReadMode.ReadSchema);
+                if (data == null)
+                {
+                    data = new DataSet("Workspace");
+                    if (File.Exists(path))
+                    {
+                        data.ReadXml(path, XmlReadMode.ReadSchema);
+                    }
+                }
+                return data;
             }
         }
 
         public List<T> All<T>() where T : class
         {
             var list = new List<T>();
-            DataTable table = data.Tables[typeof(T).FullName];
+            DataTable table = Data.Tables[typeof(T).FullName];
             if (table == null)
             {
                 return list;
@@ -74,7 +87,7 @@ namespace Welroria.Infrastructure.Data.Text
 
         public void DeleteAll<T>() where T : class
         {
-            DataTable table = data.Tables[typeof(T).FullName];
+            DataTable table = Data.Tables[typeof(T).FullName];
             if (table != null)
             {
                 table.Rows.Clear();
@@ -89,7 +102,7 @@ namespace Welroria.Infrastructure.Data.Text
             }
             try
             {
-                data.WriteXml(path, XmlWriteMode.WriteSchema);
+                Data.WriteXml(path, XmlWriteMode.WriteSchema);
                 return true;
             }
             catch (Exception)
@@ -100,10 +113,10 @@ namespace Welroria.Infrastructure.Data.Text
 
         private DataTable Table(Type type)
         {
-            DataTable table = data.Tables[type.FullName];
+            DataTable table = Data.Tables[type.FullName];
             if (table == null)
             {
-                table = data.Tables.Add(type.FullName);
+                table = Data.Tables.Add(type.FullName);
                 foreach (var property in Properties(type))
                 {
                     Type columnType = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
