@@ -285,6 +285,12 @@ namespace Welroria.Modules.BackupModule
                 TableAttribute tableattributeName = attributeArray.First() as TableAttribute;
                 tableName = tableattributeName.Name;
             }
+            // MySQL refuses to delete a row that another table's row still points at: every table is
+            // emptied here, in no such order, so the checks are off for this statement alone.
+            if (LocalSettings.EnabledCompany.DBType == DatabaseType.MySql)
+            {
+                return AppServices.WorkspaceDbNone.ExecuteCommand(string.Format("SET FOREIGN_KEY_CHECKS=0; DELETE FROM {0}; SET FOREIGN_KEY_CHECKS=1;", tableName));
+            }
             return AppServices.WorkspaceDbNone.ExecuteCommand(string.Format("DELETE FROM {0}", tableName));
         }
         public bool StartRestore<T>(TextFileWorkspace text, QBackupQuery Query) where T : class, IEntity
@@ -405,9 +411,11 @@ namespace Welroria.Modules.BackupModule
                     nameList.Add(dispName);
                 }
             }
+            // MySQL takes the Id values as they are; its restore turns the foreign key checks off instead.
+            bool mySql = LocalSettings.EnabledCompany.DBType == DatabaseType.MySql;
             using (TextWriter tw = File.CreateText(path))
             {
-                tw.Write(@"set identity_insert " + tableName + " on ;");
+                tw.Write(mySql ? "SET FOREIGN_KEY_CHECKS=0 ;" : @"set identity_insert " + tableName + " on ;");
                 int ind = 1;
                 int pageNumber = 1;
                 int take = 1000;
@@ -458,6 +466,7 @@ namespace Welroria.Modules.BackupModule
                                 if (nameList.Contains(val3))
                                 {
                                     string c = "'";
+                                    Type type = Nullable.GetUnderlyingType(field.PropertyType) ?? field.PropertyType;
                                     string val = field.GetValue(item2) == null ? "" : field.GetValue(item2).ToString();
                                     if (val == null || val == "")
                                     {
@@ -468,13 +477,13 @@ namespace Welroria.Modules.BackupModule
                                         tw.Write(",");
                                     }
 
-                                    if (val.ToString() == "null" || (field.PropertyType == typeof(int) || field.PropertyType == typeof(double)))
+                                    if (val.ToString() == "null" || (type == typeof(int) || type == typeof(double)) || (mySql && type == typeof(bool)))
                                     {
                                         c = "";
                                     }
                                     if (val.ToString() != "null")
                                     {
-                                        if (field.PropertyType == typeof(int) || field.PropertyType == typeof(double))
+                                        if (type == typeof(int) || type == typeof(double))
                                         {
                                             val = val.Replace(",", ".");
                                         }
@@ -487,12 +496,16 @@ namespace Welroria.Modules.BackupModule
                                             val = Dao.SQLFormatTarih(DateTime.Parse(val.ToString()));
                                         }
                                     }
-                                    if (val.ToString() != "null" && field.PropertyType == typeof(Guid))
+                                    if (val.ToString() != "null" && field.PropertyType == typeof(Guid) && !mySql)
                                     {
                                         val = "{" + val + "}";
                                     }
 
                                     val = val.Replace("'", "").Replace(",", "");
+                                    if (mySql)
+                                    {
+                                        val = val.Replace("\\", "\\\\");
+                                    }
                                     tw.Write(c + val + c);
 
                                     z11 += 1;
@@ -515,7 +528,7 @@ namespace Welroria.Modules.BackupModule
                     pageNumber++;
                 }
 
-                tw.Write(@"set identity_insert " + tableName + " off;");
+                tw.Write(mySql ? "SET FOREIGN_KEY_CHECKS=1;" : @"set identity_insert " + tableName + " off;");
             }
 
 

@@ -52,8 +52,10 @@ namespace Welroria.Tests
             return message;
         }
 
-        [Fact]
-        public void BackupInTextFilesFromTheDatabaseToolsPageIsRestoredWithTheRowsAsTheyWereWhenItWasTaken()
+        [Theory]
+        [InlineData("metroYedekAl", "metroRestore")]
+        [InlineData("metroButtınYedekAl", "metroButtonYedekGeriYukle")]
+        public void BackupFromTheDatabaseToolsPageIsRestoredWithTheRowsAsTheyWereWhenItWasTaken(string backupButton, string restoreButton)
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             TestDatabase.Enable();
@@ -66,11 +68,16 @@ namespace Welroria.Tests
             string folder = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_yedek");
             if (Directory.Exists(folder))
                 Directory.Delete(folder, true);
-            AppServices.ParametreService.ParametreKaydet("YedekTesti", "alındı");
+            AppServices.ParametreService.ParametreKaydet("YedekTesti", @"alındı C:\Yedek");
             var product = Dao.Single<TBL_URUN>(x => x.StokKod == "100");
+            string name = product.UrunAdi;
+            product.Recete_Katsayi = 0.5;
+            product.Promosyon_Aktif = true;
+            AppServices.Workspace.Refresh(product);
+            Assert.True(AppServices.Workspace.CommitChanges());
             int products = Dao.Count<TBL_URUN>(x => x.Id > 0);
 
-            Assert.Equal(Resources.Message_IslemBasarili, ClickWithFolder(page, "metroYedekAl_Click", "metroYedekAl", folder));
+            Assert.Equal(Resources.Message_IslemBasarili, ClickWithFolder(page, "metroYedekAl_Click", backupButton, folder));
             Assert.Contains(Directory.GetFiles(folder), x => x.EndsWith("-TBL_URUN.dordarendb"));
 
             // After the backup a parameter row is deleted and a product renamed.
@@ -81,13 +88,14 @@ namespace Welroria.Tests
             AppServices.Workspace.Refresh(renamed);
             Assert.True(AppServices.Workspace.CommitChanges());
 
-            Assert.Equal(Resources.Message_IslemBasarili, ClickWithFolder(page, "metroRestore_Click", "metroRestore", folder));
+            Assert.Equal(Resources.Message_IslemBasarili, ClickWithFolder(page, "metroRestore_Click", restoreButton, folder));
             form.Dispose();
 
             var back = Dao.Query<TBL_PARAMETRE>(x => x.Name == "YedekTesti").Single();
             Assert.Equal(parameter.Id, back.Id);
-            Assert.Equal("alındı", back.Value);
-            Assert.Equal(product.UrunAdi, Dao.Query<TBL_URUN>(x => x.Id == product.Id).Single().UrunAdi);
+            Assert.Equal(@"alındı C:\Yedek", back.Value);
+            var restored = Dao.Query<TBL_URUN>(x => x.Id == product.Id).Single();
+            Assert.Equal(new object[] { name, 0.5, true }, new object[] { restored.UrunAdi, restored.Recete_Katsayi, restored.Promosyon_Aktif });
             Assert.Equal(products, Dao.Count<TBL_URUN>(x => x.Id > 0));
             Directory.Delete(folder, true);
         }
