@@ -516,29 +516,85 @@ namespace Welroria.Tests
             }
         }
 
-        [Fact]
-        public void ACallOnTheCallerIdDeviceSelectsTheCallingCustomerOnTheQuickSaleScreen()
+        /// <summary>
+        /// A customer with the number is saved; on the quick-sale screen, a call of that number
+        /// (rung by ring) selects the customer in the basket. install runs once the plug-ins are loaded.
+        /// </summary>
+        static void CallSelectsTheCustomer(string code, string number, Action ring, Action install = null)
         {
             TestDatabase.Enable();
             Assert.True(Welroria.Business.Operation.LoginOperation.TryLogin("1", "Admin"));
             TestDatabase.LoadPlugins();
-            var phone = Welroria.Business.Convert.Translate.IsPhoneNumberFormat("05321234567");
+            var phone = Welroria.Business.Convert.Translate.IsPhoneNumberFormat(number);
             var workspace = Welroria.Services.AppServices.Workspace;
-            workspace.Add(new Welroria.Infrastructure.Data.Model.Cari.TBL_CARI { CariKod = "T0532", Unvan = "Arayan Müşteri", Telefon = phone, Sube_Id = 1, Para_Birimi_Id = 1, Sorumlu_Id = 1, Durum = true });
+            workspace.Add(new Welroria.Infrastructure.Data.Model.Cari.TBL_CARI { CariKod = code, Unvan = "Arayan Müşteri", Telefon = phone, Sube_Id = 1, Para_Birimi_Id = 1, Sorumlu_Id = 1, Durum = true });
             Assert.True(workspace.CommitChanges());
+            install?.Invoke();
             using (var sale = new Welroria.Modules.QuickSaleModule.SaleViewForm())
             {
                 sale.Show();
                 System.Windows.Forms.Application.DoEvents();
-                // The caller-id device stand-in rings with the number, as the device does on a call.
-                Axcidv5callerid.AxCIDv5.Ring("05321234567");
+                ring();
                 var basket = (Welroria.Business.Basket.Basket)typeof(Welroria.Modules.QuickSaleModule.SaleViewForm)
                     .GetProperty("SelectedBasket", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(sale);
-                for (var until = DateTime.Now.AddSeconds(10); basket.GetCustomerCode != "T0532" && DateTime.Now < until; )
+                for (var until = DateTime.Now.AddSeconds(10); basket.GetCustomerCode != code && DateTime.Now < until; )
                     System.Windows.Forms.Application.DoEvents();
-                Assert.Equal("T0532", basket.GetCustomerCode);
+                Assert.Equal(code, basket.GetCustomerCode);
                 typeof(Welroria.Modules.QuickSaleModule.SaleViewForm).GetField("Closing", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(sale, true);
                 sale.Close();
+            }
+        }
+
+        [Fact]
+        public void ACallOnTheCallerIdDeviceSelectsTheCallingCustomerOnTheQuickSaleScreen()
+        {
+            // The caller-id device stand-in rings with the number, as the device does on a call.
+            CallSelectsTheCustomer("T0532", "05321234567", () => Axcidv5callerid.AxCIDv5.Ring("05321234567"));
+        }
+
+        /// <summary>
+        /// 057 in the caller-id slot, its COMPort a pseudo-terminal of the device stand-in
+        /// (stubs/HuginCallerId/device.py); Mono's SerialPort opens it with ptymodem.c preloaded,
+        /// as .ci/run runs this class.
+        /// </summary>
+        [Fact]
+        public void ACallOnTheHuginCallerIdSerialLineSelectsTheCallingCustomerOnTheQuickSaleScreen()
+        {
+            string port = Path.Combine(Path.GetTempPath(), "hugincallerid-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+            var device = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("python3",
+                $"\"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "stubs", "HuginCallerId", "device.py")}\" \"{port}\"")
+                { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            Assert.Equal(port, device.StandardOutput.ReadLine());
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            var module = new IImport("Welroria.Modules.HuginCallerIdModule.dll").CallerIdModule.Single();
+            var settings = module.GetType().Assembly.GetType("Welroria.Modules.HuginCallerIdModule.Settings1").GetProperty("Default").GetValue(null);
+            var comPort = settings.GetType().GetProperty("COMPort");
+            var setPort = comPort.GetValue(settings);
+            var slot = typeof(ExtensionService).GetField("callerIdModule", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            object installed = null;
+            try
+            {
+                comPort.SetValue(settings, port);
+                // The sale screen opens 057 at its start; the device then sends a call on the line.
+                CallSelectsTheCustomer("T0533", "05331234567", () =>
+                {
+                    device.StandardInput.WriteLine("05331234567");
+                    device.StandardInput.Flush();
+                }, () =>
+                {
+                    installed = slot.GetValue(null);
+                    slot.SetValue(null, module);
+                });
+            }
+            finally
+            {
+                module.StopCallerId();
+                if (installed != null)
+                    slot.SetValue(null, installed);
+                comPort.SetValue(settings, setPort);
+                ((System.Configuration.ApplicationSettingsBase)settings).Save();
+                device.StandardInput.Close();
+                if (!device.WaitForExit(5000)) device.Kill();
             }
         }
 
