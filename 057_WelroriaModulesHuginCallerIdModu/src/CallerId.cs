@@ -68,7 +68,10 @@ namespace Welroria.Modules.HuginCallerIdModule
             {
                 try
                 {
-                    string str = COM.ReadExisting();
+                    // Under Mono, ReadExisting with nothing waiting blocks the thread until bytes
+                    // come (its stream polls with the port's read timeout, by default none), so it
+                    // is called only when bytes wait; with none, the tick reads nothing, as on .NET.
+                    string str = COM.BytesToRead > 0 ? COM.ReadExisting() : null;
                     if (str != null && str.Length > 0)
                     {
                         // Takes the fourth space-separated field as the number; fewer than four

@@ -575,11 +575,19 @@ namespace Welroria.Tests
             try
             {
                 comPort.SetValue(settings, port);
-                // The sale screen opens 057 at its start; the device then sends a call on the line.
+                // The sale screen opens 057 at its start; polls with nothing on the line leave the
+                // screen free (they do not wait for a call), and a call sent later is read.
                 CallSelectsTheCustomer("T0533", "05331234567", () =>
                 {
-                    device.StandardInput.WriteLine("05331234567");
-                    device.StandardInput.Flush();
+                    System.Threading.Tasks.Task.Delay(3000).ContinueWith(t =>
+                    {
+                        device.StandardInput.WriteLine("05331234567");
+                        device.StandardInput.Flush();
+                    });
+                    var free = System.Diagnostics.Stopwatch.StartNew();
+                    for (var until = DateTime.Now.AddMilliseconds(700); DateTime.Now < until; )
+                        System.Windows.Forms.Application.DoEvents();
+                    Assert.True(free.ElapsedMilliseconds < 2000);
                 }, () =>
                 {
                     installed = slot.GetValue(null);
