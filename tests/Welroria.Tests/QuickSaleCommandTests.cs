@@ -207,6 +207,40 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void WithNoCustomerThePaymentKeyGoesOnOpenAccountThroughTheCustomerListItsParameterOpens()
+        {
+            using (var form = Open())
+            {
+                int customer = Customer();
+                var basket = Basket(form);
+                AppServices.ParametreService.IslemdenSonraCariYoksaListeyiAc = true;
+                try
+                {
+                    // F2 with no customer turns to open account and saves: the list opens; closed,
+                    // nothing is saved.
+                    Press(form, "100", Keys.Enter);
+                    int before = Dao.Count<TBL_EVRAK>(x => true);
+                    Press(form, null, Keys.F2, f => f.Close());
+                    Assert.Equal(before, Dao.Count<TBL_EVRAK>(x => true));
+                    Assert.Single(basket.Urunler);
+                    // F2 goes back to cash, and again to open account: with the customer picked,
+                    // the sale is saved on the account.
+                    Press(form, null, Keys.F2);
+                    Assert.Equal(PaymentType.Cash, basket.GetPaymentType);
+                    Press(form, null, Keys.F2, Customer("QS1"));
+                    Assert.Empty(basket.Urunler);
+                    var account = Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == form.RecentDocumentId).Single();
+                    Assert.Equal(customer, account.Cari_Id);
+                    Assert.Null(account.Kasa_Id);
+                }
+                finally
+                {
+                    AppServices.ParametreService.IslemdenSonraCariYoksaListeyiAc = false;
+                }
+            }
+        }
+
+        [Fact]
         public void CashRegisterMenuReportsNoModuleThenWithTheRegisterConnectsSellsAndTakesXAndZ()
         {
             using (var form = Open())
