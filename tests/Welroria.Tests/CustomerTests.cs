@@ -223,6 +223,46 @@ namespace Welroria.Tests
             Assert.Equal(new[] { 75d }, Dao.Query<TBL_CARI_FIYATTIPI_URUN>(x => x.Cari_Id == customer).Select(x => x.Ozel_Fiyat));
         }
 
+        [Fact]
+        public void TheListIsExportedToCsvAndTheEditedFileImportedBackIntoTheCards()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            foreach (var c in new[] { "AKT1", "AKT2" })
+                Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = c, Unvan = "Aktarım", Barkod = c }, null).Successful);
+            int before = Dao.Count<TBL_CARI>(x => x.Id > 0);
+            TestDatabase.LoadPlugins();
+
+            using (var list = (CustomerSearch1)Activator.CreateInstance(typeof(CustomerSearch1), true))
+            {
+                list.Show();
+                list.SetSearchText("AKT");
+                Call(list, "RefreshData");
+                var csv = ImportExportTests.Written(() => ImportExportTests.Answer(() => Call(list, "rEÇETEToolStripMenuItem_Click", list, EventArgs.Empty), "CSV")).Single(f => f.EndsWith("CSV.csv"));
+                var lines = System.IO.File.ReadAllLines(csv, ImportExportTests.Turkish).ToList();
+                var titles = lines[lines.IndexOf("--") + 1].Split(';').ToList();
+                int code = titles.IndexOf("Cari Kod"), name = titles.IndexOf("Ünvan");
+                int row = lines.FindIndex(l => l.Split(';').ElementAtOrDefault(code) == "AKT1");
+                var cells = lines[row].Split(';');
+                cells[name] = "Güncel Ünvan";
+                lines[row] = string.Join(";", cells);
+                cells[code] = "AKT3";
+                cells[name] = "Yeni Şirket";
+                // A copied row under the first, above the closing totals line.
+                lines.Insert(row + 1, string.Join(";", cells));
+                System.IO.File.WriteAllLines(csv, lines, ImportExportTests.Turkish);
+
+                ImportExportTests.Answer(() => Call(list, "rEÇETELİÜRÜNLİSTESİToolStripMenuItem_Click", list, EventArgs.Empty), "CSV", csv);
+                var until = DateTime.Now.AddSeconds(20);
+                while (!list.Enabled && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                list.Close();
+            }
+            Assert.Equal("Güncel Ünvan", Dao.Single<TBL_CARI>(x => x.CariKod == "AKT1").Unvan);
+            Assert.Equal("Aktarım", Dao.Single<TBL_CARI>(x => x.CariKod == "AKT2").Unvan);
+            Assert.Equal(before + 1, Dao.Count<TBL_CARI>(x => x.Id > 0));
+            Assert.Equal("Yeni Şirket", Dao.Single<TBL_CARI>(x => x.CariKod == "AKT3").Unvan);
+        }
+
         /// <summary>The special-price list of 044, shown and loaded (it loads on a worker task).</summary>
         static Welroria.Modules.CustomerPriceModule.CustomerPriceView ShownPrices(int customer, int type, int rows)
         {
