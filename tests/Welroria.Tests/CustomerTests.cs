@@ -263,6 +263,48 @@ namespace Welroria.Tests
             Assert.Equal("Yeni Şirket", Dao.Single<TBL_CARI>(x => x.CariKod == "AKT3").Unvan);
         }
 
+        [Fact]
+        public void ACustomerChangedToDollarsKeepsItsDebtAtTheRateAndTheDueReportCountsItsPeriod()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            if (Dao.Count<TBL_PARA_BIRIMI>(x => x.ParaBirimAdi == "USD") == 0)
+                AppServices.Workspace.Add(new TBL_PARA_BIRIMI { ParaBirimAdi = "USD", ParaBirimSembol = "$", Kur = 30, Sube_Id = 1 });
+            AppServices.Workspace.CommitChanges();
+            foreach (var c in new[] { "DVZ1", "DVZ2" })
+                Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = c, Unvan = "Döviz " + c, Barkod = c }, null).Successful);
+            Assert.True(CARILER.VirmanKaydiOlustur(new QVirmanBilgi { KCariKod = "DVZ1", HCariKod = "DVZ2", Tutar = 300 }).Successful);
+
+            using (var list = (CustomerSearch1)Activator.CreateInstance(typeof(CustomerSearch1), true))
+            {
+                list.Show();
+                list.SetSearchText("DVZ1");
+                Call(list, "RefreshData");
+                ImportExportTests.Answer(() => Call(list, "pARABİRİMİDEĞİŞTİRToolStripMenuItem_Click", list, EventArgs.Empty), "USD");
+                Assert.Equal(Dao.Single<TBL_PARA_BIRIMI>(x => x.ParaBirimAdi == "USD").Id, Dao.Single<TBL_CARI>(x => x.CariKod == "DVZ1").Para_Birimi_Id);
+                Assert.Equal(-10, CARILER.CustomerBalance("DVZ1"), 2);
+
+                // The due-balance report between two dates counts the movements after the start day, up to the end day.
+                var customers = typeof(CustomerSearch1).GetField("customers", BindingFlags.NonPublic | BindingFlags.Instance);
+                Func<int, double?> due = start =>
+                {
+                    DocumentBrowserTests.Pick(() => Call(list, "ikiTarihArasiVadeBakiyeraporu_Click", list, EventArgs.Empty), f =>
+                    {
+                        if (f is Welroria.Controls.DateControl.ChooseDate dates)
+                        {
+                            dates.StartDate = DateTime.Today.AddDays(start);
+                            dates.EndDate = DateTime.Today.AddDays(start + 1);
+                        }
+                    });
+                    return ((List<VIEW_CARI>)customers.GetValue(list)).Single().VadeBakiye;
+                };
+                Assert.Equal(0, due(-2) ?? 0, 2);
+                Assert.Equal(-10, due(-1).Value, 2);
+                list.Close();
+            }
+        }
+
         /// <summary>The special-price list of 044, shown and loaded (it loads on a worker task).</summary>
         static Welroria.Modules.CustomerPriceModule.CustomerPriceView ShownPrices(int customer, int type, int rows)
         {
