@@ -8,6 +8,8 @@ using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Modules.DocumentDetailModule;
 using Welroria.Persistance.Data;
 using Welroria.Business.Operation;
+using Welroria.Infrastructure.Data.Model.Finans;
+using Welroria.Services;
 using Xunit;
 
 namespace Welroria.Tests
@@ -99,6 +101,30 @@ namespace Welroria.Tests
             }
             Assert.Equal(0, Welroria.Business.Data.CARILER.CustomerBalance("DEG1"), 2);
             Assert.Equal(-70, Welroria.Business.Data.CARILER.CustomerBalance("DEG3"), 2);
+        }
+
+        [Fact]
+        public void ACashSaleChangedToCardHasItsCashMovementReplacedByTheCardOne()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            var sale = DocumentTests.SellForCash("100");
+            double total = Dao.Single<TBL_EVRAK>(x => x.Id == sale.Evrak_Id).Toplam_Tutar;
+            int card = Dao.Single<TBL_KASA>(x => x.KasaAdi == "POS").Id, lines = Dao.Count<TBL_URUN_HAREKET_OZET>(x => x.Evrak_Id == sale.Evrak_Id);
+
+            using (var view = Shown())
+            {
+                Select(view, sale.Evrak_Id);
+                var messages = QuickSaleCommandTests.Answering(() => CustomerTests.Call(view, "toolOdemeDegistir_Click", view, EventArgs.Empty),
+                    f => QuickSaleCommandTests.Pay(f, "metroButtonKredi", total), QuickSaleCommandTests.Pick("POS"));
+                Assert.Equal(Welroria.Localization.Properties.Resources.Message_IslemBasarili, messages.Last());
+            }
+            var moves = Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == sale.Evrak_Id && x.Kasa_Id != null);
+            Assert.Equal(card, moves.Single().Kasa_Id);
+            Assert.Equal(total, moves.Single().Ana_Alacak, 2);
+            // Only the payment is saved again: the lines and their stock stay.
+            Assert.Equal(lines, Dao.Count<TBL_URUN_HAREKET_OZET>(x => x.Evrak_Id == sale.Evrak_Id));
         }
 
         /// <summary>The browser with no filter (today's documents), shown and listed.</summary>

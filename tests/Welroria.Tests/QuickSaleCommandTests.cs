@@ -585,7 +585,7 @@ namespace Welroria.Tests
         }
 
         /// <summary>Puts the amount in the split-payment box and presses that payment's button.</summary>
-        static void Pay(Form f, string button, double amount)
+        internal static void Pay(Form f, string button, double amount)
         {
             Screen<Control>(f, "metroTextPaid").Text = amount.ToString();
             f.GetType().GetMethod("PayClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { Screen<Control>(f, button), EventArgs.Empty });
@@ -626,7 +626,7 @@ namespace Welroria.Tests
         }
 
         /// <summary>Picks the option of that caption (null: the first) in the options dialog.</summary>
-        static Action<Form> Pick(string caption)
+        internal static Action<Form> Pick(string caption)
         {
             return f => f.GetType().GetMethod("option_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(f, new object[] { All(f).First(c => c is Button && (caption == null ? Equals(c.Tag, 0) : c.Text == caption)), EventArgs.Empty });
@@ -653,7 +653,7 @@ namespace Welroria.Tests
         /// Runs the action; each dialog that opens gets the next answer, or OK when none is left.
         /// The texts of the dialogs come back.
         /// </summary>
-        static List<string> Answering(Action action, params Action<Form>[] answers)
+        internal static List<string> Answering(Action action, params Action<Form>[] answers)
         {
             var texts = new List<string>();
             var queue = new Queue<Action<Form>>(answers);
