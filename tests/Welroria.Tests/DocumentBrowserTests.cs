@@ -10,6 +10,10 @@ using Welroria.Persistance.Data;
 using Welroria.Business.Operation;
 using Welroria.Infrastructure.Data.Model.Finans;
 using Welroria.Services;
+using Welroria.Business.Data;
+using Welroria.Business.Types;
+using Welroria.Infrastructure.Data.Model.Cari;
+using Welroria.Infrastructure.Data.Model.Urun;
 using Xunit;
 
 namespace Welroria.Tests
@@ -125,6 +129,47 @@ namespace Welroria.Tests
             Assert.Equal(total, moves.Single().Ana_Alacak, 2);
             // Only the payment is saved again: the lines and their stock stay.
             Assert.Equal(lines, Dao.Count<TBL_URUN_HAREKET_OZET>(x => x.Evrak_Id == sale.Evrak_Id));
+        }
+
+        [Fact]
+        public void AnOpenAccountInvoiceIsDueAfterTheCustomersTermAndItsPaymentIsTakenAsABankCollection()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            Assert.True(Welroria.Business.Data.CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "ACK1", Unvan = "Açık Hesap", Barkod = "ACK1", Vade = 30 }, null).Successful);
+            Assert.True(Welroria.Business.Data.CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "BNK1", Unvan = "Banka Hesabı", Barkod = "BNK1", CariTuru = "Banka" }, null).Successful);
+            var user = AppServices.CurrentLoggedInUser;
+            double price = Dao.Single<TBL_URUN>(x => x.StokKod == "100").Satis_Fiyat, net = price / 1.18;
+            var line = new QProduct { Barkod = "100", StokKod = "100", Amount = 1, DocumentAmount = 1, Unit = "ADET", DocumentUnit = "ADET", CurrencyRate = 1, Fiyat = net, FiyatVergili = price, NetFiyat = net, TaxRate = 18, TaxTotal = price - net, StoreName = user.Depo.DepoAd };
+            var customer = Dao.Single<TBL_CARI>(x => x.CariKod == "ACK1");
+            // Paid on open account, as the payment screen's customer button hands it on.
+            var account = new QSafeRegister { Name = Welroria.Localization.Properties.Resources.Ekran_MultiplePay_Cari, Payment_Type = (int)PaymentType.CUSTOMER_BALANCE, Kasa_Id = customer.Id, Tutar = price, SafeCurrency = PARA_BIRIMI.GetMainCurrency };
+            int id = EVRAK.Save(new List<QProduct> { line }, new QDocument { MainTotal = price, Currency = PARA_BIRIMI.GetMainCurrency, Document_Type = (int)EVRAK_TURLERI.SatışFaturası, Customer = customer, SourceStore = user.Depo.DepoAd }, new List<QSafeRegister> { account }, false, null).Evrak_Id;
+            // Owed by the customer: a negative balance, as the program shows it.
+            Assert.Equal(-price, Welroria.Business.Data.CARILER.CustomerBalance("ACK1"), 2);
+
+            using (var view = Shown(new QDocumentDetailProperty { CustomerCode = "ACK1" }))
+            {
+                Select(view, id);
+                // Dated again: due after the customer's 30 days.
+                Assert.Equal(new[] { Welroria.Localization.Properties.Resources.Message_IslemBasarili }, Dialogs.Answer(() => CustomerTests.Call(view, "yAŞLANDIRMARAPORUToolStripMenuItem_Click", view, EventArgs.Empty)));
+                var move = Dao.Single<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == id && x.Cari_Id != null);
+                Assert.Equal(move.Evrak_Tarih.Date.AddDays(30), move.Tarih);
+
+                // The payment taken: the invoice details confirmed, the bank picked from the customer
+                // list; a bank collection of the document's total is made for its customer.
+                var bank = Dao.Single<TBL_CARI>(x => x.CariKod == "BNK1");
+                var messages = Pick(() => CustomerTests.Call(view, "öDEMEALToolStripMenuItem_Click", view, EventArgs.Empty), f =>
+                {
+                    if (f is Welroria.Modules.CustomerModule.CustomerSearch1 list)
+                        list._selectedCustomer = new VIEW_CARI { Id = bank.Id, CariKod = bank.CariKod, Unvan = bank.Unvan };
+                });
+                Assert.Equal(Welroria.Localization.Properties.Resources.Message_IslemBasarili, messages.Last());
+            }
+            var collection = Dao.Single<TBL_EVRAK>(x => x.Evrak_Tipi == (int)EVRAK_TURLERI.BankaGelenTahsilat);
+            Assert.Equal(customer.Id, collection.Cari_Id);
+            Assert.Equal(price, collection.Toplam_Tutar, 2);
         }
 
         /// <summary>The browser with no filter (today's documents), shown and listed.</summary>
