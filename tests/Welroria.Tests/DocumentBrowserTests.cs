@@ -74,6 +74,27 @@ namespace Welroria.Tests
             Assert.True(Dao.Single<TBL_EVRAK>(x => x.Id == id).Aktif);
         }
 
+        /// <summary>
+        /// The browser's lock keeps a document out of the unlocked lists and needs a right to lift;
+        /// the delete refuses only documents inside the delete-locked days (DocumentDeleteLockedControl).
+        /// </summary>
+        [Fact]
+        public void ALockedDocumentIsStillDeletedFromTheBrowser()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            int id = DocumentTests.SellForCash("110").Evrak_Id;
+            using (var view = Shown())
+            {
+                Select(view, id);
+                Dialogs.Answer(() => CustomerTests.Call(view, "kİLİTLEToolStripMenuItem_Click", view, EventArgs.Empty));
+                Assert.True(Dao.Single<TBL_EVRAK>(x => x.Id == id).Kilitli);
+                Dialogs.Answer(() => CustomerTests.Call(view, "Screen_KeyDown", view, new KeyEventArgs(Keys.Delete)));
+            }
+            Assert.Equal(0, Dao.Count<TBL_URUN_HAREKET_OZET>(x => x.Evrak_Id == id));
+            Assert.Equal(0, Dao.Count<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == id));
+        }
+
         [Fact]
         public void ASafesStatementListsItsTransferAndACustomerIsChangedWithItsBalance()
         {
@@ -170,6 +191,29 @@ namespace Welroria.Tests
             var collection = Dao.Single<TBL_EVRAK>(x => x.Evrak_Tipi == (int)EVRAK_TURLERI.BankaGelenTahsilat);
             Assert.Equal(customer.Id, collection.Cari_Id);
             Assert.Equal(price, collection.Toplam_Tutar, 2);
+        }
+
+        [Fact]
+        public void TheListedDocumentsAndAPaymentAreExportedToCsv()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            int id = DocumentTests.SellForCash("100").Evrak_Id;
+            using (var view = Shown())
+            {
+                Select(view, id);
+                // E, then the rows (not the content) of the list, to CSV.
+                var csv = ImportExportTests.Written(() => QuickSaleCommandTests.Answering(() => CustomerTests.Call(view, "Screen_KeyDown", view, new KeyEventArgs(Keys.E)),
+                    QuickSaleCommandTests.Pick(Welroria.Localization.Properties.Resources.DocumentDetail_Satır), QuickSaleCommandTests.Pick("CSV"))).Single(f => f.EndsWith("CSV.csv"));
+                var lines = System.IO.File.ReadAllLines(csv, ImportExportTests.Turkish).ToList();
+                // The listed documents, then the totals line.
+                Assert.Equal(Documents(view).Count + 1, lines.Count - lines.IndexOf("--") - 2);
+
+                csv = ImportExportTests.Written(() => QuickSaleCommandTests.Answering(() => CustomerTests.Call(view, "metroOdemeDetayAktar_Click", view, EventArgs.Empty),
+                    QuickSaleCommandTests.Pick("CSV"))).Single(f => f.EndsWith("CSV.csv"));
+                Assert.Contains(System.IO.File.ReadAllLines(csv, ImportExportTests.Turkish), l => l.Contains(AppServices.CurrentLoggedInUser.Kasa.KasaAdi));
+            }
         }
 
         /// <summary>The browser with no filter (today's documents), shown and listed.</summary>
