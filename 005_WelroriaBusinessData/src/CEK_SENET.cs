@@ -381,16 +381,17 @@ namespace Welroria.Business.Data
                         // actually collected.
                         var CekKasaOdemeTipi = item.Tipi == Resources.PaymentType_Cek ? 3 : 4;
 
-                        // Checked in order. First, if the last movement is a credit on a bank-type
-                        // account, the record is "paid". Next, if the last document also has a
-                        // cash credit in a box that is not a cheque or note box, it is
-                        // "collected". Next, if the last movement is a debit, it is "endorsed".
+                        // Checked in order. First, if the last movement is a debit on a bank-type
+                        // account (a receipt, as EVRAK.Save books one), the record is "paid". Next,
+                        // if the last document also has a cash credit in a box that is not a cheque
+                        // or note box, it is "collected". Next, if the last movement is a credit (a
+                        // payment to the account), it is "endorsed".
                         // Otherwise it is "in portfolio". If there are no movements, CekSonHareket
                         // is null, and the second test dereferences it unless the first already
                         // matched.
-                        son_Pozisyon = cariCinsi == BankaCariTipi && alacak > 0 ? Resources.Cek_Odendi
+                        son_Pozisyon = cariCinsi == BankaCariTipi && borc > 0 ? Resources.Cek_Odendi
                             : CekSenetHareketList.Where(e => e.Evrak_Id == CekSonHareket.Evrak_Id && e.Ana_Alacak > 0 && e.Kasa_Id != null && e.Cari_Cinsi != CekKasaOdemeTipi).Count() > 0 ? Resources.Cek_TahsilEdildi
-                            : borc > 0 ? Resources.Cek_Ciro
+                            : alacak > 0 ? Resources.Cek_Ciro
                             : Resources.Cek_Portfoy;
                         
                         item.Son_Pozisyon = son_Pozisyon;
@@ -399,10 +400,10 @@ namespace Welroria.Business.Data
 
                     if (isCekAlinanCari)
                     {
-                        // The first account credit in query order is taken as the account the
-                        // record was received from. Its document date is shown as the receipt
+                        // The first account debit in query order (a receipt's customer line) is
+                        // taken as the account the record was received from. Its document date is shown as the receipt
                         // date.
-                        var CariBilgiAlinan = CekSenetHareketList.Where(r => r.CekSenet_Id == item.Id && r.Cari_Id != null && r.Ana_Alacak > 0).FirstOrDefault();
+                        var CariBilgiAlinan = CekSenetHareketList.Where(r => r.CekSenet_Id == item.Id && r.Cari_Id != null && r.Ana_Borc > 0).FirstOrDefault();
                         if (CariBilgiAlinan != null)
                         {
                             var cariId = CariBilgiAlinan.Cari_Id;
@@ -413,9 +414,10 @@ namespace Welroria.Business.Data
 
                     if (isCekSonVerilenCari)
                     {
-                        // The first account debit in query order is shown as the endorsee. Its
+                        // The first account credit in query order (a payment's customer line) is
+                        // shown as the endorsee. Its
                         // document date is shown as the endorsement date.
-                        var CariBilgiVerilen = CekSenetHareketList.Where(r => r.CekSenet_Id == item.Id && r.Cari_Id != null && r.Ana_Borc > 0).FirstOrDefault();
+                        var CariBilgiVerilen = CekSenetHareketList.Where(r => r.CekSenet_Id == item.Id && r.Cari_Id != null && r.Ana_Alacak > 0).FirstOrDefault();
                         if (CariBilgiVerilen != null)
                         {
                             var cariId = CariBilgiVerilen.Cari_Id;
@@ -584,13 +586,13 @@ namespace Welroria.Business.Data
                                     var firstTransactionHareket = qHareket_Tahsilat_Odemeler.Where(r => r.CekSenet_Id == cekSenetPayment.CekSenet_Id && r.Kasa_Id != null && r.Ana_Alacak > 0).FirstOrDefault();
                                     if (firstTransactionHareket != null)
                                     {
-                                        int? Cari_Id = qHareket_Tahsilat_Odemeler.Where(r => r.CekSenet_Id == cekSenetPayment.CekSenet_Id && r.Cari_Id != null && r.Ana_Alacak > 0).OrderBy(r => r.Id).Select(r => r.Cari_Id).FirstOrDefault();
-                                        // The latest account debit identifies the last endorsee
+                                        int? Cari_Id = qHareket_Tahsilat_Odemeler.Where(r => r.CekSenet_Id == cekSenetPayment.CekSenet_Id && r.Cari_Id != null && r.Ana_Borc > 0).OrderBy(r => r.Id).Select(r => r.Cari_Id).FirstOrDefault();
+                                        // The latest account credit identifies the last endorsee
                                         // and its document. Both stay null when the record was
                                         // never endorsed, and then no second reversing document is
                                         // made.
-                                        VerilenCariId = qHareket_Tahsilat_Odemeler.Where(r => r.CekSenet_Id == cekSenetPayment.CekSenet_Id && r.Cari_Id != null && r.Ana_Borc > 0).OrderByDescending(r => r.Id).Select(r => r.Cari_Id).FirstOrDefault();
-                                        VerilenEvrakId = qHareket_Tahsilat_Odemeler.Where(r => r.CekSenet_Id == cekSenetPayment.CekSenet_Id && r.Cari_Id != null && r.Ana_Borc > 0).OrderByDescending(r => r.Id).Select(r => r.Evrak_Id).FirstOrDefault();
+                                        VerilenCariId = qHareket_Tahsilat_Odemeler.Where(r => r.CekSenet_Id == cekSenetPayment.CekSenet_Id && r.Cari_Id != null && r.Ana_Alacak > 0).OrderByDescending(r => r.Id).Select(r => r.Cari_Id).FirstOrDefault();
+                                        VerilenEvrakId = qHareket_Tahsilat_Odemeler.Where(r => r.CekSenet_Id == cekSenetPayment.CekSenet_Id && r.Cari_Id != null && r.Ana_Alacak > 0).OrderByDescending(r => r.Id).Select(r => r.Evrak_Id).FirstOrDefault();
 
                                         int? Kasa_Id = firstTransactionHareket.Kasa_Id;
                                         if (Cari_Id != null)
@@ -613,7 +615,7 @@ namespace Welroria.Business.Data
                                                 // movement, not the currency's current rate, so the
                                                 // reversal uses the same rate as the entry it
                                                 // undoes.
-                                                cekSenetPayment.CustomerCurrency.Para_Birimi_Kur = qHareket_Tahsilat_Odemeler.Where(r => r.CekSenet_Id == cekSenetPayment.CekSenet_Id && r.Cari_Id != null && r.Ana_Alacak > 0).OrderBy(r => r.Id).Select(r => r.Kur).FirstOrDefault();
+                                                cekSenetPayment.CustomerCurrency.Para_Birimi_Kur = qHareket_Tahsilat_Odemeler.Where(r => r.CekSenet_Id == cekSenetPayment.CekSenet_Id && r.Cari_Id != null && r.Ana_Borc > 0).OrderBy(r => r.Id).Select(r => r.Kur).FirstOrDefault();
                                             }
 
                                             cekSenetPayment.Customer_Id = Cari_Id.Value;

@@ -137,6 +137,7 @@ namespace Welroria.Business.Data
                    DocumentType == EVRAK_TURLERI.Payments ||
                    DocumentType == EVRAK_TURLERI.CreditCardPayment ||
                    DocumentType == EVRAK_TURLERI.Receipts ||
+                   DocumentType == EVRAK_TURLERI.CekSenetOdeme || DocumentType == EVRAK_TURLERI.CekSenetTahsilat ||
                    DocumentType == EVRAK_TURLERI.SalesReturn ||
                    DocumentType == EVRAK_TURLERI.PurchaseReturn ||
                    DocumentType == EVRAK_TURLERI.PersonalOperation ||

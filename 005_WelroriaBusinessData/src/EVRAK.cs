@@ -105,13 +105,16 @@ namespace Welroria.Business.Data
 
         /// <summary>
         /// Types that count as customer payment. Both waybill kinds and order cancellation are
-        /// included.
+        /// included, and the cheque/note payment and collection (28, 29: their totals come from
+        /// the cash lines, as for 3 and 4).
         /// </summary>
         public static bool DocumentTypeCustomerPay(Welroria.Business.Types.EVRAK_TURLERI DocumentType)
         {
             return ((DocumentType == Welroria.Business.Types.EVRAK_TURLERI.Odeme)
                || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.Sathis)
                || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.SiparisIptal)
+               || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.CekSenetOdeme)
+               || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.CekSenetTahsilat)
                || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.AlisIrsaliyesi)
                || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.AlisIadeIrsaliye)
                || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.SatisIadeIrsaliyesi));
@@ -306,6 +309,10 @@ namespace Welroria.Business.Data
                     return Return;
 
                 case Business.Types.EVRAK_TURLERI.Sathis:
+                    return Return;
+
+                // A cheque or note taken is booked as the collection (3) it is in Save.
+                case Business.Types.EVRAK_TURLERI.CekSenetTahsilat:
                     return Return;
 
                 case Business.Types.EVRAK_TURLERI.AlisIadeIrsaliye:

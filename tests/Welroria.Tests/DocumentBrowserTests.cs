@@ -131,7 +131,7 @@ namespace Welroria.Tests
         /// As Dialogs.Answer, with a chance to fill each modal form (a pick list's choice) before
         /// it is confirmed.
         /// </summary>
-        static List<string> Pick(Action action, Action<Form> fill)
+        internal static List<string> Pick(Action action, Action<Form> fill)
         {
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var texts = new List<string>();

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -5,14 +6,19 @@ using Welroria.Business.Data;
 using Welroria.Business.Operation;
 using Welroria.Domain.Model;
 using Welroria.Business.Types;
+using Welroria.Infrastructure.Data.Model.Cari;
 using Welroria.Infrastructure.Data.Model.Finans;
+using Welroria.Infrastructure.Data.Model.Hareket;
+using Welroria.Localization.Properties;
+using Welroria.Modules.CekSenetModule;
+using Welroria.Modules.CustomerModule;
 using Welroria.Modules.SafeModule;
 using Welroria.Persistance.Data;
 using Xunit;
 
 namespace Welroria.Tests
 {
-    /// <summary>The safe card (082 NewSafe) as the safes list opens it for a new safe.</summary>
+    /// <summary>Safes (082) and cheques (041) from their screens.</summary>
     public class MoneyTests
     {
         [Fact]
@@ -114,38 +120,140 @@ namespace Welroria.Tests
         [Fact]
         public void AChequeTakenFromACustomerIsCollectedIntoASafeOnceOnly()
         {
-            TestDatabase.Enable();
-            Assert.True(LoginOperation.TryLogin("1", "Admin"));
-            TestDatabase.LoadPlugins();
-            Assert.True(KASALAR.Refresh(null, "Çek Kasası", 3, 1, true, true, null, null, null).Successful);
-            Assert.True(CARILER.AddOrUpdate(new Welroria.Infrastructure.Data.Model.Cari.VIEW_CARI { CariKod = "CEK1", Unvan = "Çekli", Barkod = "CEK1" }, null).Successful);
-            // The cheque as the entry dialog saves it, taken from the customer into the cheque safe as the basket does.
-            var cheque = CEK_SENET.KayitEkleGuncelle(new QCekSenet { Numarasi = "C-100", Tutar = 200, Vade_Tarih = System.DateTime.Today.AddDays(5), Tipi = Welroria.Localization.Properties.Resources.PaymentType_Cek });
-            Assert.True(cheque.Basarili, cheque.HataMesaj);
-            var safe = KASALAR.Get("Çek Kasası");
-            var taken = EVRAK.Save(new System.Collections.Generic.List<QProduct>(), new QDocument
+            int cheque = Cheque("C-100", "CEK1", EVRAK_TURLERI.CekSenetTahsilat);
+            using (var list = Cheques())
             {
-                Document_Type = (int)EVRAK_TURLERI.CekSenetTahsilat, MainTotal = 200, Total = 200, Currency = PARA_BIRIMI.GetMainCurrency,
-                Customer = Dao.Single<Welroria.Infrastructure.Data.Model.Cari.TBL_CARI>(x => x.CariKod == "CEK1"), Date = System.DateTime.Now
-            }, new System.Collections.Generic.List<QSafeRegister>
-            {
-                new QSafeRegister { Name = safe.KasaAdi, Kasa_Id = safe.Id, Payment_Type = 3, CekId = cheque.Id, Tutar = 200, SafeCurrency = PARA_BIRIMI.GetMainCurrency }
-            });
-            Assert.True(taken.Basarili, taken.Mesaj);
-
-            using (var list = new Welroria.Modules.CekSenetModule.frmCekSenetListesi(ECekSenetTuru.Cek))
-            {
-                list.Show();
-                // F1 lists by due date (the proposed range confirmed); the safe pick takes the first safe.
-                Dialogs.Answer(() => CustomerTests.Call(list, "Screen_KeyDown", list, new KeyEventArgs(Keys.F1)));
-                var grid = ProductTests.Field<DataGridView>(list, "metroCekSenetList");
-                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((QCekSenet)r.DataBoundItem).Id == cheque.Id).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                Assert.Equal(new[] { "Kasalar", Welroria.Localization.Properties.Resources.Message_IslemBasarili },
+                // The safe pick takes the first safe.
+                Select(list, cheque);
+                Assert.Equal(new[] { "Kasalar", Resources.Message_IslemBasarili },
                     Dialogs.Answer(() => CustomerTests.Call(list, "öDENDİToolStripMenuItem_Click", list, System.EventArgs.Empty)));
                 Assert.Equal(new[] { "Kasalar", "Tahsil edilmiş çek/senet tekrar tahsil edilemez." },
                     Dialogs.Answer(() => CustomerTests.Call(list, "öDENDİToolStripMenuItem_Click", list, System.EventArgs.Empty)));
             }
-            Assert.Equal(0, Dao.Sum<Welroria.Infrastructure.Data.Model.Hareket.TBL_CARI_HESAP_HAREKET>(x => x.Orj_Alacak - x.Orj_Borc, x => x.Kasa_Id == safe.Id), 2);
+            int safe = KASALAR.GetId("Çek Kasası");
+            Assert.Equal(0, Dao.Sum<TBL_CARI_HESAP_HAREKET>(x => x.Orj_Alacak - x.Orj_Borc, x => x.Kasa_Id == safe && x.CekSenet_Id == cheque), 2);
+        }
+
+        [Fact]
+        public void AChequeEndorsedToASupplierBouncesBackOnBothAccountsAndAnIssuedOneIsPaidByTheBank()
+        {
+            int endorsed = Cheque("C-200", "CEK2", EVRAK_TURLERI.CekSenetTahsilat);
+            int issued = Cheque("C-201", "TED2", EVRAK_TURLERI.CekSenetOdeme);
+            Account("BNK2", Resources.Ekran_Musteri_CariTuru_Banka);
+            using (var list = Cheques())
+            {
+                // CİRO ET: the customer search picks the supplier; we owe it 100 less for each cheque.
+                Select(list, endorsed);
+                Assert.Equal(Resources.Message_IslemBasarili, Searched(list, "cİROLAToolStripMenuItem_Click", "TED2").Last());
+                Assert.Equal(-200, CARILER.CustomerBalance("TED2"), 2);
+                // KARŞILIKSIZ: taken back from the customer it came from and the supplier it went to.
+                Assert.Equal(new[] { Resources.Message_IslemBasarili }, Dialogs.Answer(() => CustomerTests.Call(list, "kARŞILIKSIZToolStripMenuItem_Click", list, System.EventArgs.Empty)));
+                // ÖDENDİ: the bank (search of bank accounts) paid the cheque given to the supplier.
+                Select(list, issued);
+                Assert.Equal(Resources.Message_IslemBasarili, Searched(list, "öDENDİToolStripMenuItem1_Click", "BNK2").Last());
+                Dialogs.Answer(() => CustomerTests.Call(list, "Screen_KeyDown", list, new KeyEventArgs(Keys.F1)));
+                Assert.Equal(Resources.Sepet_CekSenet_Karsiliksiz, Row(list, endorsed).Son_Pozisyon);
+                Assert.Equal(Resources.Cek_Odendi, Row(list, issued).Son_Pozisyon);
+            }
+            Assert.True(Dao.Single<Welroria.Infrastructure.Data.Model.TBL_CEKSENET>(x => x.Id == endorsed).Karsiliksiz);
+            Assert.Equal(0, CARILER.CustomerBalance("CEK2"), 2);
+            Assert.Equal(-100, CARILER.CustomerBalance("TED2"), 2);
+            Assert.Equal(100, CARILER.CustomerBalance("BNK2"), 2);
+            Assert.Equal(0, Dao.Sum<TBL_CARI_HESAP_HAREKET>(x => x.Orj_Alacak - x.Orj_Borc, x => x.Kasa_Id != null && (x.CekSenet_Id == endorsed || x.CekSenet_Id == issued)), 2);
+        }
+
+        [Fact]
+        public void TheListShowsEachChequesPositionFromItsLastMovements()
+        {
+            int portfolio = Cheque("C-300", "CEK3", EVRAK_TURLERI.CekSenetTahsilat);
+            int endorsed = Cheque("C-301", "CEK3", EVRAK_TURLERI.CekSenetTahsilat);
+            int given = Cheque("C-302", "TED3", EVRAK_TURLERI.CekSenetOdeme);
+            int collected = Cheque("C-303", "CEK3", EVRAK_TURLERI.CekSenetTahsilat);
+            int unknown = Cheque("C-304", null, EVRAK_TURLERI.CekSenetTahsilat);
+            // Paid back by an account that is no bank: a receipt, but not "paid".
+            int received = Cheque("C-305", "TED3", EVRAK_TURLERI.CekSenetOdeme);
+            var main = PARA_BIRIMI.GetMainCurrency;
+            foreach (var c in new[] { endorsed, received })
+                Assert.True(CEK_SENET.PaymentReceipt(new QCekSenetPayment { CekSenet_Id = c, Customer_Id = CARILER.GetirCariId("TED3"), KasaAdi = "Çek Kasası", SafeCurrency = main, CustomerCurrency = main, Tahsilat = c == received }).Successful);
+            Assert.True(KASALAR.Refresh(null, "Kasa Ç", 0, 1, true, true, null, null, null).Successful);
+            Assert.True(CEK_SENET.PaymentTransferSafe(new QCekSenetPaymentTransferSafe { CekSenet_Id = collected, KasaAdi = "Kasa Ç" }).Successful);
+            using (var list = Cheques())
+            {
+                Assert.Equal(Resources.Cek_Portfoy, Row(list, portfolio).Son_Pozisyon);
+                Assert.Equal(Resources.Cek_Ciro, Row(list, endorsed).Son_Pozisyon);
+                Assert.Equal(Resources.Cek_Ciro, Row(list, given).Son_Pozisyon);
+                Assert.Equal(Resources.Cek_TahsilEdildi, Row(list, collected).Son_Pozisyon);
+                Assert.Equal("BELİRSİZ", Row(list, unknown).Son_Pozisyon);
+                Assert.Equal(Resources.Cek_Portfoy, Row(list, received).Son_Pozisyon);
+                Assert.Equal(Dao.Single<TBL_CARI>(x => x.CariKod == "CEK3").Unvan, Row(list, endorsed).CekAlinanCari);
+                Assert.Equal(Dao.Single<TBL_CARI>(x => x.CariKod == "TED3").Unvan, Row(list, endorsed).CiroEdilenCari);
+            }
+        }
+
+        /// <summary>
+        /// A cheque of 100 saved as its entry dialog saves it, then taken from (29) or given to
+        /// (28) the account through the cheque safe, as the basket does (no account: no movement).
+        /// </summary>
+        static int Cheque(string number, string account, EVRAK_TURLERI kind)
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            if (Dao.Count<TBL_KASA>(x => x.KasaAdi == "Çek Kasası") == 0)
+                Assert.True(KASALAR.Refresh(null, "Çek Kasası", 3, 1, true, true, null, null, null).Successful);
+            var cheque = CEK_SENET.KayitEkleGuncelle(new QCekSenet { Numarasi = number, Tutar = 100, Vade_Tarih = System.DateTime.Now, Tipi = Resources.PaymentType_Cek });
+            Assert.True(cheque.Basarili, cheque.HataMesaj);
+            if (account == null)
+                return cheque.Id;
+            Account(account, null);
+            var safe = KASALAR.Get("Çek Kasası");
+            var saved = EVRAK.Save(new List<QProduct>(), new QDocument
+            {
+                Document_Type = (int)kind, MainTotal = 100, Total = 100, Currency = PARA_BIRIMI.GetMainCurrency,
+                Customer = Dao.Single<TBL_CARI>(x => x.CariKod == account), Date = System.DateTime.Now
+            }, new List<QSafeRegister>
+            {
+                new QSafeRegister { Name = safe.KasaAdi, Kasa_Id = safe.Id, Payment_Type = 3, CekId = cheque.Id, Tutar = 100, SafeCurrency = PARA_BIRIMI.GetMainCurrency }
+            });
+            Assert.True(saved.Basarili, saved.Mesaj);
+            return cheque.Id;
+        }
+
+        static void Account(string code, string type)
+        {
+            if (Dao.Count<TBL_CARI>(x => x.CariKod == code) == 0)
+                Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = code, Unvan = "Cari " + code, Barkod = code, CariTuru = type }, null).Successful);
+        }
+
+        /// <summary>The cheques list, listed by due date (F1, the proposed range confirmed).</summary>
+        static frmCekSenetListesi Cheques()
+        {
+            var list = new frmCekSenetListesi(ECekSenetTuru.Cek);
+            list.Show();
+            Dialogs.Answer(() => CustomerTests.Call(list, "Screen_KeyDown", list, new KeyEventArgs(Keys.F1)));
+            return list;
+        }
+
+        /// <summary>Runs a menu command whose customer search picks the account of that code.</summary>
+        static List<string> Searched(frmCekSenetListesi list, string handler, string code)
+        {
+            var account = Dao.Single<TBL_CARI>(x => x.CariKod == code);
+            return DocumentBrowserTests.Pick(() => CustomerTests.Call(list, handler, list, System.EventArgs.Empty), f =>
+            {
+                if (f is CustomerSearch1 search)
+                    search._selectedCustomer = new VIEW_CARI { Id = account.Id, CariKod = code, Unvan = account.Unvan, ParaBirimi = PARA_BIRIMI.GetMainCurrency.Para_Birimi_Ad };
+            });
+        }
+
+        static QCekSenet Row(frmCekSenetListesi list, int id)
+        {
+            return ProductTests.Field<DataGridView>(list, "metroCekSenetList").Rows.Cast<DataGridViewRow>().Select(r => (QCekSenet)r.DataBoundItem).Single(x => x.Id == id);
+        }
+
+        static void Select(frmCekSenetListesi list, int id)
+        {
+            var grid = ProductTests.Field<DataGridView>(list, "metroCekSenetList");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((QCekSenet)r.DataBoundItem).Id == id).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
         }
 
         static SafeView Row(Safes list, string name)
