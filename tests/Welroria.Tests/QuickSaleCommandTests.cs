@@ -348,6 +348,7 @@ namespace Welroria.Tests
             using (var form = Open())
             {
                 int customer = Customer();
+                double balance = CARILER.CustomerBalance("QS1");
                 if (Dao.Count<TBL_KASA>(x => x.KasaAdi == "Çek Portföy") == 0)
                 {
                     AppServices.Workspace.Add(new TBL_KASA { KasaAdi = "Çek Portföy", Kasa_Cinsi = 3, Giris = true, Cikis = true, Para_Birimi_Id = PARA_BIRIMI.GetMainCurrency.Id, Sube_Id = AppServices.AktifSube.Id });
@@ -366,6 +367,12 @@ namespace Welroria.Tests
                 var document = Dao.Query<TBL_EVRAK>(x => x.Evrak_Tipi == (int)EVRAK_TURLERI.CekSenetTahsilat).Last();
                 Assert.Equal(customer, document.Cari_Id);
                 Assert.Equal(50, document.Toplam_Tutar, 2);
+                // The cheque sits in the portfolio safe and, as a cash collection would, takes 50
+                // off what the customer owes (a sale on account books the other way).
+                var moves = Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == document.Id && x.CekSenet_Id == cheque.Id);
+                Assert.Equal(50, moves.Single(x => x.Kasa_Id == KASALAR.GetId("Çek Portföy")).Ana_Alacak, 2);
+                Assert.Equal(50, moves.Single(x => x.Cari_Id == customer).Ana_Borc, 2);
+                Assert.Equal(balance + 50, CARILER.CustomerBalance("QS1"), 2);
             }
         }
 
