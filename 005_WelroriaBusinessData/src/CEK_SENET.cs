@@ -401,8 +401,8 @@ namespace Welroria.Business.Data
                     if (isCekAlinanCari)
                     {
                         // The first account debit in query order (a receipt's customer line) is
-                        // taken as the account the record was received from. Its document date is shown as the receipt
-                        // date.
+                        // taken as the account the record was received from. Its document date is
+                        // shown as the receipt date.
                         var CariBilgiAlinan = CekSenetHareketList.Where(r => r.CekSenet_Id == item.Id && r.Cari_Id != null && r.Ana_Borc > 0).FirstOrDefault();
                         if (CariBilgiAlinan != null)
                         {
@@ -415,8 +415,7 @@ namespace Welroria.Business.Data
                     if (isCekSonVerilenCari)
                     {
                         // The first account credit in query order (a payment's customer line) is
-                        // shown as the endorsee. Its
-                        // document date is shown as the endorsement date.
+                        // shown as the endorsee. Its document date is shown as the endorsement date.
                         var CariBilgiVerilen = CekSenetHareketList.Where(r => r.CekSenet_Id == item.Id && r.Cari_Id != null && r.Ana_Alacak > 0).FirstOrDefault();
                         if (CariBilgiVerilen != null)
                         {
