@@ -148,6 +148,7 @@ namespace Welroria.Tests
                 Assert.Equal(-200, CARILER.CustomerBalance("TED2"), 2);
                 // KARŞILIKSIZ: taken back from the customer it came from and the supplier it went to.
                 Assert.Equal(new[] { Resources.Message_IslemBasarili }, Dialogs.Answer(() => CustomerTests.Call(list, "kARŞILIKSIZToolStripMenuItem_Click", list, System.EventArgs.Empty)));
+                Assert.Equal(new[] { "Çek tekrar karşılıksız işaretlenemez." }, Dialogs.Answer(() => CustomerTests.Call(list, "kARŞILIKSIZToolStripMenuItem_Click", list, System.EventArgs.Empty)));
                 // ÖDENDİ: the bank (search of bank accounts) paid the cheque given to the supplier.
                 Select(list, issued);
                 Assert.Equal(Resources.Message_IslemBasarili, Searched(list, "öDENDİToolStripMenuItem1_Click", "BNK2").Last());
