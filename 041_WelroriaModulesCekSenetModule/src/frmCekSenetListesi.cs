@@ -134,9 +134,14 @@ namespace Welroria.Modules.CekSenetModule
             }
         }
 
+        /// <summary>
+        /// Lists the records within the current due-date bounds (none set: every record of the
+        /// type): on opening, after an edit or a delete, and after the due-date filter.
+        /// </summary>
         private void frmCekSenetListesi_Load(object sender, EventArgs e)
         {
-
+            Rapor = CEK_SENET.Getir(new QCekSenetQuery { CekSenetTuru = cekSenetTuru, VadeTarihBaslangic = VadeBaslangic, VadeTarihBitis = VadeBitis, DisplayColumnNames = GridViewTemplate.ViewColumnNames(metroCekSenetList) });
+            DataRefresh();
         }
 
         private void Screen_KeyDown(object sender, KeyEventArgs e)

@@ -224,7 +224,7 @@ namespace Welroria.Tests
         }
 
         /// <summary>The special-price list of 044, shown and loaded (it loads on a worker task).</summary>
-        static Welroria.Modules.CustomerPriceModule.CustomerPriceView ShownPrices(int customer, int type, int rows)
+        internal static Welroria.Modules.CustomerPriceModule.CustomerPriceView ShownPrices(int customer, int type, int rows)
         {
             var view = new Welroria.Modules.CustomerPriceModule.CustomerPriceView(customer, type);
             view.Show();

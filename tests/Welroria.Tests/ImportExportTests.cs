@@ -22,7 +22,7 @@ namespace Welroria.Tests
     /// </summary>
     public class ImportExportTests
     {
-        static readonly Encoding Turkish = Encoding.GetEncoding(1254);
+        internal static readonly Encoding Turkish = Encoding.GetEncoding(1254);
 
         static Form OpenList()
         {
@@ -55,7 +55,7 @@ namespace Welroria.Tests
         /// Runs the action and answers its dialogs as a user does: the module list by the module's
         /// button, Mono's file dialog by typing the file's name and clicking Open, messages with OK.
         /// </summary>
-        static void Answer(Action action, string module, string file = null)
+        internal static void Answer(Action action, string module, string file = null)
         {
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             using (var timer = new Timer { Interval = 100 })
@@ -93,7 +93,7 @@ namespace Welroria.Tests
         }
 
         /// <summary>The files the action writes into the working folder.</summary>
-        static List<string> Written(Action action)
+        internal static List<string> Written(Action action)
         {
             var before = new HashSet<string>(Directory.GetFiles(Environment.CurrentDirectory));
             var started = DateTime.Now.AddSeconds(-1);

@@ -701,7 +701,7 @@ namespace Welroria.Tests
         }
 
         /// <summary>Picks the option of that caption (null: the first) in the options dialog.</summary>
-        static Action<Form> Pick(string caption)
+        internal static Action<Form> Pick(string caption)
         {
             return f => f.GetType().GetMethod("option_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(f, new object[] { All(f).First(c => c is Button && (caption == null ? Equals(c.Tag, 0) : c.Text == caption)), EventArgs.Empty });
@@ -728,7 +728,7 @@ namespace Welroria.Tests
         /// Runs the action; each dialog that opens gets the next answer, or OK when none is left.
         /// The texts of the dialogs come back.
         /// </summary>
-        static List<string> Answering(Action action, params Action<Form>[] answers)
+        internal static List<string> Answering(Action action, params Action<Form>[] answers)
         {
             var texts = new List<string>();
             var queue = new Queue<Action<Form>>(answers);
