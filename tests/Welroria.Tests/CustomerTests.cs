@@ -239,7 +239,7 @@ namespace Welroria.Tests
         }
 
         /// <summary>A new customer card, shown and loaded (it loads on a worker task: its proposed code comes last).</summary>
-        static CustomerEditMetroUI ShownCard()
+        internal static CustomerEditMetroUI ShownCard()
         {
             var card = new CustomerEditMetroUI("");
             card.Show();

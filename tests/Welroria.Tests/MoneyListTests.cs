@@ -24,7 +24,8 @@ namespace Welroria.Tests
 {
     /// <summary>
     /// The lists of money: a customer's special prices given out and taken in (044), a safe's
-    /// statement and the safe pick (082), the cheque list's filters and row commands (041).
+    /// statement and the safe pick (082), the cheque list's filters and row commands (041), the
+    /// customer card's barcode images (043).
     /// </summary>
     public class MoneyListTests
     {
@@ -170,6 +171,36 @@ namespace Welroria.Tests
             }
             Assert.Equal("Deniz Bankası", Dao.Single<Welroria.Infrastructure.Data.Model.TBL_CEKSENET>(x => x.Id == collected).Banka_Adi);
             Assert.Equal(0, Dao.Count<Welroria.Infrastructure.Data.Model.TBL_CEKSENET>(x => x.Id == kept));
+        }
+
+        [Fact]
+        public void TheCustomerCardShowsItsBarcodeAsABarcodeAndAQrCode()
+        {
+            Begin();
+            using (var card = CustomerTests.ShownCard())
+            {
+                var barcode = ProductTests.Field<Control>(card, "metroBarkod").Text;
+                ProductTests.Field<TabControl>(card, "metroTabControl2").SelectedTab = ProductTests.Field<TabPage>(card, "metroBarkodlar");
+                Application.DoEvents();
+                Assert.Equal(barcode, Read(ProductTests.Field<PictureBox>(card, "pictureBox1").Image, ZXing.BarcodeFormat.CODE_128));
+                Assert.Equal(barcode, Read(ProductTests.Field<PictureBox>(card, "pictureBox2").Image, ZXing.BarcodeFormat.QR_CODE));
+            }
+        }
+
+        /// <summary>The text of the code in the image, read with a white margin round it (the card draws the QR code without one).</summary>
+        static string Read(System.Drawing.Image image, ZXing.BarcodeFormat format)
+        {
+            using (var page = new System.Drawing.Bitmap(image.Width + 40, image.Height + 40))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(page))
+                {
+                    g.Clear(System.Drawing.Color.White);
+                    g.DrawImage(image, 20, 20, image.Width, image.Height);
+                }
+                var reader = new ZXing.BarcodeReader();
+                reader.Options.PossibleFormats = new List<ZXing.BarcodeFormat> { format };
+                return reader.Decode(page)?.Text;
+            }
         }
 
         /// <summary>A transfer of that amount from Kasa M1 to Kasa M2, its document id.</summary>
