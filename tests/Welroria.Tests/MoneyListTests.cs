@@ -187,6 +187,23 @@ namespace Welroria.Tests
             }
         }
 
+        [Fact]
+        public void ATaxNumberTypedOnTheCardIsLookedUpAndItsAliasMakesTheCustomerAnEInvoiceUser()
+        {
+            Begin();
+            // The number stands in the registry of the lookup's stand-in (stubs/EInvoiceAliasService).
+            File.WriteAllText(Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".welroria-alias", "registry.json"),
+                "{\"4560001234\": {\"CariUnvan\": \"Ege Gıda A.Ş.\", \"CariTuru\": \"OZEL\", \"Alias\": [\"urn:mail:defaultpk@egegida.com.tr\"]}}");
+            using (var card = CustomerTests.ShownCard())
+            {
+                ProductTests.Field<Control>(card, "metroVNumarasi").Text = "4560001234";
+                QuickSaleCommandTests.Answering(() => CustomerTests.Call(card, "metroVNumarasi_Leave", null, EventArgs.Empty), QuickSaleCommandTests.Pick("defaultpk@egegida.com.tr"));
+                Assert.Equal("defaultpk@egegida.com.tr", ProductTests.Field<Control>(card, "metroEFaturaEtiketi").Text);
+                Assert.Equal("Ege Gıda A.Ş.", ProductTests.Field<Control>(card, "metroUnvan").Text);
+                Assert.Equal(2, ProductTests.Field<ComboBox>(card, "metroFaturaTipi").SelectedIndex);
+            }
+        }
+
         /// <summary>The text of the code in the image, read with a white margin round it (the card draws the QR code without one).</summary>
         static string Read(System.Drawing.Image image, ZXing.BarcodeFormat format)
         {
