@@ -348,6 +348,10 @@ namespace Welroria.Business.Data
                 {
                     Evrak.Document_Type = (int)Business.Types.EVRAK_TURLERI.Borc_Dekontu;
                 }
+                // The bank and card kinds credit the first account and charge the second, the other
+                // way round from the plain transfer, so their legs are signed the other way round
+                // (the save books a transfer's negative line on the other side).
+                var yon = Evrak.Document_Type == (int)Business.Types.EVRAK_TURLERI.Borc_Dekontu ? 1 : -1;
 
                 // For a main-currency customer, Tutar is already in the main currency. Otherwise
                 // it is converted with Kur. Total is always MainTotal divided by Kur, so an amount
@@ -436,7 +440,7 @@ namespace Welroria.Business.Data
                             SafeCurrency = currencyCheck ? PARA_BIRIMI.GetMainCurrency : Evrak.Currency,
                             Name = Resources.Ekran_MultiplePay_Cari,
                             Date = gelecekTarih,
-                            Tutar = taksitTutar,
+                            Tutar = taksitTutar * yon,
                             Payment_Type = 1
                         });
                     }
@@ -447,7 +451,7 @@ namespace Welroria.Business.Data
                     {
                         SafeCurrency = currencyCheck ? PARA_BIRIMI.GetMainCurrency : Evrak.Currency,
                         Name = Resources.Ekran_MultiplePay_Cari,
-                        Tutar = virmanBilgi.Tutar,
+                        Tutar = virmanBilgi.Tutar * yon,
                         Payment_Type = 1
                     });
                 }
@@ -463,7 +467,7 @@ namespace Welroria.Business.Data
                     Kasa_Id = hCariId,
                     Payment_Type = 1,
                     Name = Resources.Ekran_MultiplePay_Virman,
-                    Tutar = !currencyCheck2 && !currencyCheck ? Evrak.MainTotal * -1 : Evrak.Total * -1
+                    Tutar = (!currencyCheck2 && !currencyCheck ? Evrak.MainTotal * -1 : Evrak.Total * -1) * yon
                 });
 
                 if (virmanBilgi.Bagli_Evrak_UUID != null)

@@ -134,6 +134,8 @@ namespace Welroria.Business.Data
                    DocumentType == EVRAK_TURLERI.Sales ||
                    DocumentType == EVRAK_TURLERI.Purchases ||
                    DocumentType == EVRAK_TURLERI.InterAccountVirmanDekontu ||
+                   DocumentType == EVRAK_TURLERI.KrediKartiIleOdeme || DocumentType == EVRAK_TURLERI.BankaGelenTahsilat ||
+                   DocumentType == EVRAK_TURLERI.BankaGidenOdeme || DocumentType == EVRAK_TURLERI.KrediKartinaOdeme ||
                    DocumentType == EVRAK_TURLERI.Payments ||
                    DocumentType == EVRAK_TURLERI.CreditCardPayment ||
                    DocumentType == EVRAK_TURLERI.Receipts ||
@@ -159,6 +161,8 @@ namespace Welroria.Business.Data
         {
             if (DocumentType == EVRAK_TURLERI.VirmanDekontu ||
                 DocumentType == EVRAK_TURLERI.InterAccountVirmanDekontu ||
+                DocumentType == EVRAK_TURLERI.KrediKartiIleOdeme || DocumentType == EVRAK_TURLERI.BankaGelenTahsilat ||
+                DocumentType == EVRAK_TURLERI.BankaGidenOdeme || DocumentType == EVRAK_TURLERI.KrediKartinaOdeme ||
                 DocumentType == EVRAK_TURLERI.PersonalOperation ||
                 DocumentType == EVRAK_TURLERI.EmployeePayment ||
                 DocumentType == EVRAK_TURLERI.EmployeeCollection)
