@@ -106,6 +106,10 @@ namespace Welroria.Tests
             Assert.Equal(-140, CARILER.CustomerBalance("BTC3"), 2);
             Assert.Equal(40, CARILER.CustomerBalance("BTD3"), 2);
 
+            // A card with no statement day is refused, and nothing is saved (the balances below).
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "BTK4", Unvan = "Kart", Barkod = "BTK4", CariTuru = "Kredi Kartı" }, null).Successful);
+            Assert.Equal("Kredi Kartı Hesap Kesim Tarihi Yazılmalıdır.", CARILER.VirmanKaydiOlustur(new QVirmanBilgi { KCariKod = "BTK4", HCariKod = "BTD3", Tutar = 90 }).ErrorMessage);
+
             // Paid by card in three instalments: three lines on the card, a month apart from its
             // next statement day, and one line on the other account.
             Assert.True(CARILER.VirmanKaydiOlustur(new QVirmanBilgi { KCariKod = "BTK3", HCariKod = "BTD3", Tutar = 90, Taksit = 3 }).Successful);
