@@ -637,10 +637,11 @@ namespace Welroria.Business.Basket
                 // screen call below uses it to pick a template.
                 documentStatus = Urunler.Count > 0 ? DocumentStatus.New : DocumentStatus.Novalue;
             }
-            else if (Controller.GridView != null && ((DataGridView)Controller.GridView).DataSource is BindingSource)
+            else if (Controller.GridView != null && ((DataGridView)Controller.GridView).DataSource is BindingSource && !((DataGridView)Controller.GridView).IsCurrentCellInEditMode)
             {
                 // Without a rebind the grid still re-reads the lines: the bound list does not
-                // tell it of lines added or removed.
+                // tell it of lines added or removed. Not while a cell's edit is committed (a
+                // reset would end that edit again, and commit it again); its end updates again.
                 ((BindingSource)((DataGridView)Controller.GridView).DataSource).ResetBindings(false);
             }
             SendCustomerScreen();

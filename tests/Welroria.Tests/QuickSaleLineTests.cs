@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Welroria.Business.Basket;
+using Welroria.Business.Operation;
+using Welroria.Infrastructure.Data.Model.Hareket;
+using Welroria.Infrastructure.Data.Model.Urun;
+using Welroria.Modules.QuickSaleModule;
+using Welroria.Persistance.Data;
+using Welroria.Services;
+using Xunit;
+
+namespace Welroria.Tests
+{
+    /// <summary>
+    /// More of the quick-sale screen's jobs (077 with its basket 004): scale labels, line edits,
+    /// the document's date and currency, closing, and the printed receipt; each from the screen's
+    /// own keys, with the dialogs answered as a cashier does.
+    /// </summary>
+    public class QuickSaleLineTests
+    {
+        [Fact]
+        public void AScaleLabelSellsItsProductInTheWeightItCarries()
+        {
+            using (var form = Open())
+            {
+                // A weighed label: a flag of the scale parameter (27;28 by default), the product's
+                // five-digit scale barcode, the weight in grams, a check digit.
+                var product = Dao.Single<TBL_URUN>(x => x.StokKod == "150");
+                if (Dao.Count<TBL_URUN_BARKOD>(x => x.Barkod == "00150") == 0)
+                {
+                    AppServices.Workspace.Add(new TBL_URUN_BARKOD { Urun_Id = product.Id, Birim_Id = product.Birim_Id, Barkod = "00150" });
+                    Assert.True(AppServices.Workspace.CommitChanges());
+                }
+                Press(form, "2700150012508", Keys.Enter);
+                var line = Basket(form).Urunler.Single();
+                Assert.Equal("150", line.StokKod);
+                Assert.Equal(1.25, line.Miktar, 3);
+                Press(form, null, Keys.F1);
+                var move = Dao.Query<TBL_URUN_HAREKET>(x => x.Evrak_Id == form.RecentDocumentId).Single();
+                Assert.Equal(product.Id, move.Urun_Id);
+                Assert.Equal(1.25, move.Ana_Miktar, 3);
+            }
+        }
+
+        [Fact]
+        public void AQuantityEditedInTheGridAndTheLineMenusPriceDiscountAndFreeSaleAreSaved()
+        {
+            using (var form = Open())
+            {
+                Press(form, "100", Keys.Enter);
+                Press(form, "110", Keys.Enter);
+                var basket = Basket(form);
+                var grid = Screen<DataGridView>(form, "GridView");
+                // The quantity typed into the line's cell.
+                Edit(grid, grid.Rows.Cast<DataGridViewRow>().First(r => ((BasketView)r.DataBoundItem).StokKod == "110").Cells["Miktar"], "4");
+                Assert.Equal(4, basket.Urunler.Single(x => x.StokKod == "110").Miktar);
+                // F4 "Fiyat" and "Tutar İskonto" open the first line's cell for the value (a sale's
+                // price with VAT, as the shop's prices are).
+                Press(form, null, Keys.F4, Pick("Fiyat"));
+                var first = (BasketView)grid.Rows[0].DataBoundItem;
+                Edit(grid, grid.CurrentCell, "50");
+                Assert.Equal(50, first.VergiliFiyat, 2);
+                Press(form, null, Keys.F4, Pick("Tutar İskonto"));
+                Edit(grid, grid.CurrentCell, "5");
+                Assert.Equal(5, first.Indirim, 2);
+                double total = basket.DocumentMainTotal;
+                Press(form, null, Keys.F1);
+                var moves = Dao.Query<TBL_URUN_HAREKET>(x => x.Evrak_Id == form.RecentDocumentId);
+                Assert.Equal(4, moves.Single(x => x.StokKodu == "110").Ana_Miktar);
+                Assert.Equal(total, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar, 2);
+
+                // "Bedelsiz Satış" gives every line away: the sale is saved at no charge.
+                Press(form, "120", Keys.Enter);
+                Press(form, null, Keys.F4, Pick("Bedelsiz Satış"));
+                Assert.Equal(0, basket.DocumentMainTotal, 2);
+                Press(form, null, Keys.F1);
+                Assert.Equal(0, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar, 2);
+                Assert.Equal("120", Dao.Query<TBL_URUN_HAREKET>(x => x.Evrak_Id == form.RecentDocumentId).Single().StokKodu);
+            }
+        }
+
+        // ---- the screen and its dialogs (as in QuickSaleCommandTests) ----
+
+        /// <summary>Types the value into the grid's cell as the cashier does, and ends the edit.</summary>
+        static void Edit(DataGridView grid, DataGridViewCell cell, string value)
+        {
+            grid.CurrentCell = cell;
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = value;
+            grid.EndEdit();
+            Application.DoEvents();
+        }
+
+        static SaleViewForm Open()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            var form = new ClosingForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Closed as after a confirmed exit (Escape asks first, in a dialog).</summary>
+        class ClosingForm : SaleViewForm
+        {
+            protected override void Dispose(bool disposing)
+            {
+                typeof(SaleViewForm).GetField("Closing", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(this, true);
+                base.Dispose(disposing);
+            }
+        }
+
+        /// <summary>A form's own (private) field or property of that name.</summary>
+        static T Screen<T>(object form, string name)
+        {
+            for (var t = form.GetType(); t != null; t = t.BaseType)
+            {
+                var field = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (field != null) return (T)field.GetValue(form);
+                var property = t.GetProperty(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (property != null) return (T)property.GetValue(form);
+            }
+            throw new ArgumentException(name);
+        }
+
+        static Basket Basket(SaleViewForm form)
+        {
+            return Screen<Basket>(form, "SelectedBasket");
+        }
+
+        /// <summary>Picks the option of that caption in the options dialog.</summary>
+        static Action<Form> Pick(string caption)
+        {
+            return f => f.GetType().GetMethod("option_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f, new object[] { All(f).First(c => c is Button && c.Text == caption), EventArgs.Empty });
+        }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        }
+
+        /// <summary>Types the text in the entry box and presses the key there, answering the dialogs.</summary>
+        static List<string> Press(SaleViewForm form, string text, Keys key, params Action<Form>[] answers)
+        {
+            return Answering(() =>
+            {
+                if (text != null)
+                    form.TextBox.Text = text;
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form.TextBox, new object[] { new KeyEventArgs(key) });
+            }, answers);
+        }
+
+        /// <summary>
+        /// Runs the action; each dialog that opens gets the next answer, or OK when none is left.
+        /// The texts of the dialogs come back.
+        /// </summary>
+        static List<string> Answering(Action action, params Action<Form>[] answers)
+        {
+            var texts = new List<string>();
+            var queue = new Queue<Action<Form>>(answers);
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Modal && f.Visible).ToList())
+                    {
+                        seen.Add(f);
+                        var message = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        texts.Add(message != null ? (string)message.GetValue(f) : f.Text);
+                        var answer = queue.Count > 0 ? queue.Dequeue() : (x => x.DialogResult = DialogResult.OK);
+                        // Answered after this tick, so a dialog that the answer opens is seen too.
+                        f.BeginInvoke(new Action(() => answer(f)));
+                    }
+                };
+                timer.Start();
+                action();
+                Application.DoEvents();
+                timer.Stop();
+            }
+            return texts;
+        }
+    }
+}
