@@ -4,8 +4,14 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Welroria.Business.Basket;
+using Welroria.Business.Data;
 using Welroria.Business.Operation;
+using Welroria.Infrastructure;
+using Welroria.Infrastructure.Data.Model.Ayar;
+using Welroria.Infrastructure.Data.Model.Cari;
+using Welroria.Infrastructure.Data.Model.Finans;
 using Welroria.Infrastructure.Data.Model.Hareket;
+using Welroria.Infrastructure.Data.Model.Kullanıcı;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Modules.QuickSaleModule;
 using Welroria.Persistance.Data;
@@ -82,6 +88,151 @@ namespace Welroria.Tests
             }
         }
 
+        [Fact]
+        public void TheDateTypedInTheDocumentsDetailsIsTheSavedDocumentsDate()
+        {
+            using (var form = Open())
+            {
+                var date = DateTime.Today.AddDays(-3);
+                Press(form, "100", Keys.Enter);
+                // "#" opens the document's details (062, the invoice details dialog) with its date.
+                Press(form, "#", Keys.Enter, f =>
+                {
+                    Screen<DateTimePicker>(f, "documentDate").Value = date;
+                    f.DialogResult = DialogResult.OK;
+                });
+                Press(form, null, Keys.F1);
+                Assert.Equal(date, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Evrak_Tarih.Date);
+                // The next sale is dated today again.
+                Press(form, "100", Keys.Enter);
+                Press(form, null, Keys.F1);
+                Assert.Equal(DateTime.Today, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Evrak_Tarih.Date);
+            }
+        }
+
+        [Fact]
+        public void ASaleToADollarCustomerIsSavedInDollarsAtTheRateTypedInTheRatesMenu()
+        {
+            using (var form = Open())
+            {
+                if (Dao.Count<TBL_PARA_BIRIMI>(x => x.ParaBirimAdi == "USD") == 0)
+                {
+                    AppServices.Workspace.Add(new TBL_PARA_BIRIMI { ParaBirimAdi = "USD", ParaBirimSembol = "$", Kur = 30, Sube_Id = AppServices.AktifSube.Id });
+                    Assert.True(AppServices.Workspace.CommitChanges());
+                }
+                if (Dao.Count<TBL_CARI>(x => x.CariKod == "QSD") == 0)
+                    Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "QSD", Unvan = "Dolar Market", Barkod = "QSD", ParaBirimi = "USD", Durum = true }, null).Successful);
+                int dollar = Dao.Single<TBL_PARA_BIRIMI>(x => x.ParaBirimAdi == "USD").Id;
+                var basket = Basket(form);
+                // The customer's currency is the document's; the rates menu (Alt+R) asks its rate
+                // in the exchange dialog (052).
+                Press(form, null, Keys.F7, Customer("QSD"));
+                Assert.Equal("USD", basket.DocumentCurrency.Para_Birimi_Ad);
+                Answering(() => Screen<ToolStripMenuItem>(form, "dÖVİZKURLARIToolStripMenuItem").PerformClick(), f =>
+                {
+                    Screen<Control>(f, "txtKur").Text = "32";
+                    f.DialogResult = DialogResult.OK;
+                });
+                Press(form, "110", Keys.Enter);
+                double total = basket.DocumentMainTotal;
+                Press(form, null, Keys.F1);
+                var document = Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId);
+                Assert.Equal(dollar, document.Evrak_Orj_Id);
+                Assert.Equal(32, document.Evrak_Orj_Kur, 4);
+                Assert.Equal(total / 32, document.Evrak_Orj_Tutar, 2);
+                Assert.Equal(total, document.Toplam_Tutar, 2);
+            }
+        }
+
+        [Fact]
+        public void EscapeClearsForACashierWithoutTheRightThroughAManagersLoginAndOnAnEmptyScreenClosesIt()
+        {
+            Open().Dispose();
+            if (Dao.Count<TBL_KULLANICI>(x => x.KullaniciAdi == "kasiyer") == 0)
+            {
+                var admin = AppServices.CurrentLoggedInUser;
+                var added = KULLANICILAR.Add(new KULLANICILAR.UserView { Id = -1, Ad = "Can", Soyad = "Er", KullanıcıAdı = "kasiyer", Şifre = "4242", Kasa = admin.Kasa.KasaAdi, Sube = admin.Sube.Sube_Adi });
+                Assert.True(added.Successful, added.ErrorMessage);
+                // Every right a user has no line for is given; this one is taken away.
+                int id = Dao.Single<TBL_KULLANICI>(x => x.KullaniciAdi == "kasiyer").Id;
+                AppServices.Workspace.Add(new TBL_KULLANICI_YETKI { Kullanici_Id = id, Name = PermissionService.Names2[7], Ekle = false });
+                Assert.True(AppServices.Workspace.CommitChanges());
+            }
+            try
+            {
+                using (var form = Open("4242", "kasiyer"))
+                {
+                    Press(form, "100", Keys.Enter);
+                    int documents = Dao.Count<TBL_EVRAK>(x => x.Id > 0);
+                    // Escape: no right to clear; the manager logs in, the sale is cleared, and the
+                    // cashier is logged in again.
+                    var texts = Press(form, null, Keys.Escape, f => f.DialogResult = DialogResult.OK, f =>
+                    {
+                        for (var until = DateTime.Now.AddSeconds(20); Screen<ComboBox>(f, "metroComboSube").SelectedIndex < 0 && DateTime.Now < until; )
+                            Application.DoEvents();
+                        Screen<Control>(f, "metroTextKullanici").Text = "Admin";
+                        Screen<Control>(f, "metroTextSifre").Text = "1";
+                        f.GetType().GetMethod("metroButtonGiris_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+                    });
+                    Assert.Equal(3, texts.Count);
+                    Assert.Empty(Basket(form).Urunler);
+                    Assert.Equal("kasiyer", AppServices.CurrentLoggedInUser.KullaniciAdi);
+                    Assert.Equal(documents, Dao.Count<TBL_EVRAK>(x => x.Id > 0));
+                }
+                // On the empty screen, opened as the program opens it, Escape asks to close:
+                // cancelled it stays, confirmed it closes.
+                bool stayed = false;
+                Answering(() => AppServices.QuickSalesModule.OpenScreen(), f =>
+                {
+                    Press((SaleViewForm)f, null, Keys.Escape, x => x.DialogResult = DialogResult.Cancel);
+                    stayed = f.Visible;
+                    Press((SaleViewForm)f, null, Keys.Escape);
+                });
+                Assert.True(stayed);
+            }
+            finally
+            {
+                Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            }
+        }
+
+        [Fact]
+        public void TheReceiptOfADiscountedSaleAtTwoVatRatesShowsItsDiscountAndEachRatesVat()
+        {
+            using (var form = Open())
+            {
+                var product = Dao.Single<TBL_URUN>(x => x.StokKod == "120");
+                product.Satis_KDV = 8;
+                AppServices.Workspace.Refresh(product);
+                // The receipt's template (the sales printer's) shows the discount and the VAT of each rate.
+                var template = Dao.Single<TBL_YAZICI_SABLON>(x => x.Ad == "FIS");
+                if (!template.Son_Tasarim.Contains("[Evrak:Indirim]"))
+                    template.Son_Tasarim += "\r\nINDIRIM : [Evrak:Indirim]\r\nKDV 8 : [Evrak:KDV %8]\r\nKDV 18 : [Evrak:KDV %18]";
+                AppServices.Workspace.Refresh(template);
+                Assert.True(AppServices.Workspace.CommitChanges());
+                AppServices.ParametreService.SalesPrinterName = "FIS";
+                string printed = System.IO.Path.Combine(LocalSettings.DocumentPath, "Printer");
+                var started = DateTime.Now.AddSeconds(-1);
+
+                Press(form, "100", Keys.Enter);
+                Press(form, "2*120", Keys.Enter);
+                var basket = Basket(form);
+                double before = basket.DocumentMainTotal;
+                Press(form, "10", Keys.F4, Pick("Evrak İskonto %"));
+                double discount = before - basket.DocumentMainTotal;
+                Press(form, null, Keys.F1);
+                // F12 after the sale prints its receipt on the sales printer.
+                Press(form, null, Keys.F12);
+                var moves = Dao.Query<TBL_URUN_HAREKET>(x => x.Evrak_Id == form.RecentDocumentId);
+                Func<int, string> vat = rate => Math.Round(moves.Where(x => x.Kdv_Oran == rate).Sum(x => x.Kdv_Tutar), 2).ToString();
+                Assert.NotEqual("0", vat(8));
+                var receipt = System.IO.Directory.GetFiles(printed).Where(f => System.IO.File.GetLastWriteTime(f) >= started).Select(System.IO.File.ReadAllText).Single();
+                Assert.Contains("INDIRIM : " + discount.ToString("N2"), receipt);
+                Assert.Contains("KDV 8 : " + vat(8), receipt);
+                Assert.Contains("KDV 18 : " + vat(18), receipt);
+            }
+        }
+
         // ---- the screen and its dialogs (as in QuickSaleCommandTests) ----
 
         /// <summary>Types the value into the grid's cell as the cashier does, and ends the edit.</summary>
@@ -94,11 +245,12 @@ namespace Welroria.Tests
             Application.DoEvents();
         }
 
-        static SaleViewForm Open()
+        /// <summary>The screen as the program opens it after that user's login.</summary>
+        static SaleViewForm Open(string password = "1", string user = "Admin")
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             TestDatabase.Enable();
-            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            Assert.True(LoginOperation.TryLogin(password, user));
             TestDatabase.LoadPlugins();
             var form = new ClosingForm();
             form.Show();
@@ -127,6 +279,18 @@ namespace Welroria.Tests
                 if (property != null) return (T)property.GetValue(form);
             }
             throw new ArgumentException(name);
+        }
+
+        /// <summary>Loads every customer in the search dialog and double-clicks the one of that code.</summary>
+        static Action<Form> Customer(string code)
+        {
+            return f =>
+            {
+                f.GetType().GetMethod("metroTile3_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+                var list = Screen<DataGridView>(f, "metroCustomerList");
+                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => ((VIEW_CARI)r.DataBoundItem).CariKod == code).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                f.GetType().GetMethod("metroCustomerList_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+            };
         }
 
         static Basket Basket(SaleViewForm form)
