@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using Welroria.Business.Basket;
 using Welroria.Business.Data;
 using Welroria.Business.Operation;
+using Welroria.Business.Types;
+using Welroria.Domain;
 using Welroria.Infrastructure;
 using Welroria.Infrastructure.Data.Model.Ayar;
 using Welroria.Infrastructure.Data.Model.Cari;
@@ -107,6 +109,54 @@ namespace Welroria.Tests
                 Press(form, "100", Keys.Enter);
                 Press(form, null, Keys.F1);
                 Assert.Equal(DateTime.Today, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Evrak_Tarih.Date);
+            }
+        }
+
+        [Fact]
+        public void TheFiscalMemoryReportIsPrintedForTheDaysChosenInTheDateControl()
+        {
+            using (var form = Open())
+            {
+                // The register (036 on its stand-in), connected as in the cash-register test.
+                if (Dao.Count<TBL_KDV_DEPARTMAN_AYAR>(x => x.KDV == 18) == 0)
+                {
+                    AppServices.Workspace.Add(new TBL_KDV_DEPARTMAN_AYAR { KDV = 18, DepartmanId = 1, Terminal_Id = LocalSettings.Terminal.TerminalId });
+                    Assert.True(AppServices.Workspace.CommitChanges());
+                }
+                string branch = AppServices.AktifSube.Sube_Adi;
+                Assert.Null(AppServices.EditCompany(TestDatabase.CompanyName));
+                Assert.Equal(SubeLoginStatus.Success, AppServices.SetSube(branch));
+                Assert.True(LoginOperation.TryLogin("1", "Admin"));
+                string journal = System.IO.Path.GetTempFileName();
+                var settings = LocalSettings.CashRegisterPOS;
+                Environment.SetEnvironmentVariable("GMP3_JOURNAL", journal);
+                LocalSettings.CashRegisterPOS = new Tax { FiscalId = "BK30000004", IpAdress = "/dev/ttyS9" };
+                AppServices.ProgramName = "DordaRen";
+                var register = new IImport("Welroria.Modules.BekoModule.dll").TaxModule.Single();
+                ExtensionService.TaxService = register;
+                try
+                {
+                    Press(form, null, Keys.F21);
+                    // F24 (outside a sale), confirmed, prints the fiscal memory report of the days
+                    // picked in the date control (022).
+                    var texts = Press(form, null, Keys.F24, f => f.DialogResult = DialogResult.OK, f =>
+                    {
+                        Screen<DateTimePicker>(f, "date1").Value = DateTime.Today.AddDays(-6);
+                        Screen<DateTimePicker>(f, "date2").Value = DateTime.Today;
+                        f.GetType().GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+                    });
+                    Assert.Contains("MALİ HAFIZA RAPORU " + DateTime.Today.AddDays(-6).ToString("dd.MM.yyyy") + " - " + DateTime.Today.ToString("dd.MM.yyyy"), System.IO.File.ReadAllText(journal));
+                    Assert.Equal(Welroria.Localization.Properties.Resources.Message_IslemBasarili, texts.Last());
+                }
+                finally
+                {
+                    ExtensionService.TaxService = null;
+                    AppServices.ProgramName = "";
+                    register.CloseConnection();
+                    LocalSettings.CashRegisterPOS = settings;
+                    LocalSettings.SaveSettings();
+                    Environment.SetEnvironmentVariable("GMP3_JOURNAL", null);
+                }
             }
         }
 
