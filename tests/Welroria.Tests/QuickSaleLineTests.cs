@@ -62,9 +62,14 @@ namespace Welroria.Tests
                 Press(form, "110", Keys.Enter);
                 var basket = Basket(form);
                 var grid = Screen<DataGridView>(form, "GridView");
-                // The quantity typed into the line's cell.
-                Edit(grid, grid.Rows.Cast<DataGridViewRow>().First(r => ((BasketView)r.DataBoundItem).StokKod == "110").Cells["Miktar"], "4");
+                // The quantity typed into the line's cell; a zero takes the line out.
+                Func<string, DataGridViewCell> quantity = code => grid.Rows.Cast<DataGridViewRow>().First(r => ((BasketView)r.DataBoundItem).StokKod == code).Cells["Miktar"];
+                Edit(grid, quantity("110"), "4");
                 Assert.Equal(4, basket.Urunler.Single(x => x.StokKod == "110").Miktar);
+                Press(form, "120", Keys.Enter);
+                Edit(grid, quantity("120"), "0");
+                Assert.DoesNotContain(basket.Urunler, x => x.StokKod == "120");
+                Assert.Equal(2, grid.Rows.Count);
                 // F4 "Fiyat" and "Tutar İskonto" open the first line's cell for the value (a sale's
                 // price with VAT, as the shop's prices are).
                 Press(form, null, Keys.F4, Pick("Fiyat"));
