@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Welroria.Business.Data;
+using Welroria.Business.Operation;
+using Welroria.Infrastructure.Data.Model.Cari;
+using Welroria.Infrastructure.Data.Model.Hareket;
+using Welroria.Modules.CustomerModule;
+using Welroria.Modules.InvoiceModule;
+using Welroria.Persistance.Data;
+using Xunit;
+
+namespace Welroria.Tests
+{
+    /// <summary>
+    /// The document browser's (046) own menu: document information through 062's dialog, the
+    /// table print, and the screens and files it opens (POS, order picking, shifts, HR and GTF
+    /// files, route report).
+    /// </summary>
+    public class DocumentMenuTests
+    {
+        [Fact]
+        public void EditingTheDocumentInformationSavesTheChangedFieldsOnTheDocument()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            int id = DocumentTests.SellForCash("130").Evrak_Id;
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "TES1", Unvan = "Teslim Alan", Barkod = "TES1" }, null).Successful);
+            var receiver = Dao.Single<TBL_CARI>(x => x.CariKod == "TES1");
+            foreach (var name in new[] { "Merkez A", "Merkez B" })
+                Assert.True(SORUMLULUK_MERKEZI.EkleVeGuncelle(new QSorumlulukMerkeziClass { SorumlulukMerkeziAdi = name }).Basarili);
+            var invoiceDate = DateTime.Today.AddDays(-1);
+
+            using (var view = DocumentBrowserTests.Shown())
+            {
+                DocumentBrowserTests.Select(view, id);
+                // The menu's "edit document information" opens 062's dialog; the user types in it,
+                // picks the delivery customer with F4 and the second cost centre, and confirms.
+                Run(() => CustomerTests.Call(view, "eVRAKBİLGİDEĞİŞTİRToolStripMenuItem_Click", view, EventArgs.Empty), f =>
+                {
+                    if (f is ScreenInvoiceView dialog)
+                    {
+                        dialog.InvoiceNumber = "ABC-123";
+                        dialog.InvoiceDate = invoiceDate;
+                        dialog.InvoiceDesc = "Kapıya teslim";
+                        dialog.Decs2 = "İkinci açıklama";
+                        dialog.Kargo = "Hızlı Kargo";
+                        dialog.KargoTakipNumarasi = "TK42";
+                        dialog.BeginInvoke(new Action(() =>
+                        {
+                            var box = ProductTests.Field<Control>(dialog, "metroTeslimatCari");
+                            CustomerTests.Call(dialog, "Field_KeyDown", box, new KeyEventArgs(Keys.F4));
+                            ProductTests.Field<ComboBox>(dialog, "metroSorumlulukMerkezi").SelectedItem = "Merkez B";
+                            CustomerTests.Call(dialog, "metroTamam_Click", dialog, EventArgs.Empty);
+                        }));
+                        return true;
+                    }
+                    if (f is CustomerSearch1 list)
+                        list._selectedCustomer = new VIEW_CARI { Id = receiver.Id, CariKod = receiver.CariKod, Unvan = receiver.Unvan };
+                    return false;
+                });
+            }
+
+            var document = Dao.Single<TBL_EVRAK>(x => x.Id == id);
+            Assert.Equal("ABC-123", document.Fatura_No);
+            Assert.Equal(invoiceDate, document.Evrak_Tarih.Date);
+            Assert.Equal("Kapıya teslim", document.Aciklama);
+            Assert.Equal("İkinci açıklama", document.Aciklama1);
+            Assert.Equal("Hızlı Kargo", document.Kargo);
+            Assert.Equal("TK42", document.Kargo_Takip_Numarasi);
+            Assert.Equal(receiver.Id, document.Teslimat_Cari_Id);
+            Assert.Equal(SORUMLULUK_MERKEZI.Getir().Single(x => x.SorumlulukMerkeziAdi == "Merkez B").Id, document.SorumlulukMerkezi_Id);
+            // The document's movements follow its new date.
+            Assert.All(Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == id).ToList(), r => Assert.Equal(invoiceDate, r.Evrak_Tarih.Date));
+        }
+
+        /// <summary>
+        /// Runs the action and answers each modal form it opens: fill first, then OK unless fill
+        /// answers it itself (returns true). Returns the texts of the message boxes.
+        /// </summary>
+        static List<string> Run(Action action, Func<Form, bool> fill)
+        {
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var texts = new List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Modal && f.Visible).ToList())
+                    {
+                        seen.Add(f);
+                        var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        if (text != null) texts.Add((string)text.GetValue(f));
+                        if (!fill(f)) f.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                action();
+                timer.Stop();
+            }
+            return texts;
+        }
+    }
+}
