@@ -628,7 +628,7 @@ namespace Welroria.Modules.DocumentDetailModule
                     {
                         // The edit is aborted before anything is saved when a changed field is
                         // disabled for editing. The checks stop at the first blocked field.
-                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description, invoice2.InvoiceDescChanged)) return;
+                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description, invoice2.InvoiceDescriptionChanged)) return;
                         if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description2, invoice2.InvoiceDescription1Changed)) return;
                         if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description3, invoice2.InvoiceDescription2Changed)) return;
                         if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description4, invoice2.InvoiceDescription3Changed)) return;

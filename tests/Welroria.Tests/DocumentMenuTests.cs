@@ -47,8 +47,7 @@ namespace Welroria.Tests
                         dialog.InvoiceDate = invoiceDate;
                         dialog.InvoiceDesc = "Kapıya teslim";
                         dialog.Decs2 = "İkinci açıklama";
-                        dialog.Kargo = "Hızlı Kargo";
-                        dialog.KargoTakipNumarasi = "TK42";
+                                dialog.KargoTakipNumarasi = "TK42";
                         dialog.BeginInvoke(new Action(() =>
                         {
                             var box = ProductTests.Field<Control>(dialog, "metroTeslimatCari");
@@ -75,6 +74,47 @@ namespace Welroria.Tests
             Assert.Equal(SORUMLULUK_MERKEZI.Getir().Single(x => x.SorumlulukMerkeziAdi == "Merkez B").Id, document.SorumlulukMerkezi_Id);
             // The document's movements follow its new date.
             Assert.All(Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == id).ToList(), r => Assert.Equal(invoiceDate, r.Evrak_Tarih.Date));
+        }
+
+        [Fact]
+        public void TheHandheldInvoiceDialogAndTheDeliveryDetailsHandBackWhatWasTyped()
+        {
+            TestDatabase.Enable();
+            TestDatabase.LoadPlugins();
+            var invoices = Welroria.Services.AddonService.AddonService.InvoiceView;
+            Welroria.Infrastructure.LocalSettings.SmartDeviceEnabled = true;
+            Welroria.Domain.Model.Model.Invoice.QInvoice invoice = null;
+            try
+            {
+                // The handheld layout's dialog: serial, number and description typed, Return on
+                // the last field confirms.
+                Run(() => invoice = invoices.OpenInvoiceModule(null), f =>
+                {
+                    ProductTests.Field<Control>(f, "documentInvoiceNumberSerial").Text = "EL";
+                    ProductTests.Field<Control>(f, "documentInvoiceSerialNumber").Text = "7";
+                    ProductTests.Field<Control>(f, "metroAciklama").Text = "El terminali";
+                    CustomerTests.Call(f, "metroTemizle_Click", f, EventArgs.Empty);
+                    return true;
+                });
+            }
+            finally
+            {
+                Welroria.Infrastructure.LocalSettings.SmartDeviceEnabled = false;
+            }
+            Assert.Equal("EL-7", invoice.InvoiceNumber);
+            Assert.Equal("El terminali", invoice.InvoiceDesc);
+
+            // The delivery details (no caller in the tree reaches them but the module itself): what
+            // was typed comes back.
+            Welroria.Domain.Model.Model.Invoice.QTeslimatDetay detail = null;
+            Run(() => detail = ((IScreenInvoiceView)invoices).TeslimatDetay(new Welroria.Domain.Model.Model.Invoice.QTeslimatDetay { Adi = "Ali" }), f =>
+            {
+                var dialog = (TeslimatDetay)f;
+                dialog.Plaka = "34 AB 12";
+                CustomerTests.Call(f, "metroTemizle_Click", f, EventArgs.Empty);
+                return true;
+            });
+            Assert.Equal(new[] { "Ali", "34 AB 12" }, new[] { detail.Adi, detail.Plaka });
         }
 
         /// <summary>
