@@ -1,15 +1,20 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Welroria.Business.Data;
 using Welroria.Business.Operation;
+using Welroria.Infrastructure.Data.Model.Ayar;
 using Welroria.Infrastructure.Data.Model.Cari;
 using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Modules.CustomerModule;
 using Welroria.Modules.InvoiceModule;
+using Welroria.Modules.SettingsModule.UI;
 using Welroria.Persistance.Data;
+using Welroria.Services;
 using Xunit;
 
 namespace Welroria.Tests
@@ -115,6 +120,60 @@ namespace Welroria.Tests
                 return true;
             });
             Assert.Equal(new[] { "Ali", "34 AB 12" }, new[] { detail.Adi, detail.Plaka });
+        }
+
+        [Fact]
+        public void TheDocumentTableIsPrintedWithTheTemplateAndPrinterSetUpFromTheBrowser()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            int id = DocumentTests.SellForCash("130").Evrak_Id;
+            string number = Dao.Single<TBL_EVRAK>(x => x.Id == id).Fatura_No;
+            string printed = Path.Combine(Welroria.Infrastructure.LocalSettings.DocumentPath, "Printer");
+            var started = DateTime.Now.AddSeconds(-1);
+
+            using (var view = DocumentBrowserTests.Shown())
+            {
+                // Ctrl+1 turns print editing on: the print menu opens the printer settings of the
+                // document table, where a template and a (serial) printer are saved.
+                var grid = ProductTests.Field<DataGridView>(view, "metroDocumentDetail");
+                // The template names the column by its caption, as the table shows it.
+                string column = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "InvoiceNumber").HeaderText;
+                Run(() => CustomerTests.Call(view, "metroDocumentDetail_KeyUp", grid, new KeyEventArgs(Keys.Control | Keys.D1)), f => false);
+                Run(() => CustomerTests.Call(view, "yAZDIRToolStripMenuItem_Click", view, EventArgs.Empty), f =>
+                {
+                    if (f is PrinterSettingsUI)
+                    {
+                        ProductTests.Field<Control>(f, "txtSablonAdi").Text = "EVRAK LISTE";
+                        ProductTests.Field<Control>(f, "txtSatir").Text = "<[" + column + "]>";
+                        CustomerTests.Call(f, "btnSablonKaydet_Click", f, EventArgs.Empty);
+                        ProductTests.Field<BindingList<TBL_YAZICI>>(f, "yazicilar").Add(new TBL_YAZICI { Aciklama = "Evrak Yazıcısı", Yazici_Turu = (int)YAZICI_TURU.SERIAL, Yazici_Baglanti_Noktasi = "COM1" });
+                        CustomerTests.Call(f, "btnYaziciKaydet_Click", f, EventArgs.Empty);
+                        f.Close();
+                        return true;
+                    }
+                    return Choose(f, 1);
+                });
+                // Print editing off: the print menu prints the document table ("Satır") on the
+                // printer picked from the table's printers.
+                Run(() => CustomerTests.Call(view, "metroDocumentDetail_KeyUp", grid, new KeyEventArgs(Keys.Control | Keys.D1)), f => false);
+                Assert.Empty(Run(() => CustomerTests.Call(view, "yAZDIRToolStripMenuItem_Click", view, EventArgs.Empty), f => Choose(f, 1) || Choose(f, 0)));
+            }
+
+            Assert.Equal("DocumentDetailView-DocumentDetail", Dao.Single<TBL_YAZICI>(x => x.Aciklama == "Evrak Yazıcısı").FormAdi);
+            // The serial printer is a device: the printer stand-in writes what it would print.
+            var outputs = Directory.GetFiles(printed, "TABLO-*.txt").Where(f => File.GetLastWriteTime(f) >= started).Select(File.ReadAllText);
+            Assert.Contains(outputs, text => text.Contains("<" + number + ">"));
+        }
+
+        /// <summary>Picks the option of the given index in an option list; false for other forms.</summary>
+        static bool Choose(Form f, int index)
+        {
+            var button = f is Welroria.Controls.OptionControl.DynamicOptionsList ? f.Controls.Find("option" + index, true).FirstOrDefault() as Button : null;
+            if (button == null || !button.Visible) return false;
+            button.PerformClick();
+            return true;
         }
 
         /// <summary>
