@@ -129,7 +129,8 @@ namespace Welroria.Tests
             Assert.True(LoginOperation.TryLogin("1", "Admin"));
             TestDatabase.LoadPlugins();
             int id = DocumentTests.SellForCash("130").Evrak_Id;
-            string number = Dao.Single<TBL_EVRAK>(x => x.Id == id).Fatura_No;
+            const string number = "PRN-1";
+            Assert.True(EVRAK.EvrakBilgiDuzenle(id, new Welroria.Domain.Model.Model.Invoice.QInvoice { InvoiceNumber = number, InvoiceNumberChanged = true }).Basarili);
             string printed = Path.Combine(Welroria.Infrastructure.LocalSettings.DocumentPath, "Printer");
             var started = DateTime.Now.AddSeconds(-1);
 
