@@ -168,6 +168,105 @@ namespace Welroria.Tests
             Assert.Contains(outputs, text => text.Contains("<" + number + ">"));
         }
 
+        [Fact]
+        public void BankPosReconciliationBooksTheBanksCreditIntoTheBankSafe()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            Assert.True(KASALAR.Refresh(null, "POS Banka", (int)Welroria.Business.Types.PaymentType.BANKA, 1, true, true, null, null, null).Successful);
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "BNK1", Unvan = "Banka A", Barkod = "BNK1" }, null).Successful);
+            var bank = Dao.Single<TBL_CARI>(x => x.CariKod == "BNK1");
+
+            List<string> refused = null, confirmed = null;
+            using (var view = DocumentBrowserTests.Shown())
+                Run(() => CustomerTests.Call(view, "pOSToolStripMenuItem_Click", view, EventArgs.Empty), f =>
+                {
+                    if (!(f is Welroria.Modules.DocumentDetailModule.POS pos)) return false;
+                    pos.BeginInvoke(new Action(() =>
+                    {
+                        try
+                        {
+                            // Confirming before a bank is picked is refused; then the bank safe,
+                            // the bank and the credit are given and confirmed.
+                            refused = Run(() => CustomerTests.Call(pos, "Onayla_Click", pos, EventArgs.Empty), g => false);
+                            Run(() => CustomerTests.Call(pos, "metroKasaSec_Click", pos, EventArgs.Empty), g => Choose(g, 0));
+                            Run(() => CustomerTests.Call(pos, "metroBankaSec_Click", pos, EventArgs.Empty), g =>
+                            {
+                                if (g is CustomerSearch1 list) list._selectedCustomer = new VIEW_CARI { Id = bank.Id, CariKod = bank.CariKod, Unvan = bank.Unvan };
+                                return false;
+                            });
+                            ProductTests.Field<Control>(pos, "metroBankaKredi").Text = "250";
+                            confirmed = Run(() => CustomerTests.Call(pos, "Onayla_Click", pos, EventArgs.Empty), g => Choose(g, 0));
+                        }
+                        finally { pos.Close(); }
+                    }));
+                    return true;
+                });
+
+            Assert.Equal(new[] { "Banka seçiniz" }, refused);
+            Assert.Equal(new[] { Welroria.Localization.Properties.Resources.Message_IslemBasarili }, confirmed);
+            int safe = KASALAR.GetId("POS Banka");
+            var entry = Dao.Single<TBL_CARI_HESAP_HAREKET>(x => x.Kasa_Id == safe);
+            var document = Dao.Single<TBL_EVRAK>(x => x.Id == entry.Evrak_Id);
+            Assert.Equal((int)Welroria.Business.Types.EVRAK_TURLERI.TAHSILAT, document.Evrak_Tipi);
+            Assert.Equal(bank.Id, document.Cari_Id);
+            Assert.Equal(250, document.Toplam_Tutar, 2);
+            Assert.Equal(250, CARILER.CustomerBalance("BNK1"), 2);
+        }
+
+        [Fact]
+        public void OrderPickingDeliversThePickedAmountAndRecordsItOnTheOrder()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "SIP1", Unvan = "Sipariş Veren", Barkod = "SIP1" }, null).Successful);
+            var customer = Dao.Single<TBL_CARI>(x => x.CariKod == "SIP1");
+            var user = AppServices.CurrentLoggedInUser;
+            double price = Dao.Single<Welroria.Infrastructure.Data.Model.Urun.TBL_URUN>(x => x.StokKod == "130").Satis_Fiyat;
+            var order = EVRAK.Save(new List<QProduct> { new QProduct { StokKod = "130", Barkod = "130", Amount = 5, DocumentAmount = 5, CurrencyRate = 1, Fiyat = price, FiyatVergili = price, TaxRate = 18, StoreName = user.Depo.DepoAd } },
+                new QDocument { MainTotal = 5 * price, Currency = PARA_BIRIMI.GetMainCurrency, Document_Type = (int)Welroria.Business.Types.EVRAK_TURLERI.Sipariş, Customer = customer, SourceStore = user.Depo.DepoAd },
+                new List<QSafeRegister>(), false, null);
+            Assert.True(order.Basarili, order.Mesaj);
+            var orderGuid = Dao.Single<TBL_EVRAK>(x => x.Id == order.Evrak_Id).Evrak_Guid;
+
+            using (var view = DocumentBrowserTests.Shown())
+            {
+                DocumentBrowserTests.Select(view, order.Evrak_Id);
+                Run(() => CustomerTests.Call(view, "sİPARİŞKARŞILAMAToolStripMenuItem_Click", view, EventArgs.Empty), f =>
+                {
+                    if (!(f is Welroria.Modules.DocumentDetailModule.SiparisToplama picking)) return false;
+                    picking.BeginInvoke(new Action(() =>
+                    {
+                        // Confirming with no customer or store is refused; then 2 of the 5 are
+                        // picked for the ordering customer and confirmed.
+                        try
+                        {
+                        Run(() => CustomerTests.Call(picking, "Onayla_Click", picking, EventArgs.Empty), g => false);
+                        var amount = ProductTests.Field<Control>(picking, "metroKarsilanacakMiktar");
+                        amount.Text = "2";
+                        CustomerTests.Call(picking, "metroKarsilanacakMiktar_KeyDown", amount, new KeyEventArgs(Keys.Return));
+                        Run(() => CustomerTests.Call(picking, "metroCariSec_Click", picking, EventArgs.Empty), g =>
+                        {
+                            if (g is CustomerSearch1 list) list._selectedCustomer = new VIEW_CARI { Id = customer.Id, CariKod = customer.CariKod, Unvan = customer.Unvan };
+                            return false;
+                        });
+                        Run(() => CustomerTests.Call(picking, "Onayla_Click", picking, EventArgs.Empty), g => false);
+                        }
+                        finally { if (!picking.IsDisposed) picking.Close(); }
+                    }));
+                    return true;
+                });
+            }
+
+            var picked = Dao.Single<Welroria.Infrastructure.Data.Model.Urun.TBL_URUN_SIPARIS_KARSILIK>(x => x.Siparis_UUID == orderGuid);
+            var delivery = Dao.Single<TBL_EVRAK>(x => x.Evrak_Guid == picked.Evrak_UUID);
+            Assert.Equal(customer.Id, delivery.Cari_Id);
+            Assert.Equal(2, Dao.Single<TBL_URUN_HAREKET>(x => x.Evrak_Id == delivery.Id).Ana_Miktar, 2);
+            Assert.Equal(2, Dao.Single<TBL_URUN_HAREKET>(x => x.Evrak_Id == order.Evrak_Id).Karsilanan_Miktar, 2);
+        }
+
         /// <summary>Picks the option of the given index in an option list; false for other forms.</summary>
         static bool Choose(Form f, int index)
         {
@@ -183,12 +282,16 @@ namespace Welroria.Tests
         /// </summary>
         static List<string> Run(Action action, Func<Form, bool> fill)
         {
+            // A Run started from within a dialog answers the forms that open meanwhile; the outer
+            // one waits.
+            int level = ++depth;
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var texts = new List<string>();
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
+                    if (level != depth) return;
                     foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Modal && f.Visible).ToList())
                     {
                         seen.Add(f);
@@ -198,10 +301,12 @@ namespace Welroria.Tests
                     }
                 };
                 timer.Start();
-                action();
-                timer.Stop();
+                try { action(); }
+                finally { depth--; }
             }
             return texts;
         }
+
+        static int depth;
     }
 }
