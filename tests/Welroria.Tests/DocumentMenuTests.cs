@@ -267,6 +267,59 @@ namespace Welroria.Tests
             Assert.Equal(2, Dao.Single<TBL_URUN_HAREKET>(x => x.Evrak_Id == order.Evrak_Id).Karsilanan_Miktar, 2);
         }
 
+        [Fact]
+        public void TheShiftsScreenListsTheShiftWithItsCashAndEndsIt()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            Assert.Null(VARDIYA.VardiyaBaslat().HataMesaj);
+            int shift = Dao.Single<Welroria.Infrastructure.Data.Model.TBL_VARDIYA_HAREKET>(x => x.Bitis_Tarih == null).Id;
+            // With shifts on, a cash sale belongs to the open shift.
+            AppServices.ParametreService.VardiyaAktif = true;
+            double total;
+            try
+            {
+                int sale = DocumentTests.SellForCash("130").Evrak_Id;
+                total = Dao.Single<TBL_EVRAK>(x => x.Id == sale).Toplam_Tutar;
+            }
+            finally
+            {
+                AppServices.ParametreService.VardiyaAktif = false;
+            }
+
+            Welroria.Modules.DocumentDetailModule.Vardiya.QVardiya listed = null;
+            List<string> unfinished = null, ended = null, noAmount = null;
+            using (var view = DocumentBrowserTests.Shown())
+                Run(() => CustomerTests.Call(view, "vARDİYADETAYLARIToolStripMenuItem_Click", view, EventArgs.Empty), f =>
+                {
+                    if (!(f is Welroria.Modules.DocumentDetailModule.Vardiya screen)) return false;
+                    screen.BeginInvoke(new Action(() =>
+                    {
+                        try
+                        {
+                            // Today's shifts (the date choice confirmed as it opens); a shift is
+                            // approved only once ended, and only with an amount.
+                            Run(() => CustomerTests.Call(screen, "metroTarih_Click", screen, EventArgs.Empty), g => false);
+                            listed = screen.SeciliVardiya;
+                            unfinished = Run(() => CustomerTests.Call(screen, "Onayla_Click", screen, EventArgs.Empty), g => false);
+                            ended = Run(() => CustomerTests.Call(screen, "metroVardiyaBitir_Click", screen, EventArgs.Empty), g => false);
+                            CustomerTests.Call(screen, "metroTarih_Click", screen, EventArgs.Empty);
+                            noAmount = Run(() => CustomerTests.Call(screen, "Onayla_Click", screen, EventArgs.Empty), g => false);
+                        }
+                        finally { screen.Close(); }
+                    }));
+                    return true;
+                });
+
+            Assert.Equal(shift, listed.Vardiya_Id);
+            Assert.Equal(total, listed.HesaplananNakit, 2);
+            Assert.Equal(new[] { "Vardiya bitirilmeden onaylanamaz." }, unfinished);
+            Assert.Equal(new[] { Welroria.Localization.Properties.Resources.Message_IslemBasarili }, ended);
+            Assert.NotNull(Dao.Single<Welroria.Infrastructure.Data.Model.TBL_VARDIYA_HAREKET>(x => x.Id == shift).Bitis_Tarih);
+            Assert.Equal(new[] { Welroria.Localization.Properties.Resources.ErrorMessage_KasaKayitlari_Tutar }, noAmount);
+        }
+
         /// <summary>Picks the option of the given index in an option list; false for other forms.</summary>
         static bool Choose(Form f, int index)
         {
