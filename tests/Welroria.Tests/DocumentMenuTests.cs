@@ -320,6 +320,45 @@ namespace Welroria.Tests
             Assert.Equal(new[] { Welroria.Localization.Properties.Resources.ErrorMessage_KasaKayitlari_Tutar }, noAmount);
         }
 
+        [Fact]
+        public void AGtfFileIsReadAsAQuickSaleWhichTheHrFileWritesBackAndTheRouteReportNeedsItsModule()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            double price = Dao.Single<Welroria.Infrastructure.Data.Model.Urun.TBL_URUN>(x => x.StokKod == "130").Satis_Fiyat;
+            string amount = (2 * price).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            string gtf = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_satis.gtf");
+            File.WriteAllText(gtf, string.Join("\r\n", "H;77;" + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss") + ";1;" + AppServices.CurrentLoggedInUser.Id + ";" + amount, "U;130;2;" + amount, "O;" + amount + ";1"));
+            string hr = Path.Combine(Environment.CurrentDirectory, "HR" + DateTime.Now.ToString("ddMMyy") + ".001");
+
+            using (var view = DocumentBrowserTests.Shown())
+            {
+                // GTF: the file picked in the file dialog is saved as a quick sale.
+                Assert.Equal(new[] { Welroria.Localization.Properties.Resources.Message_IslemBasarili }, Run(() => CustomerTests.Call(view, "gTFDOSYASIALToolStripMenuItem_Click", view, EventArgs.Empty), f =>
+                {
+                    var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as FileDialog;
+                    if (dialog == null) return false;
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = gtf;
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                    return true;
+                }));
+                var sale = Dao.Single<TBL_EVRAK>(x => x.Aciklama2 == "Fiş No : 77");
+                Assert.Equal((int)Welroria.Business.Types.EVRAK_TURLERI.EVRAK_HIZLI_SATIS, sale.Evrak_Tipi);
+                Assert.Equal(2, Dao.Single<TBL_URUN_HAREKET>(x => x.Evrak_Id == sale.Id).Ana_Miktar, 2);
+
+                // HR: the listed quick sales are written back in the same layout.
+                CustomerTests.Call(view, "Screen_KeyDown", view, new KeyEventArgs(Keys.F5));
+                Assert.Equal(new[] { Welroria.Localization.Properties.Resources.Message_IslemBasarili }, Run(() => CustomerTests.Call(view, "hRDOSYASIOLUŞTURToolStripMenuItem_Click", view, EventArgs.Empty), f => false));
+                Assert.Contains("U;130;2;" + amount, File.ReadAllLines(hr));
+
+                // The route report prints through a report module that this tree does not ship.
+                Assert.Equal(new[] { Welroria.Localization.Properties.Resources.ErrorMessage_ModuleNotInstalled }, Run(() => CustomerTests.Call(view, "toolRotaSonuRaporu_Click", view, EventArgs.Empty), f => false));
+            }
+            File.Delete(gtf);
+            File.Delete(hr);
+        }
+
         /// <summary>Picks the option of the given index in an option list; false for other forms.</summary>
         static bool Choose(Form f, int index)
         {
