@@ -52,7 +52,8 @@ namespace Welroria.Tests
                         dialog.InvoiceDate = invoiceDate;
                         dialog.InvoiceDesc = "Kapıya teslim";
                         dialog.Decs2 = "İkinci açıklama";
-                                dialog.KargoTakipNumarasi = "TK42";
+                        dialog.Kargo = "Hızlı Kargo";
+                        dialog.KargoTakipNumarasi = "TK42";
                         dialog.BeginInvoke(new Action(() =>
                         {
                             var box = ProductTests.Field<Control>(dialog, "metroTeslimatCari");
@@ -379,6 +380,7 @@ namespace Welroria.Tests
             int level = ++depth;
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var texts = new List<string>();
+            var handled = new List<Form>();
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
@@ -387,6 +389,7 @@ namespace Welroria.Tests
                     foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Modal && f.Visible).ToList())
                     {
                         seen.Add(f);
+                        handled.Add(f);
                         var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         if (text != null) texts.Add((string)text.GetValue(f));
                         if (!fill(f)) f.DialogResult = DialogResult.OK;
@@ -396,6 +399,9 @@ namespace Welroria.Tests
                 try { action(); }
                 finally { depth--; }
             }
+            // The screens show their dialogs without disposing them; Mono's finalizer thread
+            // cannot dispose a form (GDI+ fails and ends the process), so they are disposed here.
+            foreach (var f in handled.Where(f => !f.IsDisposed)) f.Dispose();
             return texts;
         }
 
