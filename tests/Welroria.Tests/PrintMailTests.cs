@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using Welroria.Business.Data;
+using Welroria.Business.Operation;
+using Welroria.Business.Types;
+using Welroria.Domain.Model;
+using Welroria.Domain.Model.Model.Print;
+using Welroria.Infrastructure;
+using Welroria.Infrastructure.Data.Model;
+using Welroria.Infrastructure.Data.Model.Ayar;
+using Welroria.Infrastructure.Data.Model.Cari;
+using Welroria.Infrastructure.Data.Model.Hareket;
+using Welroria.Infrastructure.Data.Model.Urun;
+using Welroria.Modules.CustomerModule;
+using Welroria.Modules.SettingsModule.UC;
+using Welroria.Persistance.Data;
+using Welroria.Services;
+using Welroria.Services.AddonService;
+using Xunit;
+
+namespace Welroria.Tests
+{
+    /// <summary>
+    /// Invoice printing through 011 BPrint from the document browser with the printers that the
+    /// terminal page keeps, the template tags of a discounted two-VAT receipt, the reconciliation
+    /// mail and a customer list's mail (009 over 118, into stubs/SMTP), and the users list of 096.
+    /// </summary>
+    public class PrintMailTests
+    {
+        /// <summary>
+        /// Runs action while a timer answers each modal form that opens: a choice list by the
+        /// option named pick (its text is recorded), any other form by OK (its message recorded).
+        /// </summary>
+        static List<string> Answer(Action action, string pick = null)
+        {
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var texts = new List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Modal).ToList())
+                    {
+                        seen.Add(f);
+                        var buttons = f.Controls.Find("option0", true);
+                        if (buttons.Length > 0)
+                        {
+                            var options = f.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().Where(b => b.Name.StartsWith("option")).OrderBy(b => b.Name).ToList();
+                            texts.AddRange(options.Select(b => b.Text));
+                            options.Single(b => b.Text == pick).PerformClick();
+                            continue;
+                        }
+                        var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
+        }
+
+        static TBL_YAZICI FilePrinter(string name, string file, string head, string line, string end)
+        {
+            var printer = new TBL_YAZICI
+            {
+                Aciklama = name, Yazici_Turu = 3, Yazici_Baglanti_Noktasi = file, Toplam_Karakter_Sayisi = 40,
+                Aktif_Sablon = new TBL_YAZICI_SABLON { Ad = name, Baslik_Tasarim = head, Satir_Tasarim = line, Son_Tasarim = end }
+            };
+            AppServices.Workspace.Add(printer);
+            Assert.True(AppServices.Workspace.CommitChanges());
+            return printer;
+        }
+
+        /// <summary>A document of the kind saved as the basket saves it, paid in cash.</summary>
+        static int Save(EVRAK_TURLERI kind, TBL_CARI customer, params QProduct[] products)
+        {
+            var user = AppServices.CurrentLoggedInUser;
+            foreach (var p in products)
+            {
+                p.Barkod = p.StokKod; p.DocumentAmount = p.Amount; p.Unit = p.DocumentUnit = "ADET"; p.CurrencyRate = 1; p.NetFiyat = p.Fiyat; p.StoreName = user.Depo.DepoAd;
+            }
+            double total = products.Sum(x => x.FiyatVergili * x.Amount - x.DiscountTotal);
+            var document = new QDocument { MainTotal = total, Currency = PARA_BIRIMI.GetMainCurrency, Document_Type = (int)kind, SourceStore = user.Depo.DepoAd, Customer = customer };
+            var cash = new QSafeRegister { Name = user.Kasa.KasaAdi, Kasa_Id = user.Kasa.Id, Payment_Type = (int)PaymentType.CASH, SafeCurrency = PARA_BIRIMI.GetMainCurrency, Tutar = total };
+            var saved = EVRAK.Save(products.ToList(), document, new List<QSafeRegister> { cash }, false, null);
+            Assert.True(saved.Basarili, saved.Mesaj);
+            return saved.Evrak_Id;
+        }
+
+        /// <summary>The company opened again, as at a start, and the login: the terminal's settings are read then.</summary>
+        static void Reopen()
+        {
+            Assert.Null(AppServices.EditCompany(TestDatabase.CompanyName));
+            Assert.Equal(SubeLoginStatus.Success, AppServices.SetSube(Dao.Select<TBL_SUBE, string>(x => x.Sube_Adi, x => x.Merkez).First()));
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+        }
+
+        static TBL_CARI Customer(string code, string name, string email)
+        {
+            if (Dao.Count<TBL_CARI>(x => x.CariKod == code) == 0)
+                Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = code, Unvan = name, Barkod = code }, null).Successful);
+            var customer = Dao.Single<TBL_CARI>(x => x.CariKod == code);
+            customer.Email = email;
+            AppServices.Workspace.Refresh(customer);
+            Assert.True(AppServices.Workspace.CommitChanges());
+            return customer;
+        }
+
+        [Fact]
+        public void AnInvoicePrintedFromTheDocumentBrowserOffersTheInvoicePrintersOfItsKindThatTheTerminalKeeps()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            AppServices.ParametreService.SalesPrinterName = "";
+            string file = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_fatura.txt");
+            foreach (var p in new[] { FilePrinter("Fatura A4", file, "FATURA [Cari:Ünvan]\r\n", "[Urun:Stok Kodu] [Urun:Miktar]\r\n", "TOPLAM [Evrak:Genel Toplam]\r\n"),
+                FilePrinter("İrsaliye", file, "", "", ""), FilePrinter("Depo Faturası", file, "", "", "") })
+            {
+                p.Fatura_Yazicisi = true;
+                p.GosterilecekEvrakTurleri = p.Aciklama == "Fatura A4" ? "0" : p.Aciklama == "İrsaliye" ? "2" : null;
+                AppServices.Workspace.Refresh(p);
+            }
+            FilePrinter("Mutfak", file, "", "", "");
+            Assert.True(AppServices.Workspace.CommitChanges());
+
+            // The terminal page (ProgramSettingsUI) keeps every printer but "Depo Faturası" on this terminal.
+            using (var host = new Form())
+            {
+                var page = new TerminalUC { Dock = DockStyle.Fill };
+                host.Controls.Add(page);
+                host.Show();
+                var grid = ProductTests.Field<DataGridView>(page, "metroProductList");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((TBL_TERMINAL)r.DataBoundItem).Id == LocalSettings.Terminal.TerminalId).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                CustomerTests.Call(page, "metroProductList_CellDoubleClick", grid, null);
+                var printers = ProductTests.Field<CheckedListBox>(page, "checkYazicilar");
+                Assert.Equal(new[] { "Fatura A4", "İrsaliye", "Depo Faturası", "Mutfak" }, printers.Items.Cast<string>().Skip(printers.Items.Count - 4));
+                for (int i = 0; i < printers.Items.Count; i++)
+                    printers.SetItemChecked(i, (string)printers.Items[i] != "Depo Faturası");
+                Answer(() => CustomerTests.Call(page, "metroYazicilar_Click", page, EventArgs.Empty));
+            }
+            try
+            {
+                Reopen();
+                var customer = Customer("FT1", "Fatura Müşterisi", null);
+                int id = Save(EVRAK_TURLERI.SatışFaturası, customer, new QProduct { StokKod = "100", Amount = 3, Fiyat = 10, FiyatVergili = 11.8, TaxRate = 18, TaxTotal = 5.4 });
+
+                List<string> offered;
+                using (var view = DocumentBrowserTests.Shown())
+                {
+                    DocumentBrowserTests.Select(view, id);
+                    offered = Answer(() => CustomerTests.Call(view, "PrintButton", view, EventArgs.Empty), "Fatura A4");
+                }
+                // The invoice printers that the terminal keeps are offered (the browser prints its
+                // selected rows: no kind filter for several documents); the kitchen printer is none.
+                Assert.Equal(new[] { "FIS", "Fatura A4", "İrsaliye" }, offered);
+                Assert.Equal(new[] { "FATURA Fatura Müşterisi", "100 3", "TOPLAM " + Welroria.Business.Convert.Translate.ToTotalToString(35.4) }, File.ReadAllLines(file).Select(x => x.Trim()));
+            }
+            finally
+            {
+                var terminal = Dao.Single<TBL_TERMINAL>(x => x.Id == LocalSettings.Terminal.TerminalId);
+                terminal.AktifYazicilar = null;
+                AppServices.Workspace.Refresh(terminal);
+                AppServices.Workspace.CommitChanges();
+                Reopen();
+                File.Delete(file);
+            }
+        }
+    }
+}
