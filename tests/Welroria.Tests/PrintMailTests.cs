@@ -175,5 +175,65 @@ namespace Welroria.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void ASaleOnTheQuickSaleScreenPrintsTheKitchenSlipOfTheGroupThatHasAKitchenPrinter()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            string file = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_mutfak.txt");
+            var printer = FilePrinter("Mutfak Yazıcısı", file, "MUTFAK\r\n", "[Urun:Adi] [Urun:Miktar]\r\n", "");
+            var group = new TBL_URUN_GRUP { Grup_isim = "Sıcak Mutfak", Yazici_Id = printer.Id };
+            AppServices.Workspace.Add(group);
+            var product = Dao.Single<TBL_URUN>(x => x.StokKod == "110");
+            int oldGroup = product.Grup_Id;
+            Assert.True(AppServices.Workspace.CommitChanges());
+            product.Grup_Id = group.Id;
+            AppServices.Workspace.Refresh(product);
+            Assert.True(AppServices.Workspace.CommitChanges());
+            var p = AppServices.ParametreService;
+            p.SalesPrinterName = "FIS";
+            p.SelfServisMutfakAktif = true;
+            if (Dao.Count<TBL_KDV_DEPARTMAN_AYAR>(x => x.KDV == 18) == 0)
+            {
+                AppServices.Workspace.Add(new TBL_KDV_DEPARTMAN_AYAR { KDV = 18, DepartmanId = 1, Terminal_Id = LocalSettings.Terminal.TerminalId });
+                AppServices.Workspace.CommitChanges();
+            }
+            try
+            {
+                Assert.True(LoginOperation.TryLogin("1", "Admin"));
+                using (var form = new Welroria.Modules.QuickSaleModule.SaleViewForm())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    foreach (var line in new[] { "100", "2*110" })
+                    {
+                        form.TextBox.Text = line;
+                        Press(form, Keys.Enter);
+                    }
+                    Press(form, Keys.F1);
+                    Assert.True(form.RecentDocumentId > 0);
+                    typeof(Welroria.Modules.QuickSaleModule.SaleViewForm).GetField("Closing", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
+                    form.Close();
+                }
+                // Only the line of the group with a kitchen printer goes to the kitchen.
+                Assert.Equal(new[] { "MUTFAK", product.UrunAdi + " 2" }, File.ReadAllLines(file).Select(x => x.Trim()));
+            }
+            finally
+            {
+                p.SelfServisMutfakAktif = false;
+                product.Grup_Id = oldGroup;
+                AppServices.Workspace.Refresh(product);
+                AppServices.Workspace.CommitChanges();
+                File.Delete(file);
+            }
+        }
+
+        static void Press(Welroria.Modules.QuickSaleModule.SaleViewForm form, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.TextBox, new object[] { new KeyEventArgs(key) });
+            Application.DoEvents();
+        }
     }
 }
