@@ -126,16 +126,15 @@ namespace Welroria.Business.DynamicPrintOperation
                                                         for (int i = 0; i < tabloYazdir.CokSatirliTablo.Rows.Count; ++i)
                                                         {
                                                             // Clone copies only the schema, so dataTable holds
-                                                            // exactly this one row when it is printed. Every
-                                                            // value is stored as its ToString() form, so a
-                                                            // column whose type cannot accept that string
-                                                            // throws.
+                                                            // exactly this one row when it is printed. Values
+                                                            // are copied as they are: an empty (null) number
+                                                            // goes over as empty, not as text the column refuses.
                                                             System.Data.DataTable dataTable = tabloYazdir.CokSatirliTablo.Clone();
                                                             var newRow = dataTable.NewRow();
                                                             newRow.BeginEdit();
                                                             for (int j = 0; j < dataTable.Columns.Count; ++j)
                                                             {
-                                                                newRow[j] = tabloYazdir.CokSatirliTablo.Rows[i][j].ToString();
+                                                                newRow[j] = tabloYazdir.CokSatirliTablo.Rows[i][j];
                                                             }
                                                             newRow.EndEdit();
                                                             dataTable.Rows.Add(newRow);
@@ -216,7 +215,7 @@ namespace Welroria.Business.DynamicPrintOperation
                                                             newRow.BeginEdit();
                                                             for (int j = 0; j < dataTable.Columns.Count; ++j)
                                                             {
-                                                                newRow[j] = tabloYazdir.CokSatirliTablo.Rows[i][j].ToString();
+                                                                newRow[j] = tabloYazdir.CokSatirliTablo.Rows[i][j];
                                                             }
 
                                                             newRow.EndEdit();

@@ -68,6 +68,13 @@ namespace Welroria.Tests
             return texts;
         }
 
+        /// <summary>The base64 parts of a mail as the stand-in kept it (body, then attachments), decoded.</summary>
+        static List<string> Bodies(string mail)
+        {
+            return System.Text.RegularExpressions.Regex.Matches(mail, @"content-transfer-encoding: base64\r\n(?:[^\r\n]+\r\n)*\r\n([A-Za-z0-9+/=\r\n]+)", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.CultureInvariant)
+                .Cast<System.Text.RegularExpressions.Match>().Select(m => System.Text.Encoding.UTF8.GetString(System.Convert.FromBase64String(m.Groups[1].Value.Replace("\r\n", "")))).ToList();
+        }
+
         static TBL_YAZICI FilePrinter(string name, string file, string head, string line, string end)
         {
             var printer = new TBL_YAZICI
@@ -234,6 +241,78 @@ namespace Welroria.Tests
         {
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.TextBox, new object[] { new KeyEventArgs(key) });
             Application.DoEvents();
+        }
+
+        [Fact]
+        public void TheReconciliationMailCarriesItsLetterAsAnAttachmentAndTheCustomerListMailsEachRowBothWithTheManagersInBcc()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            string folder = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_smtp");
+            string printed = folder + ".txt";
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            string server = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "stubs", "SMTP", "server.py");
+            var smtp = Process.Start(new ProcessStartInfo("python3", "\"" + server + "\" " + port + " \"" + folder + "\"") { UseShellExecute = false });
+            var p = AppServices.ParametreService;
+            try
+            {
+                while (!Directory.Exists(folder))
+                    System.Threading.Thread.Sleep(50);
+                System.Threading.Thread.Sleep(300);
+                p.EmailMailSunucu = "127.0.0.1";
+                p.EmailMailPort = port;
+                p.EmailKullaniciAdi = "kasa@magaza.test";
+                p.EmailKullaniciSifre = "gizli";
+                p.OtomatikYoneticiEmail = "mudur@magaza.test";
+
+                var customer = Customer("MT1", "Mutabakat Müşterisi", "muhasebe@musteri.test");
+                var letter = new TBL_CARI_MUTABAKAT { Cari_Id = customer.Id, Donem = "2026/11", eMail_Icerik = "<p>BA 1.250,00</p>" };
+                AppServices.Workspace.Add(letter);
+                Assert.True(AppServices.Workspace.CommitChanges());
+                Assert.Null(AddonService.EmailModule.MutabakatGonder(new QMutabakatGonder { MutabakatId = letter.Id, Email = customer.Email }).HataMesaj);
+                string mail = File.ReadAllText(Path.Combine(folder, "1.eml"));
+                // The managers get a blind copy: named to the server, in no header.
+                Assert.Contains("X-Rcpt-To: <muhasebe@musteri.test>, <mudur@magaza.test>", mail);
+                Assert.DoesNotContain("Bcc:", mail);
+                Assert.Contains("content-disposition: attachment; filename=mutabakat.html", mail);
+                var parts = Bodies(mail);
+                Assert.Contains("Ekte; 2026/11 dönemine ait Form BA-BS mektubunuz", parts[0]);
+                Assert.Equal(letter.eMail_Icerik, parts[1]);
+
+                // The customer list's e-mail command: each listed customer gets the list's mail
+                // template filled with its row, on the printer the list has for it.
+                var row = Customer("EM1", "Ali Veli", "ali@musteri.test");
+                var printer = FilePrinter("Kampanya", printed, "", "Sayın [Ünvan], kampanyamız başladı.", "");
+                printer.FormAdi = "CustomerSearch1EMAIL";
+                printer.TabloAdi = "metroCustomerList";
+                AppServices.Workspace.Refresh(printer);
+                Assert.True(AppServices.Workspace.CommitChanges());
+                using (var list = (CustomerSearch1)Activator.CreateInstance(typeof(CustomerSearch1), true))
+                {
+                    list.Show();
+                    list.SetSearchText("EM1");
+                    CustomerTests.Call(list, "RefreshData");
+                    var texts = Answer(() => CustomerTests.Call(list, "toolEmailGonder_Click", list, EventArgs.Empty), "Kampanya");
+                    Assert.Equal(new[] { "1 cariye email göndermek istiyormusunuz?", "Kampanya", Welroria.Localization.Properties.Resources.Message_IslemBasarili }, texts);
+                    list.Close();
+                }
+                mail = File.ReadAllText(Path.Combine(folder, "2.eml"));
+                Assert.Contains("X-Rcpt-To: <ali@musteri.test>, <mudur@magaza.test>", mail);
+                Assert.Contains("Sayın Ali Veli, kampanyamız başladı.", Bodies(mail).Single());
+            }
+            finally
+            {
+                smtp.Kill();
+                smtp.WaitForExit();
+                File.Delete(printed);
+            }
+            Directory.Delete(folder, true);
         }
     }
 }
