@@ -473,6 +473,8 @@ namespace Welroria.Services
                 if (rolId != -1)
                 {
                     permission.Rol_Id = rolId;
+                    // A role's row names a user that exists, as KULLANICI_YETKILER.Refresh stores them (-1 is none).
+                    permission.Kullanici_Id = Dao.Select<TBL_KULLANICI, int>(a => a.Id, a => a.Id > 0).FirstOrDefault();
                 }
                 permission.Guncelle = permission.Ekle;
                 permission.Sil = permission.Ekle;

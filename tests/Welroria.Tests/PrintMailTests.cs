@@ -314,5 +314,94 @@ namespace Welroria.Tests
             }
             Directory.Delete(folder, true);
         }
+
+        [Fact]
+        public void OnTheUsersListThatTheSaleScreensOpenAUserIsEditedAnotherDeletedAndARolesNewLimitsHoldAtTheNextLogin()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            string program = AppServices.ProgramName;
+            AppServices.ProgramName = "DordaRen";
+            try
+            {
+                Assert.Null(KULLANICI_ROLLER.KullaniciRolEkleDuzenle(new QKullaniciRolEkleDuzenle { RolId = -1, RolAdi = "DordaRen Kasa", Maksimum_Iskonto = 10 }).ErrorMessage);
+                var admin = AppServices.CurrentLoggedInUser;
+                foreach (var name in new[] { "veli", "gecici" })
+                {
+                    var added = KULLANICILAR.Add(new KULLANICILAR.UserView { Id = -1, Ad = name, Soyad = "Kasa", KullanıcıAdı = name, Şifre = name == "veli" ? "3859" : "4916", Kasa = admin.Kasa.KasaAdi, Sube = admin.Sube.Sube_Adi, Rol = "DordaRen Kasa" });
+                    Assert.True(added.Successful, added.ErrorMessage);
+                }
+
+                // The list (F8 on the quick-sale screen): Enter edits the user, F3 deletes the other
+                // after its question, and on the roles tab Enter edits the role; Esc closes.
+                var seen = new HashSet<Form>();
+                var messages = new List<string>();
+                // Two timers: the list's steps wait in the cards' dialogs, which the other one answers.
+                using (var timer = new Timer { Interval = 100 })
+                using (var cards = new Timer { Interval = 100 })
+                {
+                    EventHandler tick = (s, e) =>
+                    {
+                        foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !seen.Contains(f) && (f is Welroria.Modules.UserModule.UsersList) == (s == timer)).ToList())
+                        {
+                            seen.Add(f);
+                            if (f is Welroria.Modules.UserModule.UsersList)
+                            {
+                                var tabs = ProductTests.Field<TabControl>(f, "tabControl");
+                                foreach (var step in new[] { Tuple.Create(0, "veli", Keys.Enter), Tuple.Create(0, "gecici", Keys.F3), Tuple.Create(1, "DordaRen Kasa", Keys.Enter), Tuple.Create(1, "", Keys.Escape) })
+                                {
+                                    tabs.SelectedIndex = step.Item1;
+                                    var grid = ProductTests.Field<DataGridView>(f, step.Item1 == 0 ? "gridUsers" : "gridRoles");
+                                    var row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.DataBoundItem is QKullaniciRol rol ? rol.RolAdi == step.Item2 : ((KULLANICILAR.UserView)r.DataBoundItem).KullanıcıAdı == step.Item2);
+                                    if (row != null)
+                                        grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                    CustomerTests.Call(f, "Screen_KeyDown", f, new KeyEventArgs(step.Item3));
+                                }
+                            }
+                            else if (f is Welroria.Modules.UserModule.UserNew)
+                            {
+                                ProductTests.Field<Control>(f, "metroAd").Text = "Veli Can";
+                                CustomerTests.Call(f, "Screen_KeyDown", f, new KeyEventArgs(Keys.F1));
+                            }
+                            else if (f is Welroria.Modules.UserModule.RolDuzenleEkle)
+                            {
+                                ProductTests.Field<Control>(f, "metroMaksimumIskontoOran").Text = "7";
+                                var grid = ProductTests.Field<DataGridView>(f, "metroGrid1");
+                                ((IEnumerable<UserPermissonView>)((BindingSource)grid.DataSource).DataSource).Single(x => x.Yetki == "Ürün Yönetimi").Sil = false;
+                                CustomerTests.Call(f, "Screen_KeyDown", f, new KeyEventArgs(Keys.F1));
+                            }
+                            else
+                            {
+                                var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                                messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                                f.DialogResult = DialogResult.OK;
+                            }
+                        }
+                    };
+                    timer.Tick += tick;
+                    cards.Tick += tick;
+                    timer.Start();
+                    cards.Start();
+                    AppServices.UserModule.OpenUsersList();
+                }
+                Assert.Equal(new[] { "Seçilen kayıt silinsin mi?" }, messages);
+                Assert.Equal("Veli Can", Dao.Single<Welroria.Infrastructure.Data.Model.Kullanıcı.TBL_KULLANICI>(x => x.KullaniciAdi == "veli").Ad);
+                Assert.Equal(0, Dao.Count<Welroria.Infrastructure.Data.Model.Kullanıcı.TBL_KULLANICI>(x => x.KullaniciAdi == "gecici"));
+
+                AppServices.LogoutUserAccount();
+                Assert.True(LoginOperation.TryLogin("3859", "veli"));
+                Assert.Equal(7.0, AppServices.CurrentLoggedInUserRole.Maksimum_Iskonto.Value);
+                Assert.False(PermissionService.UrunYonetim.Value.Sil);
+                Assert.True(PermissionService.UrunYonetim.Value.Ekle);
+            }
+            finally
+            {
+                AppServices.ProgramName = program;
+                AppServices.LogoutUserAccount();
+                LoginOperation.TryLogin("1", "Admin");
+            }
+        }
     }
 }
+
