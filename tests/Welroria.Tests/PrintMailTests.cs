@@ -402,6 +402,29 @@ namespace Welroria.Tests
                 LoginOperation.TryLogin("1", "Admin");
             }
         }
+
+        [Fact]
+        public void OnADiscountedTwoVatReceiptTheTotalsTagsGiveEachRatesTaxAndBaseAndAFormatLineSetsTheNumbersFormatAndWidth()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            AppServices.ParametreService.SalesPrinterName = "";
+            string file = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_kdv.txt");
+            FilePrinter("Kural Fişi", file, "", "[Urun:Stok Kodu] [Urun:Iskonto Tutar]\r\n",
+                "KDV8 [Evrak:KDV %8] M8 [Evrak:KDV %8M]\r\nKDV18 [Evrak:KDV %18] M18 [Evrak:KDV %18M]\r\nINDIRIM [Evrak:Indirim]\r\nTOPLAM [Evrak:Genel Toplam]\r\n[Evrak:Genel Toplam,10,<r>,0.000]\r\n");
+            // 100 at 18 % VAT; two of 110 at 8 % with 10,80 off, VAT included (10 net).
+            int id = Save(EVRAK_TURLERI.SatışFişi, null,
+                new QProduct { StokKod = "100", Amount = 1, Fiyat = 100, FiyatVergili = 118, TaxRate = 18, TaxTotal = 18 },
+                new QProduct { StokKod = "110", Amount = 2, Fiyat = 50, FiyatVergili = 54, TaxRate = 8, TaxTotal = 7.2, DiscountTotal = 10.8 });
+
+            Welroria.Business.Print.BPrint.PrintTicket(id, "Kural Fişi");
+
+            // Each rate's tax and base (net of the discount's 10), the discount as given with its VAT,
+            // and the total in the format line's 0.000, set right in 10 wherever the tag stands.
+            Assert.Equal(new[] { "100 0,00", "110 10,80", "KDV8 7,2 M8 90", "KDV18 18 M18 100", "INDIRIM 10,80", "TOPLAM    215,200" },
+                File.ReadAllLines(file).Select(x => x.TrimEnd()).Where(x => x.Length > 0));
+            File.Delete(file);
+        }
     }
 }
-
