@@ -275,6 +275,7 @@ namespace Welroria.Tests
                 var letter = new TBL_CARI_MUTABAKAT { Cari_Id = customer.Id, Donem = "2026/11", eMail_Icerik = "<p>BA 1.250,00</p>" };
                 AppServices.Workspace.Add(letter);
                 Assert.True(AppServices.Workspace.CommitChanges());
+                Assert.Equal("Mutabakat tespit edilemedi.", AddonService.EmailModule.MutabakatGonder(new QMutabakatGonder { MutabakatId = letter.Id + 1, Email = customer.Email }).HataMesaj);
                 Assert.Null(AddonService.EmailModule.MutabakatGonder(new QMutabakatGonder { MutabakatId = letter.Id, Email = customer.Email }).HataMesaj);
                 string mail = File.ReadAllText(Path.Combine(folder, "1.eml"));
                 // The managers get a blind copy: named to the server, in no header.
