@@ -29,8 +29,9 @@ namespace Welroria.Tests
 {
     /// <summary>
     /// Invoice printing through 011 BPrint from the document browser with the printers that the
-    /// terminal page keeps, the template tags of a discounted two-VAT receipt, the reconciliation
-    /// mail and a customer list's mail (009 over 118, into stubs/SMTP), and the users list of 096.
+    /// terminal page keeps, kitchen slips of a quick sale, the template tags of a discounted
+    /// two-VAT receipt, the reconciliation mail and a customer list's mail (009 over 118, into
+    /// stubs/SMTP), and the users list of 096.
     /// </summary>
     public class PrintMailTests
     {
@@ -123,7 +124,7 @@ namespace Welroria.Tests
         }
 
         [Fact]
-        public void AnInvoicePrintedFromTheDocumentBrowserOffersTheInvoicePrintersOfItsKindThatTheTerminalKeeps()
+        public void AnInvoicePrintedFromTheDocumentBrowserGoesToTheChosenOfTheInvoicePrintersThatTheTerminalKeeps()
         {
             TestDatabase.Enable();
             Assert.True(LoginOperation.TryLogin("1", "Admin"));
