@@ -82,7 +82,7 @@ namespace Welroria.Modules.SettingsModule.UI
                 case "fr-FR":
                     this.cmbDil.Text = "FRANSIZCA";
                     break;
-                case "en-EN":
+                case "EN":
                     this.cmbDil.Text = "İNGİLİZCE";
                     break;
                 case "de-DE":
@@ -202,6 +202,7 @@ namespace Welroria.Modules.SettingsModule.UI
                 IpAdress = metroHUGINIP.Text,
                 Online = this.metroToogleOnline.Checked
             };
+            LocalSettings.SaveSettings();
 
         }
 
@@ -220,9 +221,9 @@ namespace Welroria.Modules.SettingsModule.UI
 
         private void metroToggleTouch_VisibleChanged(object sender, EventArgs e)
         {
-            // In the designer this is wired to CheckedChanged, not VisibleChanged. It stores the
-            // value without calling SaveSettings.
+            // In the designer this is wired to CheckedChanged, not VisibleChanged.
             LocalSettings.TouchScreen = this.metroToggleTouch.Checked;
+            LocalSettings.SaveSettings();
         }
 
         private void grpVeritabaniAyarlar_Enter(object sender, EventArgs e)
@@ -345,13 +346,13 @@ namespace Welroria.Modules.SettingsModule.UI
 
         private void btnGridFontSizeSave_Click(object sender, EventArgs e)
         {
-            // On invalid text the previous size stays and the box shows 0. This handler does not
-            // call SaveSettings.
+            // On invalid text the previous size stays and the box shows 0.
             int result = 0;
             if (int.TryParse(this.txtGridFontSize.Text, out result))
                 LocalSettings.GridFontSize = result;
             else
                 this.txtGridFontSize.Text = "0";
+            LocalSettings.SaveSettings();
         }
 
         private void cmbDil_SelectedIndexChanged(object sender, EventArgs e)

@@ -1,0 +1,186 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Welroria.Business.Operation;
+using Welroria.Infrastructure;
+using Welroria.Modules.SettingsModule;
+using Welroria.Modules.SettingsModule.UI;
+using Xunit;
+
+namespace Welroria.Tests
+{
+    /// <summary>
+    /// The pages of the settings window (085), each opened as a user does: the login form's
+    /// settings button, the admin login, a tile of SettingsUI and the page it shows.
+    /// </summary>
+    public class SettingsPageTests
+    {
+        static T Field<T>(object form, string name)
+        {
+            return ProductTests.Field<T>(form, name);
+        }
+
+        static object Click(object form, string handler, object sender = null)
+        {
+            return form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(form, new[] { sender ?? form, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Opens the settings window through ISettingsModule with the admin login (Admin, 1),
+        /// clicks the tile named and runs job on the form that the tile shows; then leaves the
+        /// settings window and logs in again for the next test.
+        /// </summary>
+        static void InSettings(string tile, Action<Form> job)
+        {
+            Exception error = null;
+            bool done = false;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    {
+                        if (f.GetType().Name == "LoginForm")
+                        {
+                            Field<Control>(f, "metroTextKullanici").Text = "Admin";
+                            Field<Control>(f, "metroTextSifre").Text = "1";
+                            Click(f, "metroButtonGiris_Click");
+                        }
+                        else if (f is SettingsUI && !done)
+                        {
+                            done = true;
+                            timer.Stop();
+                            try
+                            {
+                                var button = Field<Control>(f, tile);
+                                Click(f, "toolProgramSettings_Click", button);
+                                job((Form)button.Tag);
+                            }
+                            catch (Exception x)
+                            {
+                                error = x;
+                            }
+                            f.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                Welroria.Services.AddonService.AddonService.SettingsModule.OpenModule();
+            }
+            TestDatabase.Enable();
+            LoginOperation.TryLogin("1", "Admin");
+            Assert.True(done, "the settings window did not open");
+            if (error != null)
+                throw new Exception(error.Message, error);
+        }
+
+        static SettingsObject SettingsFile(string fileName)
+        {
+            using (var reader = new StreamReader(fileName))
+                return (SettingsObject)new XmlSerializer(typeof(SettingsObject)).Deserialize(reader);
+        }
+
+        /// <summary>
+        /// The local settings page: a company's connection changed and the company deleted, the
+        /// fiscal register, the integration service, the scale port and tare limit, language, grid
+        /// font, touch screen, handheld, remember-me, customer screen and web-socket terminals set;
+        /// each is found in the settings file and shown again by a new page; the user settings are
+        /// then copied over the installation's settings.
+        /// </summary>
+        [Fact]
+        public void LocalSettingsAreSavedToTheSettingsFileAndShownByANewPage()
+        {
+            TestDatabase.Enable();
+            TestDatabase.LoadPlugins();
+            const string company = "Bağlantı Şirketi";
+            var copy = new StringWriter();
+            new XmlSerializer(typeof(SettingsObject)).Serialize(copy, LocalSettings._settingsObject);
+            string main = File.Exists(LocalSettings.MainSettingsFileName) ? File.ReadAllText(LocalSettings.MainSettingsFileName) : null;
+            try
+            {
+                SettingsObject saved = null;
+                InSettings("metroYerelAyarlar", page =>
+                {
+                    var companies = Field<ComboBox>(page, "cmbSirketler");
+                    companies.Text = company;
+                    Click(page, "btnSirketEkle_Click");
+                    companies.SelectedItem = company;
+                    Field<ComboBox>(page, "cmbDb").SelectedIndex = 0;
+                    Field<Control>(page, "txtBaglantiYolu").Text = "server=127.0.0.1;database=sube2";
+                    Click(page, "btnSirketBilgiKaydet_Click");
+                    Assert.Equal("server=127.0.0.1;database=sube2", SettingsFile(LocalSettings.UserSettingsFileName).DbList.Single(x => x.CompanyName == company).DBConnectionString);
+                    companies.SelectedItem = company;
+                    Click(page, "metroSirketSil_Click");
+                    Assert.DoesNotContain(company, ((System.Collections.IEnumerable)companies.DataSource).Cast<object>().Select(x => x.ToString()));
+
+                    var list = Field<ListBox>(page, "lstIslemler");
+                    list.SelectedIndex = 3;
+                    foreach (var x in new[] { "metroAlisFiyatSira:2", "metroEntegrasyonBarkodSira:3", "metroSatisFiyatSira:4", "metroEntegrasyonPerakendeCari:120.01", "metroEntegrasyonKullaniciAdi:entegre", "metroEntegrasyonSifre:gizli", "metroEntegrasyonURL:http://127.0.0.1:9/servis" })
+                        Field<Control>(page, x.Split(':')[0]).Text = x.Substring(x.IndexOf(':') + 1);
+                    Click(page, "metroButtonKaydetEntegrasyon_Click");
+
+                    list.SelectedIndex = 0;
+                    Field<Control>(page, "textBox5").Text = "COM7";
+                    Click(page, "btnKaydet_Click");
+                    Field<Control>(page, "btnDaraUstLimit").Text = "3";
+                    Click(page, "btnDaraKaydet_Click");
+                    Field<ComboBox>(page, "cmbDil").SelectedIndex = 2;
+                    Field<CheckBox>(page, "metroBeniHatirlaLoginEkran").Checked = true;
+                    Field<CheckBox>(page, "metroMusteriEkraniAktif").Checked = true;
+                    Field<Control>(page, "txMesajlaşmaYetkiliTerminalKod").Text = "K1,K2";
+                    Click(page, "btnTerminalMesajlasmaKodlar_Click");
+                    // The last three are saved by their own handlers.
+                    list.SelectedIndex = 2;
+                    Field<Control>(page, "metroHUGINIP").Text = "127.0.0.1";
+                    Field<Control>(page, "metroSeriNumarasi").Text = "FS0001";
+                    Click(page, "metroKaydet_Click");
+                    list.SelectedIndex = 1;
+                    Field<CheckBox>(page, "metroElTerminali").Checked = true;
+                    Field<CheckBox>(page, "metroToggleTouch").Checked = true;
+                    list.SelectedIndex = 0;
+                    Field<Control>(page, "txtGridFontSize").Text = "14";
+                    Click(page, "btnGridFontSizeSave_Click");
+                    saved = SettingsFile(LocalSettings.UserSettingsFileName);
+                    Click(page, "button1_Click");
+                });
+
+                Assert.DoesNotContain(saved.DbList, x => x.CompanyName == company);
+                Assert.Equal(new object[] { "127.0.0.1", "FS0001", false }, new object[] { saved.CashRegisterPOS.IpAdress, saved.CashRegisterPOS.FiscalId, saved.CashRegisterPOS.Online });
+                var service = saved.SoftwareIntegrationSettings;
+                Assert.Equal(new object[] { 2, 3, 4, "120.01", "entegre", "gizli", "http://127.0.0.1:9/servis" }, new object[] { service.AlışFiyatSıra, service.BarkodSıra, service.SatışFiyatSıra, service.PerakendeCariKod, service.SertifikaKullanici, service.SertifikaSifre, service.ServiceURL });
+                Assert.Equal(new object[] { "COM7", 3.0, "EN", 14, true, true, true, true, "K1,K2" },
+                    new object[] { saved.ScalePort, saved.TeraziDaraUstLimit, saved.CurrentLanguage, saved.GridFontSize, saved.TouchScreen, saved.SmartDeviceEnabled, saved.RememberMe, saved.MusteriEkraniAktif, saved.WebSocketTerminalKodlar });
+                Assert.Equal(File.ReadAllText(LocalSettings.UserSettingsFileName), File.ReadAllText(LocalSettings.MainSettingsFileName));
+
+                using (var page = new LocalSettingsUI())
+                {
+                    page.Show();
+                    var list = Field<ListBox>(page, "lstIslemler");
+                    Assert.Equal("COM7", Field<Control>(page, "textBox5").Text);
+                    Assert.Equal("K1,K2", Field<Control>(page, "txMesajlaşmaYetkiliTerminalKod").Text);
+                    list.SelectedIndex = 1;
+                    Assert.True(Field<CheckBox>(page, "metroToggleTouch").Checked && Field<CheckBox>(page, "metroElTerminali").Checked);
+                    list.SelectedIndex = 2;
+                    Assert.Equal("FS0001", Field<Control>(page, "metroSeriNumarasi").Text);
+                    list.SelectedIndex = 3;
+                    Assert.Equal("http://127.0.0.1:9/servis", Field<Control>(page, "metroEntegrasyonURL").Text);
+                    list.SelectedIndex = 0;
+                    Assert.Equal("İNGİLİZCE", Field<ComboBox>(page, "cmbDil").Text);
+                    Assert.Equal("14", Field<Control>(page, "txtGridFontSize").Text);
+                    Assert.True(Field<CheckBox>(page, "metroBeniHatirlaLoginEkran").Checked && Field<CheckBox>(page, "metroMusteriEkraniAktif").Checked);
+                }
+            }
+            finally
+            {
+                if (main == null) File.Delete(LocalSettings.MainSettingsFileName);
+                else File.WriteAllText(LocalSettings.MainSettingsFileName, main);
+                LocalSettings._settingsObject = (SettingsObject)new XmlSerializer(typeof(SettingsObject)).Deserialize(new StringReader(copy.ToString()));
+                LocalSettings.SaveSettings();
+                TestDatabase.Enable();
+            }
+        }
+    }
+}
