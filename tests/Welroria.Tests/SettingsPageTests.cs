@@ -6,6 +6,11 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Welroria.Business.Operation;
 using Welroria.Infrastructure;
+using Welroria.Infrastructure.Data.Model;
+using Welroria.Infrastructure.Data.Model.Ayar;
+using Welroria.Infrastructure.Data.Model.Urun;
+using Welroria.Persistance.Data;
+using Welroria.Services;
 using Welroria.Modules.SettingsModule;
 using Welroria.Modules.SettingsModule.UI;
 using Xunit;
@@ -75,6 +80,18 @@ namespace Welroria.Tests
             Assert.True(done, "the settings window did not open");
             if (error != null)
                 throw new Exception(error.Message, error);
+        }
+
+        /// <summary>
+        /// Runs job on the page that the program settings' list shows at index.
+        /// </summary>
+        static void InProgramSettings(int index, Action<Control> job)
+        {
+            InSettings("metroProgramAyarlar", form =>
+            {
+                Field<ListBox>(form, "lstIslemler").SelectedIndex = index;
+                job(Field<Panel>(form, "panel1").Controls[0]);
+            });
         }
 
         static SettingsObject SettingsFile(string fileName)
@@ -180,6 +197,47 @@ namespace Welroria.Tests
                 LocalSettings._settingsObject = (SettingsObject)new XmlSerializer(typeof(SettingsObject)).Deserialize(new StringReader(copy.ToString()));
                 LocalSettings.SaveSettings();
                 TestDatabase.Enable();
+            }
+        }
+    
+        /// <summary>
+        /// A branch added on the branch page, then changed and linked to a warehouse: the row of
+        /// TBL_SUBE and the link of TBL_SUBE_DEPO are written, and a new page shows them.
+        /// </summary>
+        [Fact]
+        public void BranchIsAddedChangedAndLinkedToAWarehouseOnTheBranchPage()
+        {
+            TestDatabase.Enable();
+            TestDatabase.LoadPlugins();
+            const string name = "Kadıköy Şubesi";
+            var depot = Dao.Query<TBL_DEPO>(x => x.Id > 0).First();
+            InProgramSettings(0, page =>
+            {
+                Click(page, "metroNewButton_Click");
+                Field<Control>(page, "metroSubeAdi").Text = name;
+                Field<Control>(page, "metroUnvan").Text = "Kadıköy Ticaret";
+                Field<Control>(page, "metroSubeKodu").Text = "7";
+                Click(page, "SaveCompany");
+                Field<ListBox>(page, "listCompanyBox").SelectedItem = name;
+                Assert.Equal("Kadıköy Ticaret", Field<Control>(page, "metroUnvan").Text);
+                Field<Control>(page, "metroAdres").Text = "Moda Cad. 1";
+                Click(page, "SaveCompany");
+                var depots = Field<CheckedListBox>(page, "checkedDepoList");
+                depots.SetItemChecked(depots.Items.IndexOf(depot.DepoAd), true);
+                Click(page, "btnDepoKaydet_Click");
+            });
+
+            var branch = Dao.Single<TBL_SUBE>(x => x.Sube_Adi == name);
+            Assert.Equal(new object[] { "Kadıköy Ticaret", "Moda Cad. 1", 7 }, new object[] { branch.Unvan, branch.Adres, branch.EntegrasyonSubeKodu });
+            Assert.Equal(new[] { depot.Id }, Dao.Select<TBL_SUBE_DEPO, int>(x => x.Depo_Id, x => x.Sube_Id == branch.Id));
+            using (var form = new Form())
+            {
+                var page = new CompanyUC();
+                form.Controls.Add(page);
+                form.Show();
+                Field<ListBox>(page, "listCompanyBox").SelectedItem = name;
+                Assert.Equal("Moda Cad. 1", Field<Control>(page, "metroAdres").Text);
+                Assert.Equal(new object[] { depot.DepoAd }, Field<CheckedListBox>(page, "checkedDepoList").CheckedItems.Cast<object>());
             }
         }
     }
