@@ -35,11 +35,13 @@ namespace Welroria.Tests
 
         /// <summary>
         /// Opens the settings window through ISettingsModule with the admin login (Admin, 1),
-        /// clicks the tile named and runs job on the form that the tile shows; then leaves the
-        /// settings window and logs in again for the next test.
+        /// clicks the tile named and runs job on the form that the tile shows, answering its
+        /// message boxes with OK; then leaves the settings window and logs in again for the next
+        /// test. Returns the texts of the message boxes.
         /// </summary>
-        static void InSettings(string tile, Action<Form> job)
+        static System.Collections.Generic.List<string> InSettings(string tile, Action<Form> job)
         {
+            var messages = new System.Collections.Generic.List<string>();
             Exception error = null;
             bool done = false;
             using (var timer = new Timer { Interval = 100 })
@@ -62,7 +64,7 @@ namespace Welroria.Tests
                             {
                                 var button = Field<Control>(f, tile);
                                 Click(f, "toolProgramSettings_Click", button);
-                                job((Form)button.Tag);
+                                messages = Dialogs.Answer(() => job((Form)button.Tag));
                             }
                             catch (Exception x)
                             {
@@ -80,14 +82,15 @@ namespace Welroria.Tests
             Assert.True(done, "the settings window did not open");
             if (error != null)
                 throw new Exception(error.Message, error);
+            return messages;
         }
 
         /// <summary>
         /// Runs job on the page that the program settings' list shows at index.
         /// </summary>
-        static void InProgramSettings(int index, Action<Control> job)
+        static System.Collections.Generic.List<string> InProgramSettings(int index, Action<Control> job)
         {
-            InSettings("metroProgramAyarlar", form =>
+            return InSettings("metroProgramAyarlar", form =>
             {
                 Field<ListBox>(form, "lstIslemler").SelectedIndex = index;
                 job(Field<Panel>(form, "panel1").Controls[0]);
@@ -238,6 +241,77 @@ namespace Welroria.Tests
                 Field<ListBox>(page, "listCompanyBox").SelectedItem = name;
                 Assert.Equal("Moda Cad. 1", Field<Control>(page, "metroAdres").Text);
                 Assert.Equal(new object[] { depot.DepoAd }, Field<CheckedListBox>(page, "checkedDepoList").CheckedItems.Cast<object>());
+            }
+        }
+    
+        /// <summary>
+        /// The parameter pages written for this build (screen, stock, e-mail, SMS and counting):
+        /// a text and a toggle changed on each are saved at once into TBL_PARAMETRE and read by a new
+        /// ParametreService and a new page; the rounding rows are saved as the JSON of
+        /// YuvarlamaDegerleri; the fuel import settings are saved per branch and shown again.
+        /// </summary>
+        [Fact]
+        public void ParameterPagesSaveEachValueAtOnceAndANewPageReadsItBack()
+        {
+            TestDatabase.Enable();
+            TestDatabase.LoadPlugins();
+            var pages = new[] { 1, 13, 15, 16, 19 };
+            var texts = new System.Collections.Generic.Dictionary<int, string>();
+            var toggles = new System.Collections.Generic.Dictionary<int, string>();
+            var turned = new System.Collections.Generic.Dictionary<int, bool>();
+            Func<Control, System.Collections.Generic.IEnumerable<Control>> rows = page => page.Controls[0].Controls.Cast<Control>();
+            var messages = InProgramSettings(1, parameters =>
+            {
+                var list = Field<ListBox>(parameters, "lstIslemler");
+                Func<Control> shown = () => Field<Panel>(parameters, "panelFill").Controls[0];
+                foreach (int index in pages)
+                {
+                    list.SelectedIndex = index;
+                    var text = rows(shown()).OfType<Welroria.Modules.SettingsModule.UC.Parameters.TextParameters>().First();
+                    texts[index] = text.APropertyParameterName;
+                    text.Value = "4" + index;
+                    var toggle = rows(shown()).OfType<Welroria.Modules.SettingsModule.UC.Parameters.ToggleParameters>().FirstOrDefault();
+                    if (toggle == null) continue;
+                    toggles[index] = toggle.ParameterName;
+                    toggle.Value = turned[index] = !toggle.Value;
+                }
+
+                list.SelectedIndex = 22;
+                var rounding = Field<DataGridView>(shown(), "gridYuvarlama");
+                ((System.ComponentModel.IBindingList)rounding.DataSource).Add(new QYuvarlamaParametre { MinimumKusurat = 0.01, MaximumKusurat = 0.25, YuvarlanacakKusurat = 0, KasaAdi = "MERKEZ" });
+                Click(shown(), "btnKaydet_Click");
+
+                list.SelectedIndex = 21;
+                Field<Control>(shown(), "txDosyaYolu").Text = "/tmp/turpak";
+                Field<Control>(shown(), "txSure").Text = "15";
+                Field<Control>(shown(), "txFiloCariKodu").Text = "120.99";
+                Field<ComboBox>(shown(), "cmbEvrakTipi").SelectedIndex = 1;
+                Click(shown(), "metroTurpakKaydet_Click");
+            });
+
+            Assert.Equal(new[] { Welroria.Localization.Properties.Resources.Message_IslemBasarili }, messages);
+            var service = new ParametreService();
+            foreach (int index in pages)
+            {
+                string name = texts[index];
+                Assert.Equal("4" + index, Dao.Single<TBL_PARAMETRE>(x => x.Name == name).Value);
+                Assert.Equal("4" + index, service.GetValue(texts[index]));
+            }
+            Assert.Equal(new[] { 0.25 }, service.YuvarlamaListe.Select(x => x.MaximumKusurat));
+            using (var form = new Form())
+            {
+                foreach (int index in toggles.Keys)
+                {
+                    var page = (UserControl)Activator.CreateInstance(new[] { typeof(Welroria.Modules.SettingsModule.UC.Parameters.ScreenParameters), typeof(Welroria.Modules.SettingsModule.UC.Parameters.StokParametre), typeof(Welroria.Modules.SettingsModule.UC.Parameters.EmailParameter), typeof(Welroria.Modules.SettingsModule.UC.Parameters.SmsParameter), typeof(Welroria.Modules.SettingsModule.UC.Parameters.SayimParametreleri) }[Array.IndexOf(pages, index)]);
+                    form.Controls.Add(page);
+                    Assert.Equal("4" + index, rows(page).OfType<Welroria.Modules.SettingsModule.UC.Parameters.TextParameters>().First().Value);
+                    Assert.Equal(turned[index], bool.Parse(service.GetValue(toggles[index])));
+                    Assert.Equal(turned[index], rows(page).OfType<Welroria.Modules.SettingsModule.UC.Parameters.ToggleParameters>().First().Value);
+                }
+                var fuel = new Welroria.Modules.SettingsModule.UC.Parameters.TurpakParametreleri();
+                form.Controls.Add(fuel);
+                Assert.Equal(new object[] { "/tmp/turpak", "15", "120.99" }, new object[] { Field<Control>(fuel, "txDosyaYolu").Text, Field<Control>(fuel, "txSure").Text, Field<Control>(fuel, "txFiloCariKodu").Text });
+                Assert.Equal(Field<ComboBox>(fuel, "cmbEvrakTipi").Items[1], Field<ComboBox>(fuel, "cmbEvrakTipi").Text);
             }
         }
     }
