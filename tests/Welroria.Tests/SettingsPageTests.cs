@@ -314,5 +314,45 @@ namespace Welroria.Tests
                 Assert.Equal(Field<ComboBox>(fuel, "cmbEvrakTipi").Items[1], Field<ComboBox>(fuel, "cmbEvrakTipi").Text);
             }
         }
+    
+        /// <summary>
+        /// The terminal page (after its login) shows this machine's terminal: its basket limit and
+        /// e-archive series changed, a cash box linked, and a second terminal added; TBL_TERMINAL and
+        /// TBL_TERMINAL_KASA hold them and a new page shows them again.
+        /// </summary>
+        [Fact]
+        public void TerminalPageChangesThisMachinesTerminalLinksACashBoxAndAddsATerminal()
+        {
+            TestDatabase.Enable();
+            TestDatabase.LoadPlugins();
+            var safe = Dao.Query<Welroria.Infrastructure.Data.Model.Finans.TBL_KASA>(x => x.Id > 0).First();
+            var messages = InProgramSettings(2, page =>
+            {
+                Assert.Equal(AppServices.TerminalMakineKodu, ((TBL_TERMINAL)page.GetType().GetProperty("SelectedTerminal").GetValue(page)).TerminalMakineKodu);
+                Field<Control>(page, "txtMaksimumMiktar").Text = "25";
+                Field<Control>(page, "metroEArsivSeri").Text = "ARS";
+                Click(page, "metroTerminalAyarKaydet_Click");
+                var safes = Field<CheckedListBox>(page, "checkedKasaBox");
+                safes.SetItemChecked(safes.Items.IndexOf(safe.KasaAdi), true);
+                Click(page, "metroKasaKaydet_Click");
+                Click(page, "btnTemizle_Click");
+                Field<Control>(page, "txtTerminalAdi").Text = "İkinci Kasa";
+                Click(page, "metroTerminalAyarKaydet_Click");
+            });
+
+            Assert.Equal(Enumerable.Repeat(Welroria.Localization.Properties.Resources.Message_IslemBasarili, 3), messages);
+            var terminal = Dao.Single<TBL_TERMINAL>(x => x.TerminalMakineKodu == AppServices.TerminalMakineKodu);
+            Assert.Equal(new object[] { 25, "ARS", false }, new object[] { terminal.Maksimum_Sepet_Miktar, terminal.eArsivFaturaSeriSira, terminal.eFaturaAktif });
+            Assert.Equal(new[] { safe.Id }, Dao.Select<TBL_TERMINAL_KASA, int>(x => x.Kasa_Id, x => x.Terminal_Id == terminal.Id));
+            Assert.Equal(1, Dao.Count<TBL_TERMINAL>(x => x.TerminalAdi == "İkinci Kasa"));
+            using (var form = new Form())
+            {
+                var page = new Welroria.Modules.SettingsModule.UC.TerminalUC();
+                form.Controls.Add(page);
+                form.Show();
+                Assert.Equal("25", Field<Control>(page, "txtMaksimumMiktar").Text);
+                Assert.Equal(new object[] { safe.KasaAdi }, Field<CheckedListBox>(page, "checkedKasaBox").CheckedItems.Cast<object>());
+            }
+        }
     }
 }
