@@ -30,7 +30,10 @@ namespace Welroria.Tests
 
         static object Click(object form, string handler, object sender = null)
         {
-            return form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(form, new[] { sender ?? form, EventArgs.Empty });
+            var type = form.GetType();
+            while (type.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public) == null)
+                type = type.BaseType;
+            return type.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(form, new[] { sender ?? form, EventArgs.Empty });
         }
 
         /// <summary>
@@ -353,6 +356,32 @@ namespace Welroria.Tests
                 Assert.Equal("25", Field<Control>(page, "txtMaksimumMiktar").Text);
                 Assert.Equal(new object[] { safe.KasaAdi }, Field<CheckedListBox>(page, "checkedKasaBox").CheckedItems.Cast<object>());
             }
+        }
+    
+        /// <summary>
+        /// The VAT department and turnstile pages: a row added in each grid is written by KAYDET;
+        /// the next login reads the terminal's VAT department into the local settings.
+        /// </summary>
+        [Fact]
+        public void VatDepartmentAndTurnstileRowsAreSavedAndTheNextLoginReadsTheVatDepartment()
+        {
+            TestDatabase.Enable();
+            TestDatabase.LoadPlugins();
+            int terminal = Dao.Single<TBL_TERMINAL>(x => x.TerminalMakineKodu == AppServices.TerminalMakineKodu).Id;
+            InProgramSettings(9, page =>
+            {
+                Field<System.ComponentModel.BindingList<TBL_KDV_DEPARTMAN_AYAR>>(page, "rows").Add(new TBL_KDV_DEPARTMAN_AYAR { KDV = 8, DepartmanId = 3, Terminal_Id = terminal });
+                Click(page, "btnKaydet_Click");
+            });
+            InProgramSettings(7, page =>
+            {
+                Field<System.ComponentModel.BindingList<Welroria.Infrastructure.Data.Model.Turnike.TBL_TURNIKE>>(page, "rows").Add(new Welroria.Infrastructure.Data.Model.Turnike.TBL_TURNIKE { Adi = "Giriş", IP = "127.0.0.1", Maksimum_Gecis = 2, Aktif = true });
+                Click(page, "btnKaydet_Click");
+            });
+
+            Assert.Equal(3, Dao.Single<TBL_KDV_DEPARTMAN_AYAR>(x => x.KDV == 8 && x.Terminal_Id == terminal).DepartmanId);
+            Assert.Equal("127.0.0.1", Dao.Single<Welroria.Infrastructure.Data.Model.Turnike.TBL_TURNIKE>(x => x.Adi == "Giriş").IP);
+            Assert.Contains(LocalSettings.TerminalKDVDepartmanlar, x => x.KDV == 8 && x.Departman_Id == 3);
         }
     }
 }
