@@ -4,7 +4,12 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using Welroria.Business.Data;
 using Welroria.Business.Operation;
+using Welroria.Business.Types;
+using Welroria.Domain.Model;
+using Welroria.Infrastructure.Data.Model.Cari;
+using Welroria.Infrastructure.Data.Model.Hareket;
 using Welroria.Infrastructure;
 using Welroria.Infrastructure.Data.Model;
 using Welroria.Infrastructure.Data.Model.Ayar;
@@ -40,9 +45,10 @@ namespace Welroria.Tests
         /// Opens the settings window through ISettingsModule with the admin login (Admin, 1),
         /// clicks the tile named and runs job on the form that the tile shows, answering its
         /// message boxes with OK; then leaves the settings window and logs in again for the next
-        /// test. Returns the texts of the message boxes.
+        /// test. Returns the texts of the message boxes. (A job that answers its own dialogs is
+        /// run with answer false.)
         /// </summary>
-        static System.Collections.Generic.List<string> InSettings(string tile, Action<Form> job)
+        static System.Collections.Generic.List<string> InSettings(string tile, Action<Form> job, bool answer = true)
         {
             var messages = new System.Collections.Generic.List<string>();
             Exception error = null;
@@ -67,7 +73,8 @@ namespace Welroria.Tests
                             {
                                 var button = Field<Control>(f, tile);
                                 Click(f, "toolProgramSettings_Click", button);
-                                messages = Dialogs.Answer(() => job((Form)button.Tag));
+                                if (answer) messages = Dialogs.Answer(() => job((Form)button.Tag));
+                                else job((Form)button.Tag);
                             }
                             catch (Exception x)
                             {
@@ -91,13 +98,13 @@ namespace Welroria.Tests
         /// <summary>
         /// Runs job on the page that the program settings' list shows at index.
         /// </summary>
-        static System.Collections.Generic.List<string> InProgramSettings(int index, Action<Control> job)
+        static System.Collections.Generic.List<string> InProgramSettings(int index, Action<Control> job, bool answer = true)
         {
             return InSettings("metroProgramAyarlar", form =>
             {
                 Field<ListBox>(form, "lstIslemler").SelectedIndex = index;
                 job(Field<Panel>(form, "panel1").Controls[0]);
-            });
+            }, answer);
         }
 
         static SettingsObject SettingsFile(string fileName)
@@ -382,6 +389,105 @@ namespace Welroria.Tests
             Assert.Equal(3, Dao.Single<TBL_KDV_DEPARTMAN_AYAR>(x => x.KDV == 8 && x.Terminal_Id == terminal).DepartmanId);
             Assert.Equal("127.0.0.1", Dao.Single<Welroria.Infrastructure.Data.Model.Turnike.TBL_TURNIKE>(x => x.Adi == "Giriş").IP);
             Assert.Contains(LocalSettings.TerminalKDVDepartmanlar, x => x.KDV == 8 && x.Departman_Id == 3);
+        }
+    
+        /// <summary>
+        /// Clicks a button of the database tools page: its date dialog gets the dates given, its
+        /// confirmations and message boxes OK. Returns the messages shown.
+        /// </summary>
+        static System.Collections.Generic.List<string> ClickWithDates(Control page, string handler, DateTime start, DateTime end)
+        {
+            var messages = new System.Collections.Generic.List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    {
+                        var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        if (f is Welroria.Controls.DateControl.ChooseDate)
+                        {
+                            ((Welroria.Controls.DateControl.ChooseDate)f).StartDate = start;
+                            ((Welroria.Controls.DateControl.ChooseDate)f).EndDate = end;
+                        }
+                        else if (text != null)
+                            messages.Add((string)text.GetValue(f));
+                        else
+                            continue;
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                Click(page, handler);
+            }
+            return messages;
+        }
+
+        static void Document(DateTime date, EVRAK_TURLERI type, string code, double amount, double net)
+        {
+            var user = AppServices.CurrentLoggedInUser;
+            var line = new QProduct
+            {
+                Barkod = code, StokKod = code, Amount = amount, DocumentAmount = amount, Unit = "ADET", DocumentUnit = "ADET", CurrencyRate = 1,
+                Fiyat = net, FiyatVergili = net * 1.18, NetFiyat = net, TaxRate = 18, TaxTotal = net * 0.18 * amount, StoreName = user.Depo.DepoAd
+            };
+            var document = new QDocument
+            {
+                MainTotal = line.FiyatVergili * amount, Currency = PARA_BIRIMI.GetMainCurrency, Document_Type = (int)type, Date = date,
+                Customer = Dao.Single<TBL_CARI>(x => x.CariKod == "DTC"), SourceStore = user.Depo.DepoAd, TargetStore = user.Depo.DepoAd
+            };
+            var kasa = new System.Collections.Generic.List<QSafeRegister>
+            {
+                new QSafeRegister { Name = user.Kasa.KasaAdi, Kasa_Id = user.Kasa.Id, Payment_Type = (int)PaymentType.CASH, SafeCurrency = PARA_BIRIMI.GetMainCurrency, Tutar = document.MainTotal }
+            };
+            var response = EVRAK.Save(new System.Collections.Generic.List<QProduct> { line }, document, kasa, false, null);
+            Assert.True(response.Basarili, response.Mesaj);
+        }
+
+        static double Stock(string code) => Dao.Single<TBL_URUN>(x => x.StokKod == code, x => x.Urun_Hareketleri_Ozet).Stok;
+
+        /// <summary>
+        /// The database tools on documents saved through EVRAK.Save in May 2019 (no other test
+        /// writes there): two purchases of 10 at 50 and at 60, two receipts of 7 and 5. Merging the
+        /// retail documents makes one Z report of 12 that the receipts point at; the FIFO cost of
+        /// its line is (10 x 50 + 2 x 60) / 12 (the Z report is dated at the end of its day, so the
+        /// cost runs to the day after); products with no stock are made passive.
+        /// </summary>
+        [Fact]
+        public void DatabaseToolsMergeReceiptsCostTheSalesAndPassivateEmptyProducts()
+        {
+            TestDatabase.Enable();
+            TestDatabase.LoadPlugins();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            foreach (var code in new[] { "DTA", "DTZ" })
+                Assert.True(URUNLER.AddOrUpdate(new QProductView { StokKod = code, UrunAdi = "Araç " + code, BirimAdi = "ADET", Grup = "ARAC", Para_Birimi_Adi = "TL", Satis_Fiyat = 118, Satis_KDV = 18, Alis_KDV = 18, Aktif = true }).Successful);
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "DTC", Unvan = "Araç Carisi", Barkod = "DTC" }, null).Successful);
+            DateTime day = new DateTime(2019, 5, 1, 10, 0, 0);
+            Document(day, EVRAK_TURLERI.AlışFaturası, "DTA", 10, 50);
+            Document(day.AddDays(1), EVRAK_TURLERI.AlışFaturası, "DTA", 10, 60);
+            Document(day.AddDays(2), EVRAK_TURLERI.SatışFişi, "DTA", 7, 100);
+            Document(day.AddDays(2), EVRAK_TURLERI.SatışFişi, "DTA", 5, 100);
+            AppServices.ParametreService.ParametreKaydet("MaliyetHesaplamaTuru", "1");
+            int receipt = (int)EVRAK_TURLERI.SatışFişi, z = (int)EVRAK_TURLERI.ZRapor;
+            DateTime to = day.AddDays(9);
+
+            InProgramSettings(4, page =>
+            {
+                var ok = new[] { Welroria.Localization.Properties.Resources.Message_IslemBasarili };
+                Assert.Equal(ok, ClickWithDates(page, "metroButton4_Click", day.AddDays(2), day.AddDays(2)));
+                var report = Dao.Single<TBL_EVRAK>(x => x.Evrak_Tipi == z && x.Evrak_Tarih < to, x => x.Urun_Hareketler);
+                Assert.Equal(12, report.Urun_Hareketler.Single().Ana_Miktar);
+                Assert.Equal(new Guid?[] { report.Evrak_Guid, report.Evrak_Guid }, Dao.Select<TBL_EVRAK, Guid?>(x => x.Fatura_UUID, x => x.Evrak_Tipi == receipt && x.Evrak_Tarih < to));
+                Assert.Equal(8, Stock("DTA"));
+
+                Assert.Equal(ok, ClickWithDates(page, "metroButton2_Click", day, day.AddDays(3)));
+                var line = Dao.Single<TBL_URUN_HAREKET>(x => x.Evrak_Id == report.Id);
+                Assert.Equal((10 * 50 + 2 * 60) / 12.0, line.Fifo_Maliyet.Value, 2);
+
+                Assert.Equal(ok, ClickWithDates(page, "metroStokSifirYap_Click", to, to).Skip(1));
+            }, false);
+            Assert.False(Dao.Single<TBL_URUN>(x => x.StokKod == "DTZ").Aktif);
+            Assert.True(Dao.Single<TBL_URUN>(x => x.StokKod == "DTA").Aktif);
         }
     }
 }
