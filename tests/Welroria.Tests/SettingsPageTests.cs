@@ -489,5 +489,36 @@ namespace Welroria.Tests
             Assert.False(Dao.Single<TBL_URUN>(x => x.StokKod == "DTZ").Aktif);
             Assert.True(Dao.Single<TBL_URUN>(x => x.StokKod == "DTA").Aktif);
         }
+    
+        /// <summary>
+        /// The serial-port page opens; the e-invoice page's IBM settings are saved as parameters
+        /// that a new service reads with the integrator of the entry chosen; a carrier saved on
+        /// the cargo page is a row of TBL_KARGO.
+        /// </summary>
+        [Fact]
+        public void SerialPortPageOpensAndEInvoiceAndCargoSettingsAreSaved()
+        {
+            TestDatabase.Enable();
+            TestDatabase.LoadPlugins();
+            InProgramSettings(5, page => Assert.IsType<Welroria.Modules.SettingsModule.UC.SeriPortUC>(page));
+            InProgramSettings(6, page =>
+            {
+                Field<ListBox>(page, "lstIslemler").SelectedIndex = 0;
+                var ibm = Field<Panel>(page, "panelFill").Controls[0];
+                Field<Control>(ibm, "metroEFaturaKullaniciAdi").Text = "efatura";
+                Field<Control>(ibm, "metroArsivFaturaNo").Text = "ARS2019";
+                Click(ibm, "metroButtonSubeKaydet_Click");
+            });
+            InProgramSettings(8, page =>
+            {
+                Field<Control>(page, "metroAdi").Text = "Kargo Bir";
+                Field<Control>(page, "metroMusteriNumarasi").Text = "M-1";
+                Click(page, "metroKargoKaydet_Click");
+            });
+
+            var service = new ParametreService();
+            Assert.Equal(new[] { "efatura", "ARS2019", "IBM" }, new[] { service.EFaturaKullaniciAdi, service.EArsivFaturaNo, service.EFaturaEntegrator });
+            Assert.Equal("M-1", Dao.Single<Welroria.Infrastructure.Data.Model.Kargo.TBL_KARGO>(x => x.Kargo_Adi == "Kargo Bir").Musteri_Numarasi);
+        }
     }
 }
