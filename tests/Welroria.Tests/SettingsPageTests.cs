@@ -520,5 +520,36 @@ namespace Welroria.Tests
             Assert.Equal(new[] { "efatura", "ARS2019", "IBM" }, new[] { service.EFaturaKullaniciAdi, service.EArsivFaturaNo, service.EFaturaEntegrator });
             Assert.Equal("M-1", Dao.Single<Welroria.Infrastructure.Data.Model.Kargo.TBL_KARGO>(x => x.Kargo_Adi == "Kargo Bir").Musteri_Numarasi);
         }
+    
+        /// <summary>
+        /// The credit count of the e-invoice page (the GALRORIX entry) asks the integrator (its
+        /// stand-in, stubs/GalrorixService) with the users saved on the page, and shows the counts.
+        /// </summary>
+        [Fact]
+        public void EInvoiceCreditCountIsAskedWithTheUsersSavedOnThePage()
+        {
+            string root = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
+            using (var setup = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("bash", System.IO.Path.Combine(root, "stubs", "GalrorixService", "start")) { UseShellExecute = false }))
+                setup.WaitForExit();
+            TestDatabase.Enable();
+            TestDatabase.LoadPlugins();
+            string[] counts = null;
+            var messages = InProgramSettings(6, page =>
+            {
+                Field<ListBox>(page, "lstIslemler").SelectedIndex = 1;
+                var galrorix = Field<Panel>(page, "panelFill").Controls[0];
+                foreach (var name in new[] { "metroEFaturaKullaniciAdi", "metroEArsivKullaniciAdi" })
+                    Field<Control>(galrorix, name).Text = "TESTwelroria";
+                foreach (var name in new[] { "metroEFaturaSifre", "metroEArsivSifre" })
+                    Field<Control>(galrorix, name).Text = "1";
+                Click(galrorix, "metroButtonSubeKaydet_Click");
+                Click(galrorix, "metroButton1_Click");
+                counts = new[] { "metroEFaturaSayi", "metroEArsivSayi", "metroHarcananKontor" }.Select(x => Field<Control>(galrorix, x).Text).ToArray();
+            });
+
+            Assert.Empty(messages);
+            Assert.Equal("GALRORIX", new ParametreService().EFaturaEntegrator);
+            Assert.All(counts, x => Assert.EndsWith("ADET", x));
+        }
     }
 }
