@@ -451,10 +451,11 @@ namespace Welroria.Tests
         /// writes there): two purchases of 10 at 50 and at 60, two receipts of 7 and 5. Merging the
         /// retail documents makes one Z report of 12 that the receipts point at; the FIFO cost of
         /// its line is (10 x 50 + 2 x 60) / 12 (the Z report is dated at the end of its day, so the
-        /// cost runs to the day after); products with no stock are made passive.
+        /// cost runs to the day after); a summary row left without its document is cleaned up;
+        /// products with no stock are made passive.
         /// </summary>
         [Fact]
-        public void DatabaseToolsMergeReceiptsCostTheSalesAndPassivateEmptyProducts()
+        public void DatabaseToolsMergeReceiptsCostTheSalesCleanUpOrphansAndPassivateEmptyProducts()
         {
             TestDatabase.Enable();
             TestDatabase.LoadPlugins();
@@ -483,6 +484,18 @@ namespace Welroria.Tests
                 Assert.Equal(ok, ClickWithDates(page, "metroButton2_Click", day, day.AddDays(3)));
                 var line = Dao.Single<TBL_URUN_HAREKET>(x => x.Evrak_Id == report.Id);
                 Assert.Equal((10 * 50 + 2 * 60) / 12.0, line.Fifo_Maliyet.Value, 2);
+
+                // A summary row left without its document (copied from the first purchase's) counts
+                // in the stock until the clean-up removes it.
+                using (var c = new MySql.Data.MySqlClient.MySqlConnection(TestDatabase.Server + ";database=" + TestDatabase.Name))
+                {
+                    c.Open();
+                    new MySql.Data.MySqlClient.MySqlCommand("SET FOREIGN_KEY_CHECKS=0; CREATE TEMPORARY TABLE t AS SELECT * FROM URUN_HAREKET_OZET WHERE Evrak_Id = (SELECT MIN(Id) FROM EVRAKLAR) LIMIT 1; UPDATE t SET Id = 0, Evrak_Id = 999999; INSERT INTO URUN_HAREKET_OZET SELECT * FROM t; SET FOREIGN_KEY_CHECKS=1", c).ExecuteNonQuery();
+                }
+                Assert.Equal(18, Stock("DTA"));
+                Assert.Equal(ok, ClickWithDates(page, "metroButton5_Click", to, to));
+                Assert.Equal(0, Dao.Count<TBL_URUN_HAREKET_OZET>(x => x.Evrak_Id == 999999));
+                Assert.Equal(8, Stock("DTA"));
 
                 Assert.Equal(ok, ClickWithDates(page, "metroStokSifirYap_Click", to, to).Skip(1));
             }, false);
