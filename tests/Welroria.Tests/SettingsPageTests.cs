@@ -452,10 +452,13 @@ namespace Welroria.Tests
         /// retail documents makes one Z report of 12 that the receipts point at; the FIFO cost of
         /// its line is (10 x 50 + 2 x 60) / 12 (the Z report is dated at the end of its day, so the
         /// cost runs to the day after); a summary row left without its document is cleaned up;
-        /// products with no stock are made passive.
+        /// products with no stock are made passive; at last every document is deleted. The
+        /// carry-over is left out: EVRAK.CreateTransfer deletes the moved rows and puts the same
+        /// objects under the transfer document, which the EF workspace refuses (referential
+        /// integrity) before anything is written.
         /// </summary>
         [Fact]
-        public void DatabaseToolsMergeReceiptsCostTheSalesCleanUpOrphansAndPassivateEmptyProducts()
+        public void DatabaseToolsMergeReceiptsCostSalesCleanUpOrphansPassivateEmptyProductsAndDeleteTheDocuments()
         {
             TestDatabase.Enable();
             TestDatabase.LoadPlugins();
@@ -498,6 +501,8 @@ namespace Welroria.Tests
                 Assert.Equal(8, Stock("DTA"));
 
                 Assert.Equal(ok, ClickWithDates(page, "metroStokSifirYap_Click", to, to).Skip(1));
+                Assert.Equal(ok, ClickWithDates(page, "metroDeleteDocumentAll_Click", to, to).Skip(1));
+                Assert.Equal(0, Dao.Count<TBL_EVRAK>(x => x.Id > 0));
             }, false);
             Assert.False(Dao.Single<TBL_URUN>(x => x.StokKod == "DTZ").Aktif);
             Assert.True(Dao.Single<TBL_URUN>(x => x.StokKod == "DTA").Aktif);
