@@ -509,9 +509,9 @@ namespace Welroria.Tests
         }
     
         /// <summary>
-        /// The serial-port page opens; the e-invoice page's IBM settings are saved as parameters
-        /// that a new service reads with the integrator of the entry chosen; a carrier saved on
-        /// the cargo page is a row of TBL_KARGO.
+        /// The serial-port page opens; the e-invoice page's IBM settings are saved as parameters,
+        /// shown again on its Foriba entry, whose sender label and integrator a new service then
+        /// reads; a carrier saved on the cargo page is a row of TBL_KARGO.
         /// </summary>
         [Fact]
         public void SerialPortPageOpensAndEInvoiceAndCargoSettingsAreSaved()
@@ -527,6 +527,14 @@ namespace Welroria.Tests
                 Field<Control>(ibm, "metroArsivFaturaNo").Text = "ARS2019";
                 Click(ibm, "metroButtonSubeKaydet_Click");
             });
+            InProgramSettings(6, page =>
+            {
+                Field<ListBox>(page, "lstIslemler").SelectedIndex = 2;
+                var foriba = Field<Panel>(page, "panelFill").Controls[0];
+                Assert.Equal("efatura", Field<Control>(foriba, "metroEFaturaKullaniciAdi").Text);
+                Field<Control>(foriba, "metroGondericiEtiketi").Text = "urn:mail:gb@welroria";
+                Click(foriba, "metroButtonSubeKaydet_Click");
+            });
             InProgramSettings(8, page =>
             {
                 Field<Control>(page, "metroAdi").Text = "Kargo Bir";
@@ -535,7 +543,7 @@ namespace Welroria.Tests
             });
 
             var service = new ParametreService();
-            Assert.Equal(new[] { "efatura", "ARS2019", "IBM" }, new[] { service.EFaturaKullaniciAdi, service.EArsivFaturaNo, service.EFaturaEntegrator });
+            Assert.Equal(new[] { "efatura", "ARS2019", "Foriba", "urn:mail:gb@welroria" }, new[] { service.EFaturaKullaniciAdi, service.EArsivFaturaNo, service.EFaturaEntegrator, service.GondericiEtiketi });
             Assert.Equal("M-1", Dao.Single<Welroria.Infrastructure.Data.Model.Kargo.TBL_KARGO>(x => x.Kargo_Adi == "Kargo Bir").Musteri_Numarasi);
         }
     
