@@ -74,8 +74,14 @@ namespace Welroria.Persistance.Data
             T tracked = Tracked(entity);
             if (tracked == null)
             {
-                context.Set<T>().Attach(entity);
-                tracked = entity;
+                // The row is deleted by its values alone: the object itself may already hang under
+                // another document that is added after it (the carry-over moves its rows so).
+                tracked = (T)Activator.CreateInstance(entity.GetType());
+                foreach (var property in entity.GetType().GetProperties().Where(x => x.CanWrite && (x.PropertyType.IsValueType || x.PropertyType == typeof(string))))
+                {
+                    property.SetValue(tracked, property.GetValue(entity));
+                }
+                context.Set<T>().Attach(tracked);
             }
             context.Set<T>().Remove(tracked);
         }

@@ -423,6 +423,26 @@ namespace Welroria.Tests
             return messages;
         }
 
+        [Fact]
+        public void CarryOverPutsTheDocumentsUpToItsDateIntoOneDocumentAndKeepsTheStock()
+        {
+            TestDatabase.Enable();
+            TestDatabase.LoadPlugins();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            Assert.True(URUNLER.AddOrUpdate(new QProductView { StokKod = "DVR", UrunAdi = "Devir", BirimAdi = "ADET", Grup = "ARAC", Para_Birimi_Adi = "TL", Satis_Fiyat = 118, Satis_KDV = 18, Alis_KDV = 18, Aktif = true }).Successful);
+            DateTime day = new DateTime(2018, 3, 1, 10, 0, 0);
+            Document(day, EVRAK_TURLERI.AlışFaturası, "DVR", 10, 50);
+            Document(day.AddDays(1), EVRAK_TURLERI.SatışFişi, "DVR", 4, 100);
+            int product = Dao.Single<TBL_URUN>(x => x.StokKod == "DVR").Id;
+            var result = EVRAK.CreateTransfer(new DateTime(2018, 3, 31), null);
+            Assert.True(result.Successful, result.ErrMessage);
+            var documents = Dao.Query<TBL_URUN_HAREKET>(x => x.Urun_Id == product).Select(x => x.Evrak_Id).Distinct().ToList();
+            Assert.Single(documents);
+            int id = documents[0];
+            Assert.Equal((int)EVRAK_TURLERI.Devir, Dao.Single<TBL_EVRAK>(x => x.Id == id).Evrak_Tipi);
+            Assert.Equal(6, Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Hareket.Urun_Id == product).Sum(x => x.Ana_Giris - x.Ana_Cikis), 3);
+        }
+
         static void Document(DateTime date, EVRAK_TURLERI type, string code, double amount, double net)
         {
             var user = AppServices.CurrentLoggedInUser;
