@@ -169,6 +169,9 @@ namespace Welroria.Modules.CustomerModule
 
                         if (VIEW_CARI.TurnikeGrup != null)
                         {
+                            // The groups are listed here as the turnstile tab lists them, so the stored group can be selected.
+                            if (metroTurnikeTipi.Items.Count == 0)
+                                metroTurnikeTipi.DataSource = new List<string> { "SEÇİNİZ" }.Concat(Business.Data.TURNIKE.TurnikeGruplar()).ToList();
                             var index = metroTurnikeTipi.Items.IndexOf(VIEW_CARI.TurnikeGrup);
                             metroTurnikeTipi.SelectedIndex = index;
                         }
