@@ -32,25 +32,11 @@ namespace Welroria.Tests
             TestDatabase.LoadPlugins();
             string folder = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_mail");
             string printed = folder + ".txt";
-            if (Directory.Exists(folder))
-                Directory.Delete(folder, true);
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            string server = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "stubs", "SMTP", "server.py");
-            var smtp = Process.Start(new ProcessStartInfo("python3", "\"" + server + "\" " + port + " \"" + folder + "\"") { UseShellExecute = false });
+            var smtp = StartSmtp(folder);
             var p = AppServices.ParametreService;
             try
             {
-                while (!Directory.Exists(folder))
-                    System.Threading.Thread.Sleep(50);
-                System.Threading.Thread.Sleep(300);
                 string fis = ((int)EVRAK_TURLERI.FIS).ToString();
-                p.EmailMailSunucu = "127.0.0.1";
-                p.EmailMailPort = port;
-                p.EmailKullaniciAdi = "kasa@magaza.test";
-                p.EmailKullaniciSifre = "gizli";
                 p.EmailSendDocumentPrinterName = "E-Posta";
                 p.EmailSendDocumentCustomerPrinterName = "E-Posta";
                 p.EmailGonderilmeyecekEvrakTurleri = fis;
@@ -97,6 +83,31 @@ namespace Welroria.Tests
                 Directory.Delete(folder, true);
                 File.Delete(printed);
             }
+        }
+
+        /// <summary>
+        /// Starts the SMTP stand-in on a free port, keeping its messages in the folder (made new),
+        /// and points the mail parameters at it.
+        /// </summary>
+        internal static Process StartSmtp(string folder)
+        {
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            string server = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "stubs", "SMTP", "server.py");
+            var smtp = Process.Start(new ProcessStartInfo("python3", "\"" + server + "\" " + port + " \"" + folder + "\"") { UseShellExecute = false });
+            while (!Directory.Exists(folder))
+                System.Threading.Thread.Sleep(50);
+            System.Threading.Thread.Sleep(300);
+            var p = AppServices.ParametreService;
+            p.EmailMailSunucu = "127.0.0.1";
+            p.EmailMailPort = port;
+            p.EmailKullaniciAdi = "kasa@magaza.test";
+            p.EmailKullaniciSifre = "gizli";
+            return smtp;
         }
 
         [Fact]

@@ -252,24 +252,10 @@ namespace Welroria.Tests
             TestDatabase.LoadPlugins();
             string folder = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_smtp");
             string printed = folder + ".txt";
-            if (Directory.Exists(folder))
-                Directory.Delete(folder, true);
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            string server = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "stubs", "SMTP", "server.py");
-            var smtp = Process.Start(new ProcessStartInfo("python3", "\"" + server + "\" " + port + " \"" + folder + "\"") { UseShellExecute = false });
+            var smtp = EmailTests.StartSmtp(folder);
             var p = AppServices.ParametreService;
             try
             {
-                while (!Directory.Exists(folder))
-                    System.Threading.Thread.Sleep(50);
-                System.Threading.Thread.Sleep(300);
-                p.EmailMailSunucu = "127.0.0.1";
-                p.EmailMailPort = port;
-                p.EmailKullaniciAdi = "kasa@magaza.test";
-                p.EmailKullaniciSifre = "gizli";
                 p.OtomatikYoneticiEmail = "mudur@magaza.test";
 
                 var customer = Customer("MT1", "Mutabakat Müşterisi", "muhasebe@musteri.test");

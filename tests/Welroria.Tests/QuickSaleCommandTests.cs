@@ -679,7 +679,7 @@ namespace Welroria.Tests
         }
 
         /// <summary>Closed as after a confirmed exit (Escape asks first, in a dialog).</summary>
-        class ClosingForm : SaleViewForm
+        internal class ClosingForm : SaleViewForm
         {
             protected override void Dispose(bool disposing)
             {
@@ -689,7 +689,7 @@ namespace Welroria.Tests
         }
 
         /// <summary>Loads every customer in the search dialog and double-clicks the one of that code.</summary>
-        static Action<Form> Customer(string code)
+        internal static Action<Form> Customer(string code)
         {
             return f =>
             {
@@ -716,7 +716,7 @@ namespace Welroria.Tests
         }
 
         /// <summary>A form's own (private) field or property of that name.</summary>
-        static T Screen<T>(object form, string name)
+        internal static T Screen<T>(object form, string name)
         {
             for (var t = form.GetType(); t != null; t = t.BaseType)
             {
@@ -736,7 +736,7 @@ namespace Welroria.Tests
             typeof(SaleViewForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
-        static Basket Basket(SaleViewForm form)
+        internal static Basket Basket(SaleViewForm form)
         {
             return (Basket)typeof(SaleViewForm).GetProperty("SelectedBasket", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
@@ -748,13 +748,13 @@ namespace Welroria.Tests
                 .Invoke(f, new object[] { All(f).First(c => c is Button && (caption == null ? Equals(c.Tag, 0) : c.Text == caption)), EventArgs.Empty });
         }
 
-        static IEnumerable<Control> All(Control c)
+        internal static IEnumerable<Control> All(Control c)
         {
             return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         }
 
         /// <summary>Types the text in the entry box and presses the key there, answering the dialogs.</summary>
-        static List<string> Press(SaleViewForm form, string text, Keys key, params Action<Form>[] answers)
+        internal static List<string> Press(SaleViewForm form, string text, Keys key, params Action<Form>[] answers)
         {
             return Answering(() =>
             {

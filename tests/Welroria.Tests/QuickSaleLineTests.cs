@@ -19,6 +19,7 @@ using Welroria.Modules.QuickSaleModule;
 using Welroria.Persistance.Data;
 using Welroria.Services;
 using Xunit;
+using static Welroria.Tests.QuickSaleCommandTests;
 
 namespace Welroria.Tests
 {
@@ -311,101 +312,6 @@ namespace Welroria.Tests
             form.Show();
             Application.DoEvents();
             return form;
-        }
-
-        /// <summary>Closed as after a confirmed exit (Escape asks first, in a dialog).</summary>
-        class ClosingForm : SaleViewForm
-        {
-            protected override void Dispose(bool disposing)
-            {
-                typeof(SaleViewForm).GetField("Closing", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(this, true);
-                base.Dispose(disposing);
-            }
-        }
-
-        /// <summary>A form's own (private) field or property of that name.</summary>
-        static T Screen<T>(object form, string name)
-        {
-            for (var t = form.GetType(); t != null; t = t.BaseType)
-            {
-                var field = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (field != null) return (T)field.GetValue(form);
-                var property = t.GetProperty(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (property != null) return (T)property.GetValue(form);
-            }
-            throw new ArgumentException(name);
-        }
-
-        /// <summary>Loads every customer in the search dialog and double-clicks the one of that code.</summary>
-        static Action<Form> Customer(string code)
-        {
-            return f =>
-            {
-                f.GetType().GetMethod("metroTile3_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
-                var list = Screen<DataGridView>(f, "metroCustomerList");
-                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => ((VIEW_CARI)r.DataBoundItem).CariKod == code).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                f.GetType().GetMethod("metroCustomerList_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
-            };
-        }
-
-        static Basket Basket(SaleViewForm form)
-        {
-            return Screen<Basket>(form, "SelectedBasket");
-        }
-
-        /// <summary>Picks the option of that caption in the options dialog.</summary>
-        static Action<Form> Pick(string caption)
-        {
-            return f => f.GetType().GetMethod("option_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(f, new object[] { All(f).First(c => c is Button && c.Text == caption), EventArgs.Empty });
-        }
-
-        static IEnumerable<Control> All(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-        }
-
-        /// <summary>Types the text in the entry box and presses the key there, answering the dialogs.</summary>
-        static List<string> Press(SaleViewForm form, string text, Keys key, params Action<Form>[] answers)
-        {
-            return Answering(() =>
-            {
-                if (text != null)
-                    form.TextBox.Text = text;
-                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form.TextBox, new object[] { new KeyEventArgs(key) });
-            }, answers);
-        }
-
-        /// <summary>
-        /// Runs the action; each dialog that opens gets the next answer, or OK when none is left.
-        /// The texts of the dialogs come back.
-        /// </summary>
-        static List<string> Answering(Action action, params Action<Form>[] answers)
-        {
-            var texts = new List<string>();
-            var queue = new Queue<Action<Form>>(answers);
-            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Modal && f.Visible).ToList())
-                    {
-                        seen.Add(f);
-                        var message = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        texts.Add(message != null ? (string)message.GetValue(f) : f.Text);
-                        var answer = queue.Count > 0 ? queue.Dequeue() : (x => x.DialogResult = DialogResult.OK);
-                        // Answered after this tick, so a dialog that the answer opens is seen too.
-                        f.BeginInvoke(new Action(() => answer(f)));
-                    }
-                };
-                timer.Start();
-                action();
-                Application.DoEvents();
-                timer.Stop();
-            }
-            return texts;
         }
     }
 }
