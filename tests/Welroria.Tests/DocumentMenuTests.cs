@@ -340,9 +340,7 @@ namespace Welroria.Tests
                 {
                     var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as FileDialog;
                     if (dialog == null) return false;
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = gtf;
-                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                    return true;
+                    return Dialogs.Open(dialog, gtf);
                 }));
                 var sale = Dao.Single<TBL_EVRAK>(x => x.Aciklama2 == "Fiş No : 77");
                 Assert.Equal((int)Welroria.Business.Types.EVRAK_TURLERI.EVRAK_HIZLI_SATIS, sale.Evrak_Tipi);

@@ -64,14 +64,13 @@ namespace Welroria.Tests
                 {
                     foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Modal && f.Visible).ToList())
                     {
-                        seen.Add(f);
                         var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as FileDialog;
                         if (dialog != null)
                         {
-                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
-                            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                            if (Dialogs.Open(dialog, file)) seen.Add(f);
                             continue;
                         }
+                        seen.Add(f);
                         var choice = Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text == module);
                         if (choice != null) choice.PerformClick();
                         else f.DialogResult = DialogResult.OK;

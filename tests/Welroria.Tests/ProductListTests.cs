@@ -387,9 +387,7 @@ namespace Welroria.Tests
                         }
                         else if (f.GetType().Name == "DialogForm" && file != null)
                         {
-                            var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                            ProductTests.Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
-                            ProductTests.Field<Button>(dialog, "openSaveButton").PerformClick();
+                            Dialogs.Open((FileDialog)f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f), file);
                         }
                         else if (f.GetType().Name == "MessageBoxForm")
                             f.DialogResult = DialogResult.OK;

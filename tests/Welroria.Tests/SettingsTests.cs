@@ -166,8 +166,7 @@ namespace Welroria.Tests
                             var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal);
                             var dialog = form?.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as FileDialog;
                             if (dialog == null) return;
-                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
-                            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                            Dialogs.Open(dialog, file);
                         };
                         timer.Start();
                         var thrown = Assert.Throws<TargetInvocationException>(() => Click(page, "metroButton1_Click"));
