@@ -1,13 +1,15 @@
-// Stand-in for the client of the licence web service (Servis, a SOAP service). That service is
-// not here, so every call fails the way a call to an unreachable server fails: the synchronous
-// calls throw a WebException, the asynchronous call completes with that error. License then
-// takes its own failure path. No request is sent anywhere.
+// Stand-in for the client of the licence web service (Servis, a SOAP service). It answers as that
+// server answers a machine it holds no licence for: no licence (CariProgramLisansAlApplication
+// gives a refusal text, not "OK|<key>"), no update files and so no certificate
+// (ApplicationUpdateService is not successful), and the machine check withdraws a key it is sent
+// ("NO"; a check with no key is refused with a fault). License then takes its own refusal path.
+// No request is sent anywhere.
 namespace Welroria.Services.ControlService.WelroriaService
 {
     using System;
     using System.ComponentModel;
-    using System.Net;
     using System.Threading;
+    using System.Web.Services.Protocols;
     using Welroria.Services.ControlService.UpdateService;
 
     public partial class Servis
@@ -20,19 +22,14 @@ namespace Welroria.Services.ControlService.WelroriaService
 
         public int Timeout { get; set; }
 
-        WebException Unreachable()
-        {
-            return new WebException("Unable to connect to the remote server", WebExceptionStatus.ConnectFailure);
-        }
-
         public string CariProgramLisansAlApplication(string makineKodu)
         {
-            throw Unreachable();
+            return "Bu makine için tanımlı lisans bulunamadı.";
         }
 
         public QUpdateResult ApplicationUpdateService(QUpdateFile[] files, string programAdi, string makineKodu)
         {
-            throw Unreachable();
+            return new QUpdateResult { Successful = false, Files = new QFile[0] };
         }
 
         public void MakineKontroluV2Async(string lisansAnahtari, string makineKodu, string aciklama, int cariKod, int programId)
@@ -46,8 +43,9 @@ namespace Welroria.Services.ControlService.WelroriaService
                 MakineKontroluV2OperationCompleted = new SendOrPostCallback(OnMakineKontroluV2OperationCompleted);
 
             AsyncOperation operation = AsyncOperationManager.CreateOperation(userState);
-            operation.PostOperationCompleted(MakineKontroluV2OperationCompleted,
-                new MakineKontroluV2CompletedEventArgs(null, Unreachable(), false, userState));
+            Exception fault = string.IsNullOrEmpty(lisansAnahtari) ? new SoapException("Lisans anahtarı yok.", SoapException.ClientFaultCode) : null;
+            operation.PostOperationCompleted(MakineKontroluV2OperationCompleted, new MakineKontroluV2CompletedEventArgs(
+                new object[] { new RMakineKontroluV2 { HataMesaj = "NO" } }, fault, false, userState));
         }
 
         void OnMakineKontroluV2OperationCompleted(object arg)

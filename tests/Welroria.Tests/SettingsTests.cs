@@ -133,19 +133,26 @@ namespace Welroria.Tests
         }
 
         /// <summary>
-        /// The licence page with no licence (the demo state) and no licence web service: the page
-        /// shows the machine and control codes; AutoLicense shows the service's failure and the
-        /// state stays demo; a licence file read from the page is kept as the key, and its check
-        /// fails on the unreachable service with a WebException out of the click (the program's
-        /// thread-exception handler drops it), so no licence is granted.
+        /// The licence page with no licence (the demo state) and the licence service refusing
+        /// (stubs/LicenceService): the page shows the machine and control codes; AutoLicense shows
+        /// the service's refusal and the state stays demo; a wrong key read from a file is refused
+        /// with the page's own message, grants nothing, and the program goes on (the fiscal
+        /// register's Kaydet saves).
         /// </summary>
         [Fact]
-        public void LicencePageShowsTheMachineCodesAndWithNoLicenceServiceNeitherAutoLicenceNorAFileGrantsALicence()
+        public void LicencePageShowsTheMachineCodesAndARefusingLicenceServiceGrantsNoLicenceFromAutoLicenceOrAFile()
         {
             TestDatabase.Enable();
             LicenseGate.Close();
-            string key = LocalSettings.LicenceKey, file = System.IO.Path.GetTempFileName();
+            string key = LocalSettings.LicenceKey, folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string file = System.IO.Path.Combine(folder, "lisans.txt");
+            var register = LocalSettings.CashRegisterPOS;
+            System.IO.Directory.CreateDirectory(folder);
             System.IO.File.WriteAllText(file, "bir lisans isteği");
+            // Mono's file dialog opens in its last folder (kept in ~/.mono/mwf_config by every run) and
+            // draws the images there on a thread that deadlocks with the dialog's closing: it opens
+            // in the licence file's folder, which holds no image.
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", folder });
             try
             {
                 using (var page = new LocalSettingsUI())
@@ -155,33 +162,44 @@ namespace Welroria.Tests
                     Assert.Equal(License.GetMachine(), Field<Control>(page, "metroMakineKodu").Text);
                     Assert.Equal(License.ControlCode(), Field<Control>(page, "metroMakineKontrolKodu").Text);
 
-                    Assert.Equal(new[] { "Unable to connect to the remote server" }, Dialogs.Answer(() => Click(page, "metroButtonLisans_Click")));
+                    Assert.Equal(new[] { "Bu makine için tanımlı lisans bulunamadı." }, Dialogs.Answer(() => Click(page, "metroButtonLisans_Click")));
                     Assert.Equal(LicenseStatus.DEMO, License.CheckLicense().LicenseStatus);
 
+                    var messages = new List<string>();
                     using (var timer = new Timer { Interval = 100 })
                     {
-                        // The file dialog gets the file's name typed and its Open button clicked.
+                        // The file dialog gets the file's name typed and its Open button clicked;
+                        // the message box that follows is answered with OK.
                         timer.Tick += (s, e) =>
                         {
                             var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal);
+                            var text = form?.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                            if (text != null)
+                            {
+                                messages.Add((string)text.GetValue(form));
+                                form.DialogResult = DialogResult.OK;
+                            }
                             var dialog = form?.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as FileDialog;
                             if (dialog == null) return;
                             ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
                             typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
                         };
                         timer.Start();
-                        var thrown = Assert.Throws<TargetInvocationException>(() => Click(page, "metroButton1_Click"));
-                        Assert.IsType<System.Net.WebException>(thrown.InnerException);
+                        Click(page, "metroButton1_Click");
                     }
+                    Assert.Equal(new[] { Resources.Message_IslemBasarisiz }, messages);
+                    Assert.NotEqual(LicenseStatus.VALID, License.CheckLicense().LicenseStatus);
+                    Field<Control>(page, "metroSeriNumarasi").Text = "TS00001";
+                    Click(page, "metroKaydet_Click");
+                    Assert.Equal("TS00001", LocalSettings.CashRegisterPOS.FiscalId);
                 }
-                Assert.Equal("bir lisans isteği", LocalSettings.LicenceKey);
-                Assert.Throws<System.Net.WebException>(() => License.CheckLicense());
             }
             finally
             {
+                LocalSettings.CashRegisterPOS = register;
                 LocalSettings.LicenceKey = key;
                 LocalSettings.SaveSettings();
-                System.IO.File.Delete(file);
+                System.IO.Directory.Delete(folder, true);
                 TestDatabase.Enable();
             }
         }
