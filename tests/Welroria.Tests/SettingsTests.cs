@@ -149,10 +149,6 @@ namespace Welroria.Tests
             var register = LocalSettings.CashRegisterPOS;
             System.IO.Directory.CreateDirectory(folder);
             System.IO.File.WriteAllText(file, "bir lisans isteği");
-            // Mono's file dialog opens in its last folder (kept in ~/.mono/mwf_config by every run) and
-            // draws the images there on a thread that deadlocks with the dialog's closing: it opens
-            // in the licence file's folder, which holds no image.
-            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", folder });
             try
             {
                 using (var page = new LocalSettingsUI())
