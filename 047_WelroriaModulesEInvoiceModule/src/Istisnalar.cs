@@ -87,6 +87,8 @@ namespace Welroria.Modules.EInvoiceModule
                     if (edit.ShowDialog(this) == DialogResult.OK)
                         LoadList();
                 }
+                // The closed dialog took the keyboard focus with it; the list takes it back.
+                metroGrid.Focus();
                 return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);

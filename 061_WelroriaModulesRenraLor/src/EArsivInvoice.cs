@@ -536,6 +536,10 @@ namespace Welroria.Modules.RenraLor
 								}
 								gibResponse.PreviewXMLNetle = xml;
 							}
+                            else if (invoice.Header.OnIzlemeJson)
+                            {
+                                gibResponse.PreviewJSON = Newtonsoft.Json.JsonConvert.SerializeObject(newInvoice);
+                            }
                             else
                             {
 	                            if (invoice.Header.Senaryo == EEInvoiceSenaryoType.SERBEST_MESLEK_MAKBUZU)

@@ -61,6 +61,7 @@ namespace Welroria.Modules.RenraLor
                         response.FaturaNo = invoiceResponse.FaturaNo;
                         response.PreviewHtml = invoiceResponse.PreviewHtml;
                         response.PreviewXMLNetle = invoiceResponse.PreviewXMLNetle;
+                        response.PreviewJSON = invoiceResponse.PreviewJSON;
 
                         break;
                     case EInvoicePrintType.EInvoice:
@@ -80,6 +81,7 @@ namespace Welroria.Modules.RenraLor
                             response.FaturaNo = eInvoiceResponse.FaturaNo;
                             response.PreviewHtml = eInvoiceResponse.PreviewHtml;
                             response.PreviewXMLNetle = eInvoiceResponse.PreviewXMLNetle;
+                            response.PreviewJSON = eInvoiceResponse.PreviewJSON;
                         }
                         break;
                     case EInvoicePrintType.NoPrint:

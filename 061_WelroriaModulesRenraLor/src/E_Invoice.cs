@@ -542,6 +542,10 @@ namespace Welroria.Modules.RenraLor
                                 }
                                 eInvoiceResponse.PreviewXMLNetle = x;
                             }
+                            else if (invoice.Header.OnIzlemeJson)
+                            {
+                                eInvoiceResponse.PreviewJSON = Newtonsoft.Json.JsonConvert.SerializeObject(eFatura);
+                            }
                             else
                             {
                                 // The final number is returned before upload, so the caller has it

@@ -460,6 +460,9 @@ namespace Welroria.Services.PrinterService.ValueChangers
             {
                 lines = ReplaceValues(lines);
             }
+            // A format line written after other text on a printed line (the HTML row design's
+            // "...</tr>[Urun:Vergili Fiyat,10,<r>,N2]") is taken out, so that line is printed.
+            lines = Regex.Replace(lines, @"(?<=\S[^\r\n]*)\[[^\[\]\r\n]+,[^\[\]\r\n]*\]", "");
             // Only lines with no "[" left survive. Stray "\n" is removed because AppendLine adds
             // its own line break.
             if (lines.Contains("["))

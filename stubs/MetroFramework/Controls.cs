@@ -288,6 +288,20 @@ namespace MetroFramework.Controls
         public bool UseCustomBackColor { get; set; }
         public bool UseSelectable { get; set; }
         public bool UseStyleColors { get; set; }
+
+        /// <summary>
+        /// Drawn as a switch across the whole bounds that its caller gives it (a click anywhere
+        /// in them toggles it): the track, coloured when on, its knob at the left when off and at
+        /// the right when on, and "On" / "Off" in the middle when DisplayStatus is set.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            e.Graphics.Clear(Checked ? Color.FromArgb(0, 174, 219) : Color.Silver);
+            int knob = System.Math.Min(Height, Width / 3);
+            e.Graphics.FillRectangle(Brushes.DimGray, Checked ? Width - knob : 0, 0, knob, Height);
+            if (DisplayStatus)
+                TextRenderer.DrawText(e.Graphics, Checked ? "On" : "Off", Font, ClientRectangle, Color.Black, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
     }
 
     public class MetroTabControl : TabControl

@@ -252,6 +252,26 @@ namespace Welroria.Tests
         }
 
         /// <summary>
+        /// The document browser's JSON preview (PreviewJson) sends nothing: it writes the invoice's
+        /// JSON beside the XML preview's file, and the send that follows is taken.
+        /// </summary>
+        [Fact]
+        public void TheJsonPreviewWritesTheInvoiceAndSendsNothing()
+        {
+            Begin();
+            int id = Sell(Customer("EMUS1", "9876543210"));
+            string file = AddonService.EInvoiceOperationModule.GetEInvoiceXMLFilePath().Replace(".xml", ".json");
+
+            var preview = AddonService.EInvoiceOperationModule.CreateEInvoice(new QEInvoiceOperationQuery { DocumentId = id, Online = true, PreviewJson = true });
+
+            Assert.True(preview.Successful, preview.ErrorMessage);
+            var invoice = Newtonsoft.Json.JsonConvert.DeserializeObject<NetleEFatura>(File.ReadAllText(file));
+            Assert.Equal(Dao.Single<TBL_EVRAK>(x => x.Id == id).Toplam_Tutar, invoice.OdenecekToplamTutar, 2);
+            Assert.Null(Dao.Single<TBL_EVRAK>(x => x.Id == id).EFatura_Onay_Tarih);
+            Assert.StartsWith("e-Fatura gönderildi.", Send(id).ErrorMessage);
+        }
+
+        /// <summary>
         /// Opens the list screen (048) as IEInvoiceView does and, once it shows, runs the action on
         /// it through its handlers (name, arguments), then closes it.
         /// </summary>

@@ -62,6 +62,31 @@ namespace Welroria.Tests
             File.Delete(file);
         }
 
+        /// <summary>
+        /// The customer display's page (135) with the start data's HTML templates: every product
+        /// row is printed with its values, and the design lines that set a tag's format are not.
+        /// </summary>
+        [Fact]
+        public void TheStartDataCustomerDisplayPagePrintsEachProductRowWithItsValues()
+        {
+            TestDatabase.Enable();
+            var products = new List<QProductParameter>
+            {
+                new QProductParameter { UrunAdi = "Beyaz Peynir", UrunMiktar = 2, UrunBirim = "ADET", UrunVergiliFiyat = 12.5 },
+                new QProductParameter { UrunAdi = "Ekmek", UrunMiktar = 1, UrunBirim = "ADET", UrunVergiliFiyat = 5 }
+            };
+            foreach (var name in new[] { "VGA-U", "VGA-TVS-U" })
+            {
+                var printer = Dao.Single<TBL_YAZICI>(x => x.Aciklama == name);
+                printer.Yazici_Baglanti_Noktasi = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_index.html");
+                new PrinterModule().DoPrint(printer, new QFixedParameter(), products, new List<QPaymentParameter>());
+                string page = File.ReadAllText(printer.Yazici_Baglanti_Noktasi);
+                File.Delete(printer.Yazici_Baglanti_Noktasi);
+                Assert.Matches(">Beyaz Peynir </td>.*>2 ?</td>.*>ADET.*>12,5 ?</td>.*>25 ?</td>.*>Ekmek </td>.*>1 ?</td>.*>ADET.*>5 ?</td>.*>5 ?</td>.*</table>", page);
+                Assert.DoesNotContain("[", page);
+            }
+        }
+
         [Fact]
         public void ScreensTableIsPrintedOnThePrinterChosenAmongTheScreensPrintersWithItsTemplate()
         {

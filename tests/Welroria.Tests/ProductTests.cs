@@ -223,6 +223,40 @@ namespace Welroria.Tests
             Assert.Equal(1, Dao.Count<TBL_URUN_BEDEN>(x => x.Urun_Id == saved.Id && x.Beden == "L"));
         }
 
+        /// <summary>
+        /// The exemption picker (047) of the card's Detay 2 tab: F1 adds a code in its own dialog;
+        /// then the picker has the keyboard again, and Enter on the new code puts it on the card.
+        /// </summary>
+        [Fact]
+        public void AnExemptionCodeAddedOnF1InThePickerIsPickedWithTheKeyboardAfterwards()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            Assert.Empty(SaveCard("TK958", "İstisnalı"));
+            bool keys = false;
+            Action<Form, Keys> press = (f, k) => f.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new Message(), k });
+            using (var card = Open("TK958"))
+            {
+                QuickSaleCommandTests.Answering(() => Handler(card, "btnKDVMuafiyetListesi_Click", card, EventArgs.Empty), picker =>
+                {
+                    press(picker, Keys.F1);
+                    // Keys reach the window that holds the focus.
+                    keys = picker.ContainsFocus;
+                    var grid = Field<DataGridView>(picker, "metroGrid");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["Kod"].Value, "T302")).Cells[0];
+                    press(picker, Keys.Enter);
+                }, edit =>
+                {
+                    Field<Control>(edit, "metroIstisnaKodu").Text = "T302";
+                    Field<Control>(edit, "metroIstisnaAdi").Text = "Diplomatik";
+                    Handler(edit, "Form_KeyDown", edit, new KeyEventArgs(Keys.F1));
+                });
+                Assert.True(keys);
+                Assert.Equal("T302", Field<Control>(card, "metroKDVMuafiyetKodu").Text);
+            }
+        }
+
         [Fact]
         public void APromotionCardWithAProductIsSavedActiveForEveryPriceList()
         {

@@ -410,6 +410,45 @@ namespace Welroria.Tests
             }
         }
 
+        /// <summary>
+        /// A safe made on the new safe card (082), its Giriş toggle clicked where the toggle shows
+        /// beside its label (and seen to turn on there), is offered for a cash collection on F9.
+        /// </summary>
+        [Fact]
+        public void ASafeMarkedGirisOnTheNewSafeCardIsOfferedForACashCollection()
+        {
+            using (var form = Open())
+            {
+                using (var card = new Welroria.Modules.SafeModule.NewSafe())
+                {
+                    card.Show();
+                    Application.DoEvents();
+                    Screen<Control>(card, "metroTextKasaAdi").Text = "Giriş Kasası";
+                    var toggle = Screen<CheckBox>(card, "metroToggleGiris");
+                    int free = Screen<Control>(card, "metroLabel4").Right - toggle.Left;
+                    Func<string> shown = () =>
+                    {
+                        using (var image = new System.Drawing.Bitmap(toggle.Width, toggle.Height))
+                        {
+                            toggle.DrawToBitmap(image, new System.Drawing.Rectangle(0, 0, toggle.Width, toggle.Height));
+                            return string.Concat(Enumerable.Range(free, toggle.Width - free).SelectMany(x => Enumerable.Range(0, toggle.Height).Select(y => image.GetPixel(x, y).ToArgb())));
+                        }
+                    };
+                    string before = shown();
+                    var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+                    foreach (int message in new[] { 0x201, 0x202 })
+                        wndProc.Invoke(toggle, new object[] { Message.Create(toggle.Handle, message, (IntPtr)(0x202 - message), (IntPtr)(toggle.Height / 2 << 16 | (free + toggle.Width) / 2)) });
+                    Assert.NotEqual(before, shown());
+                    Assert.Empty(Answering(() => card.GetType().GetMethod("metroTextKasaAdi_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(card, new object[] { card, new KeyEventArgs(Keys.F1) })));
+                }
+                Customer();
+                Press(form, "50", Keys.F9, Customer("QS1"), Pick(Resources.Tahsilat), Pick(Resources.Ekran_MultiplePay_Cash), Pick("Giriş Kasası"));
+                int safe = KASALAR.GetId("Giriş Kasası");
+                var move = Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Kasa_Id == safe).Single();
+                Assert.Equal(50, move.Ana_Borc + move.Ana_Alacak, 2);
+            }
+        }
+
         [Fact]
         public void TheSearchKeyPicksAProductFromTheListIntoTheBasket()
         {
