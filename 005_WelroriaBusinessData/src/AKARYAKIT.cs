@@ -460,7 +460,13 @@ namespace Welroria.Business.Data
                         else
                         {
                             // An existing document gets this batch's products and payments added
-                            // to it.
+                            // to it. AddProductDocument rewrites all of the document's payments,
+                            // so its earlier ones go along.
+                            Payments.AddRange(Dao.Query<Infrastructure.Data.Model.Hareket.TBL_CARI_HESAP_HAREKET>(a => a.Evrak_Id == Evrak_Id).ToList().Select(a => new QSafeRegister()
+                            {
+                                Date = a.Tarih, SafeCurrency = PARA_BIRIMI.GetMainCurrency, Payment_Type = a.Cari_Cinsi, Tutar = a.Orj_Alacak > 0 ? a.Orj_Alacak : a.Orj_Borc,
+                                Kasa_Id = a.Kasa_Id ?? a.Cari_Id.Value, Name = a.Kasa_Id != null ? "" : Resources.Ekran_MultiplePay_Cari
+                            }));
                             var Edit = EVRAK.AddProductDocument(new QAddProductDocument()
                             {
                                 Urunler = Products,

@@ -1204,7 +1204,7 @@ namespace Welroria.Business.Data
                                         // derived from the product's sales tax. For example 120 at
                                         // 20% gives 100.
                                         if (_urun.Fiyat == 0 && _urun.FiyatVergili > 0)
-                                            _urun.Fiyat = _urun.FiyatVergili / ((1) + UrunKart.Satis_KDV / 100);
+                                            _urun.Fiyat = _urun.FiyatVergili / ((1) + UrunKart.Satis_KDV / 100d);
 
                                         // A tax rate of -1 means "take the product card's sales
                                         // rate". This happens after the allowed-rate check, so -1

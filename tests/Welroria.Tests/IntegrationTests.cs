@@ -327,15 +327,15 @@ namespace Welroria.Tests
             // The fuel lines carry tax rate -1 (the product's own), which the company's allowed
             // rates (sale parameters) must list for a document to be saved.
             AppServices.ParametreService.SirketKDVIzinliOran += ",-1";
-            // 20 litres of product 150 at 42.50, paid in cash, by attendant tag P7.
-            string file = Path.Combine(Path.GetTempPath(), "akaryakit-" + Guid.NewGuid() + ".xml");
-            File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"windows-1254\"?><Satislar><SaleDetails><ReceiptNr>5001</ReceiptNr><DateTime>" + DateTime.Now.ToString("yyyyMMddHHmmss") +
-                "</DateTime><UnitPrice>4250</UnitPrice><FuelType>150</FuelType><PaymentType>1</PaymentType><Amount>20000</Amount><ECRPlate>35ABC35</ECRPlate></SaleDetails>" +
-                "<TagDetails><TagNr>P7</TagNr><Plate>Pompacı Şükrü</Plate><FleetCode>F1</FleetCode><FleetName>Filo</FleetName></TagDetails></Satislar>", System.Text.Encoding.GetEncoding("windows-1254"));
-            for (int run = 0; run < 2; run++)
+            // 20 litres of product 150 at 42.50, paid in cash, by attendant tag P7; read twice,
+            // then a second file of the same day: 10 litres more by the same attendant.
+            foreach (var file in new[] { "5001 20000", "5001 20000", "5002 10000" })
             {
+                string xml = "<?xml version=\"1.0\"?><Satislar><SaleDetails><ReceiptNr>" + file.Split(' ')[0] + "</ReceiptNr><DateTime>" + DateTime.Now.ToString("yyyyMMddHHmmss") +
+                    "</DateTime><UnitPrice>4250</UnitPrice><FuelType>150</FuelType><PaymentType>1</PaymentType><Amount>" + file.Split(' ')[1] + "</Amount><ECRPlate>35ABC35</ECRPlate></SaleDetails>" +
+                    "<TagDetails><TagNr>P7</TagNr><Plate>Pompacı Şükrü</Plate><FleetCode>F1</FleetCode><FleetName>Filo</FleetName></TagDetails></Satislar>";
                 // As the fuel program (126) reads the station's file.
-                var answer = AKARYAKIT.AkaryakitVeriAl(new QAkaryakitVeriAl { Xml = File.ReadAllText(file, System.Text.Encoding.GetEncoding("windows-1254")) });
+                var answer = AKARYAKIT.AkaryakitVeriAl(new QAkaryakitVeriAl { Xml = xml });
                 Assert.True(answer.Basarili, answer.HataMesaj);
             }
             var fuel = Dao.Query<TBL_YAKIT_HAREKET>(x => x.Islem_Numarasi == "5001").Single();
@@ -344,7 +344,9 @@ namespace Welroria.Tests
             Assert.Equal(20, sale.Evrak_Miktar, 3);
             int documentId = sale.Evrak_Id;
             var document = Dao.Single<TBL_EVRAK>(x => x.Id == documentId);
-            Assert.Equal(850, document.Toplam_Tutar, 2);
+            Assert.Equal(1275, document.Toplam_Tutar, 2);
+            Assert.Equal(2, Dao.Count<TBL_URUN_HAREKET>(x => x.Evrak_Id == documentId));
+            Assert.Equal(1275, Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == documentId && x.Kasa_Id == user.Kasa_Id).Sum(x => x.Ana_Alacak), 2);
             int customer = document.Cari_Id.Value;
             Assert.Equal("Pompacı Şükrü", Dao.Single<TBL_CARI>(x => x.Id == customer).Unvan);
         }
