@@ -43,12 +43,13 @@ namespace Welroria.Business.Data
         }
 
         /// <summary>
-        /// Name matching ignores case here, unlike Get and GetId, which compare names exactly.
+        /// Name matching ignores case here by the column's Turkish collation (LOWER on both sides
+        /// missed names with an I, as "İŞ BANKASI").
         /// </summary>
         public static QPriceCurrency GetCurrency(string paymentSafeName)
         {
             return PARA_BIRIMI.AllRead(
-                   Dao.SingleWithCache<TBL_KASA>(x => x.KasaAdi.ToLower() == paymentSafeName.ToLower(), x => x.Para_Birimi).Para_Birimi.ParaBirimAdi).ToList().FirstOrDefault();
+                   Dao.SingleWithCache<TBL_KASA>(x => x.KasaAdi == paymentSafeName, x => x.Para_Birimi).Para_Birimi.ParaBirimAdi).ToList().FirstOrDefault();
         }
 
         /// <summary>

@@ -175,8 +175,9 @@ namespace Welroria.Tests
             TestDatabase.Enable();
             Assert.True(LoginOperation.TryLogin("1", "Admin"));
             TestDatabase.LoadPlugins();
-            Assert.True(KASALAR.Refresh(null, "POS Banka", (int)Welroria.Business.Types.PaymentType.BANKA, 1, true, true, null, null, null).Successful);
-            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "BNK1", Unvan = "Banka A", Barkod = "BNK1" }, null).Successful);
+            // A bank safe named as a Turkish user writes it, with an I.
+            Assert.True(KASALAR.Refresh(null, "İŞ BANKASI", (int)Welroria.Business.Types.PaymentType.BANKA, 1, true, true, null, null, null).Successful);
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "BNK1", Unvan = "Banka A", Barkod = "BNK1", CariTuru = "Banka" }, null).Successful);
             var bank = Dao.Single<TBL_CARI>(x => x.CariKod == "BNK1");
 
             List<string> refused = null, confirmed = null;
@@ -207,7 +208,7 @@ namespace Welroria.Tests
 
             Assert.Equal(new[] { "Banka seçiniz" }, refused);
             Assert.Equal(new[] { Welroria.Localization.Properties.Resources.Message_IslemBasarili }, confirmed);
-            int safe = KASALAR.GetId("POS Banka");
+            int safe = KASALAR.GetId("İŞ BANKASI");
             var entry = Dao.Single<TBL_CARI_HESAP_HAREKET>(x => x.Kasa_Id == safe);
             var document = Dao.Single<TBL_EVRAK>(x => x.Id == entry.Evrak_Id);
             Assert.Equal((int)Welroria.Business.Types.EVRAK_TURLERI.TAHSILAT, document.Evrak_Tipi);
