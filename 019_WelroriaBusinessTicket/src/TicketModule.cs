@@ -97,7 +97,9 @@ namespace Welroria.Business.Ticket
                         movement.AdisyonId = 1;
                         movement.DurumId = 1;
                         movement.Fiyat = ticketItem.Price;
-                        movement.Ikram = false;
+                        // A complimentary line (İKRAM, a 100 % discount) is marked, so it is not
+                        // merged into a charged line of the product below.
+                        movement.Ikram = ticketItem.DiscountRate == 100;
                         movement.Indirim_Tutar = 0.0;
                         movement.KayitTarih = DateTime.Now;
                         movement.KullaniciId = User.Id;

@@ -232,6 +232,32 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void AComplimentaryLineOfAProductAlreadyOnTheTableIsSavedAsSuchWithLinesMerged()
+        {
+            Start();
+            AppServices.ParametreService.RestoranSatirlariTopla = true;
+            try
+            {
+                AddArea("İkram", "I", "1+1");
+                var table = Table("İkram", "I1");
+                Assert.True(SaveTicket("İkram", table, "100", "120"));
+                var form = OpenTicket(table);
+                Type(form, "120");
+                // The new line of 120 alone is touched, then İKRAM and Gönder.
+                Field<List<TicketItemUC>>(Field<Ticket>(form, "ticket"), "ticketItemsUC").Single(x => x.ticketItem.Id < 0).IsSelected = true;
+                Click(form, "metroButtonIkram");
+                Select(form);
+                Click(form, "metroClosingButton");
+
+                var free = Assert.Single(Dao.Query<TBL_MASA_HAREKET>(x => x.MasaId == table.Id && x.Ikram).ToList());
+                Assert.Equal(free.Fiyat, free.Indirim_Tutar, 2);
+                form = OpenTicket(table);
+                Assert.Equal(new[] { 0d, 0d, 100d }, Lines(form).Select(x => x.DiscountRate).OrderBy(x => x));
+            }
+            finally { AppServices.ParametreService.RestoranSatirlariTopla = false; }
+        }
+
+        [Fact]
         public void ASavedLineIsCancelledOnlyWithThePermissionOrTheTimedOneWithinItsLimit()
         {
             Start();
