@@ -43,8 +43,8 @@ namespace Welroria.Business.Data
         }
 
         /// <summary>
-        /// Name matching ignores case here by the column's Turkish collation (LOWER on both sides
-        /// missed names with an I, as "İŞ BANKASI").
+        /// Name matching ignores case here by the column's Turkish collation. (A LOWER of both
+        /// sides folded the I of the name to i but the column's to ı: "ZIRAAT BANKASI" was missed.)
         /// </summary>
         public static QPriceCurrency GetCurrency(string paymentSafeName)
         {
