@@ -43,12 +43,13 @@ namespace Welroria.Business.Data
         }
 
         /// <summary>
-        /// Name matching ignores case here, unlike Get and GetId, which compare names exactly.
+        /// Name matching ignores case here by the column's Turkish collation. (A LOWER of both
+        /// sides folded the I of the name to i but the column's to ı: "ZIRAAT BANKASI" was missed.)
         /// </summary>
         public static QPriceCurrency GetCurrency(string paymentSafeName)
         {
             return PARA_BIRIMI.AllRead(
-                   Dao.SingleWithCache<TBL_KASA>(x => x.KasaAdi.ToLower() == paymentSafeName.ToLower(), x => x.Para_Birimi).Para_Birimi.ParaBirimAdi).ToList().FirstOrDefault();
+                   Dao.SingleWithCache<TBL_KASA>(x => x.KasaAdi == paymentSafeName, x => x.Para_Birimi).Para_Birimi.ParaBirimAdi).ToList().FirstOrDefault();
         }
 
         /// <summary>
