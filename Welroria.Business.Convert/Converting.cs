@@ -13,7 +13,8 @@ namespace Welroria.Business.Convert
     {
         /// <summary>
         /// One column per readable public property of T, named by its display name (the grid
-        /// caption, e.g. a LocalizedDisplayName) or, without one, by the property name; one row per
+        /// caption, e.g. a LocalizedDisplayName) or, without one, by the property name, with the
+        /// property name in its Namespace; one row per
         /// item, null values as DBNull. Given column names (the captions or property names a grid
         /// shows) limit the table to those columns, in the order given.
         /// </summary>
@@ -51,7 +52,11 @@ namespace Welroria.Business.Convert
                     continue;
                 }
                 Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
-                columns.Add(new KeyValuePair<PropertyInfo, DataColumn>(property, table.Columns.Add(name, type)));
+                // The property name, which the print layouts name as a grid column's field, is kept
+                // in Namespace, as the screens' own print tables keep it (055).
+                DataColumn dataColumn = table.Columns.Add(name, type);
+                dataColumn.Namespace = property.Name;
+                columns.Add(new KeyValuePair<PropertyInfo, DataColumn>(property, dataColumn));
             }
 
             if (list != null)

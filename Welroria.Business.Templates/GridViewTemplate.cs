@@ -10,6 +10,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Welroria.Infrastructure;
 using Welroria.Localization.Properties;
@@ -37,11 +38,15 @@ namespace Welroria.Business.Templates
 
         private static void Bind(DataGridView grid, object source, Form form, List<int> zorunluKolonlar)
         {
-            // Screens that bind from a report task (055, 071, 073) reach here off the UI thread;
-            // the grid is rebound on its own thread, where painting cannot interleave with it.
-            if (grid.IsHandleCreated && grid.InvokeRequired)
+            // Screens that bind from a report task (055, 071, 073) reach here off the UI thread,
+            // 055's before its form is shown: the task waits for the form's handle (unless the form
+            // was closed first), and the grid is rebound on the form's thread, where neither painting
+            // nor the grid's own binding when the UI thread makes its handle can interleave with it.
+            while (!form.IsHandleCreated && !form.IsDisposed && form.DialogResult == DialogResult.None && SynchronizationContext.Current == null)
+                Thread.Sleep(20);
+            if (form.IsHandleCreated && form.InvokeRequired)
             {
-                grid.Invoke(new Action(() => Bind(grid, source, form, zorunluKolonlar)));
+                form.Invoke(new Action(() => Bind(grid, source, form, zorunluKolonlar)));
                 return;
             }
             // A grid not yet placed on a form has no binding context and would make its columns
@@ -97,7 +102,17 @@ namespace Welroria.Business.Templates
             GridColumnSetting ayar = TableDesignService.GetTableDesign(grid.Name.Replace("Copy-", ""), panel).FirstOrDefault();
 
             if (ayar == null || ayar.Kolonlar == null)
+            {
+                // With no saved layout, a grid that fills its width with more columns than fit
+                // readably (046's browser, 073) gives each the grid's default width, and scrolls.
+                if (grid.AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.Fill && grid.Columns.Count * 60 > grid.Width)
+                {
+                    grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+                    foreach (DataGridViewColumn column in grid.Columns)
+                        column.Width = 100;
+                }
                 return;
+            }
 
             bool gorunenVar = false;
             try

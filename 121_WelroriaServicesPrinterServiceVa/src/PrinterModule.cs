@@ -60,9 +60,11 @@ namespace Welroria.Services.PrinterService
         static string Fill(string design, DataRow row)
         {
             design = design ?? "";
+            // A column's tag is its name (a header text) or the property name its Namespace keeps.
             if (row != null)
                 foreach (DataColumn column in row.Table.Columns)
-                    design = design.Replace("[" + column.ColumnName + "]", row[column].ToString());
+                    foreach (string name in new[] { column.ColumnName, column.Namespace }.Where(n => n.Length > 0))
+                        design = design.Replace("[" + name + "]", row[column].ToString());
             return design;
         }
 

@@ -68,9 +68,9 @@ namespace Welroria.Tests
             TestDatabase.Enable();
             Assert.True(LoginOperation.TryLogin("1", "Admin"));
             TestDatabase.LoadPlugins();
-            var table = new DataTable();
-            table.Columns.Add("CariKod");
-            table.Rows.Add("C1");
+            // The customer list's table as F9 makes it, its columns named by their headers; the
+            // layout names the field by the grid column's property name, as the settings offer it.
+            var table = Welroria.Business.Convert.Converting.LINQToDataTable(new List<Welroria.Infrastructure.Data.Model.Cari.VIEW_CARI> { new Welroria.Infrastructure.Data.Model.Cari.VIEW_CARI { CariKod = "C1" } });
 
             // The screen's printer settings (PrinterSettingsUI, modal) get a template and a printer
             // typed in; the printer choice of the print gets the first printer offered.

@@ -259,12 +259,14 @@ namespace Welroria.Tests
             TestDatabase.LoadPlugins();
             using (var form = new Welroria.Modules.GunsonuRaporDetay.UIEndDaysReport(new QEndDaysReportQuery { StartDate = From, EndDate = To }))
             {
+                // Shown as the menu shows it, while its report tasks already run.
+                form.Show();
                 Func<string, IEnumerable<object>> rows = name => ((Field<DataGridView>(form, name).DataSource as BindingSource)?.DataSource as IEnumerable<object>) ?? new object[0];
-                var until = DateTime.Now.AddSeconds(30);
-                while (!rows("metroZRaporuUrun").OfType<QProductZ>().Any(x => x.StokKodu == "RPB") && DateTime.Now < until)
-                    Application.DoEvents();
-                // The other grids fill on their own tasks; the screen closes once they are done.
-                while (Waiting() && DateTime.Now < until)
+                // The screen closes once both tasks are done: the report's (which enables the date
+                // tile last) and the registers' (a register listed, the grid enabled again).
+                var until = DateTime.Now.AddSeconds(60);
+                while (!(Field<Control>(form, "metroButtonTarih").Enabled && Field<Control>(form, "metroKasaRapor").Enabled && !Waiting()
+                    && rows("metroKasaRapor").OfType<SafeView>().Any(x => x.KasaAdi != "LÜTFEN BEKLEYİNİZ.")) && DateTime.Now < until)
                     Application.DoEvents();
 
                 // A row a day for each user, and a total.
