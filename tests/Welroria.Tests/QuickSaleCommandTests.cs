@@ -812,6 +812,7 @@ namespace Welroria.Tests
         {
             var texts = new List<string>();
             var queue = new Queue<Action<Form>>(answers);
+            var failures = new List<Exception>();
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             using (var timer = new Timer { Interval = 100 })
             {
@@ -824,7 +825,12 @@ namespace Welroria.Tests
                         texts.Add(message != null ? (string)message.GetValue(f) : f.Text);
                         var answer = queue.Count > 0 ? queue.Dequeue() : (x => x.DialogResult = DialogResult.OK);
                         // Answered after this tick, so a dialog that the answer opens is seen too.
-                        f.BeginInvoke(new Action(() => answer(f)));
+                        // An answer that fails closes its dialog and fails the test, not hangs it.
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            try { answer(f); }
+                            catch (Exception x) { failures.Add(x); f.DialogResult = DialogResult.Cancel; }
+                        }));
                     }
                 };
                 timer.Start();
@@ -832,6 +838,8 @@ namespace Welroria.Tests
                 Application.DoEvents();
                 timer.Stop();
             }
+            if (failures.Count > 0)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failures[0]).Throw();
             return texts;
         }
     }
