@@ -21,7 +21,7 @@ namespace Welroria.Modules.MinimumStockReportModule
         {
             InitializeComponent();
             // Cross-thread checks are switched off because the report and order tasks touch
-            // LoadControl and, in their continuations, the grid and Enabled off the UI thread.
+            // LoadControl off the UI thread; their continuations run on the UI thread.
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
             result.Reports = new List<QMinimumStock>();
             LoadControl.TextChanged += LoadControl_TextChanged;
@@ -133,7 +133,7 @@ namespace Welroria.Modules.MinimumStockReportModule
                     // failure.
                     Enabled = true;
                     Welroria.Services.Message.Wait.Close();
-                });
+                }, TaskScheduler.FromCurrentSynchronizationContext());
 
             }
         }
@@ -205,7 +205,7 @@ namespace Welroria.Modules.MinimumStockReportModule
                     // ImportOrder returned and also when the module is absent.
                     Welroria.Services.Message.WelroriaMessage.Show(this, "Tedarikçi siparişleri oluşturuldu");
 
-                });
+                }, TaskScheduler.FromCurrentSynchronizationContext());
 
             }
 

@@ -104,8 +104,8 @@ namespace Welroria.Modules.ProductDetailReportModule
             // becomes the wait message.
             this.LoadControl = new Control();
             this.LoadControl.TextChanged += LoadControl_TextChanged;
-            // Turning off the cross-thread check lets the report task's continuation, which runs
-            // off the UI thread, rebind the grid and re-enable the form directly.
+            // Turning off the cross-thread check lets the report task set LoadControl's text off
+            // the UI thread; its continuation rebinds the grid on the UI thread.
             Control.CheckForIllegalCrossThreadCalls = false;
             GridViewTemplate.Binding(metroProductList, this.result.ProductDetails, this);
             CalculateTotal();
@@ -254,7 +254,7 @@ namespace Welroria.Modules.ProductDetailReportModule
                         }
                         Enabled = true;
                         Wait.Close();
-                    });
+                    }, TaskScheduler.FromCurrentSynchronizationContext());
 
 
 

@@ -300,6 +300,63 @@ namespace Welroria.Tests
             Assert.DoesNotContain(response.Reports, x => x.ProductCode == "RPB");
         }
 
+        /// <summary>
+        /// The minimum stock screen (065) orders (F3) and lists again (F1), and the product analysis
+        /// (071) lists the product's movements, each opened as the program opens it: every step
+        /// ends with the screen enabled, its rows listed and no wait window left on screen.
+        /// </summary>
+        [Fact]
+        public void ReportScreensTakeInputAgainAfterTheirTasksAndLeaveNoWaitWindow()
+        {
+            Make();
+            TestDatabase.LoadPlugins();
+            Assert.Equal(new[] { "metroProductList=0", "message Tedarikçi siparişleri oluşturuldu", "metroProductList=0", "metroProductList=1" },
+                Steps(() => Welroria.Services.AddonService.AddonService.MinimumStockReportView.OpenView(), Keys.F3, Keys.F1));
+            int id = Dao.Single<TBL_URUN>(x => x.StokKod == "RPA").Id;
+            Assert.Equal(new[] { "metroProductList=4", "metroProductList=4" },
+                Steps(() => Welroria.Services.AddonService.AddonService.ProductDetailReportView.OpenView(new QProductDetailViewQuery { ProductId = id, TotalLineLength = 50 }), Keys.F1));
+        }
+
+        /// <summary>
+        /// Opens a report screen, and each time it is ready again (enabled, no wait window up)
+        /// notes its grids' rows and presses the next key; messages are answered and noted, and so
+        /// is a screen enabled off the window thread; a screen not ready in 30 s is noted as hung.
+        /// </summary>
+        static List<string> Steps(Action open, params Keys[] keys)
+        {
+            var shown = new List<string>();
+            int step = 0;
+            bool offThread = false;
+            var since = DateTime.Now;
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var forms = Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList();
+                    Func<Form, FieldInfo> text = f => f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    foreach (var box in forms.Where(f => text(f) != null))
+                    {
+                        shown.Add("message " + text(box).GetValue(box));
+                        box.DialogResult = DialogResult.OK;
+                    }
+                    var screen = forms.Any(f => text(f) != null) ? null : forms.LastOrDefault();
+                    bool ready = screen != null && screen.Enabled && !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "WaitForm" && f.Visible);
+                    if (screen != null && step == 0 && shown.Count == 0)
+                        screen.EnabledChanged += (s2, e2) => offThread |= screen.InvokeRequired;
+                    if (screen == null || !ready && DateTime.Now - since < TimeSpan.FromSeconds(30)) return;
+                    shown.Add((ready ? "" : "hung ") + string.Join(",", Controls(screen).OfType<DataGridView>().Select(g => g.Name + "=" + g.Rows.Count)));
+                    since = DateTime.Now;
+                    if (!ready || step == keys.Length) screen.DialogResult = DialogResult.Cancel;
+                    else Press(screen, keys[step++]);
+                };
+                timer.Start();
+                open();
+                timer.Stop();
+            }
+            if (offThread) shown.Add("enabled off the window thread");
+            return shown;
+        }
+
         [Fact]
         public void BusinessPositionCountsCashAndStockValueUpToTheDate()
         {
