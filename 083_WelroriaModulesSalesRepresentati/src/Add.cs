@@ -59,6 +59,7 @@ namespace Welroria.Modules.SalesRepresentativeModule
                         Id = Id
                     }))
                     {
+                        this.DialogResult = DialogResult.OK;
                         this.Close();
                     }
                     else

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Welroria.Business.Operation;
 using Welroria.Infrastructure.Data.Model;
@@ -45,6 +46,57 @@ namespace Welroria.Tests
             }
             Assert.Equal(0, Dao.Count<TBL_PLASIYER>(x => x.Id == id));
         }
+
+        /// <summary>
+        /// F1 on the list opens the add dialog, which closes after its save, and the list's wait
+        /// window closes after it loads, also while the list keeps the keyboard (X input focus, as
+        /// a window manager or a user's tool may leave it there).
+        /// </summary>
+        [Fact]
+        public void TheAddDialogAndTheWaitWindowCloseWhileTheListKeepsTheKeyboard()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            var display = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("DisplayHandle", BindingFlags.NonPublic | BindingFlags.Static);
+            bool pressed = false;
+            bool? closed = null;
+            var since = DateTime.MaxValue;
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var list = Application.OpenForms.OfType<Welroria.Modules.SalesRepresentativeModule.View>().FirstOrDefault(f => f.Visible);
+                    if (list == null) return;
+                    XSetInputFocus((IntPtr)display.GetValue(null), list.Handle, 1, IntPtr.Zero);
+                    if (!pressed)
+                    {
+                        pressed = true;
+                        list.BeginInvoke(new Action(() => CustomerTests.Call(list, "View_KeyDown", list, new KeyEventArgs(Keys.F1))));
+                    }
+                    var shown = Application.OpenForms.OfType<Add>().FirstOrDefault(f => f.Visible);
+                    if (shown != null && since == DateTime.MaxValue)
+                    {
+                        ProductTests.Field<Control>(shown, "metroAd").Text = "Kapanan";
+                        since = DateTime.Now;
+                        shown.BeginInvoke(new Action(() => CustomerTests.Call(shown, "metroAdres_KeyDown", shown, new KeyEventArgs(Keys.F1))));
+                    }
+                    else if (closed == null && (shown == null && since < DateTime.Now.AddSeconds(-1) || since < DateTime.Now.AddSeconds(-15)))
+                    {
+                        closed = shown == null && !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "WaitForm");
+                        if (shown != null) shown.DialogResult = DialogResult.Cancel;
+                        list.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                timer.Start();
+                new SalesRepresentativeView().Show();
+                timer.Stop();
+            }
+            Assert.True(closed);
+            Assert.Equal(1, Dao.Count<TBL_PLASIYER>(x => x.Ad == "Kapanan"));
+        }
+
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
 
         [Fact]
         public void AResponsibilityCentreIsAddedRenamedAndDeletedFromTheList()
