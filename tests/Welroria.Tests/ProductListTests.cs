@@ -29,6 +29,29 @@ namespace Welroria.Tests
             TestDatabase.LoadPlugins();
         }
 
+        /// <summary>The store card opened as a dialog, as the list opens it: no wait window is left once it has loaded.</summary>
+        [Fact]
+        public void TheStoreCardShownAsADialogLeavesNoWaitWindowOnceLoaded()
+        {
+            Login();
+            bool? waiting = null;
+            var shown = DateTime.MaxValue;
+            using (var edit = new StoreEdit())
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    if (edit.Visible && shown == DateTime.MaxValue) shown = DateTime.Now;
+                    if (waiting != null || shown > DateTime.Now.AddSeconds(-2)) return;
+                    waiting = Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "WaitForm");
+                    edit.DialogResult = DialogResult.Cancel;
+                };
+                timer.Start();
+                edit.ShowDialog();
+            }
+            Assert.False(waiting);
+        }
+
         static void Key(Form form, string handler, Keys key, object sender = null)
         {
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
