@@ -74,10 +74,10 @@ namespace Welroria.Services.Message
                 message = "";
                 total = 0;
                 line = 0;
-                // Disposed, not closed: Mono's Form.Close leaves a form open while it is disabled
+                // Disposed after Close: Mono's Form.Close leaves a form open while it is disabled
                 // (a modal loop begun after Show) or while another modal form is the active one.
                 if (waitForm != null)
-                    OnWindowThread(waitForm, waitForm.Dispose);
+                    OnWindowThread(waitForm, () => { waitForm.Close(); waitForm.Dispose(); });
                 Control control = focused;
                 focused = null;
                 if (control != null && !control.IsDisposed)
