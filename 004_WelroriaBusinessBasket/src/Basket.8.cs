@@ -305,15 +305,19 @@ namespace Welroria.Business.Basket
                                         // total with no line discount, taken before any line gets
                                         // its share.
                                         double totalReal = DocumentMainTotal + Urunler.Sum(r => r.Indirim);
+                                        double kalanIsk = totalDiscountInterim;
                                         foreach (BasketView u in Urunler)
                                         {
                                             // Each line's share of the discount is the ratio of
                                             // its tax-included amount to the real total. Example:
                                             // real total 200 and a line of 50 gives oran 4, so a
-                                            // 20 discount puts 5 on that line.
+                                            // 20 discount puts 5 on that line. The last line takes
+                                            // what the rounded shares before it left, so the lines
+                                            // add up to the amount entered.
                                             double oran = totalReal / u.TutarKdvli;
-                                            double istIsk = totalDiscountInterim / oran;
+                                            double istIsk = u == Urunler.Last() ? kalanIsk : totalDiscountInterim / oran;
                                             u.Indirim = istIsk;
+                                            kalanIsk -= u.Indirim;
                                             u.AlisverisUpdate = true;
                                         }
                                         CustomerScreenOn = true;

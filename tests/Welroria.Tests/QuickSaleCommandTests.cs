@@ -434,10 +434,12 @@ namespace Welroria.Tests
         {
             using (var form = Open())
             {
-                // A rate reaches the lines of the products that take automatic discounts.
+                // A rate reaches the lines of the products that take automatic discounts. At 94
+                // and 66 the amount's shares round to 5,88 and 4,13.
                 foreach (var product in Dao.Query<TBL_URUN>(x => x.StokKod == "100" || x.StokKod == "110"))
                 {
                     product.OtomatikIndirimAktif = true;
+                    product.Satis_Fiyat = product.StokKod == "100" ? 94 : 66;
                     AppServices.Workspace.Refresh(product);
                 }
                 Assert.True(AppServices.Workspace.CommitChanges());
