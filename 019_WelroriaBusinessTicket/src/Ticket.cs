@@ -1959,10 +1959,11 @@ namespace Welroria.Business.Ticket
                                 });
 
                                 // If the fiscal register refuses the receipt, the sale document is
-                                // deleted and the bill stays open.
+                                // deleted, the register's reason shown and the bill stays open.
                                 if (!PosSonuc.Successful)
                                 {
                                     EVRAK.Delete(new QDeleteDocumentInfo() { DocumentId = Sonuc.Evrak_Id, PermissionControl = false });
+                                    WelroriaMessage.Show(Screen, PosSonuc.ErrorMesssage);
                                     Welroria.Services.Message.Wait.Close();
                                     return;
                                 }

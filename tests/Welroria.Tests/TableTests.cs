@@ -323,6 +323,7 @@ namespace Welroria.Tests
                     click.Invoke(All(f).Single(x => x.Name == "option0"), new object[] { System.EventArgs.Empty });
                     return;
                 }
+                if (!(f is Welroria.Controls.MultiplePaymentControl.MultiplePayForm)) { f.DialogResult = DialogResult.OK; return; }
                 Field<Control>(f, "metroTextPaid").Text = cash.ToString();
                 click.Invoke(Field<Control>(f, "metroButtonNakit"), new object[] { System.EventArgs.Empty });
                 if (f.DialogResult != DialogResult.OK)
@@ -358,6 +359,42 @@ namespace Welroria.Tests
             Assert.Equal(new[] { 1, prices["100"] + prices["120"] - 1 }, split);
             Assert.Empty(Dao.Query<TBL_MASA_HAREKET>(x => x.MasaId == table.Id));
             Assert.NotEqual(guid, Dao.Single<TBL_MASA>(x => x.Id == table.Id).Adisyon_Guid);
+        }
+
+        [Fact]
+        public void WithTheRegisterNotConnectedTheBillStaysOpenWithItsReasonAndOnceConnectedItIsPaid()
+        {
+            Start();
+            AddArea("Kasa", "Z", "1+1");
+            var table = Table("Kasa", "Z1");
+            Assert.True(SaveTicket("Kasa", table, "100", "110"));
+            // The departments are read when the company opens; the point of sale (141) lets the register in.
+            string branch = AppServices.AktifSube.Sube_Adi;
+            Assert.Null(AppServices.EditCompany(TestDatabase.CompanyName));
+            Assert.Equal(Welroria.Business.Types.SubeLoginStatus.Success, AppServices.SetSube(branch));
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            var settings = LocalSettings.CashRegisterPOS;
+            AppServices.ProgramName = "DordaRen";
+            try
+            {
+                var form = OpenTicket(table);
+                double total = Lines(form).Sum(x => x.Total);
+                Assert.Contains(Click(form, "metroHesapAl", Paid(1)), x => x.StartsWith(Welroria.Localization.Properties.Resources.ErrorMessage_YazarkasaBaglantiHatasi));
+                Assert.Equal(0, Dao.Count<TBL_EVRAK>(x => x.Masa_Id == table.Id));
+                Assert.Equal(2, Lines(form).Count);
+                LocalSettings.CashRegisterPOS = new Welroria.Infrastructure.Tax { FiscalId = "BK30000007", IpAdress = "/dev/ttyS9" };
+                Assert.True(AppServices.TaxPOSService.OpenConnection().Successful);
+                Click(form, "metroHesapAl", Paid(1));
+                Assert.Equal(total, Dao.Single<TBL_EVRAK>(x => x.Masa_Id == table.Id).Toplam_Tutar, 2);
+                Assert.Empty(Dao.Query<TBL_MASA_HAREKET>(x => x.MasaId == table.Id));
+            }
+            finally
+            {
+                AppServices.TaxPOSService.CloseConnection();
+                AppServices.ProgramName = "";
+                LocalSettings.CashRegisterPOS = settings;
+                LocalSettings.SaveSettings();
+            }
         }
 
         [Fact]
