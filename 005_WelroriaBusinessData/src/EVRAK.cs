@@ -51,6 +51,8 @@ namespace Welroria.Business.Data
                || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.AlisIadeIrsaliye)
                || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.SatisIadeIrsaliyesi)
                || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.Sathis)
+               // A cheque or note taken counts as the collection (3) it is booked like.
+               || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.CekSenetTahsilat)
                || DocumentTypeBuy(DocumentType)
                || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.SiparisOnayi)
                || (DocumentType == Welroria.Business.Types.EVRAK_TURLERI.Siparis)

@@ -388,8 +388,9 @@ namespace Welroria.Tests
                     AppServices.Workspace.Add(new TBL_KASA { KasaAdi = "Çek Portföy", Kasa_Cinsi = 3, Giris = true, Cikis = true, Para_Birimi_Id = PARA_BIRIMI.GetMainCurrency.Id, Sube_Id = AppServices.AktifSube.Id });
                     Assert.True(AppServices.Workspace.CommitChanges());
                 }
+                var started = DateTime.Now.AddSeconds(-1);
                 // F9 outside a sale takes the typed amount as a collection: customer, direction,
-                // kind, safe, then the cheque's own dialog (041).
+                // kind, safe, then the cheque's own dialog (041); the receipt is printed.
                 Press(form, "50", Keys.F9, Customer("QS1"), Pick(Resources.Tahsilat), Pick(Resources.EvrakTurleri_CekSenetTahsilat), Pick("Çek Portföy"), f =>
                 {
                     Screen<Control>(f, "txtCekNumarasi").Text = "C-1001";
@@ -407,6 +408,9 @@ namespace Welroria.Tests
                 Assert.Equal(50, moves.Single(x => x.Kasa_Id == KASALAR.GetId("Çek Portföy")).Ana_Alacak, 2);
                 Assert.Equal(50, moves.Single(x => x.Cari_Id == customer).Ana_Borc, 2);
                 Assert.Equal(balance + 50, CARILER.CustomerBalance("QS1"), 2);
+                // The receipt's previous balance is the one before the cheque, as on a cash receipt.
+                var receipt = TableTests.Printed(AppServices.ParametreService.MoneyCollectionPrinterName, started).Single();
+                Assert.Matches("Önceki Bakiye :\\s+" + System.Text.RegularExpressions.Regex.Escape(balance.ToString("N2")) + " TL", receipt);
             }
         }
 

@@ -183,7 +183,7 @@ namespace Welroria.Tests
         }
 
         /// <summary>What the printer stand-in wrote on that printer since a time.</summary>
-        static List<string> Printed(string printer, System.DateTime since)
+        internal static List<string> Printed(string printer, System.DateTime since)
         {
             var folder = Path.Combine(LocalSettings.DocumentPath, "Printer");
             return Directory.Exists(folder) ? Directory.GetFiles(folder, printer + "-*").Where(f => File.GetLastWriteTime(f) >= since).Select(File.ReadAllText).ToList() : new List<string>();
