@@ -388,6 +388,8 @@ namespace Welroria.Tests
                     AppServices.Workspace.Add(new TBL_KASA { KasaAdi = "Çek Portföy", Kasa_Cinsi = 3, Giris = true, Cikis = true, Para_Birimi_Id = PARA_BIRIMI.GetMainCurrency.Id, Sube_Id = AppServices.AktifSube.Id });
                     Assert.True(AppServices.Workspace.CommitChanges());
                 }
+                // No sales printer (another test may have set one): the receipt goes to the collection printer.
+                AppServices.ParametreService.SalesPrinterName = "";
                 var started = DateTime.Now.AddSeconds(-1);
                 // F9 outside a sale takes the typed amount as a collection: customer, direction,
                 // kind, safe, then the cheque's own dialog (041); the receipt is printed.
