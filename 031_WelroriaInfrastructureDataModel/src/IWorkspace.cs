@@ -43,7 +43,8 @@ namespace Welroria.Infrastructure.Data
         void DeleteAll<T>() where T : class;
 
         /// <summary>
-        /// Saves every marked change; false when the database refused them.
+        /// Saves every marked change; false when the database refused them (they are then dropped,
+        /// as AbortChanges drops them, so the next commit does not meet them again).
         /// </summary>
         bool CommitChanges();
 

@@ -240,6 +240,8 @@ namespace Welroria.Modules.ProductModule
                     ControlChange.ChangeComboBoxItem(metroKartTipi, URUNLER.ProductCardType.Select(r => r.TurAdi).ToList());
                 }
                 Wait.Close();
+                // The price boxes convert into each other from here on, once the card is filled.
+                TextChangesClosed = false;
 
                 /* Muhtelif stok kodu ve barkod ise alış oranı olarak çevir */
                 if (AppServices.ParametreService.MuhtelifStokKodu == StokKod || AppServices.ParametreService.MuhtelifStokKodu == Barkod)

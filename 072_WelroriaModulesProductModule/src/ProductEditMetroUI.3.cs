@@ -754,17 +754,6 @@ namespace Welroria.Modules.ProductModule {
                                 }
                                 if (Yenimi)
                                 {
-                                    var BarkodDonus = URUNLER.BarcodeAdd(model.StokKod, Barkodlar, true);
-                                    if (BarkodDonus.Successful)
-                                    {
-                                        Yenimi = true;
-                                    }
-                                    else
-                                    {
-                                        WelroriaMessage.PopUpMessage(BarkodDonus.ErrorMessage);
-                                        Yenimi = false;
-                                    }
-
                                     var BedenDonus = URUN_BEDENLER.Add(new AddBedenQuery() { Bedenler = Bedenler, Urun_Id = Id });
                                     if (BedenDonus.Successful)
                                     {
@@ -773,6 +762,17 @@ namespace Welroria.Modules.ProductModule {
                                     else
                                     {
                                         WelroriaMessage.PopUpMessage(BedenDonus.ErrorMessage);
+                                        Yenimi = false;
+                                    }
+
+                                    var BarkodDonus = URUNLER.BarcodeAdd(model.StokKod, Barkodlar, true);
+                                    if (BarkodDonus.Successful)
+                                    {
+                                        Yenimi = true;
+                                    }
+                                    else
+                                    {
+                                        WelroriaMessage.PopUpMessage(BarkodDonus.ErrorMessage);
                                         Yenimi = false;
                                     }
                                 }

@@ -219,7 +219,7 @@ namespace Welroria.Modules.ProductModule
         /// </summary>
         private void metroAlisFiyatiDahil_TextChanged(object sender, EventArgs e)
         {
-            if (TextChangesClosed == true || metroAlisFiyat.Text.Length == 0)
+            if (TextChangesClosed == true || metroAlisFiyatiDahil.Text.Length == 0)
             {
                 return;
             }

@@ -535,7 +535,7 @@ namespace Welroria.Modules.ProductModule
             var urunler = new List<Welroria.Business.Data.Model.Urunler.QProductSYNC>();
             foreach (System.Data.DataRow row in data.Rows)
             {
-                var urun = new Welroria.Business.Data.Model.Urunler.QProductSYNC { ProductView = new QProductView { Aktif = true }, BarcodeList = new List<string>() };
+                var urun = new Welroria.Business.Data.Model.Urunler.QProductSYNC { ProductView = new QProductView { Aktif = true }, BarcodeList = new List<string>(), BarcodeUnit = new List<QProductBarcodeUnit>(), ProductUnit = new List<QProductUnit>(), UrunBeden = new List<Welroria.Business.Data.Model.Urunler.QUrunBeden>() };
                 foreach (var field in fields)
                 {
                     var value = row[field.Title];

@@ -106,6 +106,7 @@ namespace Welroria.Persistance.Data
             catch (Exception ex)
             {
                 Trace.TraceError(ex.ToString());
+                AbortChanges();
                 return false;
             }
         }

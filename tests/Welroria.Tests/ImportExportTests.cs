@@ -32,14 +32,20 @@ namespace Welroria.Tests
             var type = typeof(ProductModule).Assembly.GetType("Welroria.Modules.ProductModule.ProductSearch");
             var list = (Form)Activator.CreateInstance(type, -1, 0);
             list.Show();
-            var products = type.GetProperty("Products", BindingFlags.NonPublic | BindingFlags.Instance);
+            Listed(list);
+            return list;
+        }
+
+        /// <summary>Waits while the list searches its products on its worker task.</summary>
+        static void Listed(Form list)
+        {
+            var products = list.GetType().GetProperty("Products", BindingFlags.NonPublic | BindingFlags.Instance);
             var wait = DateTime.Now.AddSeconds(20);
             while ((products.GetValue(list) as List<QProductView> ?? new List<QProductView>()).Count == 0 && DateTime.Now < wait)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(50);
             }
-            return list;
         }
 
         /// <summary>Types a "_" command into the list's search box and presses Enter.</summary>
@@ -68,8 +74,7 @@ namespace Welroria.Tests
                         var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as FileDialog;
                         if (dialog != null)
                         {
-                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
-                            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                            if (!ProductListTests.Open(dialog, file)) seen.Remove(f);
                             continue;
                         }
                         var choice = Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text == module);
@@ -177,12 +182,19 @@ namespace Welroria.Tests
                 cells[id] = "";
                 cells[code] = "YENİ-1";
                 cells[name] = "Şeker Kavanozu";
+                cells[titles.IndexOf("Barkodlar")] = "8690000000017";
                 lines.Add(string.Join(";", cells));
                 File.WriteAllLines(csv, lines, Turkish);
                 Answer(() => Command(list, "_U"), "CSV", csv);
                 Assert.Equal("Çay Bardağı", Card("100").UrunAdi);
                 Assert.Equal(21.5, Card("100").Satis_Fiyat);
                 Assert.Equal("Şeker Kavanozu", Card("YENİ-1").UrunAdi);
+                // The new card comes with its barcode and no error line is given out (into CSV.csv).
+                Assert.Equal(Card("YENİ-1").Id, Dao.Single<TBL_URUN_BARKOD>(x => x.Barkod == "8690000000017").Urun_Id);
+                Assert.DoesNotContain(File.ReadAllLines(csv, Turkish), l => l.Contains("ERROR"));
+                // The take-in leaves its last step in the search box: the list is searched again empty.
+                Command(list, "");
+                Listed(list);
 
                 var book = Written(() => Answer(() => Command(list, "_X"), "Excel")).Single(f => f.EndsWith(".xlsx"));
                 using (var workbook = new XLWorkbook(book))

@@ -205,13 +205,17 @@ namespace Welroria.Tests
         }
 
         [Fact]
-        public void AStoreIsAddedEditedStartsATransferAndIsDeleted()
+        public void AStoreWithoutANameIsRefusedAndOneIsAddedEditedStartsATransferAndIsDeleted()
         {
             Login();
             using (var edit = new StoreEdit())
             {
                 edit.Show();
                 Loaded();
+                // A store without a name is refused; the refusal leaves the next saves free.
+                Key(edit, "metroTextKasaAdi_KeyDown", Keys.F1);
+                Loaded();
+                Assert.Contains(Welroria.Localization.Properties.Resources.Message_IslemBasarisiz, ProductTests.Notes());
                 ProductTests.Field<Control>(edit, "metroDepoAd").Text = "YAN DEPO";
                 Key(edit, "metroTextKasaAdi_KeyDown", Keys.F1);
                 Loaded();
@@ -386,11 +390,7 @@ namespace Welroria.Tests
                             (buttons.FirstOrDefault(b => b.Text == option) ?? buttons[0]).PerformClick();
                         }
                         else if (f.GetType().Name == "DialogForm" && file != null)
-                        {
-                            var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                            ProductTests.Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
-                            ProductTests.Field<Button>(dialog, "openSaveButton").PerformClick();
-                        }
+                            Open((FileDialog)f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f), file);
                         else if (f.GetType().Name == "MessageBoxForm")
                             f.DialogResult = DialogResult.OK;
                         else if (other != null)
@@ -399,6 +399,33 @@ namespace Welroria.Tests
                 };
                 timer.Start();
                 action();
+            }
+        }
+
+        /// <summary>
+        /// Opens a file in Mono's file dialog as a user does; true when the file was taken. The dialog
+        /// starts in the folder it last showed (kept per user), and takes no name while that folder
+        /// is gone: then the file's folder is opened first. The dialog makes thumbnails of the
+        /// pictures in its folder on a thread that holds a lock while it waits for the UI thread, and
+        /// Open takes that lock on the UI thread: pressed meanwhile, the two wait on each other for
+        /// ever. So Open is pressed only while the lock is free, and it is held here until then.
+        /// </summary>
+        internal static bool Open(FileDialog dialog, string file)
+        {
+            var view = ProductTests.Field<Control>(dialog, "mwfFileView");
+            var creator = view.GetType().GetField("thumbCreator", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            var gate = creator == null ? new object() : ProductTests.Field<object>(creator, "lockobject");
+            if (!System.Threading.Monitor.TryEnter(gate)) return false;
+            try
+            {
+                bool there = System.IO.Directory.Exists((string)view.GetType().GetProperty("CurrentRealFolder").GetValue(view));
+                ProductTests.Field<ComboBox>(dialog, "fileNameComboBox").Text = there ? file : System.IO.Path.GetDirectoryName(file);
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                return there;
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(gate);
             }
         }
 

@@ -28,12 +28,13 @@ namespace Welroria.Tests
             // The plug-ins are loaded after the login, as the program does (the list asks them for reports).
             TestDatabase.LoadPlugins();
 
-            using (var card = new ProductEditMetroUI { StokKod = code })
+            using (var card = Open(code))
             {
-                card.Show();
-                Application.DoEvents();
                 Field<Control>(card, "metroAciklama").Text = "Test Kalemi";
                 Field<Control>(card, "metroSatisFiyat").Text = "25";
+                // A buy price typed with VAT only is saved without it.
+                Field<Control>(card, "metroAlisKDV").Text = "18";
+                Field<Control>(card, "metroAlisFiyatiDahil").Text = "118";
                 var messages = Dialogs.Answer(() => Press(card, Keys.F1));
                 Assert.Empty(messages);
             }
@@ -41,6 +42,7 @@ namespace Welroria.Tests
             var saved = Dao.Single<TBL_URUN>(x => x.StokKod == code);
             Assert.Equal("Test Kalemi", saved.UrunAdi);
             Assert.Equal(25, saved.Satis_Fiyat, 2);
+            Assert.Equal(Welroria.Services.AppServices.ParametreService.FiyatlarKdvDahil ? 118 : 100, saved.Alis_Fiyat, 2);
 
             // The list (internal to 072) as the export makes it: all products, search text preset.
             var type = typeof(ProductModule).Assembly.GetType("Welroria.Modules.ProductModule.ProductSearch");
@@ -171,7 +173,7 @@ namespace Welroria.Tests
         }
 
         [Fact]
-        public void ASavedCardKeepsAUnitASizeAPhotoAndThePickedExemptionAndWithholding()
+        public void ASavedCardKeepsAUnitSizesWithTheirBarcodesAPhotoAndThePickedExemptionAndWithholding()
         {
             TestDatabase.Enable();
             Assert.True(LoginOperation.TryLogin("1", "Admin"));
@@ -181,7 +183,9 @@ namespace Welroria.Tests
             space.Add(new Welroria.Infrastructure.Data.Model.TBL_URUN_TEVKIFAT_ORANLARI { Tevkifat_Kodu = "T601", Tevkifat_Adi = "Yapım", Tevkifat_Oran = "4/10" });
             Assert.True(space.CommitChanges());
             Assert.Empty(SaveCard("TK957", "Birimli"));
-            string photo = System.IO.Path.Combine(Environment.CurrentDirectory, "TK957.png");
+            // The photo has a folder of its own, and goes once the card took its copy: a picture in a
+            // folder that a file dialog shows sets Mono's dialog making thumbnails, which can hang it.
+            string photo = System.IO.Path.Combine(System.IO.Directory.CreateDirectory("Fotograf").FullName, "TK957.png");
             using (var image = new System.Drawing.Bitmap(4, 4)) image.Save(photo, System.Drawing.Imaging.ImageFormat.Png);
             using (var card = Open("TK957"))
             {
@@ -195,9 +199,15 @@ namespace Welroria.Tests
                 // Enter on the last box of the row (the price type) adds the unit.
                 Handler(card, "Birimler_KeyDown", Field<Control>(card, "metroFiyatTipi"), new KeyEventArgs(Keys.Enter));
                 tabs.SelectedTab = Field<TabPage>(card, "metroBedenler");
-                Field<Control>(card, "metroBeden1").Text = "L";
-                Handler(card, "metroBeden1_KeyDown", card, new KeyEventArgs(Keys.Enter));
+                foreach (var size in new[] { "L", "XL" })
+                {
+                    Field<Control>(card, "metroBeden1").Text = size;
+                    Handler(card, "metroBeden1_KeyDown", card, new KeyEventArgs(Keys.Enter));
+                }
+                // "Beden barkodu üret" gives each size its barcode.
+                Press(card, Keys.F9);
                 ProductListTests.Choose(() => Handler(card, "metroFotografSec_Click", card, EventArgs.Empty), null, photo);
+                System.IO.File.Delete(photo);
                 Assert.NotNull(Field<PictureBox>(card, "productPicture").Image);
 
                 // Each picker list opens; its first row is picked.
@@ -220,7 +230,9 @@ namespace Welroria.Tests
             var saved = Dao.Single<TBL_URUN>(x => x.StokKod == "TK957");
             Assert.Equal("T301", saved.KDV_Muafiyet_Kodu);
             Assert.False(string.IsNullOrEmpty(saved.ResimYolu));
-            Assert.Equal(1, Dao.Count<TBL_URUN_BEDEN>(x => x.Urun_Id == saved.Id && x.Beden == "L"));
+            var sizes = Dao.Query<TBL_URUN_BEDEN>(x => x.Urun_Id == saved.Id).ToList();
+            Assert.Equal(new[] { "L", "XL" }, sizes.Select(x => x.Beden).OrderBy(x => x));
+            Assert.All(sizes, size => Assert.Equal(1, Dao.Count<TBL_URUN_BARKOD>(x => x.Urun_Id == saved.Id && x.Beden_Id == size.Id)));
         }
 
         [Fact]
