@@ -70,13 +70,13 @@ namespace Welroria.Tests
                 {
                     foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Modal && f.Visible).ToList())
                     {
-                        seen.Add(f);
                         var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as FileDialog;
                         if (dialog != null)
                         {
-                            if (!ProductListTests.Open(dialog, file)) seen.Remove(f);
+                            if (Dialogs.Open(dialog, file)) seen.Add(f);
                             continue;
                         }
+                        seen.Add(f);
                         var choice = Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text == module);
                         if (choice != null) choice.PerformClick();
                         else f.DialogResult = DialogResult.OK;

@@ -390,7 +390,9 @@ namespace Welroria.Tests
                             (buttons.FirstOrDefault(b => b.Text == option) ?? buttons[0]).PerformClick();
                         }
                         else if (f.GetType().Name == "DialogForm" && file != null)
-                            Open((FileDialog)f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f), file);
+                        {
+                            Dialogs.Open((FileDialog)f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f), file);
+                        }
                         else if (f.GetType().Name == "MessageBoxForm")
                             f.DialogResult = DialogResult.OK;
                         else if (other != null)
@@ -399,33 +401,6 @@ namespace Welroria.Tests
                 };
                 timer.Start();
                 action();
-            }
-        }
-
-        /// <summary>
-        /// Opens a file in Mono's file dialog as a user does; true when the file was taken. The dialog
-        /// starts in the folder it last showed (kept per user), and takes no name while that folder
-        /// is gone: then the file's folder is opened first. The dialog makes thumbnails of the
-        /// pictures in its folder on a thread that holds a lock while it waits for the UI thread, and
-        /// Open takes that lock on the UI thread: pressed meanwhile, the two wait on each other for
-        /// ever. So Open is pressed only while the lock is free, and it is held here until then.
-        /// </summary>
-        internal static bool Open(FileDialog dialog, string file)
-        {
-            var view = ProductTests.Field<Control>(dialog, "mwfFileView");
-            var creator = view.GetType().GetField("thumbCreator", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
-            var gate = creator == null ? new object() : ProductTests.Field<object>(creator, "lockobject");
-            if (!System.Threading.Monitor.TryEnter(gate)) return false;
-            try
-            {
-                bool there = System.IO.Directory.Exists((string)view.GetType().GetProperty("CurrentRealFolder").GetValue(view));
-                ProductTests.Field<ComboBox>(dialog, "fileNameComboBox").Text = there ? file : System.IO.Path.GetDirectoryName(file);
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                return there;
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(gate);
             }
         }
 

@@ -370,5 +370,31 @@ namespace Welroria.Tests
             }
             return texts;
         }
+
+        /// <summary>
+        /// Types the file's name into Mono's file dialog and clicks Open. The dialog's thumbnail
+        /// thread invokes the screen while it holds its lock, and Open stops that thread under the
+        /// same lock: the click waits for a tick at which the lock is free and holds it meanwhile.
+        /// The dialog opens in its last folder (kept per user by every run) and takes no name while
+        /// that folder is gone: then the file's folder is opened first, and the file at a later tick.
+        /// </summary>
+        public static bool Open(FileDialog dialog, string file)
+        {
+            var view = typeof(FileDialog).GetField("mwfFileView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+            var creator = view.GetType().GetField("thumbCreator", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            var gate = creator?.GetType().GetField("lockobject", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(creator);
+            if (gate != null && !System.Threading.Monitor.TryEnter(gate)) return false;
+            bool there = System.IO.Directory.Exists((string)view.GetType().GetProperty("CurrentRealFolder").GetValue(view));
+            try
+            {
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = there ? file : System.IO.Path.GetDirectoryName(file);
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            }
+            finally
+            {
+                if (gate != null) System.Threading.Monitor.Exit(gate);
+            }
+            return there;
+        }
     }
 }
