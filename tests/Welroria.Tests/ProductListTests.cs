@@ -228,13 +228,17 @@ namespace Welroria.Tests
         }
 
         [Fact]
-        public void AStoreIsAddedEditedStartsATransferAndIsDeleted()
+        public void AStoreWithoutANameIsRefusedAndOneIsAddedEditedStartsATransferAndIsDeleted()
         {
             Login();
             using (var edit = new StoreEdit())
             {
                 edit.Show();
                 Loaded();
+                // A store without a name is refused; the refusal leaves the next saves free.
+                Key(edit, "metroTextKasaAdi_KeyDown", Keys.F1);
+                Loaded();
+                Assert.Contains(Welroria.Localization.Properties.Resources.Message_IslemBasarisiz, ProductTests.Notes());
                 ProductTests.Field<Control>(edit, "metroDepoAd").Text = "YAN DEPO";
                 Key(edit, "metroTextKasaAdi_KeyDown", Keys.F1);
                 Loaded();
