@@ -767,17 +767,20 @@ namespace Welroria.Tests
 
         /// <summary>
         /// Runs the action; each dialog that opens gets the next answer, or OK when none is left.
-        /// The texts of the dialogs come back.
+        /// The texts of the dialogs come back. While an answer runs another Answering, the dialogs
+        /// that open are that one's to answer.
         /// </summary>
         internal static List<string> Answering(Action action, params Action<Form>[] answers)
         {
             var texts = new List<string>();
             var queue = new Queue<Action<Form>>(answers);
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            int level = ++depth;
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
+                    if (level != depth) return;
                     foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Modal && f.Visible).ToList())
                     {
                         seen.Add(f);
@@ -789,11 +792,16 @@ namespace Welroria.Tests
                     }
                 };
                 timer.Start();
-                action();
-                Application.DoEvents();
+                try
+                {
+                    action();
+                    Application.DoEvents();
+                }
+                finally { depth--; }
                 timer.Stop();
             }
             return texts;
         }
+        static int depth;
     }
 }
