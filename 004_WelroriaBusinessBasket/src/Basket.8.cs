@@ -637,11 +637,12 @@ namespace Welroria.Business.Basket
                 // screen call below uses it to pick a template.
                 documentStatus = Urunler.Count > 0 ? DocumentStatus.New : DocumentStatus.Novalue;
             }
-            else if (Controller.GridView != null && ((DataGridView)Controller.GridView).DataSource is BindingSource && !((DataGridView)Controller.GridView).IsCurrentCellInEditMode)
+            else if (Controller.GridView != null && ((DataGridView)Controller.GridView).DataSource is BindingSource && !((DataGridView)Controller.GridView).IsCurrentCellInEditMode && ((DataGridView)Controller.GridView).Rows.Count != Urunler.Count)
             {
                 // Without a rebind the grid still re-reads the lines: the bound list does not
                 // tell it of lines added or removed. Not while a cell's edit is committed (a
-                // reset would end that edit again, and commit it again); its end updates again.
+                // reset would end that edit again, and commit it again), nor at its end with the
+                // same lines (Enter: Mono's grid moves on to the next row's cell after it).
                 ((BindingSource)((DataGridView)Controller.GridView).DataSource).ResetBindings(false);
             }
             SendCustomerScreen();

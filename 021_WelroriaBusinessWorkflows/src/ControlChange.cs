@@ -249,9 +249,12 @@ namespace Welroria.Business.Workflows
 
         public static void ChangeControlVisible(Control cl, bool visible)
         {
-            if (cl.InvokeRequired)
+            // Mono asks no Invoke for a control whose handle is not made yet (a hidden one), and
+            // showing it makes the handle on the calling thread: its form is asked and invoked.
+            var form = cl.TopLevelControl ?? cl;
+            if (form.InvokeRequired)
             {
-                cl.Invoke(new ChangeControlVisibleDelegate(SetControlVisible), new object[] { cl, visible });
+                form.Invoke(new ChangeControlVisibleDelegate(SetControlVisible), new object[] { cl, visible });
             }
             else
             {

@@ -97,6 +97,52 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void ARateDiscountTypedInTheLinesCellAndEnteredIsSaved()
+        {
+            using (var form = Open())
+            {
+                Press(form, "100", Keys.Enter);
+                Press(form, "110", Keys.Enter);
+                var grid = Screen<DataGridView>(form, "GridView");
+                // F4 "Oran İskonto" opens the line's cell; the cashier types 10 and presses Enter.
+                Press(form, null, Keys.F4, Pick("Oran İskonto"));
+                grid.EditingControl.Text = "10";
+                typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Enter });
+                Application.DoEvents();
+                Press(form, null, Keys.F1);
+                var move = Dao.Query<TBL_URUN_HAREKET>(x => x.Evrak_Id == form.RecentDocumentId).Single(x => x.StokKodu == "110");
+                Assert.Equal("10", move.Iskonto_Oran);
+                Assert.Equal(move.Ana_Fiyat_VergiDahil * move.Ana_Miktar / 10, move.Iskonto_Tutar, 2);
+            }
+        }
+
+        [Fact]
+        public void WithTheIntegrationServiceUnreachableTheScreensWarningIsShownOnTheScreensThread()
+        {
+            var settings = LocalSettings.SoftwareIntegrationSettings;
+            // The integration service's address (Yerel Ayarlar > Entegrasyon Servis), where nothing answers.
+            LocalSettings.SoftwareIntegrationSettings = new SoftwareIntegrationSetting { ServiceURL = "http://127.0.0.1:9/Web.asmx", PerakendeCariKod = "PERAKENDE" };
+            try
+            {
+                using (var form = Open())
+                {
+                    var warning = Screen<Control>(form, "metroUyari");
+                    for (var until = DateTime.Now.AddSeconds(30); !warning.Text.StartsWith("MERKEZ BAĞLANTISI YOK") && DateTime.Now < until; )
+                        Application.DoEvents();
+                    Assert.StartsWith("MERKEZ BAĞLANTISI YOK", warning.Text);
+                    // The login task showed it; the screen's timers change it directly, so its
+                    // handle is the screen thread's (else their Invoke waits for a thread without
+                    // a message loop, and the screen freezes).
+                    Assert.False(warning.InvokeRequired);
+                }
+            }
+            finally
+            {
+                LocalSettings.SoftwareIntegrationSettings = settings;
+            }
+        }
+
+        [Fact]
         public void TheDateTypedInTheDocumentsDetailsIsTheSavedDocumentsDate()
         {
             using (var form = Open())
