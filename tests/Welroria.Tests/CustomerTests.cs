@@ -150,6 +150,9 @@ namespace Welroria.Tests
 
                 var messages = Dialogs.Answer(() => Call(list, "bAKİYESIFIRLAMAToolStripMenuItem_Click", list, EventArgs.Empty));
                 Assert.Equal(new[] { Welroria.Localization.Properties.Resources.Message_IslemBasarili }, messages);
+                // No closed message box is left owned by the list: the program never disposes the
+                // list, and the finalizer that took a box out of it with it killed the program.
+                Assert.Empty(list.OwnedForms);
                 list.Close();
             }
             Assert.Equal(0, CARILER.CustomerBalance("BKY1"), 2);

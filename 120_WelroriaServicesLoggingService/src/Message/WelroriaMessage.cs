@@ -29,9 +29,16 @@ namespace Welroria.Services.Message
             // A call from another thread is shown on the owner's thread.
             Control control = owner as Control;
             if (control != null && control.InvokeRequired)
-                return (DialogResult)control.Invoke(new Func<DialogResult>(() => MessageBox.Show(owner, text, caption, buttons, icon)));
+                return (DialogResult)control.Invoke(new Func<DialogResult>(() => Show(owner, text, caption, buttons, icon)));
 
-            return MessageBox.Show(owner, text, caption, buttons, icon);
+            DialogResult result = MessageBox.Show(owner, text, caption, buttons, icon);
+            // Mono keeps the closed box, undisposed, among its owner form's owned forms. With an
+            // owner that is never disposed (a closed dialog), the finalizer would take the box out
+            // of it on its own thread, and lay out that owner with fonts already freed: the program
+            // died. The box is disposed here.
+            foreach (Form box in (control != null && control.FindForm() != null ? control.FindForm().OwnedForms : new Form[0]).Where(f => f.GetType().DeclaringType == typeof(MessageBox)))
+                box.Dispose();
+            return result;
         }
 
         public static void PopUpMessage(string message)
