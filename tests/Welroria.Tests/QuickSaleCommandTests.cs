@@ -814,7 +814,8 @@ namespace Welroria.Tests
 
         /// <summary>
         /// Runs the action; each dialog that opens gets the next answer, or OK when none is left.
-        /// The texts of the dialogs come back.
+        /// The texts of the dialogs come back. While an answer runs another Answering, the dialogs
+        /// that open are that one's to answer.
         /// </summary>
         internal static List<string> Answering(Action action, params Action<Form>[] answers)
         {
@@ -822,10 +823,12 @@ namespace Welroria.Tests
             var queue = new Queue<Action<Form>>(answers);
             var failures = new List<Exception>();
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            int level = ++depth;
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
+                    if (level != depth) return;
                     foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !seen.Contains(f) && f.Modal && f.Visible).ToList())
                     {
                         seen.Add(f);
@@ -842,13 +845,18 @@ namespace Welroria.Tests
                     }
                 };
                 timer.Start();
-                action();
-                Application.DoEvents();
+                try
+                {
+                    action();
+                    Application.DoEvents();
+                }
+                finally { depth--; }
                 timer.Stop();
             }
             if (failures.Count > 0)
                 System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failures[0]).Throw();
             return texts;
         }
+        static int depth;
     }
 }
