@@ -105,7 +105,7 @@ namespace Welroria.Business.Templates
             {
                 // With no saved layout, a grid that fills its width with more columns than fit
                 // readably (046's browser, 073) gives each the grid's default width, and scrolls.
-                if (grid.AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.Fill && grid.Columns.GetColumnCount(DataGridViewElementStates.Visible) * 60 > grid.Width)
+                if (grid.AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.Fill && grid.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible) * 60 > grid.Width)
                 {
                     grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
                     foreach (DataGridViewColumn column in grid.Columns)

@@ -216,6 +216,23 @@ namespace Welroria.Tests
             }
         }
 
+        /// <summary>
+        /// The browser's list has far more columns than fit its width: with no saved layout they
+        /// keep a readable width (the grid scrolls sideways) in place of sharing the width.
+        /// </summary>
+        [Fact]
+        public void TheBrowsersManyColumnsKeepAReadableWidth()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            using (var view = Shown())
+            {
+                var grid = ProductTests.Field<DataGridView>(view, "metroDocumentDetail");
+                Assert.Equal(DataGridViewAutoSizeColumnsMode.None, grid.AutoSizeColumnsMode);
+                Assert.All(grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible), c => Assert.Equal(100, c.Width));
+            }
+        }
+
         /// <summary>The browser with no filter (today's documents), shown and listed.</summary>
         internal static DocumentDetailView Shown(QDocumentDetailProperty property = null)
         {
