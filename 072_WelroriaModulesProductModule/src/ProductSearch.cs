@@ -556,6 +556,7 @@ namespace Welroria.Modules.ProductModule
             if (commit.ErrorMessage.Count == 0)
             {
                 WelroriaMessage.PopUpMessage(Localization.Properties.Resources.Message_IslemBasarili);
+                metroTextBox.Text = "";
                 RefreshData();
             }
             else

@@ -36,16 +36,18 @@ namespace Welroria.Tests
             return list;
         }
 
-        /// <summary>Waits while the list searches its products on its worker task.</summary>
-        static void Listed(Form list)
+        /// <summary>Waits while the list searches its products on its worker task (until it lists the code, if one is given).</summary>
+        static List<QProductView> Listed(Form list, string code = null)
         {
             var products = list.GetType().GetProperty("Products", BindingFlags.NonPublic | BindingFlags.Instance);
             var wait = DateTime.Now.AddSeconds(20);
-            while ((products.GetValue(list) as List<QProductView> ?? new List<QProductView>()).Count == 0 && DateTime.Now < wait)
+            List<QProductView> listed;
+            while (((listed = products.GetValue(list) as List<QProductView> ?? new List<QProductView>()).Count == 0 || code != null && !listed.Any(p => p.StokKod == code)) && DateTime.Now < wait)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(50);
             }
+            return listed;
         }
 
         /// <summary>Types a "_" command into the list's search box and presses Enter.</summary>
@@ -192,9 +194,8 @@ namespace Welroria.Tests
                 // The new card comes with its barcode and no error line is given out (into CSV.csv).
                 Assert.Equal(Card("YENİ-1").Id, Dao.Single<TBL_URUN_BARKOD>(x => x.Barkod == "8690000000017").Urun_Id);
                 Assert.DoesNotContain(File.ReadAllLines(csv, Turkish), l => l.Contains("ERROR"));
-                // The take-in leaves its last step in the search box: the list is searched again empty.
-                Command(list, "");
-                Listed(list);
+                // After the take-in the list shows its cards, as an empty search does.
+                Assert.Contains(Listed(list, "YENİ-1"), p => p.StokKod == "YENİ-1");
 
                 var book = Written(() => Answer(() => Command(list, "_X"), "Excel")).Single(f => f.EndsWith(".xlsx"));
                 using (var workbook = new XLWorkbook(book))
