@@ -289,6 +289,7 @@ namespace Welroria.Business.Data
                         {
                             TaxRate = -1,
                             Currency = PARA_BIRIMI.GetMainCurrency,
+                            CurrencyRate = 1,
                             Amount = a.Miktar,
                             DocumentAmount = a.Miktar,
                             Filo_Kodu = a.Filo_Kodu,

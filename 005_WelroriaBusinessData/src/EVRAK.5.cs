@@ -666,10 +666,10 @@ namespace Welroria.Business.Data
                                         Cari_Artir = Iade;
                                     }
                                     Toplam_Tutar = Evrak.MainTotal;
-                                    // Tax is recomputed from the lines through VergiTopla,
-                                    // overwriting the plain TaxTotal sum above. When not given,
-                                    // the discount-includes-tax flag comes from the parameter list
-                                    // of document types.
+                                    // Tax is recomputed from the lines through VergiTopla once
+                                    // the lines are read (below), overwriting this plain TaxTotal
+                                    // sum. When not given, the discount-includes-tax flag comes
+                                    // from the parameter list of document types.
                                     if (CheckDocumentTypes((EVRAK_TURLERI)Evrak.Document_Type, false))
                                     {
                                         Toplam_KDV = Urunler.Sum(x => x.TaxTotal);
@@ -677,13 +677,6 @@ namespace Welroria.Business.Data
                                         {
                                             Evrak.IskontoKDVDahil = AppServices.ParametreService.IskontoKDVDahilCalisacakEvrakTurler.Split(',').Where(a => a == Evrak.Document_Type.ToString()).Count() > 0;
                                         }
-                                        Toplam_KDV = VergiTopla(Urunler.Select(r => new VergiUrun()
-                                        {
-                                            Indirim = r.DiscountTotal,
-                                            KDVOran = r.TaxRate,
-                                            Kur = r.Currency == null ? 1 : r.Currency.Para_Birimi_Kur,
-                                            Tutar = r.Fiyat * r.Amount
-                                        }).ToList(), Evrak.IskontoKDVDahil);
                                     }
 
                                     // Line discounts are converted by each line's rate before the
@@ -1306,7 +1299,7 @@ namespace Welroria.Business.Data
                                         // tax-included discount is first reduced to net. For
                                         // example 100×2, discount 20, rate 20%, exchange rate 1
                                         // gives 36.
-                                        hareket.Kdv_Tutar = (_urun.TaxRate > 0) && (_urun.TaxTotal == 0) ? ((_urun.Fiyat * _urun.Amount - (_Fiyatlar_KDVsiz_VeriliyorsaIskonto_KDVli_Alinir ? _urun.DiscountTotal / ((1) + _urun.TaxRate / 100) : _urun.DiscountTotal)) * _urun.CurrencyRate) * (_urun.TaxRate / 100) : _urun.TaxTotal;
+                                        hareket.Kdv_Tutar = (_urun.TaxRate > 0) && (_urun.TaxTotal == 0) ? ((_urun.Fiyat * _urun.Amount - (_Fiyatlar_KDVsiz_VeriliyorsaIskonto_KDVli_Alinir ? _urun.DiscountTotal / ((1) + _urun.TaxRate / 100d) : _urun.DiscountTotal)) * _urun.CurrencyRate) * (_urun.TaxRate / 100d) : _urun.TaxTotal;
 
 
                                         if (((int)EVRAK_TURLERI.Alis == Evrak.Document_Type || (int)EVRAK_TURLERI.AlisIrsaliyesi == Evrak.Document_Type) && Evrak.Return == false)
@@ -1825,6 +1818,15 @@ namespace Welroria.Business.Data
 
                                 }
                             }
+                            // The lines' rate -1 and tax-included price are resolved above.
+                            if (CheckDocumentTypes((EVRAK_TURLERI)Evrak.Document_Type, false))
+                                Toplam_KDV = VergiTopla(Urunler.Select(r => new VergiUrun()
+                                {
+                                    Indirim = r.DiscountTotal,
+                                    KDVOran = r.TaxRate,
+                                    Kur = r.Currency == null ? 1 : r.Currency.Para_Birimi_Kur,
+                                    Tutar = r.Fiyat * r.Amount
+                                }).ToList(), Evrak.IskontoKDVDahil);
 
                             // Points earned or returned get two entries: an amount entry on the
                             // points register and a points-only entry on the customer. Type 10 was

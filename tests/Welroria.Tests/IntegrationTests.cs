@@ -323,6 +323,10 @@ namespace Welroria.Tests
                 Aktarim_Format = "TURPAKXML", Sube_Id = AppServices.AktifSube.Id, Evrak_Tipi = (int)Welroria.Business.Types.EVRAK_TURLERI.FIS,
                 Filo_Evrak_Tipi = (int)Welroria.Business.Types.EVRAK_TURLERI.FIS, Filo_CariKodu = "", Nakit_Kasa_Id = user.Kasa_Id, GruplandirilacakFiloAdi = ""
             });
+            // The fuel sold (product 150) at 20 % VAT on its card.
+            var product = Dao.Single<TBL_URUN>(x => x.StokKod == "150");
+            product.Satis_KDV = 20;
+            settings.Refresh(product);
             Assert.True(settings.CommitChanges());
             // The fuel lines carry tax rate -1 (the product's own), which the company's allowed
             // rates (sale parameters) must list for a document to be saved.
@@ -337,6 +341,13 @@ namespace Welroria.Tests
                 // As the fuel program (126) reads the station's file.
                 var answer = AKARYAKIT.AkaryakitVeriAl(new QAkaryakitVeriAl { Xml = xml });
                 Assert.True(answer.Basarili, answer.HataMesaj);
+                // The document made by the first file, and after the later ones, carries on its
+                // lines and in its total the VAT (a sixth) of the 20 % inclusive price.
+                int first = Dao.Query<TBL_YAKIT_HAREKET>(x => x.Islem_Numarasi == "5001").Single().Urun_Hareket_Id;
+                int made = Dao.Single<TBL_URUN_HAREKET>(x => x.Id == first).Evrak_Id;
+                var total = Dao.Single<TBL_EVRAK>(x => x.Id == made);
+                Assert.Equal(total.Toplam_Tutar / 6, Dao.Query<TBL_URUN_HAREKET>(x => x.Evrak_Id == made).Sum(x => x.Kdv_Tutar), 2);
+                Assert.Equal(total.Toplam_Tutar / 6, total.Toplam_KDV, 2);
             }
             var fuel = Dao.Query<TBL_YAKIT_HAREKET>(x => x.Islem_Numarasi == "5001").Single();
             int line = fuel.Urun_Hareket_Id;
