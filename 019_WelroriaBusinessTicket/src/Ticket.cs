@@ -2389,9 +2389,9 @@ namespace Welroria.Business.Ticket
                 return;
             }
 
-            // A line is merged only with an unsaved line (OrderId 0) of the same product, and only
-            // for the cover charge or when RestoranSatirlariTopla is on.
-            QTicketItem OldItem = ticketItems.Where(r => r.OrderId == 0 && r.ProductId == ticketItem.ProductId).FirstOrDefault();
+            // A line is merged only with an unsaved line (OrderId 0) of the same product that is not
+            // complimentary, and only for the cover charge or when RestoranSatirlariTopla is on.
+            QTicketItem OldItem = ticketItems.Where(r => r.OrderId == 0 && r.ProductId == ticketItem.ProductId && r.DiscountRate != 100).FirstOrDefault();
 
             if (ticketItem.ProductCode == AppServices.ParametreService.KuverStokKodu || AppServices.ParametreService.RestoranSatirlariTopla)
             {

@@ -98,7 +98,7 @@ namespace Welroria.Business.Ticket
                         movement.DurumId = 1;
                         movement.Fiyat = ticketItem.Price;
                         // A complimentary line (İKRAM, a 100 % discount) is marked, so it is not
-                        // merged into a charged line of the product below.
+                        // merged with a charged line of the product below.
                         movement.Ikram = ticketItem.DiscountRate == 100;
                         movement.Indirim_Tutar = 0.0;
                         movement.KayitTarih = DateTime.Now;
@@ -120,8 +120,8 @@ namespace Welroria.Business.Ticket
                                 {
                                     // Merging only happens for items without an expiry time, so
                                     // timed items keep their own rows; deleteId excludes rows
-                                    // already deleted in this pass.
-                                    TBL_MASA_HAREKET existingMovement = Dao.Query<TBL_MASA_HAREKET>((TBL_MASA_HAREKET r) => !deleteId.Contains(r.Id) && r.UrunId == ticketItem.ProductId && r.MasaId == TableId).FirstOrDefault();
+                                    // already deleted in this pass, and complimentary rows are left out.
+                                    TBL_MASA_HAREKET existingMovement = Dao.Query<TBL_MASA_HAREKET>((TBL_MASA_HAREKET r) => !deleteId.Contains(r.Id) && !r.Ikram && r.UrunId == ticketItem.ProductId && r.MasaId == TableId).FirstOrDefault();
                                     if (existingMovement != null)
                                     {
                                         // Merging adds quantity and discount into the existing row
@@ -201,6 +201,7 @@ namespace Welroria.Business.Ticket
                         updatedMovement.Fiyat = ticketItem.Price;
                         updatedMovement.Aciklama = Description;
                         updatedMovement.Indirim_Tutar = ticketItem.DiscountTotal;
+                        updatedMovement.Ikram = ticketItem.DiscountRate == 100;
                         updatedMovement.SonKullanmaTarihi = ticketItem.SonKullanmaTarih;
                         if (ticketItem.Varyasyonlar != null)
                         {

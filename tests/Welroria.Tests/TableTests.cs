@@ -258,6 +258,55 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void ASentLineMadeComplimentaryStaysItsOwnRowWhenAChargedOneOfTheProductIsAddedLaterWithLinesMerged()
+        {
+            Start();
+            AppServices.ParametreService.RestoranSatirlariTopla = true;
+            try
+            {
+                AddArea("İkram2", "J", "1+1");
+                var table = Table("İkram2", "J1");
+                Assert.True(SaveTicket("İkram2", table, "120"));
+                // The line already sent gets İKRAM, Gönder; then a charged 120, Gönder.
+                var form = OpenTicket(table);
+                Select(form, "120");
+                Click(form, "metroButtonIkram");
+                Select(form);
+                Click(form, "metroClosingButton");
+                form = OpenTicket(table);
+                Type(form, "120");
+                Click(form, "metroClosingButton");
+
+                form = OpenTicket(table);
+                Assert.Equal(new[] { "1 0", "1 100" }, Lines(form).Select(x => x.Amount + " " + x.DiscountRate).OrderBy(x => x));
+            }
+            finally { AppServices.ParametreService.RestoranSatirlariTopla = false; }
+        }
+
+        [Fact]
+        public void ANewComplimentaryLineIsNotJoinedByTheProductAddedAgainBeforeItIsSentWithLinesMerged()
+        {
+            Start();
+            AppServices.ParametreService.RestoranSatirlariTopla = true;
+            try
+            {
+                AddArea("İkram3", "L", "1+1");
+                var table = Table("İkram3", "L1");
+                var form = OpenTicket(table);
+                Type(form, "120");
+                Select(form, "120");
+                Click(form, "metroButtonIkram");
+                Select(form);
+                Type(form, "120");
+                Click(form, "metroClosingButton");
+
+                form = OpenTicket(table);
+                Assert.Equal(new[] { "1 0", "1 100" }, Lines(form).Select(x => x.Amount + " " + x.DiscountRate).OrderBy(x => x));
+            }
+            finally { AppServices.ParametreService.RestoranSatirlariTopla = false; }
+        }
+
+        [Fact]
         public void ASavedLineIsCancelledOnlyWithThePermissionOrTheTimedOneWithinItsLimit()
         {
             Start();
