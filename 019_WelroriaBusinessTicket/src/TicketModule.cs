@@ -68,10 +68,12 @@ namespace Welroria.Business.Ticket
                 {
                     return x;
                 }).FirstOrDefault() + 1;
-                List<int> deleteId = new List<int>();
                 // Only new lines (OrderId 0) or lines flagged as changed are written; untouched
                 // loaded lines are skipped.
                 List<QTicketItem> ticketItemsExecuted = ticketItems.Where((QTicketItem x) => x.OrderId == 0 || x.Updated).ToList();
+                // Rows that this pass changes or deletes (the saved lines written here) are left out
+                // of the merge lookup below, so a merge never overwrites their change.
+                List<int> deleteId = ticketItemsExecuted.Where((QTicketItem x) => x.Id > 0).Select((QTicketItem x) => x.Id).ToList();
                 List<int> cancelAmountTicketItemId = new List<int>();
 
                 foreach (QTicketItem ticketItem in ticketItemsExecuted)
@@ -120,7 +122,7 @@ namespace Welroria.Business.Ticket
                                 {
                                     // Merging only happens for items without an expiry time, so
                                     // timed items keep their own rows; deleteId excludes rows
-                                    // already deleted in this pass, and complimentary rows are left out.
+                                    // changed or deleted in this pass, and complimentary rows are left out.
                                     TBL_MASA_HAREKET existingMovement = Dao.Query<TBL_MASA_HAREKET>((TBL_MASA_HAREKET r) => !deleteId.Contains(r.Id) && !r.Ikram && r.UrunId == ticketItem.ProductId && r.MasaId == TableId).FirstOrDefault();
                                     if (existingMovement != null)
                                     {
@@ -210,12 +212,10 @@ namespace Welroria.Business.Ticket
                                 updatedMovement.Aciklama += string.Format("|{0}", variation.Id);
                             }
                         }
-                        // A zero amount removes the row; its Id goes into deleteId so a later
-                        // merge in this same loop does not add quantity onto a deleted row.
+                        // A zero amount removes the row.
                         if (ticketItem.Amount == 0.0)
                         {
                             workspace.Delete(updatedMovement);
-                            deleteId.Add(updatedMovement.Id);
                         }
                         else
                         {

@@ -307,6 +307,30 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void ASentLineMadeComplimentaryKeepsItWhenAChargedOneOfTheProductIsAddedInTheSameVisitWithLinesMerged()
+        {
+            Start();
+            AppServices.ParametreService.RestoranSatirlariTopla = true;
+            try
+            {
+                AddArea("İkram4", "B", "1+1");
+                var table = Table("İkram4", "B1");
+                Assert.True(SaveTicket("İkram4", table, "120"));
+                // The line already sent gets İKRAM and a charged 120 is added, then one Gönder.
+                var form = OpenTicket(table);
+                Select(form, "120");
+                Click(form, "metroButtonIkram");
+                Select(form);
+                Type(form, "120");
+                Click(form, "metroClosingButton");
+
+                form = OpenTicket(table);
+                Assert.Equal(new[] { "1 0", "1 100" }, Lines(form).Select(x => x.Amount + " " + x.DiscountRate).OrderBy(x => x));
+            }
+            finally { AppServices.ParametreService.RestoranSatirlariTopla = false; }
+        }
+
+        [Fact]
         public void ASavedLineIsCancelledOnlyWithThePermissionOrTheTimedOneWithinItsLimit()
         {
             Start();
