@@ -212,10 +212,12 @@ namespace Welroria.Business.Ticket
                                 updatedMovement.Aciklama += string.Format("|{0}", variation.Id);
                             }
                         }
-                        // A zero amount removes the row.
+                        // A zero amount removes the row; its Id goes into deleteId so a later
+                        // merge in this same loop does not add quantity onto a deleted row.
                         if (ticketItem.Amount == 0.0)
                         {
                             workspace.Delete(updatedMovement);
+                            deleteId.Add(updatedMovement.Id);
                         }
                         else
                         {
