@@ -204,6 +204,10 @@ namespace Welroria.Modules.MinimumStockReportModule
                     // The success message is shown whenever the task ends, with no check of what
                     // ImportOrder returned and also when the module is absent.
                     Welroria.Services.Message.WelroriaMessage.Show(this, "Tedarikçi siparişleri oluşturuldu");
+                    // Under Mono a form disabled and enabled again takes no keys until a control
+                    // of it is focused: the wait window gave the focus back while the form was
+                    // disabled, and the message does not give it back either.
+                    metroProductList.Focus();
 
                 }, TaskScheduler.FromCurrentSynchronizationContext());
 

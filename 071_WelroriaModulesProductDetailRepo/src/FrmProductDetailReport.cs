@@ -254,6 +254,9 @@ namespace Welroria.Modules.ProductDetailReportModule
                         }
                         Enabled = true;
                         Wait.Close();
+                        // Under Mono a form disabled and enabled again takes no keys until a
+                        // control of it is focused (at load nothing was focused to give it back).
+                        metroProductList.Focus();
                     }, TaskScheduler.FromCurrentSynchronizationContext());
 
 
@@ -342,6 +345,7 @@ namespace Welroria.Modules.ProductDetailReportModule
                     }
                     Wait.Close();
                     Enabled = true;
+                    metroProductList.Focus();
                 }
             
             

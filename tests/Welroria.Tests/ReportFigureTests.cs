@@ -305,7 +305,8 @@ namespace Welroria.Tests
         /// <summary>
         /// The minimum stock screen (065) orders (F3) and lists again (F1), and the product analysis
         /// (071) lists the product's movements, each opened as the program opens it: every step
-        /// ends with the screen enabled, its rows listed and no wait window left on screen.
+        /// ends with the screen enabled, its rows listed, a control of it holding the focus (so it
+        /// takes keys again) and no wait window left on screen.
         /// </summary>
         [Fact]
         public void ReportScreensTakeInputAgainAfterTheirTasksAndLeaveNoWaitWindow()
@@ -321,8 +322,9 @@ namespace Welroria.Tests
 
         /// <summary>
         /// Opens a report screen, and each time it is ready again (enabled, no wait window up)
-        /// notes its grids' rows and presses the next key; messages are answered and noted, and so
-        /// is a screen enabled off the window thread; a screen not ready in 30 s is noted as hung.
+        /// notes its grids' rows (and "no focus" when no control of it holds the focus) and presses
+        /// the next key; messages are answered and noted, and so is a screen enabled off the window
+        /// thread; a screen not ready in 30 s is noted as hung.
         /// </summary>
         static List<string> Steps(Action open, params Keys[] keys)
         {
@@ -346,7 +348,8 @@ namespace Welroria.Tests
                     if (screen != null && step == 0 && shown.Count == 0)
                         screen.EnabledChanged += (s2, e2) => offThread |= screen.InvokeRequired;
                     if (screen == null || !ready && DateTime.Now - since < TimeSpan.FromSeconds(30)) return;
-                    shown.Add((ready ? "" : "hung ") + string.Join(",", Controls(screen).OfType<DataGridView>().Select(g => g.Name + "=" + g.Rows.Count)));
+                    // A screen whose controls hold no focus takes no keys (Mono routes keys to the focus).
+                    shown.Add((ready ? "" : "hung ") + (screen.ContainsFocus ? "" : "no focus ") + string.Join(",", Controls(screen).OfType<DataGridView>().Select(g => g.Name + "=" + g.Rows.Count)));
                     since = DateTime.Now;
                     if (!ready || step == keys.Length) screen.DialogResult = DialogResult.Cancel;
                     else Press(screen, keys[step++]);
