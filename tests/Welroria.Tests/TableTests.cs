@@ -257,75 +257,49 @@ namespace Welroria.Tests
             finally { AppServices.ParametreService.RestoranSatirlariTopla = false; }
         }
 
+        /// <summary>
+        /// With lines merged, a complimentary unit stays its own row at 100 % beside a charged one
+        /// of the product in each order: a sent line made complimentary, then a charged one sent
+        /// later (J1) or in the same Gönder (J2); a new complimentary line with the product added
+        /// again before it is sent (J3).
+        /// </summary>
         [Fact]
-        public void ASentLineMadeComplimentaryStaysItsOwnRowWhenAChargedOneOfTheProductIsAddedLaterWithLinesMerged()
+        public void AComplimentaryUnitStaysItsOwnRowBesideAChargedOneInEachOrderWithLinesMerged()
         {
             Start();
             AppServices.ParametreService.RestoranSatirlariTopla = true;
             try
             {
-                AddArea("İkram2", "J", "1+1");
-                var table = Table("İkram2", "J1");
-                Assert.True(SaveTicket("İkram2", table, "120"));
-                // The line already sent gets İKRAM, Gönder; then a charged 120, Gönder.
-                var form = OpenTicket(table);
+                AddArea("İkram2", "J", "1+3");
+                var tables = new[] { "J1", "J2", "J3" }.Select(x => Table("İkram2", x)).ToArray();
+                Assert.True(SaveTicket("İkram2", tables[0], "120"));
+                Assert.True(SaveTicket("İkram2", tables[1], "120"));
+                // J1: the line already sent gets İKRAM, Gönder; then a charged 120, Gönder.
+                var form = OpenTicket(tables[0]);
                 Select(form, "120");
                 Click(form, "metroButtonIkram");
                 Select(form);
                 Click(form, "metroClosingButton");
-                form = OpenTicket(table);
+                form = OpenTicket(tables[0]);
                 Type(form, "120");
                 Click(form, "metroClosingButton");
-
-                form = OpenTicket(table);
-                Assert.Equal(new[] { "1 0", "1 100" }, Lines(form).Select(x => x.Amount + " " + x.DiscountRate).OrderBy(x => x));
-            }
-            finally { AppServices.ParametreService.RestoranSatirlariTopla = false; }
-        }
-
-        [Fact]
-        public void ANewComplimentaryLineIsNotJoinedByTheProductAddedAgainBeforeItIsSentWithLinesMerged()
-        {
-            Start();
-            AppServices.ParametreService.RestoranSatirlariTopla = true;
-            try
-            {
-                AddArea("İkram3", "L", "1+1");
-                var table = Table("İkram3", "L1");
-                var form = OpenTicket(table);
-                Type(form, "120");
+                // J2: the line already sent gets İKRAM and a charged 120 is added, then one Gönder.
+                form = OpenTicket(tables[1]);
                 Select(form, "120");
                 Click(form, "metroButtonIkram");
                 Select(form);
                 Type(form, "120");
                 Click(form, "metroClosingButton");
-
-                form = OpenTicket(table);
-                Assert.Equal(new[] { "1 0", "1 100" }, Lines(form).Select(x => x.Amount + " " + x.DiscountRate).OrderBy(x => x));
-            }
-            finally { AppServices.ParametreService.RestoranSatirlariTopla = false; }
-        }
-
-        [Fact]
-        public void ASentLineMadeComplimentaryKeepsItWhenAChargedOneOfTheProductIsAddedInTheSameVisitWithLinesMerged()
-        {
-            Start();
-            AppServices.ParametreService.RestoranSatirlariTopla = true;
-            try
-            {
-                AddArea("İkram4", "B", "1+1");
-                var table = Table("İkram4", "B1");
-                Assert.True(SaveTicket("İkram4", table, "120"));
-                // The line already sent gets İKRAM and a charged 120 is added, then one Gönder.
-                var form = OpenTicket(table);
+                // J3: a new 120 gets İKRAM, 120 is added again, then Gönder.
+                form = OpenTicket(tables[2]);
+                Type(form, "120");
                 Select(form, "120");
                 Click(form, "metroButtonIkram");
                 Select(form);
                 Type(form, "120");
                 Click(form, "metroClosingButton");
 
-                form = OpenTicket(table);
-                Assert.Equal(new[] { "1 0", "1 100" }, Lines(form).Select(x => x.Amount + " " + x.DiscountRate).OrderBy(x => x));
+                Assert.All(tables, table => Assert.Equal(new[] { "1 0", "1 100" }, Lines(OpenTicket(table)).Select(x => x.Amount + " " + x.DiscountRate).OrderBy(x => x)));
             }
             finally { AppServices.ParametreService.RestoranSatirlariTopla = false; }
         }
