@@ -304,6 +304,51 @@ namespace Welroria.Tests
             finally { AppServices.ParametreService.RestoranSatirlariTopla = false; }
         }
 
+        /// <summary>
+        /// "-" and a part İPTAL keep a line's discount per unit: D1, three units each of 100 at
+        /// 10 % and of 120 complimentary, sent, then "-" on both and one of 120 cancelled; D2, two
+        /// units of 120 complimentary, "-" before it is sent.
+        /// </summary>
+        [Fact]
+        public void UnitsTakenOffALineKeepItsDiscountRateSentOrNot()
+        {
+            Start();
+            AddArea("Düşür", "D", "1+2");
+            var tables = new[] { "D1", "D2" }.Select(x => Table("Düşür", x)).ToArray();
+            var form = OpenTicket(tables[0]);
+            Type(form, "100"); Type(form, "120");
+            Select(form, "100", "120");
+            Click(form, "metroYukseltButton"); Click(form, "metroYukseltButton");
+            Select(form);
+            Field<Control>(form, "metroProText").Text = "10";
+            Click(form, "metroDiscount", f => Choose(f, "İskonto Oranı (%)"));
+            Select(form, "120");
+            Click(form, "metroButtonIkram");
+            Select(form);
+            Click(form, "metroClosingButton");
+            form = OpenTicket(tables[0]);
+            Select(form, "100", "120");
+            Click(form, "metroEksiltButton", f => Choose(f, "İPTAL"));
+            Select(form);
+            Field<Control>(form, "metroProText").Text = "1";
+            Select(form, "120");
+            Click(form, "metroCancelButton", f => Choose(f, "İPTAL"));
+            Select(form);
+            Click(form, "metroClosingButton");
+            form = OpenTicket(tables[1]);
+            Type(form, "120");
+            Select(form, "120");
+            Click(form, "metroYukseltButton");
+            Click(form, "metroButtonIkram");
+            Click(form, "metroEksiltButton");
+            Select(form);
+            Click(form, "metroClosingButton");
+
+            var lines = tables.Select(t => Lines(OpenTicket(t)).Select(x => x.Amount + " " + System.Math.Round(x.DiscountRate, 2)).OrderBy(x => x)).ToArray();
+            Assert.Equal(new[] { "1 100", "2 10" }, lines[0]);
+            Assert.Equal(new[] { "1 100" }, lines[1]);
+        }
+
         [Fact]
         public void ASavedLineIsCancelledOnlyWithThePermissionOrTheTimedOneWithinItsLimit()
         {
