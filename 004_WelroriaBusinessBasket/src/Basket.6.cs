@@ -268,6 +268,14 @@ namespace Welroria.Business.Basket
             // The pending delete count is read before Delete runs, because it decides whether
             // Update does its full refresh.
             int silinecekSayisi = DeleteProduct.Count;
+            // A line that its typed quantity (0) takes out is removed after the grid has left
+            // its edit end (after this event Mono's grid still reads its current cell, or the
+            // next row's on Enter).
+            if (silinecekSayisi != 0 && sender != null)
+            {
+                ((DataGridView)sender).BeginInvoke((Action)(() => Basket_CellEndEdit(null, e)));
+                return;
+            }
             Delete(null);
             Update(silinecekSayisi != 0, true);
             PromosyonUygula();

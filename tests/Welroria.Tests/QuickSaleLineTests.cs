@@ -60,15 +60,20 @@ namespace Welroria.Tests
             using (var form = Open())
             {
                 Press(form, "100", Keys.Enter);
+                Press(form, "120", Keys.Enter);
                 Press(form, "110", Keys.Enter);
                 var basket = Basket(form);
                 var grid = Screen<DataGridView>(form, "GridView");
-                // The quantity typed into the line's cell; a zero takes the line out.
+                // The quantity typed into the line's cell; a zero, entered in a line with one
+                // line below it, takes the line out (the grid's Enter moves on to the next row).
                 Func<string, DataGridViewCell> quantity = code => grid.Rows.Cast<DataGridViewRow>().First(r => ((BasketView)r.DataBoundItem).StokKod == code).Cells["Miktar"];
                 Edit(grid, quantity("110"), "4");
                 Assert.Equal(4, basket.Urunler.Single(x => x.StokKod == "110").Miktar);
-                Press(form, "120", Keys.Enter);
-                Edit(grid, quantity("120"), "0");
+                grid.CurrentCell = quantity("120");
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "0";
+                typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Enter });
+                Application.DoEvents();
                 Assert.DoesNotContain(basket.Urunler, x => x.StokKod == "120");
                 Assert.Equal(2, grid.Rows.Count);
                 // F4 "Fiyat" and "Tutar İskonto" open the first line's cell for the value (a sale's
