@@ -204,13 +204,13 @@ namespace Welroria.Modules.QuickSaleModule
         private void toolAylikKumulatifRapor_Click(object sender, EventArgs e)
         {
             if (AppServices.SimpleReportModule != null)
-                AppServices.SimpleReportModule.OpenModule(new QEndDaysReportQuery { EReportDateType = EReportDateType.cumulative_monthly });
+                AppServices.SimpleReportModule.OpenModule(new QEndDaysReportQuery { EReportDateType = EReportDateType.cumulative_monthly, StartDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1), EndDate = DateTime.Now.ToSQLDate(false) });
         }
 
         private void toolStripMenuItem4_Click(object sender, EventArgs e)
         {
             if (AppServices.SimpleReportModule != null)
-                AppServices.SimpleReportModule.OpenModule(new QEndDaysReportQuery { EReportDateType = EReportDateType.cumulative_yearly });
+                AppServices.SimpleReportModule.OpenModule(new QEndDaysReportQuery { EReportDateType = EReportDateType.cumulative_yearly, StartDate = new DateTime(DateTime.Now.Year, 1, 1), EndDate = DateTime.Now.ToSQLDate(false) });
         }
 
         private void iŞLEMTÜRÜDEĞİŞTİRToolStripMenuItem_Click(object sender, EventArgs e)

@@ -346,6 +346,25 @@ namespace Welroria.Tests
             }
         }
 
+        /// <summary>RAPORLAR's monthly and yearly cumulative reports open on this month and this year: a sale made now is in them.</summary>
+        [Fact]
+        public void TheCumulativeReportsOpenOnThisMonthAndThisYearWithTheSaleMadeNow()
+        {
+            using (var form = Open())
+            {
+                Press(form, "100", Keys.Enter);
+                Press(form, null, Keys.F1);
+                foreach (var item in new[] { "toolAylikKumulatifRapor", "toolStripMenuItem4" })
+                {
+                    var rows = new List<Welroria.Business.Reports.ViewEndDays>();
+                    Answering(() => Screen<ToolStripMenuItem>(form, item).PerformClick(),
+                        f => { rows = Welroria.Business.Templates.GridViewTemplate.ToClass<Welroria.Business.Reports.ViewEndDays>(Screen<DataGridView>(f, "metroRapor")); f.Close(); });
+                    // The last row is the report's total (or its only row).
+                    Assert.True(rows.Last().Ciro > 0, item + ": " + string.Join(", ", rows.Select(x => x.Tarih + " " + x.Ciro)));
+                }
+            }
+        }
+
         [Fact]
         public void AMiscellaneousAmountAsksForTheLineNoteThatIsSavedOnTheLine()
         {
