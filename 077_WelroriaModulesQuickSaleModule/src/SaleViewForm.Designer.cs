@@ -462,7 +462,7 @@ namespace Welroria.Modules.QuickSaleModule
             this.iRSALİYELERToolStripMenuItem.Tag = "8";
             this.iRSALİYELERToolStripMenuItem.Click += new System.EventHandler(this.IslemlerRaporu2);
             this.sATIŞFİŞLERİToolStripMenuItem.Name = "sATIŞFİŞLERİToolStripMenuItem";
-            this.sATIŞFİŞLERİToolStripMenuItem.Text = "SATIŞ FİŞLERİ";
+            this.sATIŞFİŞLERİToolStripMenuItem.Text = "SİPARİŞ FİŞLERİ";
             this.sATIŞFİŞLERİToolStripMenuItem.Tag = "9";
             this.sATIŞFİŞLERİToolStripMenuItem.Click += new System.EventHandler(this.IslemlerRaporu2);
             this.tahsilatToolStripMenuItem.Name = "tahsilatToolStripMenuItem";
