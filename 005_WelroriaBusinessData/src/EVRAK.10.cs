@@ -51,8 +51,9 @@ namespace Welroria.Business.Data
         }
 
         /// <summary>
-        /// Kinds whose lines carry a profit: the sales invoice, the sales receipt and the Z report.
-        /// The sales dispatch counts only while dispatch documents move stock.
+        /// Kinds whose lines carry a profit: the sales invoice and the sales receipt. A Z report
+        /// repeats the lines of the receipts it bundles, whose profit is counted already. The
+        /// sales dispatch counts only while dispatch documents move stock.
         /// </summary>
         public static bool CalculateEarnings(EVRAK_TURLERI DocumentType)
         {
@@ -60,8 +61,7 @@ namespace Welroria.Business.Data
                 return AppServices.ParametreService.IrsaliyeEvraklarindaStokCalistir;
 
             return DocumentType == EVRAK_TURLERI.SatışFaturası ||
-                   DocumentType == EVRAK_TURLERI.SatışFişi ||
-                   DocumentType == EVRAK_TURLERI.ZRapor;
+                   DocumentType == EVRAK_TURLERI.SatışFişi;
         }
 
         /// <summary>

@@ -83,7 +83,9 @@ public partial class EVRAK
                 var GiderPusulasiEvrakTipi = 20;
                 foreach (var item in SatisFaturaTipi)
                 {
-                    if (!CalculateEarnings((EVRAK_TURLERI)item))
+                    // The Z report stays: the receipts it bundles point at it (Fatura_UUID) and are
+                    // left out below, so its lines are the ones costed.
+                    if (!CalculateEarnings((EVRAK_TURLERI)item) && item != (int)EVRAK_TURLERI.ZRapor)
                     {
                         satisFaturaTip.Remove(item);
                     }

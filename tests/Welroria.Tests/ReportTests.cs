@@ -81,7 +81,7 @@ namespace Welroria.Tests
         }
 
         [Fact]
-        public void EndOfDayReportAddsASaleToTurnoverSaleCountAndQuantity()
+        public void EndOfDayReportAddsASaleToTurnoverSaleCountAndQuantityAndTheZReportLeavesItsProfit()
         {
             Login();
             var before = EndDays(DateTime.Now, DateTime.Now);
@@ -92,6 +92,10 @@ namespace Welroria.Tests
             Assert.Equal(before.Sum(x => x.Ciro) + Price("100") * 2, after.Sum(x => x.Ciro), 2);
             Assert.Equal(before.Sum(x => x.Satis_Sayisi) + 1, after.Sum(x => x.Satis_Sayisi));
             Assert.Equal(before.Sum(x => x.ToplamMiktar) + 2, after.Sum(x => x.ToplamMiktar), 2);
+            // The Z report (F6 > YAZARKASA > Z RAPORU) repeats the receipts' lines: their profit
+            // counts once.
+            Assert.True(EVRAK.ReportZ("").Successful);
+            Assert.Equal(after.Sum(x => x.Kar), EndDays(DateTime.Now, DateTime.Now).Sum(x => x.Kar), 2);
         }
 
         [Fact]
