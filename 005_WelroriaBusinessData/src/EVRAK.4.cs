@@ -234,40 +234,40 @@ namespace Welroria.Business.Data
                                 }
                                 var Iade = Evrak.Iade;
                                 // The direction of stock in and out depends on the document type
-                                // and on the return flag. For sales-side types, a normal document
-                                // fills the Giris fields and a return fills the Cikis fields. For
-                                // purchase-side types, consumption and quotes it is the reverse.
+                                // and on the return flag. For sales, consumption and quotes, a normal
+                                // document fills the Cikis fields and a return fills the Giris fields,
+                                // as EVRAK.Save does. For purchases it is the reverse.
                                 // Order types move stock only when the delivery-note stock setting
                                 // is on. Types not listed move nothing.
                                 if (DocumentProductStockUpdate((ProductType)Urun.Kart_Turu) || Urun.Kart_Turu == 4)
                                 {
                                     switch ((EVRAK_TURLERI)Evrak.Evrak_Tipi)
                                     {
-                                        case EVRAK_TURLERI.ALIS:
-                                            if (Iade)
-                                            {
-                                                Hareket.Urun_Hareket_Ozet[0].Ana_Giris = Hareket.Ana_Miktar;
-                                                Hareket.Urun_Hareket_Ozet[0].Orj_Giris = Hareket.Evrak_Miktar;
-                                            }
-                                            else
-                                            {
-                                                Hareket.Urun_Hareket_Ozet[0].Ana_Cikis = Hareket.Ana_Miktar;
-                                                Hareket.Urun_Hareket_Ozet[0].Orj_Cikis = Hareket.Evrak_Miktar;
-                                            }
-                                            break;
-                                        case EVRAK_TURLERI.PERAKENDE_ALIS:
-                                            if (Iade)
-                                            {
-                                                Hareket.Urun_Hareket_Ozet[0].Ana_Giris = Hareket.Ana_Miktar;
-                                                Hareket.Urun_Hareket_Ozet[0].Orj_Giris = Hareket.Evrak_Miktar;
-                                            }
-                                            else
-                                            {
-                                                Hareket.Urun_Hareket_Ozet[0].Ana_Cikis = Hareket.Ana_Miktar;
-                                                Hareket.Urun_Hareket_Ozet[0].Orj_Cikis = Hareket.Evrak_Miktar;
-                                            }
-                                            break;
                                         case EVRAK_TURLERI.SATIS:
+                                            if (Iade)
+                                            {
+                                                Hareket.Urun_Hareket_Ozet[0].Ana_Giris = Hareket.Ana_Miktar;
+                                                Hareket.Urun_Hareket_Ozet[0].Orj_Giris = Hareket.Evrak_Miktar;
+                                            }
+                                            else
+                                            {
+                                                Hareket.Urun_Hareket_Ozet[0].Ana_Cikis = Hareket.Ana_Miktar;
+                                                Hareket.Urun_Hareket_Ozet[0].Orj_Cikis = Hareket.Evrak_Miktar;
+                                            }
+                                            break;
+                                        case EVRAK_TURLERI.PERAKENDE_SATIS:
+                                            if (Iade)
+                                            {
+                                                Hareket.Urun_Hareket_Ozet[0].Ana_Giris = Hareket.Ana_Miktar;
+                                                Hareket.Urun_Hareket_Ozet[0].Orj_Giris = Hareket.Evrak_Miktar;
+                                            }
+                                            else
+                                            {
+                                                Hareket.Urun_Hareket_Ozet[0].Ana_Cikis = Hareket.Ana_Miktar;
+                                                Hareket.Urun_Hareket_Ozet[0].Orj_Cikis = Hareket.Evrak_Miktar;
+                                            }
+                                            break;
+                                        case EVRAK_TURLERI.ALIS:
                                             if (Iade)
                                             {
                                                 Hareket.Urun_Hareket_Ozet[0].Ana_Cikis = Hareket.Ana_Miktar;
@@ -345,7 +345,7 @@ namespace Welroria.Business.Data
                                                 Hareket.Urun_Hareket_Ozet[0].Orj_Giris = Hareket.Evrak_Miktar;
                                             }
                                             break;
-                                        case EVRAK_TURLERI.PERAKENDE_SATIS:
+                                        case EVRAK_TURLERI.PERAKENDE_ALIS:
                                             if (Iade)
                                             {
                                                 Hareket.Urun_Hareket_Ozet[0].Ana_Cikis = Hareket.Ana_Miktar;

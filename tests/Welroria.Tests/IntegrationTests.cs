@@ -354,6 +354,8 @@ namespace Welroria.Tests
             var sale = Dao.Single<TBL_URUN_HAREKET>(x => x.Id == line);
             Assert.Equal(20, sale.Evrak_Miktar, 3);
             int documentId = sale.Evrak_Id;
+            // The second file, added to the day's document, moves stock out as the first did.
+            Assert.Equal(-30, Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Evrak_Id == documentId).Sum(x => x.Ana_Giris - x.Ana_Cikis), 3);
             var document = Dao.Single<TBL_EVRAK>(x => x.Id == documentId);
             Assert.Equal(1275, document.Toplam_Tutar, 2);
             Assert.Equal(2, Dao.Count<TBL_URUN_HAREKET>(x => x.Evrak_Id == documentId));
