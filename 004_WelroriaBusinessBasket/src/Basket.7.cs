@@ -350,7 +350,7 @@ namespace Welroria.Business.Basket
                                             {
                                                 if (AppServices.ParametreService.FiyatlarKdvDahil && EVRAK.DocumentTypePurchase(GetDocumentType, GetReturnType))
                                                 {
-                                                    d *= (1 + product.Vergi / 100);
+                                                    d *= (1 + product.Vergi / 100d);
                                                 }
                                                 product.SetPrice(d);
                                                 Update();

@@ -480,7 +480,7 @@ namespace Welroria.Business.Basket
                             UrunKur = x.Doviz == null ? 1 : x.Doviz.Para_Birimi_Kur,
                             UrunSorumlulukMerkezi = x.SorumlulukMerkezi,
                             UrunLotNumarasi = x.LotNumarasi,
-                            UrunIskontoTutarVergilerHaric = IskontoKDVDahil == false ? x.Indirim : x.Indirim / (1 + (x.Vergi / 100)),
+                            UrunIskontoTutarVergilerHaric = IskontoKDVDahil == false ? x.Indirim : x.Indirim / (1 + (x.Vergi / 100d)),
                             UrunVergiliFiyatAnaParaBirimi = x.VergiliFiyat * (x.Doviz == null ? 1 : x.Doviz.Para_Birimi_Kur),
                             UrunVergiliTutar = x.TutarKdvli
 
@@ -514,7 +514,7 @@ namespace Welroria.Business.Basket
                                 UrunKur = x.Doviz == null ? 1 : x.Doviz.Para_Birimi_Kur,
                                 UrunSorumlulukMerkezi = x.SorumlulukMerkezi,
                                 UrunLotNumarasi = x.LotNumarasi,
-                                UrunIskontoTutarVergilerHaric = IskontoKDVDahil == false ? x.Indirim : x.Indirim / (1 + (x.Vergi / 100)),
+                                UrunIskontoTutarVergilerHaric = IskontoKDVDahil == false ? x.Indirim : x.Indirim / (1 + (x.Vergi / 100d)),
                                 UrunVergiliFiyatAnaParaBirimi = x.VergiliFiyat * (x.Doviz == null ? 1 : x.Doviz.Para_Birimi_Kur),
                                 UrunVergiliTutar = x.TutarKdvli
 
@@ -746,7 +746,7 @@ namespace Welroria.Business.Basket
                         ?
                         (Urunler.Sum(x => x.NetTutar * (x.Doviz == null ? 1 : x.Doviz.Para_Birimi_Kur)) - totalDiscount)
                         :
-                        (Urunler.Sum(x => (x.Doviz == null ? (x.NetTutar + x.VergiTutar) : (x.NetTutar * (1 + x.Vergi / 100))) * (x.Doviz == null ? 1 : x.Doviz.Para_Birimi_Kur)) - totalDiscount)
+                        (Urunler.Sum(x => (x.Doviz == null ? (x.NetTutar + x.VergiTutar) : (x.NetTutar * (1 + x.Vergi / 100d))) * (x.Doviz == null ? 1 : x.Doviz.Para_Birimi_Kur)) - totalDiscount)
                         ).ToTotal();
                 else
                     return 0;

@@ -98,7 +98,7 @@ namespace Welroria.Business.Basket
                     // for foreign ones. Each line is converted by its own rate, then the
                     // whole-basket discount is subtracted. Example, tax-excluded path: a foreign
                     // line with NetTutar 10, Vergi 20 and rate 30 gives 10 * 1.2 * 30 = 360.
-                    var total = Translate.ToTotal(AppServices.ParametreService.FiyatlarKdvDahil && !EVRAK.DocumentTypePurchase(DocumentType, GetReturnType) ? Urunler.Sum(x => x.NetTutar * (x.Doviz == null ? 1 : x.Doviz.Para_Birimi_Kur)) - totalDiscount : Urunler.Sum(x => (x.Doviz == null ? x.NetTutar + x.VergiTutar : (x.NetTutar * (1 + x.Vergi / 100))) * (x.Doviz == null ? 1 : x.Doviz.Para_Birimi_Kur)) - totalDiscount);
+                    var total = Translate.ToTotal(AppServices.ParametreService.FiyatlarKdvDahil && !EVRAK.DocumentTypePurchase(DocumentType, GetReturnType) ? Urunler.Sum(x => x.NetTutar * (x.Doviz == null ? 1 : x.Doviz.Para_Birimi_Kur)) - totalDiscount : Urunler.Sum(x => (x.Doviz == null ? x.NetTutar + x.VergiTutar : (x.NetTutar * (1 + x.Vergi / 100d))) * (x.Doviz == null ? 1 : x.Doviz.Para_Birimi_Kur)) - totalDiscount);
                     return total;
                 }
                 return 0;
