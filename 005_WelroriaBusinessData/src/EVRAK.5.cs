@@ -1324,7 +1324,7 @@ namespace Welroria.Business.Data
                                                         // A missing net price is derived from price,
                                                         // discount and quantity, and is then treated as
                                                         // excluding tax.
-                                                        _urun.NetFiyat = (_urun.Fiyat - (_Fiyatlar_KDVsiz_VeriliyorsaIskonto_KDVli_Alinir ? _urun.DiscountTotal / ((1) + _urun.TaxRate / 100) : _urun.DiscountTotal) / _urun.Amount);
+                                                        _urun.NetFiyat = (_urun.Fiyat - (_Fiyatlar_KDVsiz_VeriliyorsaIskonto_KDVli_Alinir ? _urun.DiscountTotal / ((1) + _urun.TaxRate / 100d) : _urun.DiscountTotal) / _urun.Amount);
                                                     }
 
                                                     double Yeni_Fiyat = AppServices.ParametreService.FiyatlarKdvDahil ? URUNLER.GetProductTaxApply(_urun.Fiyat, _urun.TaxRate) : _urun.Fiyat;
