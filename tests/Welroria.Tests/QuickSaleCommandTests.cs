@@ -706,7 +706,7 @@ namespace Welroria.Tests
         // ---- the screen and its dialogs ----
 
         /// <summary>The customer QS1 (made once), its id.</summary>
-        static int Customer()
+        internal static int Customer()
         {
             if (Dao.Count<TBL_CARI>(x => x.CariKod == "QS1") == 0)
                 Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "QS1", Unvan = "Deniz Market", Barkod = "QS1", Durum = true }, null).Successful);

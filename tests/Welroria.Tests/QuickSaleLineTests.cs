@@ -117,6 +117,63 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void APurchaseInvoiceWithALineDiscountIsTotalledSavedAndPostedWithItsVat()
+        {
+            using (var form = Open())
+            {
+                int supplier = QuickSaleCommandTests.Customer();
+                Press(form, null, Keys.F11, Pick("Alış Faturası"));
+                Press(form, null, Keys.F7, Customer("QS1"));
+                Press(form, "2*100", Keys.Enter);
+                var grid = Screen<DataGridView>(form, "GridView");
+                Press(form, null, Keys.F4, Pick("KDV Oranı"));
+                Edit(grid, grid.CurrentCell, "20");
+                Press(form, null, Keys.F4, Pick("Fiyat"));
+                Edit(grid, grid.CurrentCell, "100");
+                Press(form, null, Keys.F4, Pick("Tutar İskonto"));
+                Edit(grid, grid.CurrentCell, "24");
+                // 2 × 100 less 24, with 20 % VAT: 176 + 35,20.
+                Assert.Equal("211,20", Screen<Control>(form, "metroGenelToplam").Text);
+                Press(form, null, Keys.F1);
+                Assert.Equal(211.2, Dao.Single<TBL_EVRAK>(x => x.Id == form.RecentDocumentId).Toplam_Tutar, 2);
+                var posting = Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == form.RecentDocumentId).Single();
+                Assert.Equal(supplier, posting.Cari_Id);
+                Assert.Equal(211.2, posting.Ana_Borc, 2);
+            }
+        }
+
+        [Fact]
+        public void AFreePurchaseLineWithTheDiscountTakenWithVatGivesTheCardANetCostOfZero()
+        {
+            using (var form = Open())
+            {
+                // İskonto KDV Dahil Çalışacak Evrak Türleri: the purchase invoice (1).
+                string before = AppServices.ParametreService.IskontoKDVDahilCalisacakEvrakTurler;
+                AppServices.ParametreService.IskontoKDVDahilCalisacakEvrakTurler = "1";
+                try
+                {
+                    QuickSaleCommandTests.Customer();
+                    Press(form, null, Keys.F11, Pick("Alış Faturası"));
+                    Press(form, null, Keys.F7, Customer("QS1"));
+                    Press(form, "120", Keys.Enter);
+                    var grid = Screen<DataGridView>(form, "GridView");
+                    Press(form, null, Keys.F4, Pick("Fiyat"));
+                    Edit(grid, grid.CurrentCell, "100");
+                    // 118 off with VAT (18 %) is 100 off the price: the line is free.
+                    Press(form, null, Keys.F4, Pick("Tutar İskonto"));
+                    Edit(grid, grid.CurrentCell, "118");
+                    Press(form, "130", Keys.Enter);
+                    Press(form, null, Keys.F1);
+                    Assert.Equal(0, Dao.Single<TBL_URUN>(x => x.StokKod == "120").NetAlisFiyat, 2);
+                }
+                finally
+                {
+                    AppServices.ParametreService.IskontoKDVDahilCalisacakEvrakTurler = before;
+                }
+            }
+        }
+
+        [Fact]
         public void WithTheIntegrationServiceUnreachableTheScreensWarningIsShownOnTheScreensThread()
         {
             var settings = LocalSettings.SoftwareIntegrationSettings;
