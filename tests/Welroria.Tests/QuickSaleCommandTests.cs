@@ -482,11 +482,12 @@ namespace Welroria.Tests
                 Press(form, null, Keys.F3, f =>
                 {
                     Screen<Control>(f, "metroTextBox").Text = "110";
-                    var products = f.GetType().GetProperty("Products", BindingFlags.NonPublic | BindingFlags.Instance);
-                    for (var until = DateTime.Now.AddSeconds(20); !(((List<QProductView>)products.GetValue(f)) ?? new List<QProductView>()).Any(x => x.StokKod == "110") && DateTime.Now < until; )
-                        Application.DoEvents();
+                    // The search fills the list off the UI thread and binds the grid on it: wait for the row.
                     var list = Screen<DataGridView>(f, "metroProductList");
-                    list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => ((QProductView)r.DataBoundItem).StokKod == "110").Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Func<DataGridViewRow> row = () => list.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((QProductView)r.DataBoundItem).StokKod == "110");
+                    for (var until = DateTime.Now.AddSeconds(20); row() == null && DateTime.Now < until; )
+                        Application.DoEvents();
+                    list.CurrentCell = row().Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                     f.GetType().GetMethod("ProductSearch_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, new KeyEventArgs(Keys.F13) });
                 });
                 Assert.Equal("110", Basket(form).Urunler.Single().StokKod);
