@@ -256,7 +256,7 @@ namespace Welroria.Modules.QuickSaleModule
                     // change apart from one typed by the user.
                     r.SetPriceTriggered = true;
                     if(AppServices.ParametreService.UrunleriKDVSizGetir && r.Vergi != r.urunKartVergiOran) r.Vergi = r.urunKartVergiOran;
-                    else r.BirimFiyat = r.BirimFiyat * (1 + r.Vergi / 100);
+                    else r.BirimFiyat = r.BirimFiyat * (1 + r.Vergi / 100d);
                 });
                 SelectedBasket.Update();
             }
@@ -268,7 +268,7 @@ namespace Welroria.Modules.QuickSaleModule
                 SelectedBasket.Urunler.ForEach(r => {
                     r.SetPriceTriggered = true;
                     if(AppServices.ParametreService.UrunleriKDVSizGetir && r.Vergi != 0) r.Vergi = 0;
-                    else r.BirimFiyat = r.BirimFiyat / (1 + r.Vergi / 100);
+                    else r.BirimFiyat = r.BirimFiyat / (1 + r.Vergi / 100d);
                 });
                 SelectedBasket.Update();
             }
