@@ -1109,7 +1109,7 @@ namespace Welroria.Modules.ReceteModule
             var result = Dao.Query<TBL_URUN>(r => r.StokKod == this.metroStokKod.Text).FirstOrDefault();
             if (result != null)
             {
-                deger = deger * (1 + (result.Alis_KDV / 100));
+                deger = deger * (1 + (result.Alis_KDV / 100d));
                 this.metroMaliyet.Text = "Maliyet : " + deger.ToString("N4");
 
                 // The price history record, the new purchase price, and the cost audit fields

@@ -96,7 +96,7 @@ namespace Welroria.Tests
         }
 
         /// <summary>Saves a new product on the card (F1) and returns the messages it showed.</summary>
-        internal static List<string> SaveCard(string code, string name, string barcode = null, string stock = null)
+        internal static List<string> SaveCard(string code, string name, string barcode = null, string stock = null, string kdv = null)
         {
             using (var card = Open(code))
             {
@@ -106,6 +106,7 @@ namespace Welroria.Tests
                 Field<Control>(card, "metroStokKodu").Text = code;
                 if (barcode != null) Field<Control>(card, "metroBarkod").Text = barcode;
                 if (stock != null) Field<Control>(card, "metroStok").Text = stock;
+                if (kdv != null) Field<Control>(card, "metroAlisKDV").Text = kdv;
                 return Dialogs.Answer(() => Press(card, Keys.F1));
             }
         }

@@ -170,7 +170,7 @@ namespace Welroria.Tests
             TestDatabase.Enable();
             Assert.True(LoginOperation.TryLogin("1", "Admin"));
             TestDatabase.LoadPlugins();
-            Assert.Empty(ProductTests.SaveCard("TK976", "Tüketilen", stock: "5"));
+            Assert.Empty(ProductTests.SaveCard("TK976", "Tüketilen", stock: "5", kdv: "18"));
             double first = Stock("170");
             // Each reload of the saved recipe asks to clear the screen's basket; the questions are answered OK.
             Dialogs.Answer(() =>
@@ -197,10 +197,10 @@ namespace Welroria.Tests
                     Assert.Equal("170", basket.Urunler.Single().StokKod);
                     Assert.Equal(1, Dao.Count<TBL_URUN_RECETE>(x => x.Ana_Urun_Id == id));
 
-                    // The cost: the line's price times its quantity, with the product's purchase VAT.
+                    // The cost: the line's price times its quantity, with the product's purchase VAT (18 %).
                     Menu(view, "mALİUETHESAPLAToolStripMenuItem_Click");
                     var line = basket.Urunler.Single();
-                    var cost = line.BirimFiyat * line.Miktar * (1 + Dao.Single<TBL_URUN>(x => x.Id == id).Alis_KDV / 100);
+                    var cost = line.BirimFiyat * line.Miktar * 1.18;
                     Assert.NotEqual(0, cost);
                     Assert.Equal("Maliyet : " + cost.ToString("N4"), ProductTests.Field<Control>(view, "metroMaliyet").Text);
 
