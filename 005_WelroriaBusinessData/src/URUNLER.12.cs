@@ -599,10 +599,9 @@ namespace Welroria.Business.Data
                             {
                                 // The net purchase price is grossed up by purchase VAT. For
                                 // example, 100 at 18 gives 100 * 1.18 = 118. This relies on
-                                // Alis_KDV already being set above. If Alis_KDV is an integer
-                                // type, the division truncates, so 18 / 100 gives 0.
+                                // Alis_KDV already being set above.
                                 if (cntOld || productId == 0 || Columns.IndexOf(Welroria.Localization.Properties.Resources.Sepet_Urun_AlisFiyat) != -1)
-                                    fiyat = product_.Alis_Fiyat * (1 + product.Alis_KDV / 100);
+                                    fiyat = product_.Alis_Fiyat * (1 + product.Alis_KDV / 100d);
                                 else if (cntOld || productId == 0 || Columns.IndexOf(Welroria.Localization.Properties.Resources.Sepet_Urun_AlisFiyatKdvli) != -1)
                                     fiyat = product_.Alis_Fiyat_Kdvli;
                             }

@@ -245,7 +245,7 @@ namespace Welroria.Business.Data
                                 urun.Alis_Fiyat = pMaliyet == double.NaN ? 0 : pMaliyet;
                                 // Alis_KDV is a percentage, so a rate of 18 gives Alis_Fiyat ×
                                 // 1.18.
-                                urun.Alis_Fiyat_Kdvli = urun.Alis_Fiyat * (1 + urun.Alis_KDV / 100);
+                                urun.Alis_Fiyat_Kdvli = urun.Alis_Fiyat * (1 + urun.Alis_KDV / 100d);
                                 // The net price is the unit cost minus the average per-unit
                                 // discount.
                                 urun.NetAlisFiyat = pMaliyetBakiye;

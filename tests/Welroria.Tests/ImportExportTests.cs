@@ -217,7 +217,8 @@ namespace Welroria.Tests
         /// <summary>
         /// The take-in matches the file's columns to the card's fields by their titles: a title that
         /// is no field is passed over; with "previous data kept on import" on, a card keeps the fields
-        /// the file has no column for; with it off, every field is
+        /// the file has no column for, and a purchase price is taken in with its purchase VAT added;
+        /// with it off, every field is
         /// written, so a file without the name column is refused for that card and its error lines
         /// are given out.
         /// </summary>
@@ -228,11 +229,12 @@ namespace Welroria.Tests
             {
                 var file = Path.Combine(Path.GetTempPath(), "aktarim.csv");
                 var names = Card("130").UrunAdi;
-                File.WriteAllLines(file, new[] { "Stok Kodu;Satış Fiyatı;Not", "130;77;bir not" }, Turkish);
+                File.WriteAllLines(file, new[] { "Stok Kodu;Satış Fiyatı;Alış Fiyatı;Alış KDV;Not", "130;77;100,5;20;bir not" }, Turkish);
                 AppServices.ParametreService.ImportIslemlerdeOncekiVeriyiAl = true;
                 Answer(() => Command(list, "_U"), "CSV", file);
                 Assert.Equal(77, Card("130").Satis_Fiyat);
                 Assert.Equal(names, Card("130").UrunAdi);
+                Assert.Equal(120.6, Card("130").Alis_Fiyat, 2);
 
                 AppServices.ParametreService.ImportIslemlerdeOncekiVeriyiAl = false;
                 try
