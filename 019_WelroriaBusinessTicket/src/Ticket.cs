@@ -1179,7 +1179,7 @@ namespace Welroria.Business.Ticket
                                     // selected quantity, or the whole line when it is unsaved.
                                     if (Item.Amount > 1)
                                     {
-                                        Item.DiscountTotal -= Item.DiscountTotal / Item.Amount;
+                                        Item.DiscountTotal = Item.Price * (Item.Amount - 1) * (Item.DiscountRate / 100);
                                         Item.Amount -= 1;
                                         Item.Updated = true;
                                     }
@@ -1191,7 +1191,7 @@ namespace Welroria.Business.Ticket
                                     Item.Amount = 0;
                                 else if (_Kalan)
                                 {
-                                    Item.DiscountTotal -= Item.SelectedDiscountTotal;
+                                    Item.DiscountTotal = Item.Price * (Item.Amount - Item.SeciliMiktar) * (Item.DiscountRate / 100);
                                     Item.Amount = Item.Amount - Item.SeciliMiktar;
                                     Item.Updated = true;
                                     item.IsSelected = false;

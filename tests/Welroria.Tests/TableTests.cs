@@ -305,40 +305,45 @@ namespace Welroria.Tests
         }
 
         /// <summary>
-        /// "-" and a part İPTAL keep a line's discount per unit: D1, three units each of 100 at
-        /// 10 % and of 120 complimentary, sent, then "-" on both and one of 120 cancelled; D2, two
-        /// units of 120 complimentary, "-" before it is sent.
+        /// "-" and a part İPTAL keep a line's discount per unit, a complimentary one its mark at a
+        /// price with kuruş: D1, three units each of 100 at 10 % and of 140 (12,90) complimentary,
+        /// sent, then "-" on both and one of 140 cancelled; D2, three units of 140 complimentary,
+        /// "-" before it is sent.
         /// </summary>
         [Fact]
         public void UnitsTakenOffALineKeepItsDiscountRateSentOrNot()
         {
             Start();
+            var product = Dao.Single<TBL_URUN>(x => x.StokKod == "140");
+            product.Satis_Fiyat = 12.9;
+            AppServices.Workspace.Refresh(product);
+            Assert.True(AppServices.Workspace.CommitChanges());
             AddArea("Düşür", "D", "1+2");
             var tables = new[] { "D1", "D2" }.Select(x => Table("Düşür", x)).ToArray();
             var form = OpenTicket(tables[0]);
-            Type(form, "100"); Type(form, "120");
-            Select(form, "100", "120");
+            Type(form, "100"); Type(form, "140");
+            Select(form, "100", "140");
             Click(form, "metroYukseltButton"); Click(form, "metroYukseltButton");
             Select(form);
             Field<Control>(form, "metroProText").Text = "10";
             Click(form, "metroDiscount", f => Choose(f, "İskonto Oranı (%)"));
-            Select(form, "120");
+            Select(form, "140");
             Click(form, "metroButtonIkram");
             Select(form);
             Click(form, "metroClosingButton");
             form = OpenTicket(tables[0]);
-            Select(form, "100", "120");
+            Select(form, "100", "140");
             Click(form, "metroEksiltButton", f => Choose(f, "İPTAL"));
             Select(form);
             Field<Control>(form, "metroProText").Text = "1";
-            Select(form, "120");
+            Select(form, "140");
             Click(form, "metroCancelButton", f => Choose(f, "İPTAL"));
             Select(form);
             Click(form, "metroClosingButton");
             form = OpenTicket(tables[1]);
-            Type(form, "120");
-            Select(form, "120");
-            Click(form, "metroYukseltButton");
+            Type(form, "140");
+            Select(form, "140");
+            Click(form, "metroYukseltButton"); Click(form, "metroYukseltButton");
             Click(form, "metroButtonIkram");
             Click(form, "metroEksiltButton");
             Select(form);
@@ -346,7 +351,8 @@ namespace Welroria.Tests
 
             var lines = tables.Select(t => Lines(OpenTicket(t)).Select(x => x.Amount + " " + System.Math.Round(x.DiscountRate, 2)).OrderBy(x => x)).ToArray();
             Assert.Equal(new[] { "1 100", "2 10" }, lines[0]);
-            Assert.Equal(new[] { "1 100" }, lines[1]);
+            Assert.Equal(new[] { "2 100" }, lines[1]);
+            Assert.Equal(2, tables.Sum(t => Dao.Count<TBL_MASA_HAREKET>(x => x.MasaId == t.Id && x.Ikram)));
         }
 
         [Fact]
