@@ -289,7 +289,7 @@ public partial class EVRAK
                                 }
                                 else
                                 {
-                                    urunMaliyet1 = satisFaturaHareket.Urun_Hareketler.Orj_Maliyet / (1 + (satisFaturaHareket.Urun_Hareketler.Kdv_Oran / 100));
+                                    urunMaliyet1 = satisFaturaHareket.Urun_Hareketler.Orj_Maliyet / (1 + (satisFaturaHareket.Urun_Hareketler.Kdv_Oran / 100d));
                                     maliyetBulunanKDV = satisFaturaHareket.Urun_Hareketler.Kdv_Oran;
                                 }
                                 urunMaliyet1 *= maliyetlendirilecekMiktar;
@@ -306,7 +306,7 @@ public partial class EVRAK
                                     if (satisFaturaHareket.Urun_Hareketler.Tarih > BaslangicTarih && satisFaturaHareket.Urun_Hareketler.Tarih < BitisTarih)
                                     {
                                         maliyetBulunan = maliyetKdvsiz;
-                                        satisFaturaHareket.Urun_Hareketler.Fifo_Maliyet = (maliyetBulunan * kur / satisFaturaHareket.Urun_Hareketler.Kur) * (1 + satisFaturaHareket.Urun_Hareketler.Kdv_Oran / 100);
+                                        satisFaturaHareket.Urun_Hareketler.Fifo_Maliyet = (maliyetBulunan * kur / satisFaturaHareket.Urun_Hareketler.Kur) * (1 + satisFaturaHareket.Urun_Hareketler.Kdv_Oran / 100d);
                                         satisFaturaHareket.Urun_Hareketler.Fifo_Evrak_Id = Evrak_Id;
                                         satisFaturaHareket.Urun_Hareketler.Maliyet_KDV = (int)KDVMaliyet;
 
@@ -337,7 +337,7 @@ public partial class EVRAK
                                     // The cost is moved into the line's currency and VAT is added
                                     // on top. For example, a cost of 10.8 at rate 1, on a line at
                                     // rate 1 with 20% VAT, gives 10.8 * 1.2 = 12.96.
-                                    satisFaturaHareket.Urun_Hareketler.Fifo_Maliyet = (((maliyetBulunan * maliyetBulunanKur) / satisFaturaHareket.Urun_Hareketler.Kur) * (1 + satisFaturaHareket.Urun_Hareketler.Kdv_Oran / 100));
+                                    satisFaturaHareket.Urun_Hareketler.Fifo_Maliyet = (((maliyetBulunan * maliyetBulunanKur) / satisFaturaHareket.Urun_Hareketler.Kur) * (1 + satisFaturaHareket.Urun_Hareketler.Kdv_Oran / 100d));
                                     satisFaturaHareket.Urun_Hareketler.Fifo_Evrak_Id = "";
                                     foreach (var item in maliyetEvrakId)
                                     {

@@ -1477,7 +1477,7 @@ namespace Welroria.Business.Data
                                             else
                                             {
                                                 double Eski_Fiyat = !AppServices.ParametreService.FiyatlarKdvDahil ? UrunKart.Alis_Fiyat * ((
-                                                        1) + (UrunKart.Alis_KDV / 100)) : UrunKart.Alis_Fiyat;
+                                                        1) + (UrunKart.Alis_KDV / 100d)) : UrunKart.Alis_Fiyat;
 
                                                 double Eski_Fiyat_2 = hareket.Orj_Fiyat_VergiDahil - hareket.Orj_Fiyat_VergiDahil *
                                                     (Eski_Fiyat / 100);

@@ -138,7 +138,7 @@ namespace Welroria.Business.Data
                         yeniUHareket.Ana_Fiyat_VergiDahil = UrunKart.Satis_Fiyat; ;
                         yeniUHareket.Orj_Fiyat_VergiDahil = UrunKart.Satis_Fiyat; ;
                         yeniUHareket.Kdv_Oran = UrunKart.Alis_KDV; ;
-                        yeniUHareket.Kdv_Tutar = (yeniUHareket.Orj_Fiyat) * (yeniUHareket.Kdv_Oran / 100);
+                        yeniUHareket.Kdv_Tutar = (yeniUHareket.Orj_Fiyat) * (yeniUHareket.Kdv_Oran / 100d);
                         yeniUHareket.Sube_Id = user.Sube_Id;
                         yeniUHareket.Urun_Id = UrunKart.Id;
                         yeniUHareket.Tarih = productCountingQuery.Sayim_Tarih ?? DateTime.Now;

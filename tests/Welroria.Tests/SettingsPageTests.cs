@@ -470,12 +470,12 @@ namespace Welroria.Tests
         /// The database tools on documents saved through EVRAK.Save in May 2019 (no other test
         /// writes there): two purchases of 10 at 50 and at 60, two receipts of 7 and 5. Merging the
         /// retail documents makes one Z report of 12 that the receipts point at; the FIFO cost of
-        /// its line is (10 x 50 + 2 x 60) / 12 (the Z report is dated at the end of its day, so the
-        /// cost runs to the day after); a summary row left without its document is cleaned up;
-        /// products with no stock are made passive; at last every document is deleted. The
-        /// carry-over is left out: EVRAK.CreateTransfer deletes the moved rows and puts the same
-        /// objects under the transfer document, which the EF workspace refuses (referential
-        /// integrity) before anything is written.
+        /// its line is (10 x 50 + 2 x 60) / 12 with its 18 % VAT (the Z report is dated at the end
+        /// of its day, so the cost runs to the day after); a summary row left without its document
+        /// is cleaned up; products with no stock are made passive; at last every document is
+        /// deleted. The carry-over is left out: EVRAK.CreateTransfer deletes the moved rows and
+        /// puts the same objects under the transfer document, which the EF workspace refuses
+        /// (referential integrity) before anything is written.
         /// </summary>
         [Fact]
         public void DatabaseToolsMergeReceiptsCostSalesCleanUpOrphansPassivateEmptyProductsAndDeleteTheDocuments()
@@ -506,7 +506,7 @@ namespace Welroria.Tests
 
                 Assert.Equal(ok, ClickWithDates(page, "metroButton2_Click", day, day.AddDays(3)));
                 var line = Dao.Single<TBL_URUN_HAREKET>(x => x.Evrak_Id == report.Id);
-                Assert.Equal((10 * 50 + 2 * 60) / 12.0, line.Fifo_Maliyet.Value, 2);
+                Assert.Equal((10 * 50 + 2 * 60) / 12.0 * 1.18, line.Fifo_Maliyet.Value, 2);
 
                 // A summary row left without its document (copied from the first purchase's) counts
                 // in the stock until the clean-up removes it.
