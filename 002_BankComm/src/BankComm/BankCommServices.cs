@@ -61,7 +61,7 @@ namespace BankComm
 
 			// Exactly 12 bytes are needed here; a longer invoice_no overwrites the eku_no field or
 			// throws.
-			Encoding.GetEncoding(1254).GetBytes(this.invoice_no.PadLeft(12, '0')).CopyTo(result, 20);
+			Encoding.GetEncoding(1254).GetBytes((this.invoice_no ?? string.Empty).PadLeft(12, '0')).CopyTo(result, 20);
 
 			string s3 = this.eku_no.PadLeft(12, '0');
 			this.copy_str(s3, result, 32);

@@ -104,8 +104,8 @@ namespace ParkApp_demo
             string2BCD(this.receipt_no.ToString().PadLeft(12, '0'), binary, 13);
             binary[19] = this.flag_invoice;
             // Invoice text must not exceed 12 characters, or CopyTo throws because the bytes spill
-            // into the EJ field's space. A null invoice_no throws here.
-            System.Text.Encoding.GetEncoding(1254).GetBytes(this.invoice_no.PadLeft(12, '0')).CopyTo(binary, 20);
+            // into the EJ field's space.
+            System.Text.Encoding.GetEncoding(1254).GetBytes((this.invoice_no ?? string.Empty).PadLeft(12, '0')).CopyTo(binary, 20);
             // eku_no must be at most 12 digits. Longer input writes past byte 37 and overwrites
             // the date field.
             string2BCD(this.eku_no.PadLeft(12, '0'), binary, 32);
