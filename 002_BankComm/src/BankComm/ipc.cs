@@ -28,9 +28,8 @@ namespace BankComm {
             if (len == -1) {
                 len = data.Length - start;
             }
-            // The loop bound is len, not start + len, so with a nonzero start only len - start
-            // bytes are covered.
-            for (int i = start; i < len; i++) {
+            // The loop bound is start + len, so len bytes from start are covered.
+            for (int i = start; i < start + len; i++) {
                 for (int bit = 0; bit < 8; bit++) {
                     uint low = crc & 1u;
                     crc >>= 1;
