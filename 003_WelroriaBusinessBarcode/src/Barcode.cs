@@ -125,7 +125,7 @@ namespace Welroria.Business.Barcode
                 if (LocalSettings.TempBarcodeProductCode != null && LocalSettings.TempBarcodeProductCode.Count > 0)
                 {
                     // Restored codes are fed through the same Enter handler as typed input.
-                    // startIndex advances only when a quantity was applied, so it points at the
+                    // startIndex advances whenever the list grew, so it points at the
                     // product list entry that the next restored code is expected to create.
                     var startIndex = productList.Count;
                     foreach (var product in LocalSettings.TempBarcodeProductCode)
@@ -143,8 +143,8 @@ namespace Welroria.Business.Barcode
                                 {
                                     productList[startIndex].OlcuMiktari = product.ProductUnitQuantity;
                                 }
-                                startIndex++;
                             }
+                            startIndex++;
                         }
                     }
                     // The pending list is emptied after restoring, so the same codes are not
@@ -515,11 +515,16 @@ namespace Welroria.Business.Barcode
 
                     var p = productDataAsDataTable.Products.FirstOrDefault();
                     // If the preferred key finds nothing, the stock code is tried again. If that
-                    // also fails, p stays null and the assignments below are made against it.
+                    // also fails, printing stops with a message.
                     if (p == null)
                     {
                         productDataAsDataTable = Business.Data.Dapper.URUNLER.Getir(aProduct.StokKod, null, BarkodProperties, QListType.Normal);
                         p = productDataAsDataTable.Products.FirstOrDefault();
+                    }
+                    if (p == null)
+                    {
+                        WelroriaMessage.PopUpMessage("Ürün bulunamadı: " + aProduct.StokKod);
+                        return;
                     }
 
                     if (productDataAsDataTable.UnitInfo != null)
@@ -912,12 +917,15 @@ namespace Welroria.Business.Barcode
                                 WelroriaMessage.Show(mainForm, Resources.Sepet_Barcode_StokKod + " alanı zorunlu alandır. Lütfen StokKod alanını ekleyiniz.");
                                 return;
                             }
-                            var buttonText = ExcelButton.Text;
+                            var buttonText = ExcelButton != null ? ExcelButton.Text : null;
                             var index = 0;
                             foreach (DataRow row in data.Rows)
                             {
                                 index++;
-                                ExcelButton.Text = string.Format("{0}/{1}", index, data.Rows.Count);
+                                if (ExcelButton != null)
+                                {
+                                    ExcelButton.Text = string.Format("{0}/{1}", index, data.Rows.Count);
+                                }
                                 ProTextBox.Text = (data.Columns.IndexOf(Resources.Sepet_Barcode_StokKod) == -1 ? row[Resources.Sepet_Barcode_SeriNumarasi] : row[Resources.Sepet_Barcode_StokKod]).ToString();
                                 // Each row is added through the normal Enter path. Then the
                                 // quantity column, or 1 if there is none, overwrites the quantity
@@ -927,10 +935,14 @@ namespace Welroria.Business.Barcode
                                 var gridProduct = productList.Where(x => data.Columns.IndexOf(Resources.Sepet_Barcode_StokKod) == -1 ? x.SeriNumarasi == row[Resources.Sepet_Barcode_SeriNumarasi].ToString() : (x.StokKod == row[Resources.Sepet_Barcode_StokKod].ToString() || x.Barkod == row[Resources.Sepet_Barcode_StokKod].ToString())).FirstOrDefault();
                                 if (gridProduct != null)
                                 {
-                                    gridProduct.Miktar = data.Columns.IndexOf(Resources.Sepet_Barcode_Miktar) != -1 ? System.Convert.ToDouble(row[Resources.Sepet_Barcode_Miktar].ToString()) : 1;
+                                    double miktar;
+                                    gridProduct.Miktar = data.Columns.IndexOf(Resources.Sepet_Barcode_Miktar) != -1 && double.TryParse(row[Resources.Sepet_Barcode_Miktar].ToString(), out miktar) ? miktar : 1;
                                 }
                             }
-                            ExcelButton.Text = buttonText;
+                            if (ExcelButton != null)
+                            {
+                                ExcelButton.Text = buttonText;
+                            }
                             ProTextBox.SelectAll();
                             ProTextBox.Focus();
                             Refresh();

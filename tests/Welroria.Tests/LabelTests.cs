@@ -52,6 +52,18 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void AQueuedProductWithNoQuantityLeavesTheNextProductsQuantityOnItsOwnLabel()
+        {
+            Design();
+            LocalSettings.TempBarcodeProductCode = new List<QBarcodeProduct> { new QBarcodeProduct { ProductCode = "150", ProductQuantity = 0 }, new QBarcodeProduct { ProductCode = "160", ProductQuantity = 3 } };
+
+            AddonService.BarcodeOperationView.AddPrintProducts(null);
+
+            var name = Dao.Single<TBL_URUN>(x => x.StokKod == "160").UrunAdi;
+            Assert.Contains("Copies=3", Directory.GetFiles(Labels).Select(File.ReadAllText).Single(x => x.Contains(name)));
+        }
+
+        [Fact]
         public void TheScreenAddsACodeOnEnterAndPrintsItOnF1()
         {
             Design();
