@@ -316,8 +316,8 @@ namespace Welroria.Business.Basket
             {
                 string ProductCode = SelectedProductCode;
                 // With no product selected, the rate being edited is the document currency's rate.
-                // The customer's currency rate is then also overwritten, whatever that currency
-                // is.
+                // The customer's currency rate is also updated when its currency name matches the
+                // document currency name.
                 if (ProductCode == null || ProductCode == "")
                 {
                     ExchangeRateScreen exchangeRateView = new ExchangeRateScreen();
@@ -326,7 +326,7 @@ namespace Welroria.Business.Basket
                     if (exchangeRateView.ShowDialog() == DialogResult.OK)
                     {
                         DocumentCurrency.Para_Birimi_Kur = exchangeRateView.Kur;
-                        if (SelectedCustomer != null)
+                        if (SelectedCustomer != null && SelectedCustomer.Para_Birimi.ParaBirimAdi == DocumentCurrency.Para_Birimi_Ad)
                         {
                             SelectedCustomer.Para_Birimi.Kur = exchangeRateView.Kur;
                         }
