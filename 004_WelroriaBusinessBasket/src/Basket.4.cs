@@ -29,6 +29,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -178,11 +179,10 @@ namespace Welroria.Business.Basket
 
                                             foreach (var item in lstUrunHareket)
                                             {
-                                                // This lookup compares against the signed
-                                                // Ana_Miktar, unlike the absolute comparison above.
-                                                // Rows recorded with negative quantities therefore
-                                                // get no serials re-added here.
-                                                BasketView tempUrunTable = Urunler.Where(x => x.StokKod == item.StokKodu && x.Miktar == item.Ana_Miktar).FirstOrDefault();
+                                                // This lookup uses the same absolute comparison as
+                                                // above, so rows recorded with negative quantities
+                                                // get their serials re-added as well.
+                                                BasketView tempUrunTable = Urunler.Where(x => x.StokKod == item.StokKodu && x.Miktar == (item.Ana_Miktar < 0 ? item.Ana_Miktar * -1 : item.Ana_Miktar)).FirstOrDefault();
                                                 if (tempUrunTable != null && tempUrunTable.ProductSerials != null)
                                                 {
                                                     foreach (string serial in tempUrunTable.ProductSerials)
@@ -1829,10 +1829,14 @@ namespace Welroria.Business.Basket
                                                     // Only the "not supported" error keeps the document.
                                                     // Any other failure deletes it and records a
                                                     // cancelled document.
-                                                    if (responseYazarkasa.Successful == false)
+                                                    if (ea.Exception != null)
+                                                    {
+                                                        Logger.WriteLog(ea.Exception, "SaveChanges");
+                                                    }
+                                                    if (responseYazarkasa == null || responseYazarkasa.Successful == false)
                                                     {
                                                         bool EvrakSilinecek = true;
-                                                        if (responseYazarkasa.ErrorMesssage != null && responseYazarkasa.ErrorMesssage.Length > 0)
+                                                        if (responseYazarkasa != null && responseYazarkasa.ErrorMesssage != null && responseYazarkasa.ErrorMesssage.Length > 0)
                                                         {
                                                             if (responseYazarkasa.ErrorMesssage == Resources.ErrorMessage_NOTSUPPORT)
                                                             {
@@ -1875,7 +1879,7 @@ namespace Welroria.Business.Basket
                                                     resultSave.DocumentId = response.Evrak_Id;
 
                                                     SaveChangeContinue(OtomatikYazdirilacakYazici, resultSave, _apiSiparisOnayYazdirilacak, AfterSaveChanges);
-                                                });
+                                                }, SynchronizationContext.Current != null ? TaskScheduler.FromCurrentSynchronizationContext() : TaskScheduler.Current);
 
                                             }
                                         }
@@ -1890,6 +1894,8 @@ namespace Welroria.Business.Basket
                                 {
                                     WelroriaMessage.Show(ActiveMainForm, response.Mesaj, Resources.PopupBilgi);
                                     CloseLoading();
+                                    resultSave.DocumentId = -1;
+                                    AfterSaveChanges(resultSave);
                                 }
                             }
                             catch (Exception ex)
@@ -1897,6 +1903,10 @@ namespace Welroria.Business.Basket
                                 Logger.WriteLog(ex, "SaveChanges");
                                 CloseLoading();
                                 WelroriaMessage.PopUpMessage(Resources.Message_IslemBasarisiz + (ex.Message != null ? ex.Message : ""));
+                                if (!temp)
+                                {
+                                    AfterSaveChanges(resultSave);
+                                }
                             }
                             finally
                             {
@@ -1942,9 +1952,13 @@ namespace Welroria.Business.Basket
 
                 catch (Exception ex)
                 {
-                    // Exceptions outside the inner save are only logged. No message is shown, and
-                    // AfterSaveChanges is not called.
+                    // Exceptions outside the inner save are logged and reported, and
+                    // AfterSaveChanges is called with a DocumentId of -1.
                     Logger.WriteLog(ex, "Basket", Resources.Message_IslemBasarisiz + (ex.Message != null ? ex.Message : ""));
+                    CloseLoading();
+                    WelroriaMessage.PopUpMessage(Resources.Message_IslemBasarisiz + (ex.Message != null ? ex.Message : ""));
+                    resultSave.DocumentId = -1;
+                    AfterSaveChanges(resultSave);
                 }
                 }
 
