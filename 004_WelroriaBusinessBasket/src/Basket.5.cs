@@ -570,6 +570,7 @@ namespace Welroria.Business.Basket
             if (this.DocumentType == EVRAK_TURLERI.TeknikSatisFisi)
             {
                 WelroriaMessage.Show(ActiveMainForm, Resources.ErrorMessage_CheckingDocumentCustomerSelected);
+                return;
             }
             else
             {
