@@ -146,7 +146,7 @@ namespace Welroria.Business.Basket
                                                 }
                                                 if (addProduct != null)
                                                 {
-                                                    Urunler[0].Miktar += -2;
+                                                    addProduct.Miktar += -2;
                                                 }
                                                 else
                                                 {
@@ -219,6 +219,10 @@ namespace Welroria.Business.Basket
                                                 Add(quantity, -1);
                                                 return;
                                             }
+                                        }
+                                        if (product == null)
+                                        {
+                                            return;
                                         }
                                         var oldQuantity = product.GetQuantity();
 
@@ -478,6 +482,10 @@ namespace Welroria.Business.Basket
                                                                     (!AppServices.ParametreService.FiyatlarKdvDahil || table.Columns.IndexOf(Resources.Sepet_KdvliFiyat) == -1))
                                                                 {
                                                                     double.TryParse(Translate.NullToString(row[Resources.Sepet_Fiyat]), out fiyat_vergili);
+                                                                    if (!AppServices.ParametreService.FiyatlarKdvDahil)
+                                                                    {
+                                                                        fiyat = fiyat_vergili;
+                                                                    }
                                                                 }
                                                                 else if (table.Columns.IndexOf(Resources.Sepet_KdvliFiyat) != -1)
                                                                 {
@@ -1246,6 +1254,10 @@ namespace Welroria.Business.Basket
                                                                                     ProductSerials = new List<string>();
                                                                                     movement.Seri_Hareket.ForEach(s => ProductSerials.Add(productSerialsDb.Where(x => x.Id == s.Seri_Id).Select(x => x.SeriNo).FirstOrDefault()));
                                                                                 }
+                                                                                else
+                                                                                {
+                                                                                    ProductSerials = null;
+                                                                                }
                                                                                 if (IskontoKDVDahil && !movement.IskontoKDVDahil)
                                                                                 {
                                                                                     movement.Iskonto_Tutar *= 1 + movement.Kdv_Oran / 100.0;
@@ -1433,21 +1445,24 @@ namespace Welroria.Business.Basket
                                         {
                                             columns = null;
                                         }
-                                        if (!columns.Contains(Resources.Sepet_Birim))
+                                        if (columns != null && !columns.Contains(Resources.Sepet_Birim))
                                         {
                                             columns.Add(Resources.Sepet_Birim);
                                         }
-                                        if (AddonService.GeneralProductOrderAPIModule.Count > 0)
+                                        if (columns != null && AddonService.GeneralProductOrderAPIModule.Count > 0)
                                         {
                                             Log("Ürün sipariş API aktif olduğundan Alan3,Alan4 alanları da istenmesi için eklendi.");
                                             columns.Add(Resources.Sepet_Urun_Alan4);
                                             columns.Add(Resources.Sepet_Urun_Alan3);
                                         }
                                         Log("Stok gösterilecek mi kontrol ediliyor");
-                                        bool showStock = columns.IndexOf(Resources.Sepet_Stok) != -1;
+                                        bool showStock = columns != null && columns.IndexOf(Resources.Sepet_Stok) != -1;
                                         Log("Stok verisi istenmemesi için iptal ediliyor");
-                                        columns.RemoveAll(a => a == Resources.Sepet_Stok);
-                                        if (!columns.Contains(Resources.Sepet_Urun_Grup) && AddonService.TaxPOSService != null)
+                                        if (columns != null)
+                                        {
+                                            columns.RemoveAll(a => a == Resources.Sepet_Stok);
+                                        }
+                                        if (columns != null && !columns.Contains(Resources.Sepet_Urun_Grup) && AddonService.TaxPOSService != null)
                                         {
                                             Log("Yazarkasa açık Grup kolonu kapalı olduğundan Grup kolonu istenmesi için ekleniyor");
                                             columns.Add(Resources.Sepet_Urun_Grup);
@@ -1773,8 +1788,8 @@ namespace Welroria.Business.Basket
                                                             newRow.Depo = Dao.Select<TBL_DEPO, string>(x => x.DepoAd, x => x.Id == DepoId).FirstOrDefault();
                                                         }
                                                         Log("Miktar sor ve miktar alanları oluşturuluyor");
-                                                        newRow.MiktarSor = productResult.UnitInfo.QuantityQuestions;
-                                                        newRow.SetQuantity(!FiyatGor || productResult.UnitInfo.QuantityQuestions ? newRow.GetQuantity() + (amount ?? 1) : 1);
+                                                        newRow.MiktarSor = productResult.UnitInfo != null && productResult.UnitInfo.QuantityQuestions;
+                                                        newRow.SetQuantity(!FiyatGor || (productResult.UnitInfo != null && productResult.UnitInfo.QuantityQuestions) ? newRow.GetQuantity() + (amount ?? 1) : 1);
                                                         newRow.SerialTracking = urun.SeriNoTakip;
                                                         Log("Miktar sor ve miktar alanları oluşturuldu");
                                                         Log("Miktar sıfır kabul edilecek evrak türü kontrol yapılıyor.ZeroQuantityNotDelete");
@@ -1952,7 +1967,7 @@ namespace Welroria.Business.Basket
                                                         {
                                                             existingRow.SetQuantity(existingRow.GetQuantity() + (!amount.HasValue ? -1 : amount.Value * -1));
                                                         }
-                                                        else if (!amount.HasValue && (QuantityAsk || productResult.UnitInfo.QuantityQuestions) && Controller.ScaleBox != null && Controller.ScaleBox.Text.Length > 0)
+                                                        else if (!amount.HasValue && (QuantityAsk || (productResult.UnitInfo != null && productResult.UnitInfo.QuantityQuestions)) && Controller.ScaleBox != null && Controller.ScaleBox.Text.Length > 0)
                                                         {
                                                             existingRow.SetQuantity(existingRow.GetQuantity() + Translate.ToQuantity(Controller.ScaleBox.Text));
                                                         }
