@@ -111,6 +111,7 @@ namespace Welroria.Business.Basket
                     // the lines still left.
                     _pUrun = Urunler.Where(x => !x.Promosyon_Rezerve && x.Promosyon_Bilgi == null).ToList();
                     var silinecekler = new List<QTempProduct>();
+                    var eskiIndirimKaydedilenler = new List<Guid>();
                     foreach (var item in promosyonlar)
                     {
                         bool ProductFound = true;
@@ -201,6 +202,7 @@ namespace Welroria.Business.Basket
                                         if (pUrun.Iskonto_Oran != null)
                                         {
                                             urun.Promosyon_Bilgi.Eski_Indirim = urun.IndirimOran;
+                                            eskiIndirimKaydedilenler.Add(urun.Row_UUID);
                                             urun.IndirimOranS = pUrun.Iskonto_Oran.ToString();
                                         }
 
@@ -232,7 +234,8 @@ namespace Welroria.Business.Basket
                         var newPercent = promosyonTutar / Translate.ToTotal(urun.TutarAnaParaBirim);
                         var newPromosyonPrice = urun.Promosyon_Bilgi.ToplamBedel / newPercent;
                         var newPrice = urun.TutarKdvli - newPromosyonPrice;
-                        urun.Promosyon_Bilgi.Eski_Indirim = urun.IndirimOran;
+                        if (!eskiIndirimKaydedilenler.Contains(urun.Row_UUID))
+                            urun.Promosyon_Bilgi.Eski_Indirim = urun.IndirimOran;
                         urun.IndirimOranS = ((newPrice / urun.TutarKdvli) * 100).ToString();
                         urun.AlisverisUpdate = true;
                         // ToplamBedel is reset to zero so that a rerun does not spread the same
@@ -487,13 +490,13 @@ namespace Welroria.Business.Basket
                     // file.
                     if (TeknikServis_Guid == null)
                     {
+                        var online = LocalSettings.CashRegisterPOS.Online;
                         try
                         {
                             CustomerScreenOn = false;
                             var file = Welroria.Services.FileService.FileService.ReadToList<QTempProduct>(TempDocumentPath);
                             if (file != null && file.Count > 0)
                             {
-                                var online = LocalSettings.CashRegisterPOS.Online;
                                 // Online tax mode is switched off while lines are re-added, then
                                 // restored to its earlier value.
                                 LocalSettings.CashRegisterPOS.Online = false;
@@ -526,6 +529,8 @@ namespace Welroria.Business.Basket
                         }
                         catch (Exception e)
                         {
+                            LocalSettings.CashRegisterPOS.Online = online;
+                            Welroria.Services.Message.Wait.Close();
                             CustomerScreenOn = true;
                         }
                     }
