@@ -548,7 +548,7 @@ namespace Welroria.Business.Basket {
             // Recalculation runs only when the currency symbol changes, so setting the same
             // currency again leaves the totals as they are.
             set {
-                if(this._doviz == null || _doviz.Para_Birim_Sembol != value.Para_Birim_Sembol) {
+                if(this._doviz == null || value == null || _doviz.Para_Birim_Sembol != value.Para_Birim_Sembol) {
                     _doviz = value;
                     Update(8);
                 }
@@ -1241,7 +1241,7 @@ namespace Welroria.Business.Basket {
             if(!this.BedenZorunlu) {
                 return true;
             }
-            return _beden.Length > 0;
+            return _beden != null && _beden.Length > 0;
         }
 
         /// <summary>
@@ -1347,12 +1347,13 @@ namespace Welroria.Business.Basket {
                             break;
                         }
                     }
-                    // On overflow the document-unit quantity is set to the limit and processing
-                    // stops, so totals are not recalculated from the rejected value.
+                    // On overflow the document-unit quantity is set so that the base quantity is
+                    // the limit and processing stops, so totals are not recalculated from the
+                    // rejected value.
                     if(this.MaksimumSatirMiktar != null && this.MaksimumSatirMiktar > 0) {
                         if(this.Miktar > (double)this.MaksimumSatirMiktar) {
 
-                            this.SetQuantity((double)this.MaksimumSatirMiktar);
+                            this.SetQuantity((double)this.MaksimumSatirMiktar / (Payda > 0 ? Payda : 1));
                             WelroriaMessage.Show(Alışveriş.ActiveMainFormWin, "Maksimum satır miktarından fazla girilemez.");
                             return;
                         }
@@ -1655,7 +1656,7 @@ namespace Welroria.Business.Basket {
 
                 // Skipped for updateType 2 so a tax-inclusive price the user typed is not replaced
                 // by a value derived back from the rounded totals.
-                if(updateType != 2) {
+                if(updateType != 2 && this.Miktar != 0) {
                     this._vergiliFiyat = ((this.Tutar * (1 + ((double)this.Vergi / 100.0D))) / this.Miktar);
                 }
 

@@ -397,6 +397,28 @@ namespace Welroria.Tests
             }
         }
 
+        [Fact]
+        public void AQuantityOfZeroOnADocumentTypeThatKeepsZeroLinesKeepsTheLinesPrice()
+        {
+            using (var form = Open())
+            {
+                var basket = Basket(form);
+                string before = AppServices.ParametreService.ZeroQuantityNotDeletedRowDocumentTypesCode;
+                AppServices.ParametreService.ZeroQuantityNotDeletedRowDocumentTypesCode = ((int)basket.GetDocumentType).ToString();
+                try
+                {
+                    Press(form, "100", Keys.Enter);
+                    var line = basket.Urunler.Single();
+                    double price = line.VergiliFiyat;
+                    var grid = Screen<DataGridView>(form, "GridView");
+                    Edit(grid, grid.Rows[0].Cells["Miktar"], "0");
+                    Assert.Equal(0, line.Miktar);
+                    Assert.Equal(price, line.VergiliFiyat, 2);
+                }
+                finally { AppServices.ParametreService.ZeroQuantityNotDeletedRowDocumentTypesCode = before; }
+            }
+        }
+
         // ---- the screen and its dialogs (as in QuickSaleCommandTests) ----
 
         /// <summary>Types the value into the grid's cell as the cashier does, and ends the edit.</summary>
