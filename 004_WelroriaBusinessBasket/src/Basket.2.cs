@@ -340,9 +340,10 @@ namespace Welroria.Business.Basket
                 }
 
                 // With a product selected, the rate being edited is that line's currency rate. A
-                // code that is not in the basket returns false without opening a dialog.
+                // code that is not in the basket, or a line with no currency, returns false
+                // without opening a dialog.
                 var row = Urunler.Where(x => x.StokKod == ProductCode).FirstOrDefault();
-                if (row != null)
+                if (row != null && row.Doviz != null)
                 {
                     ExchangeRateScreen exchangeRateView = new ExchangeRateScreen();
                     exchangeRateView.Kur = row.Doviz.Para_Birimi_Kur;
@@ -368,7 +369,7 @@ namespace Welroria.Business.Basket
                         // Every line in the same currency is pointed at this line's Doviz object.
                         // Afterwards all of them share one instance, so a later change to one
                         // changes them all.
-                        Urunler.Where(x => x.Doviz.Para_Birimi_Ad == row.Doviz.Para_Birimi_Ad).ToList().ForEach(x =>
+                        Urunler.Where(x => x.Doviz != null && x.Doviz.Para_Birimi_Ad == row.Doviz.Para_Birimi_Ad).ToList().ForEach(x =>
                         {
                             x.Doviz = row.Doviz;
                         });

@@ -883,7 +883,7 @@ namespace Welroria.Business.Basket
             else
             {
                 var row = Urunler.Where(x => x.StokKod == ProductCode).FirstOrDefault();
-                if (row != null)
+                if (row != null && row.Doviz != null)
                 {
                     var exchangeRateScreen = new Modules.ExchangeModule.ExchangeRateScreen();
                     exchangeRateScreen.Kur = row.Doviz.Para_Birimi_Kur;
@@ -902,7 +902,7 @@ namespace Welroria.Business.Basket
                             SelectedCustomer.Para_Birimi.Kur = exchangeRateScreen.Kur;
                         }
                         row.Doviz.Para_Birimi_Kur = exchangeRateScreen.Kur;
-                        Urunler.Where(x => x.Doviz.Para_Birimi_Ad == row.Doviz.Para_Birimi_Ad).ToList().ForEach(x => x.Doviz = row.Doviz);
+                        Urunler.Where(x => x.Doviz != null && x.Doviz.Para_Birimi_Ad == row.Doviz.Para_Birimi_Ad).ToList().ForEach(x => x.Doviz = row.Doviz);
 
                         if (GetDocumentType != EVRAK_TURLERI.CARI_TAHSILAT && GetDocumentType != EVRAK_TURLERI.CARI_ODEME)
                             Update();
@@ -1440,7 +1440,7 @@ namespace Welroria.Business.Basket
                                                         new Payment
                                                         {
                                                             Name= customSafeDefine[0].Name,
-                                                            Total = DocumentMainTotal,
+                                                            Total = DocumentMainTotal < 0 ? DocumentMainTotal * -1 : DocumentMainTotal,
                                                         }
                                                     }
                                                 };
@@ -1971,7 +1971,8 @@ namespace Welroria.Business.Basket
                     Controller.PriceBox.Tag = null;
                     // Re-runs Add for the product parked by the price prompt, now with the entered
                     // price.
-                    Add(productInfo.ProductCode, productInfo.Amount, true, price);
+                    if (productInfo != null)
+                        Add(productInfo.ProductCode, productInfo.Amount, true, price);
                 }
             }
         }
@@ -2931,6 +2932,7 @@ namespace Welroria.Business.Basket
                                                                     i++;
                                                                     AddonService.WPFMessageView.EditLoadingMessage(string.Format("{0}/{1}", i, rowTransaction.Count));
 
+                                                                    ProductSerials = null;
                                                                     if (row.Seri_Hareket.Count > 0)
                                                                     {
                                                                         var ProductSerialsDb = Dao.Query<TBL_URUN_SERI>(x => x.Urun_Id == row.Urun_Id).ToList();
@@ -3015,7 +3017,13 @@ namespace Welroria.Business.Basket
                                         CustomerScreenOn = true;
                                         SendCustomerScreen();
                                     }
-                                    catch { CustomerScreenOn = true; }
+                                    catch
+                                    {
+                                        CustomerScreenOn = true;
+                                        SetWindowEnabled(true);
+                                        AddonService.WPFMessageView.CloseLoading();
+                                        throw;
+                                    }
                                     break;
                                 }
                                 // For a user with no default document type (-1), IADE_IPTAL acts
@@ -3077,11 +3085,11 @@ namespace Welroria.Business.Basket
                                     if (prefileds.Count == 0)
                                         prefileds = null;
 
-                                    if (prefileds.Contains(Resources.Sepet_Birim)==false)
+                                    if (prefileds != null && prefileds.Contains(Resources.Sepet_Birim)==false)
                                     {
                                         prefileds.Add(Resources.Sepet_Birim);
                                     }   
-                                    prefileds.RemoveAll(x=>x== Resources.Sepet_Stok);
+                                    prefileds?.RemoveAll(x=>x== Resources.Sepet_Stok);
                                     RProductResponse Yanıt =
                                         URUNLER.Read(textCode2, prefileds);
                                     if (Yanıt.Successful && Yanıt.Product != null)
@@ -3102,7 +3110,7 @@ namespace Welroria.Business.Basket
                                                 // A serial number already in the basket is rejected.
                                                 // The Info inner exception makes the catch at the
                                                 // end show the message instead of logging it.
-                                                if (Urunler.Where(r => r.ProductSerials.Contains(_urun.SeriNumarasi)).Count() > 0)
+                                                if (Urunler.Where(r => r.ProductSerials != null && r.ProductSerials.Contains(_urun.SeriNumarasi)).Count() > 0)
                                                 {
                                                     throw new Exception(Resources.ErrorMessage_SeriNumarasiListedeVar, new Exception(Resources.Info));
                                                 }
@@ -3235,7 +3243,7 @@ namespace Welroria.Business.Basket
                                                     // always allow automatic discount. For listed types
                                                     // the product's own flag decides.
                                                     product.AutoDiscount = !AutoDiscountControlEnable.Contains(((int)GetDocumentType).ToString()) ? true : _urun.OtomatikIndirimAktif;
-                                                    product.StokGoster = (prefileds.IndexOf(Resources.Sepet_Stok) == -1) ? false : true;
+                                                    product.StokGoster = (prefileds == null || prefileds.IndexOf(Resources.Sepet_Stok) == -1) ? false : true;
                                                     product.KartTipi = (ProductType)URUNLER.GetProductCardId(_urun.KartTipi);
                                                     product._stokKod = _urun.StokKod;
                                                     // SetPriceTriggered is set while the line is being
@@ -3250,7 +3258,7 @@ namespace Welroria.Business.Basket
                                                     // A foreign-currency line shares the currency object
                                                     // of an existing line in the same currency, so a
                                                     // rate edit on one line reaches all of them.
-                                                    product.Doviz = _urun.Para_Birimi != null ? Urunler.Select(x => x.Doviz).Where(x => x.Para_Birim_Sembol == _urun.Para_Birimi.Para_Birim_Sembol).FirstOrDefault() ?? _urun.Para_Birimi : null;
+                                                    product.Doviz = _urun.Para_Birimi != null ? Urunler.Select(x => x.Doviz).Where(x => x != null && x.Para_Birim_Sembol == _urun.Para_Birimi.Para_Birim_Sembol).FirstOrDefault() ?? _urun.Para_Birimi : null;
                                                     product.UrunAdi = _urun.UrunAdi;
 
                                                     if (AppServices.ParametreService.MuhtelifStokKodu == product.StokKod
