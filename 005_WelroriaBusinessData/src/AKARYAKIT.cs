@@ -90,11 +90,11 @@ namespace Welroria.Business.Data
                             DateTime Tarih = DateTime.ParseExact(childelement.GetElementsByTagName("DateTime")[0].ChildNodes[0].Value, "yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
 
                             // Reloads the already imported receipt numbers when the list is still
-                            // empty, or when the remembered day is not today's midnight. After a
-                            // load the remembered day becomes the sale's own date, so for sales
-                            // from earlier days the list is reloaded on every row, using that
-                            // row's date.
-                            if (IslemNumaralar.Count == 0 || TarihEskiVardiyalar != DateTime.Now.Date.Add(new TimeSpan(0, 0, 0)))
+                            // empty, or when the remembered day is not this sale's day. After a
+                            // load the remembered day becomes the sale's own date, so the list is
+                            // reloaded whenever the rows move to another day, using that row's
+                            // date.
+                            if (IslemNumaralar.Count == 0 || TarihEskiVardiyalar != Tarih.Date.Add(new TimeSpan(0, 0, 0)))
                             {
                                 IslemNumaralar = EVRAK.GetirAkaryakitIslemNumaralar(new QAkaryakitIslemNumaralar()
                                 {
