@@ -228,10 +228,10 @@ namespace Welroria.Business.Data
                                 _customerDetail.Tarif = _customer.Tarif.NullToString().FormatCardName(AppServices.ParametreService.KartBuyukKucukTuru);
                                 _customerDetail.Telefon = _customer.Telefon.NullToString().Replace(" ", "");
                                 _customerDetail.Telefon2 = _customer.Telefon2.NullToString().Replace(" ", "");
-                                // Unlike the term, a -1 limit leaves the stored limit as it is.
+                                // As with the term, a -1 limit leaves the stored limit as it is.
                                 if (_customer.ToplamLimit != -1) _customerDetail.ToplamLimit = _customer.ToplamLimit;
                                 _customerDetail.Unvan = _customer.Unvan.NullToString().FormatCardName(AppServices.ParametreService.KartBuyukKucukTuru);
-                                _customerDetail.Vade = _customer.Vade;
+                                if (_customer.Vade != -1) _customerDetail.Vade = _customer.Vade;
                                 _customerDetail.VergiDairesi = _customer.VergiDairesi;
                                 _customerDetail.VergiNumarasi = _customer.VNo;
                                 _customerDetail.Yetkili = _customer.Yetkili;
