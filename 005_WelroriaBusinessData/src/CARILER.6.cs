@@ -180,6 +180,18 @@ namespace Welroria.Business.Data
                                             {
                                                 tempQuery = Dao.And(tempQuery, x => x.CariKod == secondKod);
                                             }
+                                            else if (kod.StartsWith("*") && kod.EndsWith("*"))
+                                            {
+                                                tempQuery = Dao.And(tempQuery, x => x.CariKod.Contains(secondKod) ||
+                                                                                    x.Unvan.Contains(secondKod) ||
+                                                                                    x.Alan1.Contains(secondKod) ||
+                                                                                    x.VergiDairesi.Contains(secondKod) ||
+                                                                                    x.VergiNumarasi.Contains(secondKod) ||
+                                                                                    x.Adres.Contains(secondKod) ||
+                                                                                    x.Alan2.Contains(secondKod)
+                                                                                    || x.Barkod.Contains(secondKod)
+                                                                                    );
+                                            }
                                             else if (!kod.StartsWith("*") && kod.EndsWith("*"))
                                             {
                                                 tempQuery = Dao.And(tempQuery, x => x.CariKod.EndsWith(secondKod) ||
@@ -207,24 +219,25 @@ namespace Welroria.Business.Data
                                         }
                                     }
                                     // This runs even when tempQuery is null, for example for a
-                                    // part with only stars or stars on both sides. It relies on
+                                    // part with only stars. It relies on
                                     // Dao.And accepting a null operand.
                                     query = query == null ? tempQuery : Dao.And(query, tempQuery);
                                 }
                             }
                             else
                             {
-                                // Plain text without edge stars is ORed into query. If
-                                // IsGetOnlyUserCustomer already added the Sorumlu restriction, the
-                                // OR can widen the results past it.
-                                query = Dao.Or(query, GetCustomerSearch(Arama));
+                                // Plain text without edge stars is ANDed into query, so the
+                                // Sorumlu restriction added for IsGetOnlyUserCustomer still
+                                // applies.
+                                query = Dao.And(query, GetCustomerSearch(Arama));
                             }
                         }
 
                         if (!checkArama)
                         {
                             // Code and barcode are alternatives: each is ORed with whatever is
-                            // already in query, including the responsibility filter.
+                            // already in query, and the responsibility filter is applied again
+                            // afterwards.
                             if (CariKod != null && CariKod.Length > 0)
                             {
                                 query = query == null ? query = (x => x.CariKod == CariKod) : Dao.Or(query, x => x.CariKod == CariKod);
@@ -233,6 +246,11 @@ namespace Welroria.Business.Data
                             if (Barkod != null && Barkod.Length > 0)
                             {
                                 query = query == null ? query = (x => x.Barkod == Barkod) : Dao.Or(x => x.Barkod == Barkod, query);
+                            }
+
+                            if (IsGetOnlyUserCustomer)
+                            {
+                                query = Dao.And(query, a => a.Sorumlu_Id == UserId);
                             }
                         }
 
