@@ -131,7 +131,9 @@ namespace Welroria.Business.Data
 
                         // The user needs delete rights on both customers' types and on customer
                         // management. Merging removes Cari1.
-                        if (!permission1.Value.Sil || !permission2.Value.Sil || !PermissionService.CariYonetim.Value.Sil)
+                        if (Cari1.Cari_Id == Cari2.Cari_Id)
+                            result.HataMesaj = "Birleştirilecek cariler farklı olmalıdır.";
+                        else if (!permission1.Value.Sil || !permission2.Value.Sil || !PermissionService.CariYonetim.Value.Sil)
                         {
                             result.HataMesaj = Resources.ErrorMessage_PermissionNotFound;
                         }
