@@ -29,9 +29,9 @@ namespace Welroria.Business.Data
             // Adding a zero TimeSpan does nothing; the start is simply midnight of the start day.
             basTarih = (basTarih.Date).Add(new TimeSpan(0, 0, 0));
             bitisTar = bitisTar.Date.Add(new TimeSpan(23, 59, 59));
-            // Strict comparisons drop documents dated exactly at 00:00:00 on the start day.
+            // Documents dated exactly at 00:00:00 on the start day are included.
             // Customers are listed once for each document, so the same Id can repeat.
-            return Dao.Select<TBL_EVRAK, int?>(a => a.Cari_Id, a => a.Evrak_Tarih > basTarih && a.Evrak_Tarih < bitisTar && a.Cari_Id != null).Select(a => a.Value).ToList();
+            return Dao.Select<TBL_EVRAK, int?>(a => a.Cari_Id, a => a.Evrak_Tarih >= basTarih && a.Evrak_Tarih < bitisTar && a.Cari_Id != null).Select(a => a.Value).ToList();
         }
         /// <summary>
         /// Returns a response whose ErrorMessage is null on success; every failure, including
