@@ -186,8 +186,8 @@ namespace Welroria.Business.Data
                         }
                         else
                         {
-                            // The stored name is lowered before comparison with the given name.
-                            var entity = Dao.Query<TBL_CARI_FIYATTIPI>(x => x.FiyatTipi_Ad.ToLower() == priceType.PriceName).FirstOrDefault();
+                            // Both the stored and the given name are lowered before comparison.
+                            var entity = Dao.Query<TBL_CARI_FIYATTIPI>(x => x.FiyatTipi_Ad.ToLower() == priceType.PriceName.ToLower()).FirstOrDefault();
                             if (entity == null)
                             {
                                 result.ErrorMessage = "Silinecek fiyat tipi bulunamadı";
