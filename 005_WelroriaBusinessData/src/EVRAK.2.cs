@@ -31,8 +31,8 @@ public partial class EVRAK
             {
 
                 // The period covers whole days, from 00:00:00 on the start date to 23:59:59 on the
-                // end date. The date checks further down use strict comparisons, so lines stamped
-                // exactly on either bound are not written.
+                // end date. The date checks further down include both bounds, so lines stamped
+                // exactly on either bound are written.
                 var BaslangicTarih = startDate.Date.Add(new TimeSpan(0, 0, 0));
                 var BitisTarih = endDate.Date.Add(new TimeSpan(23, 59, 59));
 
@@ -303,7 +303,7 @@ public partial class EVRAK
                                 // the latest purchase cost is written as it stands.
                                 if (maliyetler.Count(r => r.SatisMiktar > 0) == 0)
                                 {
-                                    if (satisFaturaHareket.Urun_Hareketler.Tarih > BaslangicTarih && satisFaturaHareket.Urun_Hareketler.Tarih < BitisTarih)
+                                    if (satisFaturaHareket.Urun_Hareketler.Tarih >= BaslangicTarih && satisFaturaHareket.Urun_Hareketler.Tarih <= BitisTarih)
                                     {
                                         maliyetBulunan = maliyetKdvsiz;
                                         satisFaturaHareket.Urun_Hareketler.Fifo_Maliyet = (maliyetBulunan * kur / satisFaturaHareket.Urun_Hareketler.Kur) * (1 + satisFaturaHareket.Urun_Hareketler.Kdv_Oran / 100d);
@@ -321,7 +321,7 @@ public partial class EVRAK
 
                             if (maliyetleriBul)
                             {
-                                if (satisFaturaHareket.Urun_Hareketler.Tarih > BaslangicTarih && satisFaturaHareket.Urun_Hareketler.Tarih < BitisTarih)
+                                if (satisFaturaHareket.Urun_Hareketler.Tarih >= BaslangicTarih && satisFaturaHareket.Urun_Hareketler.Tarih <= BitisTarih)
                                 {
                                     if (bulunanUrunMaliyetler.Count > 0)
                                     {
