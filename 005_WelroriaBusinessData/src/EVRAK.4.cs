@@ -27,6 +27,7 @@ namespace Welroria.Business.Data
         public static QDocumentEditResponse AddProductDocument(QAddProductDocument addProductDocument)
         {
             QDocumentEditResponse optStatus = new QDocumentEditResponse() { Mesaj = null };
+            List<TBL_URUN_HAREKET> kaydedilenHareketler = null;
             try
             {
                 // A request with no product lines but with payments is checked against the payment
@@ -442,6 +443,7 @@ namespace Welroria.Business.Data
                         }
                         if (w.CommitChanges())
                         {
+                            kaydedilenHareketler = hareketlerTumu;
                             if (urunler.Count > 0)
                             {
                                 // Totals are summed again over every movement of the document, old
@@ -477,7 +479,7 @@ namespace Welroria.Business.Data
 
                                 // Where this rule applies, payments must match the total within
                                 // 0.01 either way. Otherwise the exception aborts the whole
-                                // request, after the product lines were already committed.
+                                // request, and the product lines already committed are removed.
                                 if ((int)Evrak.Evrak_Tipi != 16 && DocumentTypeCustomerPay((EVRAK_TURLERI)Evrak.Evrak_Tipi) != true && SafeRun((EVRAK_TURLERI)Evrak.Evrak_Tipi))
                                 {
                                     if (kalanNakitTutar > 0.01 || kalanNakitTutar < -0.01)
@@ -565,7 +567,7 @@ namespace Welroria.Business.Data
 
                                         Date = Evrak.Evrak_Tarih,
                                         Name = Resources.Ekran_MultiplePay_Cari,
-                                        Tutar = payments.Sum(x => (x.Tutar * x.SafeCurrency.Para_Birimi_Kur) / Evrak.Cari.Para_Birimi.Kur),
+                                        Tutar = payments.Sum(x => (x.Tutar * (x.SafeCurrency != null ? x.SafeCurrency.Para_Birimi_Kur : 1)) / Evrak.Cari.Para_Birimi.Kur),
                                         SafeCurrency = mainCurrency
                                     });
                                 }
@@ -596,7 +598,7 @@ namespace Welroria.Business.Data
                                             // the document date. A statement day past the month's
                                             // length falls back to the last day of that month. For
                                             // example, day 31 in a 30-day month gives the 30th.
-                                            if (!isVirman && Evrak != null && Evrak.Cari.Vade == 0 && Evrak.Cari.HesapKesimGunu > 0)
+                                            if (!isVirman && Evrak != null && Evrak.Cari != null && Evrak.Cari.Vade == 0 && Evrak.Cari.HesapKesimGunu > 0)
                                             {
                                                 if ((kasa.Date ?? evrakTarih).Date.Add(new TimeSpan(0, 0, 0)) == evrakTarih.Date.Add(new TimeSpan(0, 0, 0)) || !kasa.Date.HasValue)
                                                 {
@@ -614,7 +616,7 @@ namespace Welroria.Business.Data
                                                 }
                                             }
                                             var DocumentTypeBalance = DocumentCustomerBalanceDebt((EVRAK_TURLERI)Evrak.Evrak_Tipi, Evrak.Iade);
-                                            var currencyRate = Evrak.Cari.Para_Birimi.Kur;
+                                            var currencyRate = Evrak.Cari != null ? Evrak.Cari.Para_Birimi.Kur : 1;
                                             // A transfer to another account from a non-transfer
                                             // document is allowed only when that account is in the
                                             // main currency. The rate is then taken as 1.
@@ -683,7 +685,7 @@ namespace Welroria.Business.Data
                                                     Orj_Alacak = kurMainTutar,
                                                     Orj_Borc = kurTutar,
                                                     Evrak_Cinsi = Evrak.Evrak_Tipi,
-                                                    Kur = kasa.SafeCurrency == null ? Evrak.Cari.Para_Birimi.Kur : kasa.SafeCurrency.Para_Birimi_Kur,
+                                                    Kur = kasa.SafeCurrency == null ? (Evrak.Cari != null ? Evrak.Cari.Para_Birimi.Kur : 1) : kasa.SafeCurrency.Para_Birimi_Kur,
                                                     Tarih = kasa.Date ?? evrakTarih,
                                                     Cari_Id = !isVirman ? Evrak.Cari_Id ?? kasa.Kasa_Id : kasa.Kasa_Id,
                                                     Cari_Cinsi = Evrak.Cari != null ? Evrak.Cari.Cari_Turu : Dao.Select<TBL_CARI, int>(a => a.Cari_Turu, a => a.Id == kasa.Kasa_Id).FirstOrDefault(),
@@ -700,8 +702,8 @@ namespace Welroria.Business.Data
                             }
 
                             // The document and payment rows are committed only when no message was
-                            // set. Otherwise the pending changes are dropped, while the product
-                            // rows stay committed.
+                            // set. Otherwise the pending changes are dropped, and the product
+                            // rows are removed again.
                             if (optStatus.Mesaj == null)
                             {
                                 w.Refresh<TBL_EVRAK>(Evrak);
@@ -714,10 +716,12 @@ namespace Welroria.Business.Data
                                         w.Delete<TBL_URUN_HAREKET>(_hareket);
                                         w.CommitChanges();
                                     }
+                                    kaydedilenHareketler = null;
                                     optStatus.Mesaj = Resources.ErrorMessage_DBSaveError;
                                 }
                                 else
                                 {
+                                    kaydedilenHareketler = null;
                                     // Agreed customer prices are updated only after everything has
                                     // been saved.
                                     if (lastPrices.Count > 0 && Evrak.Cari != null && Evrak.Cari.FiyatTipi_Id != null)
@@ -751,7 +755,24 @@ namespace Welroria.Business.Data
             {
                 optStatus.Mesaj = ex.Message;
             }
+            finally
+            {
+                if (kaydedilenHareketler != null)
+                {
+                    UndoProductMovements(kaydedilenHareketler);
+                }
+            }
             return optStatus;
+        }
+
+        private static void UndoProductMovements(List<TBL_URUN_HAREKET> hareketler)
+        {
+            var w = WorkspaceFactory.Create();
+            foreach (var _hareket in hareketler)
+            {
+                w.Delete<TBL_URUN_HAREKET>(_hareket);
+                w.CommitChanges();
+            }
         }
     }
 }

@@ -69,6 +69,17 @@ namespace Welroria.Tests
             var cash = Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == id && x.Kasa_Id != null).Single();
             Assert.Equal(AppServices.CurrentLoggedInUser.Kasa.Id, cash.Kasa_Id);
             Assert.Equal(total, cash.Ana_Borc + cash.Ana_Alacak, 2);
+
+            // A line added with the old payment only: refused, and the document keeps its lines.
+            var added = EVRAK.AddProductDocument(new QAddProductDocument
+            {
+                Evrak_Id = id,
+                Urunler = new List<QProduct> { new QProduct { StokKod = "120", Amount = 1, DocumentAmount = 1, Unit = "ADET", DocumentUnit = "ADET", CurrencyRate = 1, Fiyat = 10, TaxRate = 18 } },
+                Payments = new List<QSafeRegister> { new QSafeRegister { Name = cash.Kasa_Id.ToString(), Kasa_Id = cash.Kasa_Id.Value, Payment_Type = (int)PaymentType.CASH, SafeCurrency = PARA_BIRIMI.GetMainCurrency, Tutar = total, Date = document.Evrak_Tarih } }
+            });
+            Assert.False(added.Basarili);
+            Assert.Equal(2, Dao.Count<TBL_URUN_HAREKET>(x => x.Evrak_Id == id));
+            Assert.Equal(2, Dao.Count<TBL_URUN_HAREKET_OZET>(x => x.Evrak_Id == id));
         }
 
         [Fact]
