@@ -589,14 +589,11 @@ namespace Welroria.Business.Data
                             {
                                 if (AppServices.ParametreService.RetailCurrentAccountClosed == true && CustomerValidDocumentType((EVRAK_TURLERI)Evrak.Document_Type))
                                 {
-                                    if (AppServices.ParametreService.RetailCurrentAccountClosedDocumentTypes.Length == 0)
+                                    if (AppServices.ParametreService.RetailCurrentAccountClosedDocumentTypes.Length == 0 || AppServices.ParametreService.RetailCurrentAccountClosedDocumentTypes.Split(',').Where(x => x == Evrak.Document_Type.ToString()).FirstOrDefault() == null)
                                     {
-                                        if (AppServices.ParametreService.RetailCurrentAccountClosedDocumentTypes.Split(',').Where(x => x == Evrak.Document_Type.ToString()).FirstOrDefault() == null)
-                                        {
-                                            result.Basarili = false;
-                                            result.Mesaj = "Cari seçmeniz gerekiyor.";
-                                            return result;
-                                        }
+                                        result.Basarili = false;
+                                        result.Mesaj = "Cari seçmeniz gerekiyor.";
+                                        return result;
                                     }
                                 }
                             }
@@ -2465,7 +2462,7 @@ namespace Welroria.Business.Data
                                                     }
 
                                                     if (AppServices.ParametreService.EmailSendDocumentCustomerPrinterName.Length > 0 && AppServices.ParametreService.CariKartEmailGonderilecekEvrakTurleri.Split(',').Where(r => r != null && r == EvrakTuru).Count() == 1 &&
-                                                        Evrak.Customer.Email != null && Evrak.Customer.Email.Length > 0)
+                                                        Evrak.Customer != null && Evrak.Customer.Email != null && Evrak.Customer.Email.Length > 0)
                                                     {
                                                         REmailSendResponse mailResult = AddonService.EmailModule.SendDocument(new QSendDocument()
                                                         {
