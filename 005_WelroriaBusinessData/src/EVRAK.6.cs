@@ -64,10 +64,9 @@ namespace Welroria.Business.Data
                 if (devirTarihi!=null)
                 {
                     var d1 = devirTarihi.Value.Date.Add(new TimeSpan(00, 00, 00));
-                    var d2 = devirTarihi.Value.Date.Add(new TimeSpan(23, 59, 59));
-                    // Both bounds are strict, so a document stamped exactly at 00:00:00 or
-                    // 23:59:59 is not picked up for that day.
-                    expression = (x => x.Evrak_Tarih > d1 && x.Evrak_Tarih < d2);
+                    var d2 = devirTarihi.Value.Date.AddDays(1);
+                    // The day runs from its midnight up to, but not including, the next midnight.
+                    expression = (x => x.Evrak_Tarih >= d1 && x.Evrak_Tarih < d2);
                     SetControlText(cl,  
                         d1.ToShortDateString() + " tarihli evraklar isteniyor..."
                     );
