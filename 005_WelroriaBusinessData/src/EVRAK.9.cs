@@ -68,10 +68,7 @@ namespace Welroria.Business.Data
                             });
                         }
 
-                        if (AppServices.Workspace.CommitChanges())
-                            DeleteResponse.Basarili = true;
-                        else
-                            DeleteResponse.Basarili = false;
+                        DeleteResponse.Basarili = true;
 
                         continue;
                     }
