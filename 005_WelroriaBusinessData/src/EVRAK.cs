@@ -282,6 +282,7 @@ namespace Welroria.Business.Data
             catch (Exception ex)
             {
                 Logger.WriteLog(ex, "DocumentControlEdit");
+                ControlResponse.ErrorMessage = Resources.ErrorMessage_DBSaveError;
 
             }
 
