@@ -253,7 +253,7 @@ namespace Welroria.Business.Data
                         if (PriceType.Formul != null && PriceType.Formul.Length > 0)
                         {
                             if (Product == null)
-                                Product = Dao.Query<TBL_URUN, QPriceProductTemp>(x => x.StokKod == ProductCode, x => new QPriceProductTemp
+                                Product = Dao.Query<TBL_URUN, QPriceProductTemp>(x => x.Id == ProductId, x => new QPriceProductTemp
                                 {
                                     Boy = x.Boy,
                                     En = x.En,
@@ -277,7 +277,7 @@ namespace Welroria.Business.Data
                             // Each placeholder name below goes through the same steps, so the
                             // matches ignore case and language.
                             var PriceFormul = Translate.ToEnglish(PriceType.Formul).ToLower();
-                            var Values = Dao.Query<TBL_CARI_FIYATTIPI_URUN>(x => x.Urun_Id == ProductId).Select(x => new { Fiyat_Tipi_Id = x.Fiyat_Tipi_Id, Ozel_Fiyat = x.Ozel_Fiyat }).ToList();
+                            var Values = Dao.Query<TBL_CARI_FIYATTIPI_URUN>(x => x.Urun_Id == ProductId && x.Cari_Id == null).Select(x => new { Fiyat_Tipi_Id = x.Fiyat_Tipi_Id, Ozel_Fiyat = x.Ozel_Fiyat }).ToList();
                             if (Values.Count > 0)
                             {
                                 List<int> TList = Values.Select(x => x.Fiyat_Tipi_Id).Distinct().ToList();
@@ -350,6 +350,12 @@ namespace Welroria.Business.Data
                         else
                         {
 
+                            if (Product == null)
+                                Product = Dao.Query<TBL_URUN, QPriceProductTemp>(x => x.Id == ProductId, x => new QPriceProductTemp
+                                {
+                                    Grup_Id = x.Grup_Id,
+                                    Id = x.Id
+                                }).FirstOrDefault();
                             var res = Dao.Select<TBL_URUN_GRUP_INDIRIM, double>(a => a.Indirim_Oran, a => a.Fiyat_Tipi_Id == PriceId && a.Grup_Id == Product.Grup_Id).FirstOrDefault();
                             // A group discount rate of 0 is treated as no discount, so the
                             // response stays not OK. The same happens when no matching group row
