@@ -382,6 +382,18 @@ namespace Welroria.Business.Data
             return response;
         }
 
+        private static bool IsAncestorChain(int groupId, int? parentId)
+        {
+            var visited = new HashSet<int>();
+            while (parentId != null && visited.Add(parentId.Value))
+            {
+                if (parentId.Value == groupId) return true;
+                int current = parentId.Value;
+                parentId = Dao.Query<TBL_URUN_GRUP>(x => x.Id == current).Select(x => x.Ust_Grup_Id).FirstOrDefault();
+            }
+            return false;
+        }
+
         /// <summary>
         /// Writes every field of the given group onto an entity with the same Id. An empty name
         /// returns without saving, with Successful false and no message.
@@ -418,11 +430,11 @@ namespace Welroria.Business.Data
                     if (Group.UstGrupId != null)
                     {
                         // A parent id of 0 or less leaves Ust_Grup_Id unset. A positive one must
-                        // name an existing group other than this one, so a group cannot become its
-                        // own parent.
+                        // name an existing group other than this one and outside its subtree, so a
+                        // group cannot become its own parent or its own ancestor.
                         if (Group.UstGrupId > 0)
                         {
-                            if (Dao.Count<TBL_URUN_GRUP>(x => x.Id == Group.UstGrupId && x.Id != newGroup.Id) > 0)
+                            if (Dao.Count<TBL_URUN_GRUP>(x => x.Id == Group.UstGrupId && x.Id != newGroup.Id) > 0 && !IsAncestorChain(newGroup.Id, Group.UstGrupId))
                             {
                                 newGroup.Ust_Grup_Id = Group.UstGrupId;
                             }
