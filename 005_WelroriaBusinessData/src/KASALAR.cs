@@ -411,7 +411,7 @@ namespace Welroria.Business.Data
         }
 
         /// <summary>
-        /// The account id is resolved by name without a branch filter. Deletion is refused while
+        /// The account id is resolved by name within the current branch. Deletion is refused while
         /// any movement references the account; a name that matches nothing resolves to id 0.
         /// </summary>
         public static QResponse Delete(string safeName)
@@ -419,10 +419,10 @@ namespace Welroria.Business.Data
             QResponse Response = new QResponse();
             if (PermissionService.KasaYonetim.Value.Sil)
             {
-                int KasaId = Dao.Select<TBL_KASA, int>(x => x.Id, x => x.KasaAdi == safeName).FirstOrDefault();
+                int KasaId = Dao.Select<TBL_KASA, int>(x => x.Id, Dao.And<TBL_KASA>(x => x.KasaAdi == safeName, Dao.AddToSube<TBL_KASA>())).FirstOrDefault();
                 if (Dao.Count<TBL_CARI_HESAP_HAREKET>(x => x.Kasa_Id == KasaId) == 0)
                 {
-                    AppServices.Workspace.Delete<TBL_KASA>(x => x.KasaAdi == safeName);
+                    AppServices.Workspace.Delete<TBL_KASA>(x => x.Id == KasaId);
                     Response.Successful = AppServices.Workspace.CommitChanges();
                 }
                 else
