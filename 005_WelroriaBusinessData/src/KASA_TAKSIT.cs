@@ -87,6 +87,7 @@ namespace Welroria.Business.Data
             {
                 // A row whose id is not found is treated as new and needs the add permission; an
                 // existing row needs the update permission.
+                List<Action> degisiklikler = new List<Action>();
                 foreach (QTaksit row in data.Taksitler)
                 {
                     TBL_KASA_TAKSIT taksit = Dao.Query<TBL_KASA_TAKSIT>(x => x.Id == row.Id, new Expression<Func<TBL_KASA_TAKSIT, object>>[0]).FirstOrDefault();
@@ -111,7 +112,7 @@ namespace Welroria.Business.Data
                                     Taksit_Adi = row.TaksitAdi,
                                     Aktif = true
                                 };
-                                AppServices.Workspace.Add(entity);
+                                degisiklikler.Add(() => AppServices.Workspace.Add(entity));
                                 continue;
                             }
                             response.ErrorMessage = Resources.ErrorMessage_AktifKullanilanTaksitMevcut;
@@ -125,12 +126,23 @@ namespace Welroria.Business.Data
                     }
                     else if (PermissionService.KasaTaksitYonetim.Value.Guncelle)
                     {
-                        taksit.Komisyon_Gider = row.GiderKomisyonOran;
-                        taksit.Taksit_Adi = row.TaksitAdi;
-                        taksit.Taksit = row.Taksit;
-                        // Updating a row also reactivates it, even if it had been soft-deleted.
-                        taksit.Aktif = true;
-                        AppServices.Workspace.Refresh<TBL_KASA_TAKSIT>(taksit);
+                        var taksitId = taksit.Id;
+                        var taksitKasaId = taksit.Kasa_Id;
+                        int digerSayi = Dao.Count<TBL_KASA_TAKSIT>(Dao.And<TBL_KASA_TAKSIT>(Dao.AddToSube<TBL_KASA_TAKSIT>(), x => x.Id != taksitId && x.Kasa_Id == taksitKasaId && x.Taksit == row.Taksit && x.Aktif));
+                        if (digerSayi != 0)
+                        {
+                            response.ErrorMessage = Resources.ErrorMessage_AktifKullanilanTaksitMevcut;
+                            break;
+                        }
+                        degisiklikler.Add(() =>
+                        {
+                            taksit.Komisyon_Gider = row.GiderKomisyonOran;
+                            taksit.Taksit_Adi = row.TaksitAdi;
+                            taksit.Taksit = row.Taksit;
+                            // Updating a row also reactivates it, even if it had been soft-deleted.
+                            taksit.Aktif = true;
+                            AppServices.Workspace.Refresh<TBL_KASA_TAKSIT>(taksit);
+                        });
                     }
                     else
                     {
@@ -138,6 +150,8 @@ namespace Welroria.Business.Data
                         break;
                     }
                 }
+                if (response.ErrorMessage == null)
+                    degisiklikler.ForEach(d => d());
                 if (response.ErrorMessage == null && !AppServices.Workspace.CommitChanges())
                     response.ErrorMessage = Resources.ErrorMessage_DatabaseSaveError;
             }
