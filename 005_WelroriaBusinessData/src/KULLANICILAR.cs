@@ -215,6 +215,7 @@ namespace Welroria.Business.Data
                 else
                 {
                     depo = Dao.Query<Welroria.Infrastructure.Data.Model.Urun.TBL_DEPO>(Dao.AddToSube<Welroria.Infrastructure.Data.Model.Urun.TBL_DEPO>()).FirstOrDefault();
+                    if (depo == null) { res.ErrorMessage = Localization.Properties.Resources.ErrorMessage_DepoYanlis; }
                 }
 
                 Welroria.Infrastructure.Data.Model.Finans.TBL_KASA kasa = Dao.SingleWithCache<Welroria.Infrastructure.Data.Model.Finans.TBL_KASA>(Dao.And<Welroria.Infrastructure.Data.Model.Finans.TBL_KASA>(Dao.AddToSube<Welroria.Infrastructure.Data.Model.Finans.TBL_KASA>(), x => x.KasaAdi == editUser.Kasa));
@@ -244,7 +245,7 @@ namespace Welroria.Business.Data
                 {
                     #region Güncelle
 
-                    if (Dao.Count<Welroria.Infrastructure.Data.Model.Kullanıcı.TBL_KULLANICI>(a => a.Sifre == editUser.Şifre && a.Id != editUser.Id) > 0)
+                    if (Services.PermissionService.KullaniciYonetim.Value.Guncelle && Dao.Count<Welroria.Infrastructure.Data.Model.Kullanıcı.TBL_KULLANICI>(a => a.Sifre == editUser.Şifre && a.Id != editUser.Id) > 0)
                     {
                         res.ErrorMessage = "Şifre mükerrer olamaz.";
                         res.Successful = false; return res;
@@ -266,7 +267,7 @@ namespace Welroria.Business.Data
                                     user.EntegrasyonKodu = editUser.EntegrasyonKodu;
                                     user.Kasa_Id = kasa.Id;
                                     user.KullaniciAdi = editUser.KullanıcıAdı;
-                                    user.Sifre = editUser.Şifre.Length == 0 ? user.Sifre : editUser.Şifre;
+                                    user.Sifre = string.IsNullOrEmpty(editUser.Şifre) ? user.Sifre : editUser.Şifre;
                                     user.SorumlulukKodu = editUser.SorumlulukKodu;
                                     user.Soyad = editUser.Soyad;
                                     user.Sube_Id = subeId;
@@ -303,7 +304,7 @@ namespace Welroria.Business.Data
                 else
                 {
                     #region Ekle
-                    if (Dao.Count<Welroria.Infrastructure.Data.Model.Kullanıcı.TBL_KULLANICI>(a => a.Sifre == editUser.Şifre) > 0)
+                    if (Services.PermissionService.KullaniciYonetim.Value.Ekle && Dao.Count<Welroria.Infrastructure.Data.Model.Kullanıcı.TBL_KULLANICI>(a => a.Sifre == editUser.Şifre) > 0)
                     {
                         res.ErrorMessage = "Şifre mükerrer olamaz.";
                         res.Successful = false; return res;
