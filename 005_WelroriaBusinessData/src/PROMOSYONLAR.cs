@@ -88,10 +88,12 @@ namespace Welroria.Business.Data
                                 // its commit.
                                 IWorkspace UOW = WorkspaceFactory.Create();
                                 // An existing card is matched by id or by the same name, so saving
-                                // a new card under a taken name updates that card.
-                                TBL_PROMOSYON Mzm = Dao
+                                // a new card under a taken name updates that card. A match by id
+                                // is taken before a match by name.
+                                List<TBL_PROMOSYON> eslesenler = Dao
                                     .Query<TBL_PROMOSYON>(a =>
-                                        a.Id == pd.Id || a.PromosyonAdi == pke.PromosyonDetay.PromosyonAdi).FirstOrDefault();
+                                        a.Id == pd.Id || a.PromosyonAdi == pke.PromosyonDetay.PromosyonAdi).ToList();
+                                TBL_PROMOSYON Mzm = eslesenler.FirstOrDefault(a => a.Id == pd.Id) ?? eslesenler.FirstOrDefault();
 
                                 if (Mzm == null)
                                 {
@@ -211,6 +213,40 @@ namespace Welroria.Business.Data
                                                 uPS.Sube_Id = subeId;
                                                 uPS.Promosyon_Id = Mzm.Id;
                                                 UOW.Add(uPS);
+                                            }
+
+                                            UOW.CommitChanges();
+                                        }
+
+                                        // Product conditions of a new card likewise need the id
+                                        // made by the first commit.
+                                        if (pd.Urunler != null && pd.Urunler.Count > 0 && yeniKayit)
+                                        {
+                                            foreach (QPromosyonUrun urun in pd.Urunler)
+                                            {
+                                                TBL_URUN_PROMOSYON_KOSUL upk = new TBL_URUN_PROMOSYON_KOSUL();
+                                                if (urun.StokKodu != null && urun.StokKodu.Length > 0)
+                                                {
+                                                    var products = Dapper.URUNLER.Getir(urun.StokKodu,
+                                                        "", new List<string> {Resources.Sepet_Urun_StokKod},
+                                                        QListType.Order, -1);
+
+                                                    if (products.Products != null && products.Products.Count == 1)
+                                                    {
+                                                        upk.Urun_Id = products.Products.FirstOrDefault().Id;
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    upk.Urun_Id = urun.Urun_Id;
+                                                }
+
+                                                upk.Promosyon_Id = Mzm.Id;
+                                                upk.Fiyat = urun.Fiyat;
+                                                upk.Iskonto_Oran = urun.Iskonto_Oran;
+                                                upk.Miktar = urun.Miktar;
+                                                upk.Promosyon_Grup = urun.Promosyon_Grup;
+                                                UOW.Add(upk);
                                             }
 
                                             UOW.CommitChanges();

@@ -289,6 +289,21 @@ namespace Welroria.Tests
             Assert.Equal(1, condition.Fiyat.Value, 3);
         }
 
+        [Fact]
+        public void ANewPromotionCardKeepsItsProductFromItsFirstSave()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            int product = Dao.Single<TBL_URUN>(x => x.StokKod == "170").Id;
+            // As the integration's promotion sync (122 SYNC) saves a new card with its product conditions.
+            var saved = PROMOSYONLAR.PromosyonKartiEkle(new Welroria.Business.Data.Model.Promosyonlar.QPromosyonKartEkle
+            {
+                PromosyonDetay = new QPromosyonDetay { PromosyonAdi = "TEK KAYIT", Urunler = new List<QPromosyonUrun> { new QPromosyonUrun { Urun_Id = product, Miktar = 2 } } }
+            });
+            Assert.Null(saved.HataMesaj);
+            Assert.Equal(1, Dao.Count<TBL_URUN_PROMOSYON_KOSUL>(x => x.Promosyon_Id == saved.Promosyon_Id && x.Urun_Id == product));
+        }
+
         static void Handler(object form, string name, params object[] args)
         {
             form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
