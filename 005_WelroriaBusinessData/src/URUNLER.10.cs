@@ -182,13 +182,12 @@ namespace Welroria.Business.Data
                         {
                             var Kod = Temp.Replace("%", "");
                             // A "%" prefix produces StartsWith and a "%" suffix produces EndsWith.
-                            // When "%" is at both ends, none of the branches match, WhereInner
-                            // stays null, and only the later filters apply.
+                            // When "%" is at both ends, the stock code must match exactly.
                             if (Temp.StartsWith("%") && !Temp.EndsWith("%"))
                                 WhereInner = Dao.And(WhereInner, x => x.StokKod.StartsWith(Kod));
                             else if (!Temp.StartsWith("%") && Temp.EndsWith("%"))
                                 WhereInner = Dao.And(WhereInner, x => x.StokKod.EndsWith(Kod));
-                            else if (Temp.StartsWith("%%") && !Temp.EndsWith("%"))
+                            else if (Temp.StartsWith("%") && Temp.EndsWith("%"))
                                 WhereInner = Dao.And(WhereInner, x => x.StokKod == Kod);
 
                             if (Where == null)
@@ -218,7 +217,7 @@ namespace Welroria.Business.Data
 
                                 if (Translate.NullToString(Temp2.Replace("*", "")).Length > 0)
                                 {
-                                    if (Temp2.StartsWith("*") || Temp.EndsWith("*"))
+                                    if (Temp2.StartsWith("*") || Temp2.EndsWith("*"))
                                     {
                                         var Kod = Temp2.Replace("*", "");
                                         if (!Temp2.StartsWith("**") && Temp2.StartsWith("*") && !Temp2.EndsWith("*"))
@@ -234,7 +233,7 @@ namespace Welroria.Business.Data
                                             var barcodeProductId = Dao.Distinct<TBL_URUN_BARKOD>(x => x.Barkod.EndsWith(Kod), x => x.Urun_Id).ToList();
                                             WhereInner = Dao.And(WhereInner, x => x.StokKod.EndsWith(Kod) || x.UrunAdi.EndsWith(Kod) || x.Alan1.EndsWith(Kod) || x.AlternatifUrunAdi.EndsWith(Kod) || x.Alan2.EndsWith(Kod) || x.Barkod.EndsWith(Kod) || barcodeProductId.Contains(x.Id));
                                         }
-                                        else if (Temp.StartsWith("**") && !Temp2.EndsWith("*"))
+                                        else if (Temp2.StartsWith("**") && !Temp2.EndsWith("*"))
                                         {
                                             var barcodeProductId = Dao.Distinct<TBL_URUN_BARKOD>(x => x.Barkod.StartsWith(Kod), x => x.Urun_Id).ToList();
                                             WhereInner = Dao.And(WhereInner, x => x.StokKod == Kod || x.UrunAdi == Kod || x.Alan1 == Kod || x.Alan2 == Kod || x.AlternatifUrunAdi == Kod || x.Barkod == Kod || barcodeProductId.Contains(x.Id));
@@ -242,10 +241,10 @@ namespace Welroria.Business.Data
                                     }
                                     else if (Temp2.StartsWith("."))
                                     {
-                                        // The slice is taken from the whole Temp, not from the
-                                        // current term. For ".123" it compares the last 3
+                                        // The slice is taken from the current term. For ".123"
+                                        // it compares the last 3
                                         // characters of StokKod or Barkod with "123".
-                                        var Temp3 = Temp.Substring(1, Temp.Length - 1);
+                                        var Temp3 = Temp2.Substring(1, Temp2.Length - 1);
                                         WhereInner = Dao.And(WhereInner, x => x.StokKod.Substring(x.StokKod.Length - Temp3.Length, Temp3.Length) == Temp3 || x.Barkod.Substring(x.Barkod.Length - Temp3.Length, Temp3.Length) == Temp3);
                                     }
                                     else
@@ -257,7 +256,7 @@ namespace Welroria.Business.Data
                                         // matches count.
                                         if (IadeYonetimControl.Value.Incele)
                                         {
-                                            WhereInner = GetProductSearch(Temp);
+                                            WhereInner = GetProductSearch(Temp2);
                                             if (barcodeProductId.Count > 0)
                                                 WhereInner = Dao.And(WhereInner, x => barcodeProductId.Contains(x.Id));
                                         }

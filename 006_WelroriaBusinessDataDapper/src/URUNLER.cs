@@ -572,16 +572,14 @@ namespace Welroria.Business.Data.Dapper
                             {
                                 if (Translate.NullToString(item.Replace("*", "")).Length > 0)
                                 {
-                                    // This checks the whole Temp for a trailing star, not the
-                                    // single item.
-                                    if (item.StartsWith("*") || Temp.EndsWith("*"))
+                                    if (item.StartsWith("*") || item.EndsWith("*"))
                                     {
                                         string item1 = item.Replace("*", "");
 
                                         // "*abc" gives a prefix match LIKE 'abc%'.
                                         if ((!item.StartsWith("**")) && item.StartsWith("*") && !item.EndsWith("*"))
                                         {
-                                            strFilter +=
+                                            strFilter += (strFilter.Length > 0 ? " AND " : "") +
                                                 " (StokKod LIKE '" + item1 + "%' OR " +
                                                 " UrunAdi LIKE '" + item1 + "%' OR " +
                                                 " Alan1 LIKE '" + item1 + "%' OR " +
@@ -593,7 +591,7 @@ namespace Welroria.Business.Data.Dapper
 
                                         else if ((!item.StartsWith("*")) && item.EndsWith("*"))
                                         {
-                                            strFilter +=
+                                            strFilter += (strFilter.Length > 0 ? " AND " : "") +
                                                 " (StokKod LIKE '%" + item1 + "' OR " +
                                                 " UrunAdi LIKE '%" + item1 + "' OR " +
                                                 " Alan1 LIKE '%" + item1 + "' OR " +
@@ -601,9 +599,9 @@ namespace Welroria.Business.Data.Dapper
                                                 " Alan2 LIKE '%" + item1 + "' OR " +
                                                 " Barkod LIKE '%" + item1 + "' OR (SELECT COUNT(*) FROM URUN_BARKODLAR WHERE Barkod LIKE '%" + item1 + "' AND URUN_BARKODLAR.Urun_Id = u.Id)>0) ";
                                         }
-                                        else if (Temp.StartsWith("**") && !item.EndsWith("*"))
+                                        else if (item.StartsWith("**") && !item.EndsWith("*"))
                                         {
-                                            strFilter +=
+                                            strFilter += (strFilter.Length > 0 ? " AND " : "") +
                                             "( StokKod = '" + item1 + "' OR " +
                                             " UrunAdi = '" + item1 + "' OR " +
                                             " Alan1 = '" + item1 + "' OR " +
@@ -615,16 +613,15 @@ namespace Welroria.Business.Data.Dapper
                                     else if (item.StartsWith("."))
                                     {
                                         // A leading dot matches the end of the stock code or
-                                        // barcode. The whole Temp is used, not the item. Example:
-                                        // ".123" compares the last 3 characters, substring(x,
-                                        // LEN(x)-2, 3), with "123".
-                                        string tempStr = Temp.Substring(1);
+                                        // barcode. Example: ".123" compares the last 3
+                                        // characters, substring(x, LEN(x)-2, 3), with "123".
+                                        string tempStr = item.Substring(1);
                                         string tempSql = " (substring(StokKod,LENGTH(StokKod)-" + (tempStr.Length - 1).ToString() + "," + tempStr.Length.ToString() + ") = '" + tempStr + "' OR substring(Barkod,LENGTH(Barkod)-" + (tempStr.Length - 1).ToString() + "," + tempStr.Length.ToString() + ")= '" + tempStr + "' OR  (SELECT COUNT(*) FROM URUN_BARKODLAR WHERE  substring(Barkod,LENGTH(Barkod)-" + (tempStr.Length - 1).ToString() + "," + tempStr.Length.ToString() + ") ='" + tempStr + "' AND URUN_BARKODLAR.Urun_Id = u.Id)>0 )  ";
                                         if (LocalSettings.EnabledCompany.DBType!=DatabaseType.MySQL)
                                         {
                                             tempSql = tempSql.Replace("LENGTH(", "LEN(");
                                         }
-                                        strFilter += tempSql;
+                                        strFilter += (strFilter.Length > 0 ? " AND " : "") + tempSql;
                                     }
                                     else
                                     {
@@ -643,7 +640,7 @@ namespace Welroria.Business.Data.Dapper
                                         }
                                         else
                                         {
-                                            strFilter += " (StokKod = '" + item + "' OR Barkod = '" + item + "' or (SELECT COUNT(*) FROM URUN_BARKODLAR WHERE URUN_BARKODLAR.Barkod='" + item + "' and URUN_BARKODLAR.Urun_Id = u.Id)>0)";
+                                            strFilter += (strFilter.Length > 0 ? " AND " : "") + " (StokKod = '" + item + "' OR Barkod = '" + item + "' or (SELECT COUNT(*) FROM URUN_BARKODLAR WHERE URUN_BARKODLAR.Barkod='" + item + "' and URUN_BARKODLAR.Urun_Id = u.Id)>0)";
                                         }
                                     }
                                 }
