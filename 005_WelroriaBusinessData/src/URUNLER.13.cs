@@ -307,8 +307,8 @@ namespace Welroria.Business.Data
                     }
                     if (topluIslem.AlanAdi == Welroria.Localization.Properties.Resources.Sepet_Urun_MaximumStok)
                     {
-                        // The fallback here is MinimumStok, not Maximum_Stok.
-                        urun.Maximum_Stok = (int)Translate.ToDoubleMath(Deger, temp_urun.MinimumStok);
+                        // The fallback here is the stored Maximum_Stok.
+                        urun.Maximum_Stok = (int)Translate.ToDoubleMath(Deger, temp_urun.Maximum_Stok);
                     }
                     if (topluIslem.AlanAdi == Welroria.Localization.Properties.Resources.Sepet_Urun_AlternatifUrunAdi)
                     {
