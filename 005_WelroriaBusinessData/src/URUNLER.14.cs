@@ -31,7 +31,7 @@ namespace Welroria.Business.Data
             {
                 TBL_URUN_GRUP productSubgroup = null;
 
-                TBL_URUN_BIRIM productUnit = Dao.SingleWithCache<TBL_URUN_BIRIM>(x => x.BirimAdi.ToUpper() == product.BirimAdi.ToUpper());
+                TBL_URUN_BIRIM productUnit = product.BirimAdi == null ? null : Dao.SingleWithCache<TBL_URUN_BIRIM>(x => x.BirimAdi.ToUpper() == product.BirimAdi.ToUpper());
 
                 TBL_URUN_GRUP _productGroup = Dao.SingleWithCache<TBL_URUN_GRUP>(x => x.Grup_isim == product.Grup);
 
@@ -58,8 +58,9 @@ namespace Welroria.Business.Data
                             else
                             {
                                 // Re-read after creation to get the new group's Id. The lookup
-                                // matches by name only, not by parent.
-                                productSubgroup = Dao.SingleWithCache<TBL_URUN_GRUP>(x => x.Grup_isim == product.AltGrup);
+                                // matches by name under the parent group.
+                                productSubgroup = Dao.SingleWithCache<TBL_URUN_GRUP>(x => x.Grup_isim == product.AltGrup
+                                    && x.Ust_Grup_Id == _productGroup.Id);
                             }
 
                         }
@@ -110,7 +111,7 @@ namespace Welroria.Business.Data
                     // product's extra barcodes, then another product's stock code equal to this
                     // barcode ignoring case. A barcode therefore may not collide with any other
                     // product's stock code either.
-                    int kayitVar = Dao.Count<TBL_URUN>(a => a.StokKod != product.StokKod && a.Barkod == product.Barkod);
+                    int kayitVar = Dao.Count<TBL_URUN>(a => a.StokKod != product.StokKod && a.Id != product.Id && a.Barkod == product.Barkod);
 
                     if(kayitVar == 0)
                     {
