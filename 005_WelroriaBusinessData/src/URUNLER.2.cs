@@ -237,16 +237,15 @@ namespace Welroria.Business.Data
                 }
                 catch
                 {
-                    // The id-filtered product query failed, so all active products are loaded
-                    // instead; a detail row whose product is inactive then finds no match in the
-                    // loop below.
+                    // The id-filtered product query failed, so all products are loaded instead
+                    // and matched by id in the loop below.
                     ProductList = Dao.Select<TBL_URUN, QProductBasic>(
                         a => new QProductBasic
                         {
                             ProductName = a.UrunAdi,
                             ProductCode = a.StokKod,
                             ProductId = a.Id,
-                        }, a => a.Aktif).ToList();
+                        }, a => a.Id > 0).ToList();
                 }
 
                 foreach (var row in list)
