@@ -93,11 +93,11 @@ namespace Welroria.Business.Data
 
                 Welroria.Infrastructure.Data.IWorkspace workspace = Welroria.Persistance.Data.WorkspaceFactory.Create();
 
-                // Only movements without any summary row are processed. Ordering by Id fixes the
+                // All movements of the document are processed. Ordering by Id fixes the
                 // order that the running stock calculation in the loop below depends on.
                 List<TBL_URUN_HAREKET> productMoveList =
 
-                Welroria.Persistance.Data.Dao.Query<TBL_URUN_HAREKET>(x => x.Evrak_Id == evId && x.Urun_Hareket_Ozet.Count == 0).OrderBy(x => x.Id).ToList();
+                Welroria.Persistance.Data.Dao.Query<TBL_URUN_HAREKET>(x => x.Evrak_Id == evId).OrderBy(x => x.Id).ToList();
 
                 // Lines whose quantity is double.MinValue are queued for deletion and left out of
                 // the count. The deletion is committed with the summary deletions when any exist,
