@@ -31,23 +31,27 @@ namespace Welroria.Business.Data
                     ? new string[] { "", ".jpg" }
                     : addProductPicture.ProductPictureURL.Replace("//", "\\").Split(new char[] { '\\', Path.DirectorySeparatorChar });
                 var pictureName = Translate.TextToURLText(productDb.StokKod + " " + productDb.UrunAdi);
-                var extension = pathParts[pathParts.Length - 1].Split(new char[] { '.' })[1];
+                var lastPart = pathParts[pathParts.Length - 1];
+                var dotIndex = lastPart.LastIndexOf('.');
+                var extension = dotIndex < 0 ? "jpg" : lastPart.Substring(dotIndex + 1);
                 productDb.ResimYolu = pictureName + "." + extension;
                 try
                 {
                     var file = (LocalSettings.ProductPicturePath + productDb.ResimYolu).Replace("WelroriaSYNC", "DordaRen");
+                    var tempFile = file + ".tmp";
+                    if (addProductPicture.ProductPictureURL == null && addProductPicture.ProductPicture != null)
+                    {
+                        File.WriteAllBytes(tempFile, addProductPicture.ProductPicture);
+                    }
+                    else
+                    {
+                        File.Copy(addProductPicture.ProductPictureURL, tempFile, true);
+                    }
                     if (File.Exists(file))
                     {
                         File.Delete(file);
                     }
-                    if (addProductPicture.ProductPictureURL == null && addProductPicture.ProductPicture != null)
-                    {
-                        File.WriteAllBytes(file, addProductPicture.ProductPicture);
-                    }
-                    else
-                    {
-                        File.Copy(addProductPicture.ProductPictureURL, file);
-                    }
+                    File.Move(tempFile, file);
                     var ws = WorkspaceFactory.Create();
                     ws.Refresh(productDb);
                     if (!ws.CommitChanges())
