@@ -218,6 +218,7 @@ namespace Welroria.Business.Data
                                         ind = pIndirim;
                                     }
                                     mal = mal * (pKalan);
+                                    ind = ind * (pKalan);
                                     mstk.Add(new UrunMaliyetBilgi()
                                     {
                                         Indirim = ind,
@@ -250,9 +251,10 @@ namespace Welroria.Business.Data
                                 // discount.
                                 urun.NetAlisFiyat = pMaliyetBakiye;
                             }
-                            catch
+                            catch (Exception ex)
                             {
-
+                                Logger.WriteLog(ex, "UrunMaliyetHesapla", "", true);
+                                response.HataMesaj = ex.Message;
                             }
                         }
                         else
