@@ -25,6 +25,7 @@ namespace Welroria.Business.Data
             var stockmoveInSucceedCount = 0;
             var notxmovementCount = 0;
             var failedCount = 0;
+            var commitFailed = false;
 
             // Each distinct warehouse code is processed once, in the order it first appears.
             int[] stores = SetProducts.Select(x => x.StoreCode).Distinct().ToList().ToArray();
@@ -95,7 +96,7 @@ namespace Welroria.Business.Data
                             if (row.Beden != null && row.Beden != "")
                             {
                                 // When no size row matches, FirstOrDefault yields 0 rather than
-                                // null. The stock summary below is then filtered on size Id 0.
+                                // null, and the row counts as failed below.
                                 Beden_Id = Welroria.Persistance.Data.Dao.Select<Welroria.Infrastructure.Data.Model.Urun.TBL_URUN_BEDEN, int>(a => a.Id, a => a.Beden == row.Beden && a.Urun_Id == SelectedProduct.Id).FirstOrDefault();
                             }
                             // Only summary rows for this warehouse and this exact size are summed.
@@ -106,7 +107,11 @@ namespace Welroria.Business.Data
                             // For example, recorded 12 and counted 9 gives ST 3, so 3 goes out;
                             // recorded 4 and counted 7 gives ST -3, so 3 comes in.
                             var ST = (sos == null ? 0 : sos.Sum(x => x.Ana_Giris - x.Ana_Cikis)) - row.ProductStock;
-                            if (ST == 0)
+                            if (Beden_Id == 0)
+                            {
+                                failedCount++;
+                            }
+                            else if (ST == 0)
                             {
                                 notxmovementCount++;
                             }
@@ -368,8 +373,8 @@ namespace Welroria.Business.Data
                                                 nm.Ana_Birim_Id = SelectedProduct.Birim_Id;
                                                 nm.Ana_Fiyat = 0;
                                                 // This second movement takes the uncounted active
-                                                // serials out, but its Ana_Miktar is left positive.
-                                                nm.Ana_Miktar = InSerials.Count;
+                                                // serials out, so its Ana_Miktar is negative.
+                                                nm.Ana_Miktar = InSerials.Count * -1;
                                                 nm.Depo_Id = sc;
                                                 nm.Doviz_Cinsi_Id = SelectedProduct.Para_Birimi_Id;
                                                 nm.Evrak_Birim_Id = NewMovement.Ana_Birim_Id;
@@ -492,13 +497,13 @@ namespace Welroria.Business.Data
                             {
                                 loadControl.Text = $"{storesInfo.Where(x => x.Id == sc).Select(x => x.DepoAd).FirstOrDefault()} depo stok eşit olduğu için güncellenmeyen ürün sayısı : {notxmovementCount}";
                             }
-                            // Successful is overwritten for each warehouse, so after the loop it
-                            // reflects the last warehouse that had movements to commit.
-                            repsonse.Successful = true;
+                            // Successful stays false once any warehouse commit has failed.
+                            repsonse.Successful = !commitFailed;
                         }
                         else
                         {
                             repsonse.Successful = false;
+                            commitFailed = true;
                             if (loadControl != null)
                             {
                                 loadControl.Text = $"{storesInfo.Where(x => x.Id == sc).Select(x => x.DepoAd).FirstOrDefault()} depo devir kaydı yazılamadı.";
