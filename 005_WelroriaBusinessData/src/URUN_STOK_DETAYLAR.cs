@@ -189,8 +189,8 @@ namespace Welroria.Business.Data
                     _stok.Depo_Id = Depolar.Where(r1 => r.Depo == r1.DepoAd).Select(r1 => r1.Id).FirstOrDefault();
                     _stok.MinimumStok = r.MinimumStok;
                     _stok.MaximumStok = r.MaximumStok;
-                    // Stock amount is reset to 0 on each rebuilt row.
-                    _stok.Stok = 0;
+                    // Stock amount is carried over from the existing row of the same store, or 0.
+                    _stok.Stok = stok.Where(r1 => r1.Depo_Id == _stok.Depo_Id).Select(r1 => r1.Stok).FirstOrDefault();
                     _stok.Urun_Id = ProductId;
                     _stok.RafNo = r.RafNo;
 
