@@ -33,6 +33,10 @@ namespace Welroria.Business.Data
                         product = Dao.Query<TBL_URUN>(x => x.StokKod == StokKod || x.Alan4 == StokKod, z => z.Urun_Hareketleri_Ozet).FirstOrDefault();
 
                     }
+                    if (product == null)
+                    {
+                        return 0d;
+                    }
                 }
                 else
                 {
@@ -42,7 +46,8 @@ namespace Welroria.Business.Data
                     product = new TBL_URUN
                     {
                         Urun_Hareketleri_Ozet = f.Urun_Hareketleri_Ozet,
-                        StokKod = product.StokKod
+                        StokKod = product.StokKod,
+                        LotTakip = f.LotTakip
                     };
                 }
 
