@@ -355,7 +355,10 @@ namespace Welroria.Business.Data.Dapper
 
                                 if (lSutunlar.Contains(Resources.Ekran_MusteriArama_Sepet_AnaVadeBakiye))
                                 {
-                                    sSqlKolonlar +=
+                                    sSqlKolonlar += licenseResponse.ActiveLicense ?
+                                        " (select sum(chh.Ana_Borc - chh.Ana_Alacak) from CARI_HESAP_HAREKETLERI chh where chh.Cari_Id = cr.Id and " +
+                                       (bakiyeBaslangicTarihi.HasValue ? "chh.Tarih>'" + Dao.SQLFormatTarih(bakiyeBaslangicTarihi.Value) + "' and " : "") +
+                                        " chh.Tarih < '" + Dao.SQLFormatTarih(dtHesapTarih) + "') as 'AnaVadeBakiye'," :
                                         " (select sum(chh.Ana_Borc - chh.Ana_Alacak) from CARI_HESAP_HAREKETLERI chh where chh.Cari_Id = cr.Id  " +
                                         a_vadesiGelenlerYonetimi + ") as 'AnaVadeBakiye',";
                                 }
@@ -439,9 +442,9 @@ namespace Welroria.Business.Data.Dapper
                             //*** Karakter Kısıtları
                             if (sorumlu)
                             {
-                                // This responsibility filter opens the condition list, so later
-                                // text filters are ANDed onto it.
-                                s_and_where = " Sorumlu_Id = " + UserId + " and ";
+                                // This responsibility filter opens the condition list, so the
+                                // whole text filter group below is ANDed onto it.
+                                sQuery = " AND Sorumlu_Id = " + UserId;
                             }
 
                             bool baskaBirSeyAranmis = false;
@@ -526,13 +529,12 @@ namespace Welroria.Business.Data.Dapper
                             if (s_and_where != "")
                             {
                                 // The last connector is trimmed before wrapping. For example, "
-                                // Sorumlu_Id = 5 and  (cr.CariKod='A' ) or " becomes " Sorumlu_Id
-                                // = 5 and  (cr.CariKod='A' ) ". Because AND binds tighter than OR,
-                                // the responsibility filter then applies only to the first
-                                // alternative.
+                                // (cr.CariKod='A' ) or " becomes " (cr.CariKod='A' ) ". The group
+                                // is wrapped in parentheses, so the responsibility filter applies
+                                // to every alternative.
                                 if (s_and_where.EndsWith("and ")) s_and_where = s_and_where.Substring(0, s_and_where.Length - 4);
                                 if (s_and_where.EndsWith("or ")) s_and_where = s_and_where.Substring(0, s_and_where.Length - 3);
-                                sQuery += "(" + s_and_where + ")";
+                                sQuery += " AND (" + s_and_where + ")";
                             }
 
                             // The branch filter is qualified with the cr alias so it stays
@@ -601,8 +603,8 @@ namespace Welroria.Business.Data.Dapper
                             sSql = sSql.Replace("sqlKolonlar", sSqlKolonlar);
                             if (sQuery != null && sQuery.Length > 0)
                             {
-                                // When no text filter was added, the query begins with " AND" from
-                                // the branch clause, which is removed here.
+                                // The query begins with " AND" from its first clause, which is
+                                // removed here.
                                 if (sQuery.StartsWith(" AND"))
                                 {
                                     sQuery = sQuery.Substring(4);
