@@ -7,6 +7,7 @@ using Welroria.Infrastructure;
 using Welroria.Localization.Properties;
 using Welroria.Business.Data.Dapper.Model.EVRAK;
 using Welroria.Persistance.Data.Dapper;
+using System.Transactions;
 namespace Welroria.Business.Data.Dapper
 {
     public class DEVRAK
@@ -44,6 +45,8 @@ namespace Welroria.Business.Data.Dapper
                         }).ToList();
 
 
+                    using (TransactionScope scope = new TransactionScope())
+                    {
                     var workspace = Persistance.Data.WorkspaceFactory.Create();
 
                     // Old summary rows must go before the new ones are added; otherwise the
@@ -80,9 +83,12 @@ namespace Welroria.Business.Data.Dapper
                         urunHareketOzet.Urun_Hareket_Id = hrk.Urun_Hareket_Id;
                         urunHareketOzet.Urun_Id = hrk.Urun_Id;
                         workspace.Add<TBL_URUN_HAREKET_OZET>(urunHareketOzet);
-                        // Changes are committed once per row, so a failure part way through leaves
-                        // the earlier rows saved and the old rows already deleted.
-                        workspace.CommitChanges();
+                        // Changes are committed once per row inside the transaction scope, so a failure
+                        // part way through rolls back the earlier rows and the deleted old rows.
+                        if (!workspace.CommitChanges())
+                            throw new Exception(Resources.ErrorMessage_DBSaveError);
+                    }
+                    scope.Complete();
                     }
 
 
