@@ -95,7 +95,11 @@ namespace Welroria.Business.Data.Dapper
                     ParmakIziBase64 = parmakiziKaydet.ParmakIziBase64
                 });
 
-                if(resultParmakIziTespit.Sifre == null)
+                if(resultParmakIziTespit.Hata_Mesaj != null)
+                {
+                    result.HataMesaj = resultParmakIziTespit.Hata_Mesaj;
+                }
+                else if(resultParmakIziTespit.Sifre == null)
                 {
                     var modelParmakIzi = new TBL_KULLANICI_PARMAKIZI
                     {
@@ -148,7 +152,7 @@ namespace Welroria.Business.Data.Dapper
                     sqlString = sqlString + " AND Giris=" + ((bool)Giris ? 0 : 1).ToString();
                 }
 
-                QParmakIziHareket QParmakIziHareket = DAL.Query<QParmakIziHareket>(sqlString + " ORDER BY Tarih ASC", new QDapperBaglantiBilgi
+                QParmakIziHareket QParmakIziHareket = DAL.Query<QParmakIziHareket>(sqlString + " ORDER BY Tarih DESC", new QDapperBaglantiBilgi
                 {
                     VeritabaniTuru = LocalSettings.EnabledCompany.DBType == DatabaseType.Microsoft_SQL_Server ? EVeritabaniBaglantiTuru.MicrosoftSQLSeverDataProvider : EVeritabaniBaglantiTuru.OleDBDataProvider,
                     VeritabaniBaglantiYolu = LocalSettings.ConnectionString
@@ -432,7 +436,7 @@ namespace Welroria.Business.Data.Dapper
                         DateTime bTarih = hareketGiris.Tarih.Date.AddHours(0);
                         DateTime btTarih = hareketGiris.Tarih.Date.AddHours(23).AddMinutes(59).AddSeconds(59);
 
-                        TBL_KULLANICI_PDKS_HAREKET hareketCikis = gunlukEslestirme ? hareketListesi.Where(r => r.Giris == false && r.Tarih > bTarih && r.Tarih < btTarih).OrderBy(a => a.Tarih).FirstOrDefault() : hareketListesi.Where(r => r.Giris == false).OrderBy(a => a.Tarih).FirstOrDefault();
+                        TBL_KULLANICI_PDKS_HAREKET hareketCikis = gunlukEslestirme ? hareketListesi.Where(r => r.Giris == false && r.Tarih > bTarih && r.Tarih < btTarih && r.Tarih > hareketGiris.Tarih).OrderBy(a => a.Tarih).FirstOrDefault() : hareketListesi.Where(r => r.Giris == false && r.Tarih > hareketGiris.Tarih).OrderBy(a => a.Tarih).FirstOrDefault();
 
                         if (hareketCikis != null)
                         {
