@@ -100,10 +100,11 @@ namespace Welroria.Business.DevExpressTemplate
                 }
 
                 // If no stored column counted as visible, every grid column up to the number of
-                // stored entries is shown again, so the grid is not left empty.
+                // stored entries (at most the grid's column count) is shown again, so the grid is
+                // not left empty.
                 if (!k)
                 {
-                    for (int i = 0; i < ayar.Kolonlar.Count; i++)
+                    for (int i = 0; i < Math.Min(ayar.Kolonlar.Count, grid.Columns.Count); i++)
                         grid.Columns[i].Visible = true;
                 }
             }
