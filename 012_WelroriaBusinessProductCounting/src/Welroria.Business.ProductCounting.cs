@@ -348,10 +348,10 @@ namespace Welroria.Business.ProductCounting
                     if (product.Count > 1)
                     {
                         WelroriaMessage.Show(MainForm, "Birden fazla ürün bulundu.");
-                        // When more than one product matches, the screen is cleared, but
-                        // FirstOrDefault below still loads the first match from the list taken
-                        // before the clear.
+                        // When more than one product matches, the screen is cleared and no
+                        // product is loaded.
                         Clear();
+                        return;
                     }
                     var SeciliUrun = product.FirstOrDefault();
                     if (SeciliUrun != null)
@@ -423,9 +423,9 @@ namespace Welroria.Business.ProductCounting
                     }
                     else
                     {
-                        // The product module is used without a null check here. Returning true
+                        // The product module may not be loaded. Returning true
                         // means a product was created for this code, so the lookup runs again.
-                        if (AddonService.ProductModule.NewProduct(ProductCodeBox.Text))
+                        if (AddonService.ProductModule != null && AddonService.ProductModule.NewProduct(ProductCodeBox.Text))
                         {
                             ProductCodeBox_KeyDown(this, new KeyEventArgs(Keys.Return));
                             return;
