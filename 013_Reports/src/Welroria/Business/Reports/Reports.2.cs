@@ -211,9 +211,9 @@ namespace Welroria.Business.Reports
 
                     string KuverStokKodu = AppServices.ParametreService.KuverStokKodu;
 
-                    // This throws if DisplayColumnNames is null. Tills are loaded only when a
+                    // A null DisplayColumnNames loads everything. Tills are loaded only when a
                     // cash, payment or collection column is requested.
-                    bool nakitKasalariGetir = reportQuery.DisplayColumnNames.Where(r => r.Contains("Nakit") || r.Contains("Ödeme") || r.Contains("Tahsilat")).Count() > 0;
+                    bool nakitKasalariGetir = reportQuery.DisplayColumnNames == null || reportQuery.DisplayColumnNames.Where(r => r.Contains("Nakit") || r.Contains("Ödeme") || r.Contains("Tahsilat")).Count() > 0;
                     List<TBL_KASA> kasalar = nakitKasalariGetir ? Dao.Query<TBL_KASA>(a => a.Id > 0).ToList() : new List<TBL_KASA>();
 
                     foreach (var sube in subeler)
@@ -255,7 +255,7 @@ namespace Welroria.Business.Reports
                                 }
                             }
 
-                            if (reportQuery.EReportDateType == EReportDateType.Ay)
+                            if (reportQuery.EReportDateType == EReportDateType.Ay && kullanici == kullanicilar[0])
                             {
                                 // Month rows always use the current year, whatever the requested
                                 // range.
@@ -269,7 +269,7 @@ namespace Welroria.Business.Reports
                                     response.Reports.Add(Ay);
                                 }
                             }
-                            else if (reportQuery.EReportDateType == EReportDateType.Aralik)
+                            else if (reportQuery.EReportDateType == EReportDateType.Aralik && kullanici == kullanicilar[0])
                             {
                                 ViewEndDays Ay = new ViewEndDays();
                                 var TarihFormat = GunSonuTarihFormat(startDate, mesaiBaslangicSaat, mesaiBitisSaat, reportQuery.EReportDateType, endDate);
@@ -293,7 +293,7 @@ namespace Welroria.Business.Reports
                             // Product lines are loaded only when a column that needs them is
                             // requested. Without them, cover, quantity, free-item and profit
                             // figures stay zero.
-                            if (reportQuery.DisplayColumnNames.Contains(Resources.Sepet_ViewEndDays_BedelsizIslemTutar) || reportQuery.DisplayColumnNames.Contains(Resources.Sepet_ViewEndDays_NetKar) || reportQuery.DisplayColumnNames.Contains(Resources.Sepet_ViewEndDays_ToplamMiktar) || reportQuery.DisplayColumnNames.Contains("Kar"))
+                            if (reportQuery.DisplayColumnNames == null || reportQuery.DisplayColumnNames.Contains(Resources.Sepet_ViewEndDays_BedelsizIslemTutar) || reportQuery.DisplayColumnNames.Contains(Resources.Sepet_ViewEndDays_NetKar) || reportQuery.DisplayColumnNames.Contains(Resources.Sepet_ViewEndDays_ToplamMiktar) || reportQuery.DisplayColumnNames.Contains("Kar"))
                                 evrakSelects.Add(x => x.Urun_Hareketler);
                         
                             List<TBL_EVRAK> evraklarr = Dao.Query<TBL_EVRAK>(evraks, evrakSelects.ToArray()).ToList();
