@@ -97,14 +97,18 @@ namespace Welroria.Business.Reports
                         double CountingQuantity = 0;
 
                         // Only the first movement line for a stock code creates a counting row;
-                        // later lines with the same code and no summary rows are only added to
-                        // that row's counted quantity, so its price values keep reflecting the
-                        // first line's quantity alone.
+                        // later lines with the same code and no summary rows are added to that
+                        // row's counted quantity and value columns.
                         if (Transaction.Urun_Hareket_Ozet == null || Transaction.Urun_Hareket_Ozet.Count == 0)
                         {
                             var ItemCounting = CountingList.Where(x => x.StokKodu == Transaction.StokKodu).FirstOrDefault();
                             if (ItemCounting != null)
+                            {
                                 ItemCounting.SayimMiktar += Transaction.Evrak_Miktar;
+                                var addQuantity = Welroria.Business.Convert.Translate.ToReportPrice(Transaction.Evrak_Miktar);
+                                ItemCounting.SatisFiyatDeger += Welroria.Business.Convert.Translate.ToReportPrice(Transaction.Orj_Fiyat) * addQuantity;
+                                ItemCounting.AlisFiyatDeger += Welroria.Business.Convert.Translate.ToReportPrice(Transaction.Orj_Maliyet) * addQuantity;
+                            }
                             else
                             {
                                 CountingQuantity = Transaction.Evrak_Miktar;
@@ -281,8 +285,8 @@ namespace Welroria.Business.Reports
                         // For output-type documents, the stored tax-inclusive price is used as is.
                         // Otherwise it is derived from the chosen price and the tax rate, so a
                         // price of 100 at a rate of 18 gives 118. The suffix here is removed
-                        // without its leading space, unlike above.
-                        prdct.VergiliFiyat = Welroria.Business.Data.EVRAK.DocumentOutput(Welroria.Business.Operation.Document.GetDocument(DocumentInfo.DocumentType.Replace(Resources.Iade, "")), DocumentInfo.DocumentType.Contains(Resources.Iade)) == true ? Transaction.Orj_Fiyat_VergiDahil : Translate.ToReportPrice(Price * (1d + Transaction.Kdv_Oran / 100d));
+                        // with its leading space, as above.
+                        prdct.VergiliFiyat = Welroria.Business.Data.EVRAK.DocumentOutput(Welroria.Business.Operation.Document.GetDocument(DocumentInfo.DocumentType.Replace($" {Resources.Iade}", string.Empty)), DocumentInfo.DocumentType.Contains(Resources.Iade)) == true ? Transaction.Orj_Fiyat_VergiDahil : Translate.ToReportPrice(Price * (1d + Transaction.Kdv_Oran / 100d));
 
                         // Totals use the main quantity rather than the document quantity, so they
                         // are expressed in the main unit even when the line was entered in another
