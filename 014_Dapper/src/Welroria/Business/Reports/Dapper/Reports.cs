@@ -184,7 +184,7 @@ namespace Welroria.Business.Reports.Dapper
                         $"(select d.DepoAd FROM DEPOLAR d where d.Id = uh.Depo_Id) as 'Depo'," +
                         $"uh.Satir_Aciklama as 'SatirAciklama'," +
                         $"(SELECT sm.SorumlulukMerkeziAdi FROM SORUMLULUK_MERKEZI sm where sm.Id = uh.SorumlulukMerkezi_Id) as 'SorumlulukMerkezi', " +
-                        $"(SELECT pr.Ad + ' ' + pr.Soyad from PLASIYERLER pr where pr.Id = uh.Plasiyer_Id) as 'Plasiyer', " +
+                        $"(SELECT CONCAT(pr.Ad, ' ', pr.Soyad) from PLASIYERLER pr where pr.Id = uh.Plasiyer_Id) as 'Plasiyer', " +
                         $"uh.Kur as 'Kur', " +
                         $"(CASE WHEN uh.Beden_Id IS NOT NULL THEN (SELECT ub.Beden FROM URUN_BEDENLER ub where ub.Id = uh.Beden_Id) else u.Beden END) as 'Beden', " +
                         $"(CASE WHEN uh.Beden_Id IS NOT NULL THEN (SELECT ub.Beden FROM URUN_BEDENLER ub where ub.Id = uh.Beden_Id) else u.Renk END) as 'Renk', " +
@@ -232,15 +232,15 @@ namespace Welroria.Business.Reports.Dapper
 
                     List<int> uHareketIds = new List<int>();
 
-                    // Transfer lines can appear twice, so ids are grouped. Other types may repeat
-                    // an id, and each repeat adds the same first-found detail again.
+                    // The list holds row positions in pd. Transfer lines can appear twice, so
+                    // only the first row of each id is kept. Other types keep every row.
                     if (DocumentInfo.DocumentTypeId == (int)EVRAK_TURLERI.DEPOLAR_ARASI_SEVK)
                     {
-                        uHareketIds = pd.GroupBy(a => a.Urun_Hareket_Id).Select(a => a.Key).ToList();
+                        uHareketIds = pd.Select((a, i) => new { a.Urun_Hareket_Id, i }).GroupBy(a => a.Urun_Hareket_Id).Select(a => a.First().i).ToList();
                     }
                     else
                     {
-                        uHareketIds = pd.Select(a => a.Urun_Hareket_Id).ToList();
+                        uHareketIds = Enumerable.Range(0, pd.Count).ToList();
                     }
 
                     string[] documentMultiTax = AppServices.ParametreService.NetFiyatKDVDahilCalisacakEvrakTurleri.Split(',');
@@ -254,7 +254,7 @@ namespace Welroria.Business.Reports.Dapper
 
                     foreach (int uId in uHareketIds)
                     {
-                        ProductDetail Detail = pd.Where(a => a.Urun_Hareket_Id == uId).FirstOrDefault();
+                        ProductDetail Detail = pd[uId];
                         if (Detail.SeriTakip == true)
                         {
                             string query = $"SELECT  ROW_NUMBER() OVER (ORDER BY SeriNo)  as 'Id', ur.SeriNo as 'Serial' FROM URUN_SERILER ur where ur.Id IN(select uh.Seri_Id FROM URUN_SERIHAREKETLER uh where UH.Urun_Hareket_Id={Detail.Urun_Hareket_Id})";
@@ -588,7 +588,7 @@ namespace Welroria.Business.Reports.Dapper
                     {
                         // MySQL has no FOR XML PATH, so the packing names are joined with
                         // GROUP_CONCAT and cast to char(2000).
-                        PackingDetailsParameters = $",  cast(IFNULL((SELECT  GROUP_CONCAT(',' + g.Ambalaj_Adi )FROM EVRAK_GONDERIM_AMBALAJLAR g WHERE g.Evrak_Guid = e.Evrak_Guid  ),'')  as char(2000)) AS 'Ambalaj_Detay' ";
+                        PackingDetailsParameters = $",  cast(IFNULL((SELECT  GROUP_CONCAT(g.Ambalaj_Adi )FROM EVRAK_GONDERIM_AMBALAJLAR g WHERE g.Evrak_Guid = e.Evrak_Guid  ),'')  as char(2000)) AS 'Ambalaj_Detay' ";
                         // Nor TOP, LEN or nvarchar: the upper and lower document numbers take
                         // LIMIT, LENGTH, char and GROUP_CONCAT.
                         UstEvrakNumaralariParameters = ", (SELECT (CASE WHEN Fatura_No IS NOT NULL and LENGTH(Fatura_No)>0 THEN Fatura_No ELSE CAST(Id as char) END) FROM EVRAKLAR er where er.Evrak_Guid=e.Fatura_UUID LIMIT 1) as 'UstEvrakNumaralari' ";
@@ -1353,7 +1353,7 @@ namespace Welroria.Business.Reports.Dapper
                             // must match the query text above exactly, including spacing, or they
                             // silently do nothing.
                             Q = Q.Replace("CONVERT(varchar, chh.Tarih,1)", "DATE_FORMAT(chh.Tarih,'%d/%m/%Y')").Replace("CONVERT(varchar, chh.Evrak_Tarih, 1)", "DATE_FORMAT(chh.Evrak_Tarih,'%d/%m/%Y')").Replace("VARCHAR", "CHAR(100)");
-                            Q = Q.Replace("chh.Evrak_Tarih as 'EvrakTarih'", "cast(DATE_FORMAT(chh.Evrak_Tarih, '%Y-%m-%d% h:%i:%s') AS DATETIME) as 'EvrakTarih' ");
+                            Q = Q.Replace("chh.Evrak_Tarih as 'EvrakTarih'", "cast(DATE_FORMAT(chh.Evrak_Tarih, '%Y-%m-%d %H:%i:%s') AS DATETIME) as 'EvrakTarih' ");
                         }
 
                         paymentDetails = DAL.Query<PaymentDetail>(Q, new QDapperBaglantiBilgi
@@ -1395,14 +1395,13 @@ namespace Welroria.Business.Reports.Dapper
                     }
 
                     int karHesaplamaTuru = AppServices.ParametreService.KarHesaplamaTuru;
-                    // DisplayColumnNames is read directly here, not through the null-safe copy. A
-                    // null column list would throw at this point and end in the catch block with
-                    // an empty result.
-                    bool karmaliyetyaz = property.DisplayColumnNames.IndexOf(Welroria.Localization.Properties.Resources.Sepet_DocumentDetail_Maliyet) != -1;
-                    bool karoranyaz = property.DisplayColumnNames.IndexOf(Welroria.Localization.Properties.Resources.Sepet_DocumentDetail_KarOran) != -1;
+                    // The column list is read through the null-safe copy, so a null column list
+                    // selects none of these options.
+                    bool karmaliyetyaz = distinctDisplayColumnNames.IndexOf(Welroria.Localization.Properties.Resources.Sepet_DocumentDetail_Maliyet) != -1;
+                    bool karoranyaz = distinctDisplayColumnNames.IndexOf(Welroria.Localization.Properties.Resources.Sepet_DocumentDetail_KarOran) != -1;
                     // Due-day columns are only filled for a single resolved customer, because the
                     // payment table is queried per customer.
-                    if (property.DisplayColumnNames.Contains(Welroria.Localization.Properties.Resources.Sepet_DocumentDetail_OdemeVadeGun) && CustomerId > 0)
+                    if (distinctDisplayColumnNames.Contains(Welroria.Localization.Properties.Resources.Sepet_DocumentDetail_OdemeVadeGun) && CustomerId > 0)
                     {
                         QCariOdemeTablosu odemeParam = new QCariOdemeTablosu();
                         odemeParam.Cari_Id = CustomerId;
@@ -1625,6 +1624,7 @@ namespace Welroria.Business.Reports.Dapper
             catch (Exception ex)
             {
                 Logger.WriteLog(ex, "WS DocumentDetail", "ERROR REPORT", true);
+                _return.Successful = false;
             }
             return _return;
         }
