@@ -111,10 +111,10 @@ namespace Welroria.Business.ScaleModule
 
                     if (AddonService.ScaleModule != null)
                     {
-                        // The flag code is the first entry of the list only when the setting
-                        // contains ';'. Otherwise 27 is used, even if the setting holds a single
-                        // code. A non-numeric first entry throws and yields 3.
-                        var scaleFlagCode = ParametreService.ScaleAmountStartingNumber.Contains(";") ? Convert.ToInt32(ParametreService.ScaleAmountStartingNumber.Split(';')[0]) : 27;
+                        // The flag code is the first entry of the list, or the single code when
+                        // there is no ';'. 27 is used only when the setting is empty.
+                        // A non-numeric first entry throws and yields 3.
+                        var scaleFlagCode = !string.IsNullOrEmpty(ParametreService.ScaleAmountStartingNumber) ? Convert.ToInt32(ParametreService.ScaleAmountStartingNumber.Split(';')[0]) : 27;
 
                         var prop = new QScaleProperty()
                         {
