@@ -30,6 +30,7 @@ namespace Welroria.Business.Table
     {
         public int SelectedTableId { get; set; }
         public bool TaskStop = true;
+        private readonly object buildLock = new object();
         private TabControl tabControl;
         public bool SelectedTableCloseScreen;
         public Form Screen { get; set; }
@@ -388,11 +389,14 @@ namespace Welroria.Business.Table
             int hareketsayisi = 0;
             try
             {
-                if (!TaskStop)
+                lock (buildLock)
                 {
-                    return;
+                    if (!TaskStop)
+                    {
+                        return;
+                    }
+                    TaskStop = false;
                 }
-                TaskStop = false;
 
                 //Çağrı Merkezi'nden masa açma işlemi varsa
                 if (AddonService.CallerIdModule != null)
@@ -561,8 +565,8 @@ namespace Welroria.Business.Table
                                         }
                                         if (SonKullanmaVar)
                                         {
-                                            cntrl.BackColor = Color.Red; //Kırmız renk kullanıldı.
-                                            cntrl.ForeColor = Color.White;
+                                            cntrl.UCBackColor = Color.Red; //Kırmız renk kullanıldı.
+                                            cntrl.UCForeColor = Color.White;
                                         }
                                         else if (Masa.Aktif_Kullanici_Id == null)
                                         {
