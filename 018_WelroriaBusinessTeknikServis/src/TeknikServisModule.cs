@@ -133,6 +133,7 @@ namespace Welroria.Business.TeknikServis
 
             var cari = Welroria.Persistance.Data.Dao.Query<Infrastructure.Data.Model.Cari.TBL_CARI>(a => a.Id == tsCariUnvani.CariId).FirstOrDefault();
             var retList = new List<TeknikServisCari>();
+            if (cari != null)
             retList.Add(new TeknikServisCari
             {
                 Id = cari.Id,
@@ -284,7 +285,7 @@ namespace Welroria.Business.TeknikServis
 
                     if (tsEvrak.Filtre_Guncelleme_Tarih.HasValue)
                     {
-                        filter += " teknik_evrak.Guid IN (SELECT teph.Guid FROM TBL_TEKNIK_SERVIS_PARCA_HAREKET teph where teph.Kayit_Tarih>'" + Dao.SQLFormatTarih(tsEvrak.Filtre_Guncelleme_Tarih.Value) + "') and ";
+                        filter += " teknik_evrak.Guid IN (SELECT teph.Evrak_Guid FROM TEKNIK_SERVIS_PARCA_HAREKET teph where teph.Kayit_Tarih>'" + Dao.SQLFormatTarih(tsEvrak.Filtre_Guncelleme_Tarih.Value) + "') and ";
                     }
 
                     if (filter != null && filter.Length > 0)
@@ -685,7 +686,7 @@ namespace Welroria.Business.TeknikServis
                     }
 
                     var row = new Welroria.Infrastructure.Data.Model.Teknik_Servis.TBL_TEKNIK_SERVIS_EVRAK();
-                    row.Teknisyen_Kullanici_Id = new Nullable<int>(tsEvrakEkle.tsEvrak.Teknisyen_Kullanici_Id.Value);
+                    row.Teknisyen_Kullanici_Id = tsEvrakEkle.tsEvrak.Teknisyen_Kullanici_Id == null ? null : new Nullable<int>(tsEvrakEkle.tsEvrak.Teknisyen_Kullanici_Id.Value);
                     row.Guid = tsEvrakEkle.tsEvrak.TakipNo;
                     row.Ariza = tsEvrakEkle.tsEvrak.Ariza;
                     row.AlinanAksesuarlar = tsEvrakEkle.tsEvrak.Aksesuar;
@@ -984,6 +985,14 @@ namespace Welroria.Business.TeknikServis
                                 retVal.HataMesaj = "Lutfen Tahsilat Tutari Giriniz";
                             }
                         }
+                        else
+                        {
+                            retVal.HataMesaj = "Lutfen Tahsilat Tutari Giriniz";
+                        }
+                    }
+                    else
+                    {
+                        retVal.HataMesaj = "Lutfen Tahsilat Tutari Giriniz";
                     }
                 }
                 else
