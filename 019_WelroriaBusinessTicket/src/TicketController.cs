@@ -147,6 +147,7 @@ namespace Welroria.Business.Ticket
                         var _grup = grup.Where(a => a.Id == group_id).FirstOrDefault();
                         if (_grup != null)
                         {
+                            if (_rgrup.Where(r => r.Id == _grup.Id).Count() == 0)
                             _rgrup.Add(new QRestoranGrup
                             {
                                 Grup_Isim = _grup.Grup_isim,
