@@ -124,7 +124,7 @@ namespace Welroria.Business.Ticket
                 else
                 {
                     int ConstButtonWidth = groups?.Restoran_Button_Genislik != null ? groups.Restoran_Button_Genislik.Value : ticketController.ProductPanel.Width / 4;
-                    int ConstButtonHeight = groups?.Restoran_Button_Genislik != null ? groups.Restoran_Button_Yukseklik.Value : 80;
+                    int ConstButtonHeight = groups?.Restoran_Button_Yukseklik != null ? groups.Restoran_Button_Yukseklik.Value : 80;
 
                     // How many buttons of the base size fit on the panel. For example, an 800x480
                     // panel with 200x80 buttons holds 4 columns by 6 rows, which is 24.
@@ -155,11 +155,10 @@ namespace Welroria.Business.Ticket
                     {
                         var OrderList = products;
                         // Products with a positive shelf number come first, in shelf order.
-                        // Products with a null or empty shelf value follow in their original
-                        // order. A product whose shelf value is non-empty but does not convert to
-                        // a positive number matches neither filter.
+                        // Products with a null or empty shelf value, or one that does not
+                        // convert to a positive number, follow in their original order.
                         products = products.Where(x => x.RafNo != null && x.RafNo.ToInt() > 0).OrderBy(x => x.RafNo.ToInt()).ToList();
-                        products.AddRange(OrderList.Where(x => x.RafNo == null || x.RafNo == "").ToList());
+                        products.AddRange(OrderList.Where(x => x.RafNo == null || x.RafNo == "" || x.RafNo.ToInt() <= 0).ToList());
                     }
                     #endregion
                     // In full-screen group mode, the first button is a back entry with Id 0. Line
