@@ -118,7 +118,7 @@ namespace Welroria.Business.Ticket
                             bool merged = false;
                             if (AppServices.ParametreService.RestoranSatirlariTopla && !movement.Ikram)
                             {
-                                if (!ticketItem.SonKullanmaTarih.HasValue)
+                                if (!ticketItem.SonKullanmaTarih.HasValue && (ticketItem.Varyasyonlar == null || ticketItem.Varyasyonlar.Count == 0))
                                 {
                                     // Merging only happens for items without an expiry time, so
                                     // timed items keep their own rows; deleteId excludes rows
@@ -149,8 +149,8 @@ namespace Welroria.Business.Ticket
                         {
                             foreach (QRestoranVaryasyon variation in ticketItem.Varyasyonlar)
                             {
-                                // When the line merged, this movement is never saved, so these
-                                // variation ids are lost for the merged row.
+                                // Lines with variations are never merged, so these variation ids
+                                // stay on this movement's own row.
                                 movement.Aciklama += string.Format("|{0}", variation.Id);
                             }
                         }
@@ -180,7 +180,7 @@ namespace Welroria.Business.Ticket
                             cancelItem.ProductUnit = ticketItem.ProductUnit;
                             cancelItem.ProductUnitId = ticketItem.ProductUnitId;
                             cancelItem.SonKullanmaTarih = ticketItem.SonKullanmaTarih;
-                            cancelItem.StatusId = ticketItem.StatusId;
+                            cancelItem.StatusId = 1;
                             cancelItem.TaxRate = ticketItem.TaxRate;
                             cancelItem.Updated = true;
                             cancelItem.UserId = ticketItem.UserId;
@@ -265,7 +265,7 @@ namespace Welroria.Business.Ticket
                         product.Unit = cancelItem.ProductUnit;
                         product.Series = new List<string>();
                         product.DocumentUnit = cancelItem.ProductUnit;
-                        product.DocumentAmount = cancelItem.Amount;
+                        product.DocumentAmount = cancelItem.Amount * -1.0;
                         product.Fiyat = cancelItem.Price;
                         // Price includes tax, so the tax part is price − price/(1+rate/100); e.g.
                         // 118 at rate 18 gives 18 tax and a net price of 100, then tax is scaled
@@ -341,12 +341,11 @@ namespace Welroria.Business.Ticket
 
                 #region Saving and Print
 
-                // With cancel lines, the table changes are committed first and the result of the
-                // cancel document save decides success; the commit result itself is ignored here.
+                // With cancel lines, the table changes are committed first and the cancel document
+                // is saved only when that commit succeeds.
                 if (cancelProducts.Count > 0)
                 {
-                    workspace.CommitChanges();
-                    saved = EVRAK.Save(cancelProducts, cancelDocument).Basarili;
+                    saved = workspace.CommitChanges() && EVRAK.Save(cancelProducts, cancelDocument).Basarili;
                 }
                 else
                 {
@@ -702,7 +701,7 @@ namespace Welroria.Business.Ticket
                 {
                     List<QProductParameter> products = kitchen.ticketItems;
                     // Per-group printing uses the printer linked to that product group.
-                    Printer = Dao.SingleWithCache((TBL_URUN_GRUP x) => x.Id == kitchen.GroupId, x => x.Yazici, x => x.Yazici.Aktif_Sablon).Yazici;
+                    Printer = Dao.Query<TBL_URUN_GRUP>((TBL_URUN_GRUP x) => x.Id == kitchen.GroupId, x => x.Yazici, x => x.Yazici.Aktif_Sablon).FirstOrDefault()?.Yazici;
                     if (Printer != null)
                     {
                         products = products.Where((QProductParameter x) => x.UrunMiktar != 0.0).ToList();
@@ -901,7 +900,7 @@ namespace Welroria.Business.Ticket
                             ticketItem.DiscountTotal = tbl_masa_hareket.Indirim_Tutar;
                             lTicketItems.Add(ticketItem);
                             List<QRestoranVaryasyon> varyasyonlar = restaurantProduct.Varyasyonlar;
-                            foreach (string part in parts)
+                            foreach (string part in parts.Skip(1))
                             {
                                 if (part.Length > 0)
                                 {
@@ -919,9 +918,17 @@ namespace Welroria.Business.Ticket
                                             {
                                                 if (ticketItem.DiscountRate == 100.0)
                                                 {
-                                                    // This writes into the cached variation object, so
-                                                    // the zero price stays for later loads too.
-                                                    variation.Price = 0.0;
+                                                    // A zero-priced copy is used so the cached
+                                                    // variation keeps its price for later loads.
+                                                    variation = new QRestoranVaryasyon
+                                                    {
+                                                        ProductCode = variation.ProductCode,
+                                                        ProductName = variation.ProductName,
+                                                        ProductId = variation.ProductId,
+                                                        Id = variation.Id,
+                                                        Price = 0.0,
+                                                        Name = variation.Name
+                                                    };
                                                 }
                                                 lTicketItems[lTicketItems.Count - 1].VaryasyonEkle(variation);
                                             }
@@ -976,6 +983,11 @@ namespace Welroria.Business.Ticket
                     User = _user,
                     TableId = MasaId
                 });
+                if (rLoadTicket != null && rLoadTicket.HataMesaj != null)
+                {
+                    rWriterDocumentResponse.ErrorMessage = rLoadTicket.HataMesaj;
+                    return rWriterDocumentResponse;
+                }
                 if (rLoadTicket != null)
                 {
                     List<QTicketItem> ticketItems = rLoadTicket.TicketItems;

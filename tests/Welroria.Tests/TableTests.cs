@@ -743,5 +743,25 @@ namespace Welroria.Tests
             Assert.Equal("Yeni taşınacak masa bulunamadı.", moved.ErrorMessage);
             Assert.Single(Dao.Query<TBL_MASA_HAREKET>(x => x.MasaId == table.Id));
         }
+
+        [Fact]
+        public void ACancelledLineIsSavedOnTheCancelDocumentWithAPositiveQuantity()
+        {
+            Start();
+            AppServices.ParametreService.CanceledDocumentSave = true;
+            try
+            {
+                AddArea("İptal", "P", "1+1");
+                var table = Table("İptal", "P1");
+                Assert.True(SaveTicket("İptal", table, "100"));
+                var form = OpenTicket(table);
+                Select(form, "100");
+                Click(form, "metroCancelButton", f => Choose(f, "İPTAL"));
+                Click(form, "metroClosingButton");
+                int id = Dao.Query<TBL_EVRAK>(x => x.Evrak_Tipi == 12).Max(x => x.Id);
+                Assert.Equal(1, Dao.Single<TBL_URUN_HAREKET>(x => x.Evrak_Id == id).Evrak_Miktar, 3);
+            }
+            finally { AppServices.ParametreService.CanceledDocumentSave = false; }
+        }
     }
 }
