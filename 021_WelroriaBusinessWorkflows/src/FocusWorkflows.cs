@@ -17,8 +17,12 @@ namespace Welroria.Business.Workflows
         {
             int tabIndex = enabledControl.TabIndex;
             int control = 0;
-            // A single pass over Controls in collection order: a disabled match raises the target
-            // by one, so the next candidate is found only if it appears later in the collection.
+            // Passes over Controls in collection order: a disabled match raises the target by one
+            // and restarts the pass, so the next candidate is found wherever it sits in the collection.
+            bool stepped = true;
+            while (stepped)
+            {
+            stepped = false;
             foreach (Control Controls in _field.Controls)
             {
                 if (!(Controls is Label))
@@ -42,12 +46,15 @@ namespace Welroria.Business.Workflows
 
                             tabIndex = tabIndex + 1;
                             control = control + 1;
+                            stepped = true;
+                            break;
                            
                         }
                     }
 
 
                 }
+            }
             }
 
             if ((tabIndex - control) == enabledControl.TabIndex)
