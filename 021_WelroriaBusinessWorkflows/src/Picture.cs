@@ -46,9 +46,9 @@ namespace Welroria.Business.Workflows
             {
                 return null;
             }
-            // The stream is disposed right after decoding; GDI+ may need the stream for the
-            // image's life, so later use of the returned image can fail for some formats.
-            using (MemoryStream ms = new MemoryStream(rty))
+            // The stream is left open because GDI+ may need it for the image's whole life;
+            // it holds only managed memory and is released with the image.
+            MemoryStream ms = new MemoryStream(rty);
             {
                 return Image.FromStream(ms);
             }
