@@ -213,7 +213,7 @@ namespace Welroria.Controls.MultiplePaymentControl
                 // Rebuilds the remaining amount in the base currency from the recorded payments,
                 // treating Rate 0 as 1, then converts it to the chosen currency. For example, a
                 // total of 1000 with 200 already paid, switching to rate 20, shows 800 / 20 = 40.
-                RemainingTotal = ParaUstu ? payQuery.Total : payQuery.Total - Payments.Sum(a => (a.Total * (a.Rate == 0 ? 1 : a.Rate)));
+                RemainingTotal = ParaUstu ? payQuery.Total : payQuery.Total + KomisyonTutarYazilan - Payments.Sum(a => (a.Total * (a.Rate == 0 ? 1 : a.Rate)));
                 PayCurrency = null;
                 PayCurrency = Currency;
                 RemainingTotal = RemainingTotal / PayCurrency.Rate;
@@ -228,10 +228,10 @@ namespace Welroria.Controls.MultiplePaymentControl
 
         private void ParaUstuAktif()
         {
-            // In change mode PayCurrency becomes the rate-1 cash entry. It may be null if no such
-            // entry exists.
+            // In change mode PayCurrency becomes the rate-1 cash entry. Without one, a rate-1
+            // placeholder is used.
             ParaUstu = true;
-            PayCurrency = payQuery.Cash.Where(a => (a.Rate == 1)).FirstOrDefault();
+            PayCurrency = payQuery.Cash.Where(a => (a.Rate == 1)).FirstOrDefault() ?? new QCashSafe() { Rate = 1 };
 
             groupBox1.Text = "Para üstü";
             groupBox1.Location = new Point(0, groupBox1.Location.Y);
@@ -661,11 +661,11 @@ namespace Welroria.Controls.MultiplePaymentControl
             {
                 if (button.Text == Resources.Ekran_MultiplePay_Cari || button.Text == Resources.Ekran_MultiplePay_Virman)
                 {
-                    money *= PayCurrency.Rate;
+                    money *= (PayCurrency.Rate == 0 ? 1 : PayCurrency.Rate);
                     // Account and transfer postings are always recorded in the base currency. The
                     // amount and the remaining total are converted first, and the currency is then
                     // reset to rate 1. For example, 40 at rate 20 becomes 800.
-                    RemainingTotal *= PayCurrency.Rate;
+                    RemainingTotal *= (PayCurrency.Rate == 0 ? 1 : PayCurrency.Rate);
                     PayCurrency = payQuery.Cash.Where(a => a.Rate == 1).FirstOrDefault() ?? new QCashSafe() { Rate = 1 };
 
                     QPayCustomer Cust = Customer;
@@ -768,7 +768,7 @@ namespace Welroria.Controls.MultiplePaymentControl
                             // Cash overpayment switches to change mode. The change, converted to
                             // the base currency, becomes the new total and remaining amount to be
                             // paid out.
-                            payQuery.Total = (money - RemainingTotal) * PayCurrency.Rate;
+                            payQuery.Total = (money - RemainingTotal) * (PayCurrency.Rate == 0 ? 1 : PayCurrency.Rate);
                             RemainingTotal = payQuery.Total;//para üstünü muhasebileştir seçeneği aktifse ve para üstü varsa para üstü çıkıyor.
                             ParaUstuEnabled = true;//Para üstü aktif edilerek 3 noktalı ödemeye devam ediliyor.
                         }

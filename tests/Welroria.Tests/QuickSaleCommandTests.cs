@@ -723,6 +723,19 @@ namespace Welroria.Tests
             }
         }
 
+        [Fact]
+        public void AnAccountPaymentIsTakenInFullWhenTheBaseCashIsAtRateZero()
+        {
+            Open().Dispose();
+            PayResponse paid = null;
+            Answering(() => paid = Welroria.Services.AddonService.AddonService.MultiplePaymentService.Pay(new MultiplePayQuery
+            {
+                Total = 100, Date = DateTime.Now, Customer = new QPayCustomer { Name = "Deniz Market" }, CreditCards = new List<QCreditCardSafe>(),
+                Cash = new List<QCashSafe> { new QCashSafe { Name = "Kasa", CurrencySembol = "TL", Rate = 0 } }
+            }), f => Pay(f, "metroButtonCari", 100));
+            Assert.Equal(100, paid.Payments.Single().Total, 2);
+        }
+
         // ---- the screen and its dialogs ----
 
         /// <summary>The customer QS1 (made once), its id.</summary>
