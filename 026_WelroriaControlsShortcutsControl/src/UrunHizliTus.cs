@@ -100,14 +100,14 @@ namespace Welroria.Controls.ShortcutsControl
             }
             
 
+            string gosterilenAd = this.urunAdi;
             if (this._metniSatiraBolmeKarakterSayisi > 0)
             {
-                // urunAdi is overwritten with the wrapped text, so each later call wraps the
-                // already wrapped text again.
-                this.urunAdi = MetniSatirlaraBol(this._metniSatiraBolmeKarakterSayisi, this.urunAdi);
+                // urunAdi keeps the original text, so each call wraps it from the start.
+                gosterilenAd = MetniSatirlaraBol(this._metniSatiraBolmeKarakterSayisi, this.urunAdi);
             }
 
-            this.urunAciklama.Text = this.urunAdi;
+            this.urunAciklama.Text = gosterilenAd;
             // The same data goes on the tile, label and picture, so a click handler finds it
             // whichever one was clicked.
             ProductButtonProperty productButtonProperty = new ProductButtonProperty();
