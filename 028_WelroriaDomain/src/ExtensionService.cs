@@ -165,6 +165,11 @@ namespace Welroria.Domain
                     // installed".
                     System.Threading.Tasks.Task.Factory.StartNew(() => Import = new IImport()).ContinueWith(t =>
                     {
+                        if (t.IsFaulted)
+                        {
+                            System.Diagnostics.Trace.TraceError(t.Exception.ToString());
+                            return;
+                        }
                         ContinueImport();
                     });
                 }
@@ -189,6 +194,11 @@ namespace Welroria.Domain
             if (firstURL != "Welroria.Modules.LoginModule.dll")
                 System.Threading.Tasks.Task.Factory.StartNew(() => Import = new IImport(firstURL: null)).ContinueWith(t =>
                 {
+                    if (t.IsFaulted)
+                    {
+                        System.Diagnostics.Trace.TraceError(t.Exception.ToString());
+                        return;
+                    }
                     ContinueImport();
                 });
         }

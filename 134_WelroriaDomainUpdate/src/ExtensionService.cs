@@ -20,6 +20,11 @@ namespace Welroria.Domain.Update
                 {
                     Task.Factory.StartNew(() => Import = new IImport()).ContinueWith(t =>
                     {
+                        if (t.IsFaulted)
+                        {
+                            System.Diagnostics.Trace.TraceError(t.Exception.ToString());
+                            return;
+                        }
                         ContinueImport();
                     });
                 }
