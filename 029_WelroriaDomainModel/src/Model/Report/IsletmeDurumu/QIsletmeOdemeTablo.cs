@@ -136,9 +136,11 @@ namespace Welroria.Domain.Model.Model.Report.IsletmeDurumu
             get
             {
                 // Example: 100 paid after 10 days and 300 after 30 days gives (1000+9000)/400 =
-                // 25. If the list is empty or the amounts sum to zero, the division yields NaN or
-                // infinity.
-                return (int)Math.Round(Odemeler.Sum(a => a.OdemeTutar * a.Vade) / Odemeler.Sum(a => a.OdemeTutar), 2, MidpointRounding.AwayFromZero);
+                // 25. If the list is empty or the amounts sum to zero, the result is 0.
+                var toplamTutar = Odemeler.Sum(a => a.OdemeTutar);
+                if (toplamTutar == 0)
+                    return 0;
+                return (int)Math.Round(Odemeler.Sum(a => a.OdemeTutar * a.Vade) / toplamTutar, 2, MidpointRounding.AwayFromZero);
             }
         }
 
