@@ -31,8 +31,7 @@ namespace Welroria.Domain.Model
         }
 
         /// <summary>
-        /// PaymentList is never initialized by the constructor, so AddPayment throws until a list
-        /// is assigned.
+        /// PaymentList is initialized to an empty list by the constructor; a caller may replace it.
         /// </summary>
         private List<TaxPayment> _paymentList { get; set; }
         public List<TaxPayment> PaymentList
@@ -75,8 +74,9 @@ namespace Welroria.Domain.Model
         #endregion
         public Ticket()
         {
-            // Only the item list is created here; payments must be assigned by the caller.
+            // The item and payment lists are created here.
             TicketItems = new List<TicketItem>();
+            PaymentList = new List<TaxPayment>();
         }
     }
 }
