@@ -22,6 +22,7 @@ namespace Welroria.Modules.BartenderModule
         public Result BarcodePrinting(QBarcodePrinting printTemplate)
         {
             Result result = new Result();
+            BarTender.Application application = null;
 
             try
             {
@@ -29,7 +30,7 @@ namespace Welroria.Modules.BartenderModule
                 {
                     DataTable printingList = printTemplate.PrintingProductList;
 
-                    BarTender.Application application = BarTenderApplication.OpenApplication;
+                    application = BarTenderApplication.OpenApplication;
                     BarTender.Format format = application.Formats.Open(
                         printTemplate.DocumentDesign, false, "");
 
@@ -37,8 +38,7 @@ namespace Welroria.Modules.BartenderModule
                     application.Visible = false;
                     format.Printer = printTemplate.PrinterName;
 
-                    // Comma-separated prefixes; the first branch below checks the whole unsplit
-                    // string, the second checks each piece.
+                    // Comma-separated prefixes; both branches below check each piece.
                     List<string> yerliBarcodeBaslangic = printTemplate.YerliUretimBarkodBaslangic.Split(',').ToList();
 
                     Boolean formatChanged = false;
@@ -57,11 +57,12 @@ namespace Welroria.Modules.BartenderModule
                     {
                         string productBarcode = row[Resources.Sepet_Urun_Barkod].ToString();
 
-                        // A previous row switched designs, so reopen the base design before
-                        // choosing again.
-                        if (formatChanged)
+                        // A previous row switched designs, so reopen the base design at the start
+                        // of a label before choosing again.
+                        if (formatChanged && labelIndex == 0)
                         {
                             format = application.Formats.Open(printTemplate.DocumentDesign, false, "");
+                            formatChanged = false;
 
                             format.EnablePrompting = false;
                             application.Visible = false;
@@ -106,14 +107,14 @@ namespace Welroria.Modules.BartenderModule
                         if (!selected)
                         {
                             // Length design is used only when a prefix list is set, the barcode
-                            // does not start with that whole string, and no local-production
+                            // does not start with any listed prefix, and no local-production
                             // design exists for this length.
                             if (productBarcode.Length > 0 &&
                                 File.Exists(
                                     BarTenderApplication.BarcodeDesignURL(printTemplate.DocumentDesign,
                                         productBarcode.Length)) &&
                                 printTemplate.YerliUretimBarkodBaslangic.Length > 0 &&
-                                !productBarcode.StartsWith(printTemplate.YerliUretimBarkodBaslangic) &&
+                                !yerliBarcodeBaslangic.Any(a => productBarcode.StartsWith(a)) &&
                                 !File.Exists(
                                     BarTenderApplication.BarcodeDesignYerliUretimURL(printTemplate.DocumentDesign,
                                         productBarcode.Length)))
@@ -214,6 +215,16 @@ namespace Welroria.Modules.BartenderModule
             }
             catch (Exception ex)
             {
+                if (application != null)
+                {
+                    try
+                    {
+                        application.Quit(BarTender.BtSaveOptions.btDoNotSaveChanges);
+                    }
+                    catch
+                    {
+                    }
+                }
                 result.Successful = false;
                 result.ErrorMessage = ex.Message;
                 Logger.WriteLog(ex, "BarcodePrinting", null, true);
