@@ -136,15 +136,16 @@ namespace Welroria.Modules.BekoModule
 
                 SelectedTicket = ticket;
 
-                // Resume path. If the device still reports the saved receipt and its net total
-                // equals the saved ticket total, the sale is treated as already paid and is only
-                // closed.
+                // Resume path. If the device still reports the saved receipt, its net total
+                // equals the saved ticket total and the saved payments cover it, the sale is
+                // treated as already paid and is only closed.
                 if (receiptId != -1)
                 {
                     SaleReceiptDetails outDetails = new SaleReceiptDetails();
                     ARStatus stat = controller.getSaleReceiptDetails(receiptId, ref outDetails);
 
-                    if (TempReceiptInfo.TempTicket != null && outDetails.net_total == TempReceiptInfo.TempTicket.Total && stat == ARStatus.ERROR_OK)
+                    if (TempReceiptInfo.TempTicket != null && outDetails.net_total == TempReceiptInfo.TempTicket.Total && stat == ARStatus.ERROR_OK &&
+                        TempReceiptInfo.TempPayment != null && TempReceiptInfo.TempPayment.Sum(x => x.Total) >= outDetails.net_total)
                     {
                         CloseReceipt();
                         processResponse.Successful = true;
@@ -159,11 +160,11 @@ namespace Welroria.Modules.BekoModule
                 if (response.Successful)
                 {
                     // Payments the device has already accepted are removed from the ticket so they
-                    // are not charged again. Each saved payment removes at most one entry with the
-                    // same type and amount.
+                    // are not charged again. Each saved non-cash payment removes at most one entry
+                    // with the same type and amount.
                     if (TempReceiptInfo != null && TempReceiptInfo.TempPayment != null)
                     {
-                        foreach (var item in TempReceiptInfo.TempPayment)
+                        foreach (var item in TempReceiptInfo.TempPayment.Where(x => x.PaymentType != 0))
                         {
                             var dpayment = ticket.PaymentList.Where(x => x.PaymentType == item.PaymentType && x.Total == item.Total).FirstOrDefault();
 
@@ -179,7 +180,8 @@ namespace Welroria.Modules.BekoModule
                         {
                             var d = TempReceiptInfo.TempPayment.Where(x => x.PaymentType == 0).Sum(x => x.Total);
                             SelectedTicket.PaymentList.RemoveAll(x => x.PaymentType == 0);
-                            SelectedTicket.PaymentList.Add(new TaxPayment { Name = Resources.Nakit, PaymentType = 0, PayResultCheck = true, Total = NCountSubTotal - d });
+                            if (NCountSubTotal - d > 0)
+                                SelectedTicket.PaymentList.Add(new TaxPayment { Name = Resources.Nakit, PaymentType = 0, PayResultCheck = true, Total = NCountSubTotal - d });
                         }
                     }
 
@@ -477,7 +479,11 @@ namespace Welroria.Modules.BekoModule
 
                 // Storing the new id also writes it to the temp file through the property setter.
                 if (result != -1)
+                {
                     receiptId = result;
+                    TempReceiptInfo.TempTicket = SelectedTicket;
+                    SaveTempReceipt();
+                }
 
                 // An invoice number in "prefix-number" form prints bill info. Example: "A12-345"
                 // gives the prefix "A12" and the bill number 345. A number that cannot be parsed
@@ -625,6 +631,9 @@ namespace Welroria.Modules.BekoModule
                             if (result != ARStatus.ERROR_OK)
                                 processResponse.ErrorMesssage = string.Format("Error: {0} => {1}", result, controller.strerror(result));
                         }
+
+                        if (processResponse.ErrorMesssage != null)
+                            controller = null;
                     }
 
                     if (processResponse.ErrorMesssage == null)
