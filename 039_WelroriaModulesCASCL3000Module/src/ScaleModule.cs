@@ -54,11 +54,12 @@ namespace Welroria.Modules.CASCL3000Module
                         Translate.ToInt(barcode.Substring(0, 2));
                         barcode = barcode.Substring(2, 5);
                     }
-                    // The PLU comes from the full Barkod minus its first character, not from the
-                    // shortened product code. If that text is not a number, the PLU is -1.
-                    if (!(int.TryParse(p.Barkod.Substring(1), out plu)))
+                    // The PLU comes from the shortened product code for a 7-character barcode,
+                    // otherwise from Barkod minus its first character. If that text is not a
+                    // number that fits, the product's position in the list is used.
+                    if (!(int.TryParse(barcode == p.Barkod ? p.Barkod.Substring(1) : barcode, out plu)))
                     {
-                        plu = -1;
+                        plu = index;
                     }
                     // The "%" multiplies the price by 100 and is then removed, giving an 8-digit
                     // price in hundredths: 12.5 becomes "000012%50", then "00001250".

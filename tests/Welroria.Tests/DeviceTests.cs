@@ -354,9 +354,10 @@ namespace Welroria.Tests
                 return File.ReadAllLines("CSV.csv", System.Text.Encoding.GetEncoding(28591)).ToList();
             }
 
-            // CL3000: department, PLU (the barcode less its first digit), type (Alan2 "2": by
-            // piece), item code (the last five digits of a seven-digit barcode), name, price, life.
-            Assert.Equal(new[] { "1;2345;1;12345;Beyaz Peynir;00001250;7", "1;800042;2;00042;Süt;00123456;" },
+            // CL3000: department, PLU (the barcode less its first digit; for a seven-digit barcode,
+            // its item code), type (Alan2 "2": by piece), item code (the last five digits of a
+            // seven-digit barcode), name, price, life.
+            Assert.Equal(new[] { "1;2345;1;12345;Beyaz Peynir;00001250;7", "1;42;2;00042;Süt;00123456;" },
                 Export("Welroria.Modules.CASCL3000Module.dll").Skip(3).Take(2));
 
             // CAS: the tab-separated PLU text in Terazi/CAS, and the table: PLU no (else the item
