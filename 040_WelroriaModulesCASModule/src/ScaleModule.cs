@@ -88,10 +88,12 @@ namespace Welroria.Modules.CASModule
                     yazi = yazi + SetText(item.Raf_Omru, 3, false) + "\t";
                     yazi = yazi + SetText("", 4, false) + "\t";
 
-                    // With a null barcode the field and its tab are left out, so the flag code
-                    // moves one column to the left on that line.
+                    // With a null barcode the field is written blank, so the flag code stays in
+                    // its own column on that line.
                     if (barcode != null)
                         yazi = yazi + SetText(barcode, 5, false) + "\t";
+                    else
+                        yazi = yazi + SetText("", 5, false) + "\t";
 
                     yazi = yazi + SetText(flagCode.ToString(), 3, false) + "\t";
 
