@@ -472,6 +472,8 @@ namespace Welroria.Modules.CekSenetModule
                                 else
                                 {
                                     WelroriaMessage.Show(this, Resources.CokluOdemeKasatespit);
+                                    Wait.Close();
+                                    return;
                                 }
                                 break;
                             default:
@@ -487,8 +489,8 @@ namespace Welroria.Modules.CekSenetModule
                                 break;
                         }
 
-                        // The transfer is sent even when no cash box or customer was chosen. In
-                        // that case KasaAdi stays "" and Cari_Id stays 0.
+                        // The transfer is sent even when no customer was chosen. In
+                        // that case Cari_Id stays 0.
                         var sonuc = CEK_SENET.PaymentTransferSafe(new QCekSenetPaymentTransferSafe() { CekSenet_Id = SeciliSatir.Id, KasaAdi = KasaAdi, Cari_Id = Cari_Id });
                         if (sonuc.Successful)
                         {
