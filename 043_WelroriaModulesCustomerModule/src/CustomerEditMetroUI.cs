@@ -336,7 +336,11 @@ namespace Welroria.Modules.CustomerModule
                 using (MemoryStream ms = new MemoryStream())
                 {
                     renderer.WriteToStream(qrCode.Matrix, System.Drawing.Imaging.ImageFormat.Bmp, ms);
-                    pictureBox2.Image = (Bitmap)System.Drawing.Image.FromStream(ms);
+                    ms.Position = 0;
+                    using (Image image = System.Drawing.Image.FromStream(ms))
+                    {
+                        pictureBox2.Image = new Bitmap(image);
+                    }
                 }
             }
             catch (Exception)
