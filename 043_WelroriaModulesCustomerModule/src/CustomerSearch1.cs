@@ -131,6 +131,7 @@ namespace Welroria.Modules.CustomerModule
 
                 // Restores the row that was edited (see metroEditButton_Click) after the reload.
                 // The index is positional, so it points at whatever row now sits at that position.
+                if (CurrentRowIndex >= metroCustomerList.Rows.Count) CurrentRowIndex = null;
                 if (CurrentRowIndex.HasValue)
                 {
                     metroCustomerList.Rows[CurrentRowIndex.Value].Selected = true;
@@ -235,6 +236,7 @@ namespace Welroria.Modules.CustomerModule
             // checks are skipped.
             if (e.KeyData == Keys.F11)
             {
+                if (SelectedCustomer == null) return;
                 if (AppServices.DocumentDetailModule != null)
                     AppServices.DocumentDetailModule.OpenModule(new QDocumentDetailProperty
                     {
@@ -397,6 +399,7 @@ namespace Welroria.Modules.CustomerModule
                 if (metroTextBox.Text.Length == 0)
                 {
                     metroTextBox.Text = "*";
+                    RefreshData();
                 }
                 else
                 {
@@ -418,7 +421,7 @@ namespace Welroria.Modules.CustomerModule
                 if (response.Successful)
                 {
                     WelroriaMessage.PopUpMessage(Resources.PopupBilgi, Resources.Message_IslemBasarili);
-                    metroTextBox_KeyDown(this, new KeyEventArgs(Keys.Return));
+                    RefreshData();
                 }
                 else
                 {
@@ -855,6 +858,7 @@ namespace Welroria.Modules.CustomerModule
 
         private void cARİANALİZRAPORUToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (SelectedCustomer == null) return;
             if (AddonService.ProductDetailReportView != null)
             {
                 AddonService.ProductDetailReportView.OpenView(new QProductDetailViewQuery()
@@ -1248,6 +1252,7 @@ namespace Welroria.Modules.CustomerModule
 
         private void toolCariEkstre_Click(object sender, EventArgs e)
         {
+            if (SelectedCustomer == null) return;
             if (AppServices.DocumentDetailModule != null)
             {
                 AppServices.DocumentDetailModule.OpenModule(new QDocumentDetailProperty()
@@ -1339,6 +1344,7 @@ namespace Welroria.Modules.CustomerModule
         /// </summary>
         private void pARABİRİMİDEĞİŞTİRToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (SelectedCustomer == null) return;
             var doviz = PARA_BIRIMI.AllRead("");
             string result = AddonService.OptionsView.OpenDynamicOptions(doviz.Select(a => a.Para_Birimi_Ad).ToList());
             if (result == null) return;
