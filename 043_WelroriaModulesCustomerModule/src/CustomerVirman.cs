@@ -48,7 +48,8 @@ namespace Welroria.Modules.CustomerModule
         {
             if (e.KeyData == System.Windows.Forms.Keys.Return)
             {
-                if (FocusWorkflows.Next(this, (System.Windows.Forms.Control)sender) && AddonService.InvoiceView != null)
+                double tutar;
+                if (FocusWorkflows.Next(this, (System.Windows.Forms.Control)sender) && AddonService.InvoiceView != null && double.TryParse(metroTutar.Text, out tutar))
                 {
                     var mrkz = SORUMLULUK_MERKEZI.Getir(null);
 
@@ -104,7 +105,7 @@ namespace Welroria.Modules.CustomerModule
                             Kur = Kur,
                             KCariKod = metroKaynakCariKod.Text,
                             HCariKod = metroHedefCariKod.Text,
-                            Tutar = System.Convert.ToDouble(metroTutar.Text),
+                            Tutar = tutar,
                             FaturaBilgi = findedInvoice
                         });
                         if (response.Successful)

@@ -115,6 +115,8 @@ namespace Welroria.Tests
                 ProductTests.Field<Control>(form, "metroKaynakCariKod").Text = "VRM1";
                 ProductTests.Field<Control>(form, "metroHedefCariKod").Text = "VRM2";
                 var amount = ProductTests.Field<Control>(form, "metroTutar");
+                // Enter before an amount is typed: nothing is asked and nothing recorded.
+                Assert.Empty(Dialogs.Answer(() => Call(form, "metroTutar_KeyDown", amount, new KeyEventArgs(Keys.Return))));
                 amount.Text = "300";
                 // Enter on the amount: the invoice details dialog, then the dollar rate (30 proposed), both confirmed.
                 var dialogs = Dialogs.Answer(() => Call(form, "metroTutar_KeyDown", amount, new KeyEventArgs(Keys.Return)));
