@@ -156,13 +156,15 @@ namespace Welroria.Modules.CustomerPriceModule
             }
         }
         /// <summary>
-        /// Every key the form sees is run through the shared handler before normal routing.
+        /// Every key the form sees is run through the shared handler before normal routing,
+        /// except while the code box or the price box has focus, whose own KeyDown runs it.
         /// Returning false lets the key still reach the focused control and its KeyDown
         /// subscribers.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            CustomerPriceView_KeyDown(null, new KeyEventArgs(keyData));
+            if (!proTextBox1.ProText.ContainsFocus && !metroTextBox.ContainsFocus)
+                CustomerPriceView_KeyDown(null, new KeyEventArgs(keyData));
             return false;
         }
         public void SetMessage(string message)
