@@ -349,7 +349,7 @@ namespace Welroria.Modules.CustomerZReportModule
                     }
                 }
             }
-            if (e.KeyData == Keys.F6)
+            if (e.KeyData == Keys.F6 && AddonService.ProductReportZModule != null)
             {
                 // Marka
                 QZMarkaResponse markalar = AddonService.ProductReportZModule.GetMarka();
@@ -548,11 +548,15 @@ namespace Welroria.Modules.CustomerZReportModule
         }
         /// <summary>
         /// Routes every command key to the dispatcher so the shortcuts work whatever child control
-        /// has focus. The base handler still runs afterward.
+        /// has focus. Function keys stop here; for other keys the base handler still runs afterward.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             Form_KeyDown(this, new KeyEventArgs(keyData));
+            if (keyData >= Keys.F1 && keyData <= Keys.F24)
+            {
+                return true;
+            }
             return base.ProcessCmdKey(ref msg, keyData);
         }
         /// <summary>
@@ -715,9 +719,11 @@ namespace Welroria.Modules.CustomerZReportModule
             if (CariSorumluId != null)
             {
                 CariSorumluId = null;
+                metroLabelSorumlu.Text = "";
                 return;
             }
 
+            if (AddonService.ProductReportZModule == null) return;
             QZUserResponse response = AddonService.ProductReportZModule.GetUsers();
             if (response.Successful)
             {
