@@ -45,10 +45,11 @@ namespace Welroria.Modules.DocumentDetailModule
                     SelectedDocument.DocumentProductDetail = documentDetail.DocumentProductDetail;
                 }
 
-                // If the report returned no counting list, the method returns here with the wait
-                // dialog still shown.
+                // If the report returned no counting list, the wait dialog is closed and the
+                // method returns here.
                 if (SelectedDocument.DocumentCountingDetails == null)
                 {
+                    Services.Message.Wait.Close();
                     return;
                 }
 
