@@ -143,8 +143,8 @@ namespace Welroria.Modules.DocumentDetailModule
                 #region Export Bölümü
 
                 // Wait.Show runs before the module check, so every path must reach Wait.Close at
-                // the end of this block. The early return on a missing product selection exits
-                // while the wait dialog is still open.
+                // the end of this block. The early return on a missing product selection closes
+                // the wait dialog first.
                 Wait.Show();
                 if (AppServices.ExportModule != null)
                 {
@@ -172,6 +172,7 @@ namespace Welroria.Modules.DocumentDetailModule
                                 if (metroProductDetail.DataSource == null && metroDocumentDetail.SelectedRows.Count == 1)
                                 {
                                     WelroriaMessage.Show(this, Resources.ErrorMessage_SatirSeciniz);
+                                    Wait.Close();
                                     return;
                                 }
                                 // A non-null productDetail means the lower grid holds
@@ -257,11 +258,14 @@ namespace Welroria.Modules.DocumentDetailModule
                     isayac++;
                 }
 
-                // Rows[0] is read without checking for an empty grid. Selecting the first row and
+                // Rows[0] is read only when the grid has rows. Selecting the first row and
                 // calling the click handler loads its product lines, so the product grid has
                 // columns to read below.
-                metroDocumentDetail.Rows[0].Selected = true;
-                Grid_CellClick(this, null);
+                if (metroDocumentDetail.Rows.Count > 0)
+                {
+                    metroDocumentDetail.Rows[0].Selected = true;
+                    Grid_CellClick(this, null);
+                }
 
                 #endregion Evrak
 
