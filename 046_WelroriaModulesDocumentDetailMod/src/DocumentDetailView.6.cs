@@ -360,10 +360,10 @@ namespace Welroria.Modules.DocumentDetailModule
                     {
                         // The invoice number is split on '-' into series and sequence, e.g.
                         // "ABC-123" gives "ABC" and "123". A number without '-' has no second part
-                        // and throws here.
+                        // and gets an empty sequence.
                         string[] value = item.InvoiceNumber.Split('-');
                         SeriNo = value[0];
-                        SiraNo = value[1];
+                        SiraNo = value.Length > 1 ? value[1] : "";
                     }
 
                     // Lines are loaded lazily and stored back on the item, so the next export of
