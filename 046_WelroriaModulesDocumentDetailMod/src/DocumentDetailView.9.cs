@@ -154,6 +154,7 @@ namespace Welroria.Modules.DocumentDetailModule
                     else if (cashSafeList.Count == 0 && creditCards.Count == 0 && cariMi == null)
                     {
                         //ödeme servisi göndermeye gerek kalmaz hareketi kaydedilmeyecek.
+                        return;
                     }
                     else
                     {
