@@ -236,6 +236,11 @@ namespace Welroria.Modules.DocumentDetailModule
                         {
 
                             bool TahsilatTip = true;
+                            if (AddonService.OptionsView == null)
+                            {
+                                WelroriaMessage.Show(this, Localization.Properties.Resources.ErrorMessage_ModuleNotInstalled);
+                                return;
+                            }
                             List<string> KasaAdi = Dao.Query<TBL_KASA>(x => x.Id == KasaId).Select(x => x.KasaAdi).ToList();
                             // The picker offers only the register already chosen; a null or empty
                             // answer stops the save.
