@@ -47,6 +47,11 @@ namespace Welroria.Modules.DocumentDetailModule
         /// </summary>
         private int index = 0;
 
+        /// <summary>
+        /// Set when the amount box is edited, cleared when the amount is committed.
+        /// </summary>
+        private bool miktarDegisti = false;
+
         private int? Depo_Id = null;
 
         private int? Cari_Id = null;
@@ -325,6 +330,8 @@ namespace Welroria.Modules.DocumentDetailModule
             // All three amount controls have this handler on TextChanged, so editing any of them
             // updates it.
             metroKalanMiktar.Text = Translate.ToQuantity(Translate.ToDouble(metroMiktar.Text) - (Translate.ToDouble(metroKarsilanacakMiktar.Text) + Translate.ToDouble(metroKarsilananMiktar.Text))).ToString();
+            if (sender == metroKarsilanacakMiktar)
+                miktarDegisti = true;
         }
 
         private void metroKarsilanacakMiktar_KeyDown(object sender, KeyEventArgs e)
@@ -336,6 +343,7 @@ namespace Welroria.Modules.DocumentDetailModule
                 // Stores the label's text back on the row, reparsed through ToQuantity.
                 SelectedProduct.Karsilanan_Miktar = Translate.ToQuantity(metroKarsilananMiktar.Text);
                 SelectedProduct.Karsilanacak_Miktar = Translate.ToQuantity(metroKarsilanacakMiktar.Text);
+                miktarDegisti = false;
                 index++;
                 if (metroDocumentDetail.Rows.Count > index)
                 {
@@ -393,8 +401,10 @@ namespace Welroria.Modules.DocumentDetailModule
 
         private void metroKarsilanacakMiktar_Leave(object sender, EventArgs e)
         {
-            // Any focus loss commits the typed amounts to the current row and moves to the next
-            // row, the same as pressing Enter.
+            // Focus loss after an edit commits the typed amounts to the current row and moves to
+            // the next row, the same as pressing Enter.
+            if (!miktarDegisti)
+                return;
             metroKarsilanacakMiktar_KeyDown(this, new KeyEventArgs(Keys.Return));
         }
 
