@@ -238,6 +238,13 @@ namespace Welroria.Modules.DocumentDetailModule
                 return;
             }
 
+            var mevcutVardiya = Dao.Query<TBL_VARDIYA_HAREKET>(a => a.Id == SeciliVardiya.Vardiya_Id).FirstOrDefault();
+            if (mevcutVardiya != null && mevcutVardiya.Onay_Kullanici_Id != null)
+            {
+                WelroriaMessage.Show(this, "Vardiya onaylanmış. Tekrar onaylanamaz.");
+                return;
+            }
+
             var onaylanannakit = Translate.ToDouble(metroOnaylananNakit.Text);
             var onaylananKredikarti = Translate.ToDouble(metroOnaylananKredi.Text);
 

@@ -291,7 +291,7 @@ namespace Welroria.Tests
             }
 
             Welroria.Modules.DocumentDetailModule.Vardiya.QVardiya listed = null;
-            List<string> unfinished = null, ended = null, noAmount = null;
+            List<string> unfinished = null, ended = null, noAmount = null, approved = null;
             using (var view = DocumentBrowserTests.Shown())
                 Run(() => CustomerTests.Call(view, "vARDİYADETAYLARIToolStripMenuItem_Click", view, EventArgs.Empty), f =>
                 {
@@ -308,6 +308,10 @@ namespace Welroria.Tests
                             ended = Run(() => CustomerTests.Call(screen, "metroVardiyaBitir_Click", screen, EventArgs.Empty), g => false);
                             CustomerTests.Call(screen, "metroTarih_Click", screen, EventArgs.Empty);
                             noAmount = Run(() => CustomerTests.Call(screen, "Onayla_Click", screen, EventArgs.Empty), g => false);
+                            // Approved with the shift's cash; approving it again is refused.
+                            ProductTests.Field<Control>(screen, "metroOnaylananNakit").Text = total.ToString();
+                            approved = Run(() => CustomerTests.Call(screen, "Onayla_Click", screen, EventArgs.Empty), g => false);
+                            approved.AddRange(Run(() => CustomerTests.Call(screen, "Onayla_Click", screen, EventArgs.Empty), g => false));
                         }
                         finally { screen.Close(); }
                     }));
@@ -320,6 +324,7 @@ namespace Welroria.Tests
             Assert.Equal(new[] { Welroria.Localization.Properties.Resources.Message_IslemBasarili }, ended);
             Assert.NotNull(Dao.Single<Welroria.Infrastructure.Data.Model.TBL_VARDIYA_HAREKET>(x => x.Id == shift).Bitis_Tarih);
             Assert.Equal(new[] { Welroria.Localization.Properties.Resources.ErrorMessage_KasaKayitlari_Tutar }, noAmount);
+            Assert.Equal(new[] { Welroria.Localization.Properties.Resources.Message_IslemBasarili, "Vardiya onaylanmış. Tekrar onaylanamaz." }, approved);
         }
 
         [Fact]
