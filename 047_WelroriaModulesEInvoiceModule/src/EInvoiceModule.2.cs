@@ -337,7 +337,7 @@ namespace Welroria.Modules.EInvoiceModule
                                                                         {
                                                                             customer.Alias = "";
                                                                         }
-                                                                        if (postaKutulari.Where(r => r.ToLower() == customer.Alias.ToLower()).Count() == 0 && postaKutulari.Where(r => customer.Alias == "e-FATURA" || customer.Alias == "e-ARŞİV" || r.Contains(customer.Alias)).Count() == 0)
+                                                                        if (postaKutulari.Where(r => r.ToLower() == customer.Alias.ToLower()).Count() == 0 && postaKutulari.Where(r => customer.Alias == "e-FATURA" || customer.Alias == "e-ARŞİV" || (customer.Alias != "" && r.Contains(customer.Alias))).Count() == 0)
                                                                         {
                                                                             if (taxInfoAliasCodesCount == 1)
                                                                             {
@@ -954,7 +954,7 @@ namespace Welroria.Modules.EInvoiceModule
                                                             {
                                                                 Satici_StokKodu = UrunTedarikciKodu,
                                                                 LotNumarasi = LotKodu,
-                                                                IskontoOran = urunHareket.Iskonto_Tutar / ((urunHareket.IskontoKDVDahil ? urunHareket.Orj_Fiyat_VergiDahil : urunHareket.Orj_Fiyat) * urunHareket.Ana_Miktar) * 100.0,
+                                                                IskontoOran = urunHareket.Iskonto_Tutar / (urunHareket.IskontoKDVDahil ? urunHareket.Orj_Fiyat_VergiDahil * urunHareket.Ana_Miktar : urunHareket.Orj_Fiyat * urunHareket.Evrak_Miktar) * 100.0,
                                                                 SeriNumaralari = SeriNumaralari,
                                                                 IstisnaAdi = (urunHareket.Kdv_Oran == 0 || Math.Round(urunHareket.Kdv_Tutar, 2) == 0) ? (IstisnaKodu == null ? "" : istisnaKodlari.Where(a => a.Istisna_Kodu.StartsWith(IstisnaKodu)).Select(a => a.Istisna_Adi).FirstOrDefault()) : "",
                                                                 IstisnaKodu = urunHareket.Kdv_Oran > 0 && Math.Round(urunHareket.Kdv_Tutar, 2) > 0 && !IstisnaKodu.StartsWith("7") ? "" : IstisnaKodu,
@@ -1037,7 +1037,7 @@ namespace Welroria.Modules.EInvoiceModule
                                                                             // global parameters. A part after the dash that does
                                                                             // not parse leaves the counter unchanged.
                                                                             var seri = (evrak.Evrak_Tipi == (int)EVRAK_TURLERI.MUSTAHSIL ? eMustahsilSeri : eArsivSeri).Split('-');
-                                                                            if (int.TryParse(seri[1], out lastFatura))
+                                                                            if (seri.Length > 1 && int.TryParse(seri[1], out lastFatura))
                                                                             {
                                                                                 if (isTerminalBaseseFatura)
                                                                                 {
@@ -1080,9 +1080,9 @@ namespace Welroria.Modules.EInvoiceModule
                                                                             // service built from another series therefore leaves
                                                                             // the local counter unchanged. The archive and
                                                                             // producer-receipt branch above has no such check.
-                                                                            if (seri[0] == invoiceResult.FaturaNo.Substring(0, 3) && int.TryParse(seri[1], out lastFatura1))
+                                                                            if (seri.Length > 1 && seri[0] == invoiceResult.FaturaNo.Substring(0, 3) && int.TryParse(seri[1], out lastFatura1))
                                                                             {
-                                                                                if (isTerminalBaseseFatura)
+                                                                                if (isTerminalBaseseFatura && isIrsaliye == false)
                                                                                 {
                                                                                     terminal.eFaturaSeriSira = seri[0] + "-" + (lastFatura1 + 1);
                                                                                     var wstx = WorkspaceFactory.Create();
@@ -1161,12 +1161,13 @@ namespace Welroria.Modules.EInvoiceModule
                                                     }
                                                     else
                                                     {
-                                                        var phno = "";
+                                                        var phno = isUsePrintedInvoice ? invoice.Header.FaturaNo : "";
                                                         // An offline number is built from the upper-cased
                                                         // prefix, the working year and the formatted running
-                                                        // number. Numbers of 11 or more characters leave
+                                                        // number. A number already saved on the document is
+                                                        // kept; other numbers of 11 or more characters leave
                                                         // phno empty.
-                                                        if (invoice.Header.FaturaNo.Length < 11)
+                                                        if (isUsePrintedInvoice == false && invoice.Header.FaturaNo.Length < 11)
                                                         {
                                                             var FaturaNoSplit = invoice.Header.FaturaNo.Split('-');
                                                             phno = $"{FaturaNoSplit[0].ToUpper()}{invoice.Header.CalismaYili}{GetInvoiceNo(FaturaNoSplit[1])}";
@@ -1181,11 +1182,11 @@ namespace Welroria.Modules.EInvoiceModule
                                                         // document row is saved.
                                                         if (wst.CommitChanges())
                                                         {
-                                                            if (customer.FaturaTipi == EInvoicePrintType.PaperInvoice)
+                                                            if (isUsePrintedInvoice == false && customer.FaturaTipi == EInvoicePrintType.PaperInvoice)
                                                             {
                                                                 var lastFatura1 = 0;
                                                                 var seri = (evrak.Evrak_Tipi == (int)EVRAK_TURLERI.MUSTAHSIL ? eMustahsilSeri : eArsivSeri).Split('-');
-                                                                if (int.TryParse(seri[1], out lastFatura1))
+                                                                if (seri.Length > 1 && int.TryParse(seri[1], out lastFatura1))
                                                                 {
                                                                     if (isTerminalBaseseFatura)
                                                                     {
@@ -1217,14 +1218,14 @@ namespace Welroria.Modules.EInvoiceModule
                                                                     }
                                                                 }
                                                             }
-                                                            if (customer.FaturaTipi == EInvoicePrintType.PrintedEInvoice)
+                                                            if (isUsePrintedInvoice == false && customer.FaturaTipi == EInvoicePrintType.PrintedEInvoice)
                                                             {
                                                                 var lastFatura1 = 0;
                                                                 var isIrsaliye = evrak.Evrak_Tipi == (int)EVRAK_TURLERI.CIKIS_IRSALIYE;
                                                                 var seri = (isIrsaliye ? eIrsaliyeSeri : eFaturaSeri).Split('-');
-                                                                if (int.TryParse(seri[1], out lastFatura1))
+                                                                if (seri.Length > 1 && int.TryParse(seri[1], out lastFatura1))
                                                                 {
-                                                                    if (isTerminalBaseseFatura)
+                                                                    if (isTerminalBaseseFatura && isIrsaliye == false)
                                                                     {
                                                                         terminal.eFaturaSeriSira = seri[0] + "-" + (lastFatura1 + 1);
                                                                         var wstx = WorkspaceFactory.Create();
