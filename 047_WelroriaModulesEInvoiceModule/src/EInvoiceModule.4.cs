@@ -245,9 +245,9 @@ namespace Welroria.Modules.EInvoiceModule
 
                                 // Spreads the line's surcharge over the main-unit quantity.
                                 // Example: a surcharge of 6 on 2 document units with
-                                // AnaBirimMiktar 12 adds 36. If EvrakMiktar is 0, this is a
+                                // AnaBirimMiktar 12 adds 0.25. If EvrakMiktar is 0, this is a
                                 // division by zero.
-                                var edArttirimPrice = ieq.ArttirimTutar / ieq.EvrakMiktar * ieq.AnaBirimMiktar;
+                                var edArttirimPrice = ieq.ArttirimTutar / ieq.EvrakMiktar / ieq.AnaBirimMiktar;
                                 edUnitPrice += edArttirimPrice;
                                 sProducts.Add(new QProduct
                                 {
