@@ -144,10 +144,10 @@ namespace Welroria.Modules.EInvoiceModule
 
             return new RTaxAliasCodeResponse
             {
-                EIrsaliyeAlias = qCariAliasGetir.CariBilgi.EIrsaliyeAlias ?? new List<string>(),
-                ErrorMessage = qCariAliasGetir.HataMesaj != null ? qCariAliasGetir.CariBilgi.CariUnvan : null,
-                AliasCodes = qCariAliasGetir.CariBilgi.Alias,
-                Unvan = qCariAliasGetir.CariBilgi.CariUnvan
+                EIrsaliyeAlias = qCariAliasGetir.CariBilgi?.EIrsaliyeAlias ?? new List<string>(),
+                ErrorMessage = qCariAliasGetir.HataMesaj != null ? qCariAliasGetir.HataMesaj : null,
+                AliasCodes = qCariAliasGetir.CariBilgi?.Alias,
+                Unvan = qCariAliasGetir.CariBilgi?.CariUnvan
             };
         }
 
