@@ -26,8 +26,8 @@ namespace Welroria.Modules.EInvoiceModule
                 GondericiEtiketi = AppServices.ParametreService.GondericiEtiketi,
                 PostaKutusuEtiketi = AppServices.ParametreService.PostaKutusuEtiketi,
                 VergiNumarasi = AppServices.AktifSube.VergiNumarasi,
-                KullaniciAdi = printType == EInvoicePrintType.EInvoice ? AppServices.ParametreService.EArsivKullaniciAdi : AppServices.ParametreService.EFaturaKullaniciAdi,
-                KullaniciSifre = printType == EInvoicePrintType.EInvoice ? AppServices.ParametreService.EArsivKullaniciSifre : AppServices.ParametreService.EFaturaKullaniciSifre,
+                KullaniciAdi = printType == EInvoicePrintType.EInvoice ? AppServices.ParametreService.EFaturaKullaniciAdi : AppServices.ParametreService.EArsivKullaniciAdi,
+                KullaniciSifre = printType == EInvoicePrintType.EInvoice ? AppServices.ParametreService.EFaturaKullaniciSifre : AppServices.ParametreService.EArsivKullaniciSifre,
                 Entegrator = AppServices.ParametreService.EFaturaEntegrator
 
             };
