@@ -134,7 +134,7 @@ namespace Welroria.Modules.EInvoiceStatusModule
         /// </summary>
         private void metroInvoiceList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (SelectedInvoice == null) return;
+            if (SelectedInvoice == null || e.RowIndex < 0) return;
             SelectRowIndex = e.RowIndex;
             BindProductData(SelectedInvoice);
         }
@@ -245,14 +245,14 @@ namespace Welroria.Modules.EInvoiceStatusModule
                 AddonService.ExportModule.Export<QGetEInvoice>(Invoices, "", GridViewTemplate.ViewColumnNames(metroInvoiceList), new string[] { "" });
             }
             // Outgoing invoices with an empty response status print as a plain PDF. Every other
-            // case prints with the response included. EInvoiceQuery must be non-null here. A
+            // case prints with the response included. A null EInvoiceQuery takes the incoming branch. A
             // CevapDurumu of null does not equal "" and takes the response variant.
             if (e.KeyData == Keys.F5)
             {
                 if (SelectedInvoice == null) return;
                 RGetEInvoiceHtmlResponse EInvoiceHtml = AddonService.EInvoiceOperationModule.GetEInvoiceHtml(new QEInvoiceDetailQuery
                 {
-                    InvoicePrintType = EInvoiceQuery.GidenFaturalar == true ? SelectedInvoice.CevapDurumu == "" ? EInvoicePrintType.PDF : EInvoicePrintType.PDFResponse : EInvoicePrintType.PDFResponse,
+                    InvoicePrintType = EInvoiceQuery != null && EInvoiceQuery.GidenFaturalar == true ? SelectedInvoice.CevapDurumu == "" ? EInvoicePrintType.PDF : EInvoicePrintType.PDFResponse : EInvoicePrintType.PDFResponse,
                     UniqueId = SelectedInvoice.UniqueId
                 });
                 if (EInvoiceHtml.Successful)
@@ -272,11 +272,12 @@ namespace Welroria.Modules.EInvoiceStatusModule
                     // Accept and reject apply only to incoming invoices. Rejecting needs a
                     // confirmation dialog, while accepting (F7) sends at once. Neither action
                     // reloads the list, and the message tells the user to press F1.
-                    if (EInvoiceQuery.GidenFaturalar == true)
+                    if (EInvoiceQuery != null && EInvoiceQuery.GidenFaturalar == true)
                     {
                         WelroriaMessage.Show(this, "Giden faturalar reddedilemez.");
                         return;
                     }
+                    if (SelectedInvoice == null) return;
 
                     if (WelroriaMessage.Show(this, "Fatura reddedilecektir. Kabul ediyormusunuz?", "Bilgi") == DialogResult.OK)
                     {
@@ -306,11 +307,12 @@ namespace Welroria.Modules.EInvoiceStatusModule
             {
                 if (AddonService.EInvoiceOperationModule != null)
                 {
-                    if (EInvoiceQuery.GidenFaturalar == true)
+                    if (EInvoiceQuery != null && EInvoiceQuery.GidenFaturalar == true)
                     {
                         WelroriaMessage.Show(this, "Giden faturalar onaylanamaz.");
                         return;
                     }
+                    if (SelectedInvoice == null) return;
 
                     REInvoiceAcceptReject InvoiceAcceptReject = AddonService.EInvoiceOperationModule.AcceptReject(new QEInvoiceAcceptRejectQuery
                     {
@@ -370,7 +372,7 @@ namespace Welroria.Modules.EInvoiceStatusModule
                         RImportEInvoice ImportEInvoice = AddonService.EInvoiceOperationModule.ImportEInvoice(new QImportEInvoiceQuery
                         {
                             InvoiceDetail = invoiceDetail,
-                            GidenFaturalar = EInvoiceQuery.GidenFaturalar,
+                            GidenFaturalar = EInvoiceQuery != null && EInvoiceQuery.GidenFaturalar,
                             Invoice = SelectedInvoice
                         });
 
@@ -383,7 +385,7 @@ namespace Welroria.Modules.EInvoiceStatusModule
                                 ImportEInvoice = AddonService.EInvoiceOperationModule.ImportEInvoice(new QImportEInvoiceQuery
                                 {
                                     InvoiceDetail = invoiceDetail,
-                                    GidenFaturalar = EInvoiceQuery.GidenFaturalar,
+                                    GidenFaturalar = EInvoiceQuery != null && EInvoiceQuery.GidenFaturalar,
                                     Invoice = SelectedInvoice,
                                     UrunBirimFiyatVergiDusurulecek = true
                                 });
@@ -402,7 +404,7 @@ namespace Welroria.Modules.EInvoiceStatusModule
                                     ImportEInvoice = AddonService.EInvoiceOperationModule.ImportEInvoice(new QImportEInvoiceQuery
                                     {
                                         InvoiceDetail = invoiceDetail,
-                                        GidenFaturalar = EInvoiceQuery.GidenFaturalar,
+                                        GidenFaturalar = EInvoiceQuery != null && EInvoiceQuery.GidenFaturalar,
                                         Invoice = SelectedInvoice,
                                         KusuratFarkiKabulEdiliyor = true
                                     });
@@ -425,7 +427,7 @@ namespace Welroria.Modules.EInvoiceStatusModule
                                 ImportEInvoice = AddonService.EInvoiceOperationModule.ImportEInvoice(new QImportEInvoiceQuery
                                 {
                                     InvoiceDetail = invoiceDetail,
-                                    GidenFaturalar = EInvoiceQuery.GidenFaturalar,
+                                    GidenFaturalar = EInvoiceQuery != null && EInvoiceQuery.GidenFaturalar,
                                     Invoice = SelectedInvoice,
                                     KusuratFarkiKabulEdiliyor = true
                                 });
