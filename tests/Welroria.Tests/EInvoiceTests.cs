@@ -346,7 +346,7 @@ namespace Welroria.Tests
         public void TheDocumentCheckReadsTheLinesByBarcodeAndRecordsTheCheckOnceEveryUnitIsRead()
         {
             Begin();
-            int id = Sell(Customer("EMUS1", "9876543210"));
+            int id = Sell(Customer("EMUS1", "9876543210")), second = Sell(Customer("EMUS1", "9876543210"));
             var messages = new List<string>();
             using (var timer = new Timer { Interval = 200 })
             {
@@ -371,6 +371,11 @@ namespace Welroria.Tests
                         type("txtBarkod", "", Keys.F1);
                         type("txtBarkod", "100", Keys.Enter);
                         type("txtBarkod", "", Keys.F1);
+                        // On the next document, the manual approval after one read confirms the unit left.
+                        type("txtEvrak", second.ToString(), Keys.Enter);
+                        type("txtBarkod", "100", Keys.Enter);
+                        CustomerTests.Call(ProductTests.Field<Control>(form, "panelUrunler").Controls[0], "btnManuelOnay_Click", null, EventArgs.Empty);
+                        type("txtBarkod", "", Keys.F1);
                     }
                     finally
                     {
@@ -380,8 +385,9 @@ namespace Welroria.Tests
                 timer.Start();
                 AddonService.EvrakKontrolView.KontrolEkranGoster();
             }
-            Assert.Equal(new[] { "Ürün evrakta yok: 999", "Kontrol edilmemiş ürünler var.", Welroria.Localization.Properties.Resources.Message_IslemBasarili }, messages);
+            Assert.Equal(new[] { "Ürün evrakta yok: 999", "Kontrol edilmemiş ürünler var.", Welroria.Localization.Properties.Resources.Message_IslemBasarili, Welroria.Localization.Properties.Resources.Message_IslemBasarili }, messages);
             Assert.NotNull(Dao.Single<TBL_EVRAK>(x => x.Id == id).Kontrol_Tarih);
+            Assert.NotNull(Dao.Single<TBL_EVRAK>(x => x.Id == second).Kontrol_Tarih);
         }
     }
 }

@@ -325,6 +325,7 @@ namespace Welroria.Modules.EvrakKontrolModule.UC
             {
                 if (_scale == null)
                 {
+                    CalismaAktif = false;
                     return;
                 }
 
@@ -392,11 +393,14 @@ namespace Welroria.Modules.EvrakKontrolModule.UC
 
                         if (fark < 0.019)
                         {
-                            this.UrunDogrula((Miktar - DogrulananMiktar));
-                            if (Dogrulandi != null)
+                            this.Invoke(new Action(() =>
                             {
-                                Dogrulandi(this, null);
-                            }
+                                this.UrunDogrula((Miktar - DogrulananMiktar));
+                                if (Dogrulandi != null)
+                                {
+                                    Dogrulandi(this, null);
+                                }
+                            }));
 
                             // While CalismaAktif is true, UrunControl_Click returns at once. So
                             // clearing it here lets the next click start a new scale session.
@@ -487,11 +491,11 @@ namespace Welroria.Modules.EvrakKontrolModule.UC
         }
 
         /// <summary>
-        /// Passes the whole ordered quantity as a single confirmation.
+        /// Passes the remaining quantity as a single confirmation.
         /// </summary>
         private void btnManuelOnay_Click(object sender, EventArgs e)
         {
-            this.UrunDogrula(Miktar, "");
+            this.UrunDogrula(Miktar - DogrulananMiktar, "");
             
             if (Dogrulandi != null)
             {
