@@ -389,6 +389,8 @@ namespace Welroria.Modules.GunsonuRaporDetay
                     // branch needs a grid to have been clicked first.
                     if (AltTusuBasildi)
                     {
+                        if (yazdirilacaklar == null)
+                            return;
                         WelroriaMessage.Show(this, "Üzerinde bulunduğunuz tablo için yazıcı şablonları açılacaktır. Her tablo için ayrıca tasarım yapılmalıdır");
                         var fieldInfo = new List<QTabloAlanlar>();
                         foreach (DataGridViewColumn column in yazdirilacaklar.Columns)
