@@ -302,15 +302,15 @@ namespace Welroria.Modules.HuginV2Module
                                 }
                             }
                             // Receipts without embedded payments are finished here: cancelled
-                            // tickets are voided, and the others are paid and then closed. A
-                            // failed payment voids the receipt.
+                            // tickets are voided, and the others, once their items are printed,
+                            // are paid and then closed. A failed payment voids the receipt.
                             if (bAddPayment == false)
                             {
                                 if (ticket.Cancel)
                                 {
                                     CancelReceipt();
                                 }
-                                else
+                                else if (processResponse.Successful)
                                 {
                                     var odemeResponse = TransactionPayment(ticket.PaymentList);
                                     if (odemeResponse.Successful)
@@ -445,7 +445,7 @@ namespace Welroria.Modules.HuginV2Module
                             {
                                 if (TaxConnection.SelectedTicket.InvoiceNumber != null && TaxConnection.SelectedTicket.InvoiceNumber.Length > 0)
                                 {
-                                    response = new CPResponse(TaxConnection.Printer.PrintDocumentHeader(TaxConnection.SelectedTicket.InvoiceType == Welroria.Domain.Model.Model.TaxRegister.InvoiceType.FATURA ? 1 : 3, TaxConnection.SelectedTicket.TaxNo.Length < 10 ? "11111111111" : TaxConnection.SelectedTicket.TaxNo, TaxConnection.SelectedTicket.InvoiceNumber, DateTime.Now));
+                                    response = new CPResponse(TaxConnection.Printer.PrintDocumentHeader(TaxConnection.SelectedTicket.InvoiceType == Welroria.Domain.Model.Model.TaxRegister.InvoiceType.FATURA ? 1 : TaxConnection.SelectedTicket.InvoiceType == Welroria.Domain.Model.Model.TaxRegister.InvoiceType.PERAKENDE ? 2 : 3, TaxConnection.SelectedTicket.TaxNo.Length < 10 ? "11111111111" : TaxConnection.SelectedTicket.TaxNo, TaxConnection.SelectedTicket.InvoiceNumber, DateTime.Now));
                                 }
                                 else
                                 {
@@ -463,7 +463,7 @@ namespace Welroria.Modules.HuginV2Module
                             {
                                 if (TaxConnection.SelectedTicket.InvoiceNumber != null && TaxConnection.SelectedTicket.InvoiceNumber.Length > 0)
                                 {
-                                    response = new CPResponse(TaxConnection.Printer.PrintDocumentHeader(TaxConnection.SelectedTicket.InvoiceType == Welroria.Domain.Model.Model.TaxRegister.InvoiceType.FATURA ? 1 : 3, TaxConnection.SelectedTicket.TaxNo.Length < 10 ? "11111111111" : TaxConnection.SelectedTicket.TaxNo, TaxConnection.SelectedTicket.InvoiceNumber, DateTime.Now));
+                                    response = new CPResponse(TaxConnection.Printer.PrintDocumentHeader(TaxConnection.SelectedTicket.InvoiceType == Welroria.Domain.Model.Model.TaxRegister.InvoiceType.FATURA ? 1 : TaxConnection.SelectedTicket.InvoiceType == Welroria.Domain.Model.Model.TaxRegister.InvoiceType.PERAKENDE ? 2 : 3, TaxConnection.SelectedTicket.TaxNo.Length < 10 ? "11111111111" : TaxConnection.SelectedTicket.TaxNo, TaxConnection.SelectedTicket.InvoiceNumber, DateTime.Now));
                                 }
                                 else
                                 {
@@ -726,7 +726,10 @@ namespace Welroria.Modules.HuginV2Module
                             if (response.StatusCode == 5)
                             {
                                 //Close Receipt Action
+                                bool bApplyPOSDetected = ApplyPOSDetected;
+                                ApplyPOSDetected = false;
                                 CloseReceipt();
+                                ApplyPOSDetected = bApplyPOSDetected;
                             }
                             else
                             {
@@ -882,6 +885,7 @@ namespace Welroria.Modules.HuginV2Module
                                 else
                                 {
                                     processResponse.ErrorMesssage = "Ödeme Başarısız. " + response.ErrorCode + " Status Code : " + response.StatusCode;
+                                    processResponse.Successful = false;
                                     string strLogText = Error.Log();
                                     if (strLogText == null || strLogText == "")
                                     {
