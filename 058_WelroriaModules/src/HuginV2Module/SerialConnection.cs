@@ -13,6 +13,7 @@ namespace Welroria.Modules.HuginV2Module
         System.IO.Ports.SerialPort sp;
         string portName = string.Empty;
         int baudRate = 115200;
+        int readBufferSize = 4096;
         public SerialConnection(string portName, int baudrate)
         {
             this.portName = portName;
@@ -27,7 +28,7 @@ namespace Welroria.Modules.HuginV2Module
             // TimeoutException.
             sp.WriteTimeout = 4500;
             sp.ReadTimeout = 4500;
-            sp.ReadBufferSize = 4096;
+            sp.ReadBufferSize = readBufferSize;
             // Strings written to the port are encoded in code page 1254 (Windows Turkish).
             sp.Encoding = Encoding.GetEncoding(1254);
 
@@ -73,10 +74,11 @@ namespace Welroria.Modules.HuginV2Module
             {
                 return sp.ReadBufferSize;
             }
-            // Closes the port and recreates it through Open, so the read buffer and both timeouts
-            // go back to the values set there.
+            // Closes the port and recreates it through Open with the new read buffer size, so both
+            // timeouts go back to the values set there.
             set
             {
+                readBufferSize = value;
                 Close();
                 Open();
             }
