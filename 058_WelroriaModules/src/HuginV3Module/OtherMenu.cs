@@ -38,7 +38,7 @@ namespace Welroria.Modules.HuginV3Module
             // never have their error logged. Here that is metroButton6, whose action only touches
             // local settings.
             var NULLMI = sender.AccessibleDescription == "NULL";
-            if ((TaxConnection.Conn != null && TaxConnection.Conn.IsOpen) | NULLMI)
+            if ((TaxConnection.Conn != null && TaxConnection.Conn.IsOpen) | NULLMI | rapor == Rapor.Eslestir)
             {
                 var b = sender;
                 // The button stays disabled while the device call runs, so repeated clicks cannot
