@@ -11,9 +11,9 @@ namespace Welroria.Modules.IngenicoModule
     {
         public static string SetEncoding(byte[] arr)
         {
-            // Code page 65001 is UTF-8. The whole array is decoded, so trailing 0 bytes become
+            // Decodes as ISO-8859-9. The whole array is decoded, so trailing 0 bytes become
             // '\0' characters.
-            return Encoding.GetEncoding(65001).GetString(arr);
+            return Encoding.GetEncoding("iso-8859-9").GetString(arr);
         }
 
         public static string SetEncoding(byte[] arr,int index,int len)
