@@ -36,17 +36,17 @@ namespace Welroria.Modules.RenraLor
 				// A cookie container lets the service session persist across calls made with the
 				// same client.
 				wsclient.CookieContainer = new System.Net.CookieContainer();
-				if (WS_Entegrator != null && WS_Entegrator.Contains("IBM"))
-				{
-                    // The endpoint is chosen only on the first call; later changes to WS_USER_NAME
-                    // or WS_Entegrator do not move an existing client to another URL.
+			}
+			if (WS_Entegrator != null && WS_Entegrator.Contains("IBM"))
+			{
+                    // The endpoint is chosen on every call, so later changes to WS_USER_NAME
+                    // or WS_Entegrator move the existing client to the matching URL.
                     wsclient.Url = (WS_USER_NAME.ToUpper().Contains("TEST") ? "https://ws.softnet.com.tr/CommonInvoice.Web.Service/Integration10.asmx" : "https://ws.softnet.com.tr/CommonInvoice.Web.Service/Integration10.asmx");
                 }
 				else
 				{
 					wsclient.Url = (WS_USER_NAME.ToUpper().Contains("TEST") ? "https://efaturatest.galrorix.com.tr/CommonInvoice.Web.Service/Integration10.asmx" : "https://www.e-galrorix.com/CommonInvoice.Web.Service/Integration10.asmx");
 				}
-			}
 			
 			// The "TEST" marker only selects the endpoint, so it is stripped from both user name
 			// and password before authenticating.
@@ -250,10 +250,10 @@ namespace Welroria.Modules.RenraLor
                                     istisna == true ? (ihracKayitli == true ? NetleEFaturaType.IHRACKAYITLI : (ozelMatrah == true ? NetleEFaturaType.OZELMATRAH : NetleEFaturaType.ISTISNA)) : NetleEFaturaType.TEVKIFAT
                                     );
                     
-                    // This reads newInvoice.Senaryo before it is assigned on the next statement,
-                    // so it sees the field's value as it stands at this point.
+                    // This reads the request scenario that the next statement maps to
+                    // TEMELIRSALIYE, so the dispatch-note type follows the request.
                     newInvoice.KaynakDokumanTuru = invoice.Header.Senaryo == EEInvoiceSenaryoType.SERBEST_MESLEK_MAKBUZU ? KaynakDokumanTuru.EMUSTAHSIL : 
-                                                   newInvoice.Senaryo == NetleEFaturaSenaryoType.TEMELIRSALIYE ? KaynakDokumanTuru.EARCHIVEIRSALIYE : KaynakDokumanTuru.EARCHIVEFATURA;
+                                                   invoice.Header.Senaryo == EEInvoiceSenaryoType.EIRSALIYE ? KaynakDokumanTuru.EARCHIVEIRSALIYE : KaynakDokumanTuru.EARCHIVEFATURA;
                     newInvoice.Senaryo = invoice.Header.Senaryo == EEInvoiceSenaryoType.SERBEST_MESLEK_MAKBUZU ? NetleEFaturaSenaryoType.EARCHIVEFATURA :
                                         invoice.Header.Senaryo == EEInvoiceSenaryoType.EARSIV ? NetleEFaturaSenaryoType.EARCHIVEFATURA :
                                         invoice.Header.Senaryo == EEInvoiceSenaryoType.EFATURA_YERINE_EIRSALIYE ? NetleEFaturaSenaryoType.HIZLIFATURA : invoice.Header.Senaryo == EEInvoiceSenaryoType.EIRSALIYE ? NetleEFaturaSenaryoType.TEMELIRSALIYE :
@@ -362,14 +362,13 @@ namespace Welroria.Modules.RenraLor
                     if (invoice.Header.Senaryo != EEInvoiceSenaryoType.SERBEST_MESLEK_MAKBUZU)
                     {
                         // One tax entry is made per distinct VAT rate, exemption name and code.
-                        // The base sums all lines of that rate, so rates with several exemption
-                        // names get the same base more than once.
+                        // The base sums only the lines of that rate, exemption name and code.
                         foreach (var item in invoice.Header.Urunler.Select(r => new { r.KDV, r.IstisnaAdi, r.IstisnaKodu }).Distinct().ToList())
                         {
                             var kdvOran = item.KDV;
                             // The base is in local currency: (total - discount) × rate of
                             // exchange, summed over the lines.
-                            var kdv = invoice.Header.Urunler.Where(x => x.KDV == kdvOran).ToList().Sum(s => (s.ToplamTutar - s.IskontoTutar) * s.Kur);
+                            var kdv = invoice.Header.Urunler.Where(x => x.KDV == kdvOran && x.IstisnaAdi == item.IstisnaAdi && x.IstisnaKodu == item.IstisnaKodu).ToList().Sum(s => (s.ToplamTutar - s.IskontoTutar) * s.Kur);
                             vergiList.Add(new Vergi()
                             {
                                 MuafiyetNedeni = item.IstisnaAdi,
