@@ -19,6 +19,8 @@ namespace Welroria.Modules.RenraLor
     [Export(typeof(IEInvoiceModule))]
     public class EInvoiceModule : IEInvoiceModule
     {
+        private static readonly object EArsivCredentialsLock = new object();
+
         #region IEInvoiceModule Members
 
         /// <summary>
@@ -44,13 +46,17 @@ namespace Welroria.Modules.RenraLor
                         // EArsivInvoice takes its credentials through static fields, so they must
                         // be assigned before every call. The values stay in place for later calls
                         // and are shared by all callers of this module.
-                        EArsivInvoice.WS_Entegrator = invoice.Auth.Entegrator;
-                        EArsivInvoice.WS_USER_NAME = invoice.Auth.KullaniciAdi;
-                        EArsivInvoice.WS_PASSPWORD = invoice.Auth.KullaniciSifre;
-                        EArsivInvoice.WS_Entegrator = invoice.Auth.Entegrator;
-                        // An unsuccessful e-archive result leaves the previews empty, unlike the
-                        // e-invoice path below.
-                        QEInvoiceResponse invoiceResponse = EArsivInvoice.CreateInvoice(invoice);
+                        QEInvoiceResponse invoiceResponse;
+                        lock (EArsivCredentialsLock)
+                        {
+                            EArsivInvoice.WS_Entegrator = invoice.Auth.Entegrator;
+                            EArsivInvoice.WS_USER_NAME = invoice.Auth.KullaniciAdi;
+                            EArsivInvoice.WS_PASSPWORD = invoice.Auth.KullaniciSifre;
+                            EArsivInvoice.WS_Entegrator = invoice.Auth.Entegrator;
+                            // An unsuccessful e-archive result leaves the previews empty, unlike the
+                            // e-invoice path below.
+                            invoiceResponse = EArsivInvoice.CreateInvoice(invoice);
+                        }
                         if (!invoiceResponse.Successful)
                         {
                             response.ErrorMessage = invoiceResponse.ErrorMessage;
@@ -113,10 +119,14 @@ namespace Welroria.Modules.RenraLor
                 switch (invoiceQuery.InvoicePrintType)
                 {
                     case EInvoicePrintType.EArchive:
-                        EArsivInvoice.WS_USER_NAME = invoiceQuery.InvoiceAuth.KullaniciAdi;
-                        EArsivInvoice.WS_PASSPWORD = invoiceQuery.InvoiceAuth.KullaniciSifre;
-                        EArsivInvoice.WS_Entegrator = invoiceQuery.InvoiceAuth.Entegrator;
-                        RGetEInvoiceHtmlResponse eArchiveInvoice = EArsivInvoice.GetEInvoiceHtml(invoiceQuery);
+                        RGetEInvoiceHtmlResponse eArchiveInvoice;
+                        lock (EArsivCredentialsLock)
+                        {
+                            EArsivInvoice.WS_USER_NAME = invoiceQuery.InvoiceAuth.KullaniciAdi;
+                            EArsivInvoice.WS_PASSPWORD = invoiceQuery.InvoiceAuth.KullaniciSifre;
+                            EArsivInvoice.WS_Entegrator = invoiceQuery.InvoiceAuth.Entegrator;
+                            eArchiveInvoice = EArsivInvoice.GetEInvoiceHtml(invoiceQuery);
+                        }
                         if (eArchiveInvoice.Successful)
                         {
                             invoice.Html = eArchiveInvoice.Html;
@@ -160,10 +170,10 @@ namespace Welroria.Modules.RenraLor
             int number = 0;
             if (int.TryParse(invoiceno, out number))
             {
-                // The width is taken from the parsed value, so existing leading zeros are not
-                // counted. "0012" has length 2, seven zeros are added, and the result is
-                // "0000000012", ten characters.
-                var length = number.ToString().Length;
+                // The width is taken from the original string, so existing leading zeros are
+                // counted. "0012" has length 4, five zeros are added, and the result is
+                // "000000012", nine characters.
+                var length = invoiceno.Length;
                 if (length != 9)
                 {
                     for (int i = 0; i < 9 - length; i++)
@@ -221,13 +231,20 @@ namespace Welroria.Modules.RenraLor
 
                 if (invoiceQuery.GidenFaturalar)
                 {
-                    EArsivInvoice.WS_USER_NAME = invoiceQuery.Auth.KullaniciAdi;
-                    EArsivInvoice.WS_PASSPWORD = invoiceQuery.Auth.KullaniciSifre;
-                    EArsivInvoice.WS_Entegrator = invoiceQuery.Auth.Entegrator;
+                    lock (EArsivCredentialsLock)
+                    {
+                        EArsivInvoice.WS_USER_NAME = invoiceQuery.Auth.KullaniciAdi;
+                        EArsivInvoice.WS_PASSPWORD = invoiceQuery.Auth.KullaniciSifre;
+                        EArsivInvoice.WS_Entegrator = invoiceQuery.Auth.Entegrator;
 
-                    // The e-archive result's ErrorMessage and Successful are not checked, and only
-                    // its Invoices are merged in.
-                    invoiceResponse.Invoices.AddRange(EArsivInvoice.GetInvoice(invoiceQuery).Invoices);
+                        // Only the e-archive result's Invoices are merged in; an unsuccessful
+                        // result passes its ErrorMessage on instead.
+                        var eArchiveResponse = EArsivInvoice.GetInvoice(invoiceQuery);
+                        if (eArchiveResponse.Successful)
+                            invoiceResponse.Invoices.AddRange(eArchiveResponse.Invoices);
+                        else
+                            invoiceResponse.ErrorMessage = eArchiveResponse.ErrorMessage;
+                    }
                 }
             }
 
@@ -261,10 +278,13 @@ namespace Welroria.Modules.RenraLor
                     eInvoiceStatusResponse = E_Invoice.GetEInvoiceStatus(eInvoiceStatus);
                 else
                 {
-                    EArsivInvoice.WS_USER_NAME = eInvoiceStatus.Auth.KullaniciAdi;
-                    EArsivInvoice.WS_PASSPWORD = eInvoiceStatus.Auth.KullaniciSifre;
-                    EArsivInvoice.WS_Entegrator = eInvoiceStatus.Auth.Entegrator;
-                    eInvoiceStatusResponse = EArsivInvoice.GetEInvoiceStatus(eInvoiceStatus);
+                    lock (EArsivCredentialsLock)
+                    {
+                        EArsivInvoice.WS_USER_NAME = eInvoiceStatus.Auth.KullaniciAdi;
+                        EArsivInvoice.WS_PASSPWORD = eInvoiceStatus.Auth.KullaniciSifre;
+                        EArsivInvoice.WS_Entegrator = eInvoiceStatus.Auth.Entegrator;
+                        eInvoiceStatusResponse = EArsivInvoice.GetEInvoiceStatus(eInvoiceStatus);
+                    }
                 }
             }
             catch (Exception ex)
@@ -289,9 +309,11 @@ namespace Welroria.Modules.RenraLor
                 RKontorBilgiGetir kontorBilgiGetirE_Invoice = E_Invoice.KontorBilgiGetir(kontorBilgiGetirQuery);
                 if (kontorBilgiGetirE_Invoice.Basarili)
                 {
-                    // The same query is sent to EArsivInvoice without first assigning its static
-                    // credentials, so it uses whatever an earlier call left there.
-                    RKontorBilgiGetir kontorBilgiGetirEArchive = EArsivInvoice.KontorBilgiGetir(kontorBilgiGetirQuery);
+                    // The same query is sent to EArsivInvoice, which sets its static credentials
+                    // from EArchiveAuth, under the lock that the other e-archive calls take.
+                    RKontorBilgiGetir kontorBilgiGetirEArchive;
+                    lock (EArsivCredentialsLock)
+                        kontorBilgiGetirEArchive = EArsivInvoice.KontorBilgiGetir(kontorBilgiGetirQuery);
                     if (kontorBilgiGetirEArchive.Basarili)
                     {
                         kontorBilgiGetirResponse.eFaturaAdet = kontorBilgiGetirE_Invoice.eFaturaAdet;
