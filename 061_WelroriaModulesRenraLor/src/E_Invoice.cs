@@ -16,15 +16,16 @@ namespace Welroria.Modules.RenraLor
     public class E_Invoice
     {
         /// <summary>
-        /// A single client is shared by every call in the process. Its endpoint and timeout are set
-        /// only when it is first created, so later calls reuse that first URL even when they pass
-        /// other credentials.
+        /// Each thread keeps its own client. Its endpoint and timeout are set on every GetToken
+        /// call from the credentials passed in.
         /// </summary>
+        [ThreadStatic]
         static Integration10 client;
         /// <summary>
-        /// This is refreshed on every GetToken call and read right after it by the caller, so
-        /// overlapping callers share whichever token was written last.
+        /// This is refreshed on every GetToken call and read right after it by the caller on the
+        /// same thread, so each thread uses its own token.
         /// </summary>
+        [ThreadStatic]
         static string token;
 
         /// <summary>
@@ -37,6 +38,7 @@ namespace Welroria.Modules.RenraLor
             {
                 client = new Integration10();
                 client.CookieContainer = new System.Net.CookieContainer();
+            }
 
                 if (eInvoiceAuth.Entegrator != null && eInvoiceAuth.Entegrator.Contains("IBM"))
                 {
@@ -52,7 +54,6 @@ namespace Welroria.Modules.RenraLor
                 }
                 // 60000 ms, meaning each SOAP call may wait up to one minute.
                 client.Timeout = 60000;
-            }
 
             // A new token is requested on every call, even when the client already exists, so each
             // operation runs under the credentials and module type passed in.
@@ -185,7 +186,7 @@ namespace Welroria.Modules.RenraLor
                             Ulke = invoice.Header.Customer.Ulke ?? "Türkiye",
                             PostaKodu = "1",
                             VergiDairesi = invoice.Header.Customer.VergiDairesi,
-                            Alias = invoice.Header.Customer.Alias.Length > 0 ?
+                            Alias = invoice.Header.Customer.Alias != null && invoice.Header.Customer.Alias.Length > 0 ?
                             invoice.Header.Customer.Alias == "defaultpk" ?
                             invoice.Header.Customer.Alias
                             : invoice.Header.Customer.Alias.Contains("urn") && invoice.Header.Customer.Alias.Contains("mail") ? invoice.Header.Customer.Alias
@@ -391,13 +392,13 @@ namespace Welroria.Modules.RenraLor
                         }
 
                         // One header tax entry is made per distinct (rate, code, name)
-                        // combination. The base for each entry is the sum, over all lines at that
-                        // rate, of (total - discount) × Kur.
+                        // combination. The base for each entry is the sum, over all lines with that
+                        // combination, of (total - discount) × Kur.
                         foreach (var r in invoice.Header.Urunler.Select(r => new { KDV = r.KDV, IstisnaKodu = r.IstisnaKodu, IstisnaAdi = r.IstisnaAdi }).Distinct().ToList())
                         {
 
                             var kdv = r.KDV;
-                            var toplam_tutar = invoice.Header.Urunler.Where(x => x.KDV == kdv).ToList().Sum(s => (s.ToplamTutar - s.IskontoTutar) * s.Kur);
+                            var toplam_tutar = invoice.Header.Urunler.Where(x => x.KDV == kdv && x.IstisnaKodu == r.IstisnaKodu && x.IstisnaAdi == r.IstisnaAdi).ToList().Sum(s => (s.ToplamTutar - s.IskontoTutar) * s.Kur);
                             vergiler.Add(new Vergi()
                             {
                                 MuafiyetNedeni = r.IstisnaAdi,
@@ -724,7 +725,7 @@ namespace Welroria.Modules.RenraLor
                             // not 1.
                             if (evrak.VergiToplami == 0)
                             {
-                                evrak.VergiToplami = res.Vergiler.Sum(a => (a.Tutar * 100) / a.Oran * (a.Oran / 100));
+                                evrak.VergiToplami = res.Vergiler.Where(a => a.Oran != 0).Sum(a => (a.Tutar * 100) / a.Oran * (a.Oran / 100));
                             }
 
                             // True only when every line's price × quantity already equals its

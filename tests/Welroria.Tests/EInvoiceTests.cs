@@ -79,22 +79,26 @@ namespace Welroria.Tests
         /// A sales invoice to the customer, saved as the basket saves it: two of each product at
         /// its card price, at the given VAT rate (18 when none is given).
         /// </summary>
-        static int Sell(TBL_CARI customer, string stockCode = "100", int taxRate = 18)
+        static int Sell(TBL_CARI customer, string stockCode = "100", int taxRate = 18, params string[] more)
         {
             var user = AppServices.CurrentLoggedInUser;
-            double price = Dao.Single<TBL_URUN>(x => x.StokKod == stockCode).Satis_Fiyat, net = price / (1 + taxRate / 100.0);
-            var products = new List<QProduct> { new QProduct {
-                Barkod = stockCode, StokKod = stockCode, Amount = 2, DocumentAmount = 2, Unit = "ADET", DocumentUnit = "ADET", CurrencyRate = 1,
-                Fiyat = net, FiyatVergili = price, NetFiyat = net, TaxRate = taxRate, TaxTotal = (price - net) * 2, StoreName = user.Depo.DepoAd } };
+            var products = new[] { stockCode }.Concat(more).Select(code =>
+            {
+                double price = Dao.Single<TBL_URUN>(x => x.StokKod == code).Satis_Fiyat, net = price / (1 + taxRate / 100.0);
+                return new QProduct {
+                    Barkod = code, StokKod = code, Amount = 2, DocumentAmount = 2, Unit = "ADET", DocumentUnit = "ADET", CurrencyRate = 1,
+                    Fiyat = net, FiyatVergili = price, NetFiyat = net, TaxRate = taxRate, TaxTotal = (price - net) * 2, StoreName = user.Depo.DepoAd };
+            }).ToList();
+            double total = products.Sum(x => x.FiyatVergili) * 2;
             var document = new QDocument
             {
-                MainTotal = price * 2, Currency = PARA_BIRIMI.GetMainCurrency, Document_Type = (int)EVRAK_TURLERI.SatışFaturası,
+                MainTotal = total, Currency = PARA_BIRIMI.GetMainCurrency, Document_Type = (int)EVRAK_TURLERI.SatışFaturası,
                 SourceStore = user.Depo.DepoAd, Customer = customer
             };
             var account = new QSafeRegister
             {
                 Kasa_Id = customer.Id, Name = Welroria.Localization.Properties.Resources.Ekran_MultiplePay_Cari, Payment_Type = 1,
-                SafeCurrency = PARA_BIRIMI.GetMainCurrency, Tutar = price * 2
+                SafeCurrency = PARA_BIRIMI.GetMainCurrency, Tutar = total
             };
             var saved = EVRAK.Save(products, document, new List<QSafeRegister> { account }, false, null);
             Assert.True(saved.Basarili, saved.Mesaj);
@@ -249,6 +253,11 @@ namespace Welroria.Tests
             Assert.Equal(document.Toplam_Tutar, tax.Matrah, 2);
             Assert.Equal(document.Toplam_Tutar, invoice.OdenecekToplamTutar, 2);
             Assert.Null(document.EFatura_Onay_Tarih);
+
+            // With a line of the same rate and no code, each tax entry holds only its own line's base.
+            id = Sell(Customer("EMUS1", "9876543210"), "120", 0, "130");
+            invoice = (NetleEFatura)new XmlSerializer(typeof(NetleEFatura)).Deserialize(new StringReader(Send(id, previewXml: true).PreviewXMLNetle));
+            Assert.Equal(Dao.Single<TBL_EVRAK>(x => x.Id == id).Toplam_Tutar, invoice.Vergiler.Sum(x => x.Matrah), 2);
         }
 
         /// <summary>
