@@ -198,8 +198,8 @@ namespace Welroria.Modules.InvoiceModule
             }
             if (view.ShowDialog()==DialogResult.OK)
             {
-                // Kargo is filled from the plate field, not from the Kargo field.
-                return new QTeslimatDetay {Adi = view.Adi,Kargo = view.Plaka,Unvan = view.Unvan,Soyadi = view.Soyadi,Plaka = view.Plaka};
+                // Kargo is filled from the Kargo field.
+                return new QTeslimatDetay {Adi = view.Adi,Kargo = view.Kargo,Unvan = view.Unvan,Soyadi = view.Soyadi,Plaka = view.Plaka};
             }
             return null;
 
