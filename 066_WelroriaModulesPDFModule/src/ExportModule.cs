@@ -59,10 +59,10 @@ namespace Welroria.Modules.PDFModule
                     {
                         int index = 0;
                         DataTable dtTable = list;
-                        // The name has no minutes or separators and is relative to the working
-                        // directory, so exports within the same minute and second overwrite each
-                        // other with FileMode.Create; months and days are not zero-padded.
-                        string fileName = string.Format("{0}{1}{2}{3}{4}.pdf", DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Second);
+                        // The name has no separators and is relative to the working directory,
+                        // so exports within the same second overwrite each other with
+                        // FileMode.Create; months and days are not zero-padded.
+                        string fileName = string.Format("{0}{1}{2}{3}{4:00}{5:00}.pdf", DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
                         Document document = new iTextSharp.text.Document();
                         // The FileStream is not disposed here; the writer closes it when the
                         // document is closed, so an exception before Close leaves the file open.
