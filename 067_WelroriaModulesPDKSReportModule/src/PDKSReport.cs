@@ -47,7 +47,7 @@ namespace Welroria.Modules.PDKSReportModule
 				{
 					return -1;
 				}
-				return (metroProductList.CurrentRow.DataBoundItem as QProductZ).Id;
+				return (metroProductList.CurrentRow.DataBoundItem as QProductZ)?.Id ?? -1;
 			}
 		}
 
@@ -59,7 +59,7 @@ namespace Welroria.Modules.PDKSReportModule
 				{
 					return null;
 				}
-				return (metroProductList.CurrentRow.DataBoundItem as QProductZ).StokKodu;
+				return (metroProductList.CurrentRow.DataBoundItem as QProductZ)?.StokKodu;
 			}
 		}
 
@@ -335,7 +335,7 @@ namespace Welroria.Modules.PDKSReportModule
 					return;
 				}
 				DataTable table2 = new DataTable();
-				table2 = Converting.LINQToDataTable(GridViewTemplate.ToClass<QProductZ>(grid), GridViewTemplate.ViewColumnNames(grid));
+				table2 = Converting.LINQToDataTable(GridViewTemplate.ToClass<QPDKSRaporDB>(grid), GridViewTemplate.ViewColumnNames(grid));
 				RTabloYazdir result = AddonService.DynamicPrintOperationService.TabloYazdir(new QTabloYazdir
 				{
 					CokSatirliTablo = table2,
@@ -412,8 +412,11 @@ namespace Welroria.Modules.PDKSReportModule
 								}
 							}
 						}
-						catch
+						catch (Exception ex)
 						{
+							Wait.Close();
+							WelroriaMessage.Show(this, "Hata : " + ex.Message);
+							return;
 						}
 						Wait.Close();
 					}
