@@ -26,7 +26,7 @@ namespace Welroria.Modules.PidionModuleTORSATRA
 
         public static bool IsOpen()
         {
-            return dll != null;
+            return dll != null && dll.checkConnectGMP3Coupling();
         }
 
         /// <summary>

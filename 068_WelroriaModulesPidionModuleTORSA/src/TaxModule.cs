@@ -498,7 +498,7 @@ namespace Welroria.Modules.PidionModuleTORSATRA
 
         public bool IsOpen()
         {
-            return Connection.dll != null;
+            return Connection.IsOpen();
         }
 
         /// <summary>
