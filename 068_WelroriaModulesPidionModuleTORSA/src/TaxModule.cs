@@ -22,7 +22,7 @@ namespace Welroria.Modules.PidionModuleTORSATRA
         private Ticket SelectedTicket;
         /// <summary>
         /// Payments the device has accepted for the current ticket; it survives a failed attempt
-        /// and is cleared only by CloseReceipt, so a retry does not charge them twice.
+        /// and is cleared by CloseReceipt or CancelReceipt, so a retry does not charge them twice.
         /// </summary>
         private List<TaxPayment> tempTicket;
 
@@ -340,7 +340,7 @@ namespace Welroria.Modules.PidionModuleTORSATRA
             try
             {
                 Connection.dll.closeReceipt();
-                // Recorded payments are cleared only after a successful close, so the next ticket
+                // Recorded payments are cleared after a successful close, so the next ticket
                 // starts with none.
                 tempTicket = null;
             }
@@ -361,9 +361,9 @@ namespace Welroria.Modules.PidionModuleTORSATRA
                 double q = item.ProductQuantity;
                 if (item.ProductQuantity < 0)
                     q *= -1;
-                // The signed quantity is sent; a negative line is sold and then voided at once
+                // The absolute quantity is sent; a negative line is sold and then voided at once
                 // with voidLast.
-                Connection.dll.SellItem(item.ProductName, item.DepartmanId.ToString(), "pcs", (float)item.Price, (float)item.ProductQuantity);
+                Connection.dll.SellItem(item.ProductName, item.DepartmanId.ToString(), "pcs", (float)item.Price, (float)q);
                 if (item.ProductQuantity < 0)
                 {
                     Connection.dll.voidLast();
@@ -392,6 +392,7 @@ namespace Welroria.Modules.PidionModuleTORSATRA
             try
             {
                 Connection.dll.cancelFR();
+                tempTicket?.Clear();
             }
             catch (Exception ex)
             {
