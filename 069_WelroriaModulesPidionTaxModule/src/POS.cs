@@ -133,7 +133,7 @@ namespace Welroria.Modules.PidionTaxModule
                             response.Successful = TransactionPayment(ticket.PaymentList).Successful;
                             if (response.Successful)
                             {
-                                CloseReceipt();
+                                response.Successful = CloseReceipt().Successful;
                             }
                             else
                             {
@@ -470,18 +470,19 @@ namespace Welroria.Modules.PidionTaxModule
                             }
                             else
                             {
-                                tempTicket.Add(item);
+                                AddTempTicket(item);
                             }
                         }
                         catch (Exception)
                         {
+                            throw;
                         }
                     }
                     else
                     {
                         Connection.fp.TPayment(payType, Connection.str2dec(item.Total.ToString()), false);
                         // Cash is recorded through AddTempTicket, which creates the list if
-                        // needed. The card branch adds to tempTicket directly.
+                        // needed. The card branch uses it as well.
                         AddTempTicket(item);
                     }
 
