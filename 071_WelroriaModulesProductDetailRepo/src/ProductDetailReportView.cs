@@ -21,7 +21,7 @@ namespace Welroria.Modules.ProductDetailReportModule
             // only after the user finishes.
             if (Frm.ShowDialog() == DialogResult.OK)
             {
-                if (Result.Price == -1)
+                if (Frm.SelectedProductPrice == -1)
                 {
                     Result.ErrorMessage = "";
                 }
