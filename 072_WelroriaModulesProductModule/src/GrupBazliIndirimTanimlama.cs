@@ -75,6 +75,12 @@ namespace Welroria.Modules.ProductModule
                 returnValue = CARI_FIYAT_TIPLERI.GetirGrupveFiyatListesiBazliIskontoOran(GetirGrupveFiyatListesiBazliIskontoOran);
             }, ct).ContinueWith(a =>
             {
+                if (a.IsFaulted || !returnValue.Successful)
+                {
+                    Welroria.Services.Message.Wait.Close();
+                    WelroriaMessage.Show(this, a.IsFaulted ? a.Exception.GetBaseException().Message : returnValue.ErrorMessage);
+                    return;
+                }
 
                 GridViewTemplate.Binding(metroReportsList, returnValue.Rapor, this);
 
@@ -86,7 +92,7 @@ namespace Welroria.Modules.ProductModule
                     metroReportsList.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 }
                 Welroria.Services.Message.Wait.Close();
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
 
         }
         #endregion
