@@ -11,6 +11,7 @@ using MetroFramework.Forms;
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -42,10 +43,10 @@ namespace Welroria.Modules.ProductModule
 
                 metroParaBirimi.DataSource = PARA_BIRIMI.GetNames();
 
-                metroFiyatTipleri.DataSource = priceTypes;
+                metroFiyatTipleri.DataSource = priceTypes.ToList();
 
-                // The blank entry is added after metroFiyatTipleri was bound, but both combos
-                // share this one list instance.
+                // The blank entry is added after metroFiyatTipleri was bound to its own copy of
+                // the list.
                 priceTypes.Insert(0, "");
                 metroFiyatTipi.DataSource = priceTypes;
                 if (priceTypes.Count == 0)
@@ -223,10 +224,10 @@ namespace Welroria.Modules.ProductModule
         {
             Wait.Show();
 
-            // LoadedScreen runs off the UI thread. The continuation runs on the UI context
-            // captured here, even if LoadedScreen threw or closed the form, so the wait dialog
+            // LoadedScreen runs on the UI context captured here. The continuation runs on the
+            // same context, even if LoadedScreen threw or closed the form, so the wait dialog
             // always closes.
-            Task.Factory.StartNew(LoadedScreen)
+            Task.Factory.StartNew(LoadedScreen, CancellationToken.None, TaskCreationOptions.None, TaskScheduler.FromCurrentSynchronizationContext())
             .ContinueWith((x) =>
             {
                 // Once a stock code is filled it is locked, and initial selection goes to the
