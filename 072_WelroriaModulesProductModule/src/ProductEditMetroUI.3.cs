@@ -237,6 +237,8 @@ namespace Welroria.Modules.ProductModule {
                             }
                             if (metroTabControl2.SelectedTab == metroBedenler)
                             {
+                                if (metroBedenList.CurrentRow == null || SeciliBeden == null)
+                                    return;
                                 Barkod = Barkodlar.Where(a => a.Beden == SeciliBeden.Beden).Select(a => a.Barkod).FirstOrDefault();
                             }
                             if (metroTabControl2.SelectedTab == metroTabStokTanitimKarti)
@@ -708,7 +710,7 @@ namespace Welroria.Modules.ProductModule {
                                             Yenimi = false;
                                         }
                                     }
-                                    if (Varyasyonlar.Count > 0)
+                                    if (Yenimi && Varyasyonlar.Count > 0)
                                     {
                                         var VarDonun = URUN_VARYASYON.Add(new QVaryasyonProperty() { ProductId = Id, List = Varyasyonlar });
                                         if (VarDonun.Successful)
@@ -721,7 +723,7 @@ namespace Welroria.Modules.ProductModule {
                                             Yenimi = false;
                                         }
                                     }
-                                    else
+                                    else if (Yenimi)
                                     {
                                         Yenimi = true;
                                     }

@@ -236,6 +236,22 @@ namespace Welroria.Tests
             Assert.All(sizes, size => Assert.Equal(1, Dao.Count<TBL_URUN_BARKOD>(x => x.Urun_Id == saved.Id && x.Beden_Id == size.Id)));
         }
 
+        /// <summary>F8 (barcode print) on the sizes tab of a card without sizes prints nothing and keeps the card open.</summary>
+        [Fact]
+        public void F8OnTheSizesTabOfACardWithoutSizesDoesNotFail()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            Assert.Empty(SaveCard("TK958", "Bedensiz"));
+            using (var card = Open("TK958"))
+            {
+                Field<TabControl>(card, "metroTabControl2").SelectedTab = Field<TabPage>(card, "metroBedenler");
+                Assert.Empty(Dialogs.Answer(() => Press(card, Keys.F8)));
+                Assert.False(card.IsDisposed);
+            }
+        }
+
         [Fact]
         public void APromotionCardWithAProductIsSavedActiveForEveryPriceList()
         {
