@@ -201,7 +201,7 @@ namespace Welroria.Modules.ProductModule
                 {
                     // A barcode already in the list is not added again, but the box is still
                     // cleared.
-                    if (Barkodlar.Where(x => x.Barkod == metroBarcodeBox.Text).FirstOrDefault() == null)
+                    if (metroBarcodeBox.Text.Length > 0 && Barkodlar.Where(x => x.Barkod == metroBarcodeBox.Text).FirstOrDefault() == null)
                     {
                         var birim = "";
                         var beden = "";
