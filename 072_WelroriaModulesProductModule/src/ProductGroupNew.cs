@@ -10,6 +10,7 @@ using Welroria.Services.Message;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using MetroFramework.Forms;
@@ -165,8 +166,8 @@ namespace Welroria.Modules.ProductModule
             {
                 // The continuation runs on the UI context, so Wait is closed on the form's thread
                 // after Add finishes or throws.
-                Task.Factory.StartNew(() => { Add(); })
-                       .ContinueWith(antecedent => { Wait.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
+                Task.Factory.StartNew(() => { Add(); }, CancellationToken.None, TaskCreationOptions.None, TaskScheduler.FromCurrentSynchronizationContext())
+                       .ContinueWith(antecedent => { Wait.Close(); if (antecedent.IsFaulted) WelroriaMessage.PopUpMessage(Resources.Message_IslemBasarisiz); }, TaskScheduler.FromCurrentSynchronizationContext());
             }
             if (e.KeyData == Keys.Return)
             {
@@ -174,8 +175,8 @@ namespace Welroria.Modules.ProductModule
                 if (FocusWorkflows.Next(this.metroPanel1, (Control)sender))
                 {
                     Wait.Show();
-                    Task.Factory.StartNew(() => { Add(); })
-                        .ContinueWith(antecedent => { Wait.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
+                    Task.Factory.StartNew(() => { Add(); }, CancellationToken.None, TaskCreationOptions.None, TaskScheduler.FromCurrentSynchronizationContext())
+                        .ContinueWith(antecedent => { Wait.Close(); if (antecedent.IsFaulted) WelroriaMessage.PopUpMessage(Resources.Message_IslemBasarisiz); }, TaskScheduler.FromCurrentSynchronizationContext());
                 }
             }
             if (e.KeyData == Keys.Escape)
