@@ -47,10 +47,9 @@ namespace Welroria.Modules.ProductModule
 
         public ViewGroup SelectedRows
         {
-            // The last child view that changed focus wins. If no child view has done so yet, the
-            // top-level view's focused row is used. The handle is then looked up in whichever view
-            // currently has focus.
-            get { return gridControl1.FocusedView.GetRow(ChildRow.Count == 0 ? gridView1.FocusedRowHandle : ChildRow[ChildRow.Count - 1].FocusedRowHandle) as ViewGroup; }
+            // The focused row is read from whichever view currently has focus, using that view's
+            // own focused row handle.
+            get { var view = gridControl1.FocusedView as ColumnView; return view == null ? null : view.GetRow(view.FocusedRowHandle) as ViewGroup; }
         }
 
 
@@ -76,6 +75,8 @@ namespace Welroria.Modules.ProductModule
                 new ProductGroupNew(0).ShowDialog();
                 RefreshData();
             }
+            if ((e.KeyData == Keys.F2 || e.KeyData == Keys.F3 || e.KeyData == Keys.F5) && SelectedRows == null)
+                return;
             if (e.KeyData == Keys.F2)
             {
                 new ProductGroupNew(SelectedRows.Id).ShowDialog();
