@@ -488,7 +488,10 @@ namespace Welroria.Modules.ProductModule
                 TaskP = Task.Factory.StartNew(() => CallData(), ct);
             }
             else
+            {
                 CallData();
+                Wait.Close();
+            }
         }
 
         private void CallData()
@@ -602,7 +605,7 @@ namespace Welroria.Modules.ProductModule
 
         private void metroTextBox_TextChanged(object sender, EventArgs e)
         {
-            if (AppServices.ParametreService.UrunAkilliArama)
+            if (AppServices.ParametreService.UrunAkilliArama && metroTextBox.Text != "*")
             {
                 // Restarting the timer on each keystroke delays the search until typing pauses.
                 Timer1.Stop();
