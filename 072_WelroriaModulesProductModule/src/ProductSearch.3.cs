@@ -91,22 +91,22 @@ namespace Welroria.Modules.ProductModule
                         Products = Products.Where(x => x.KartTipi == SelectedOption).ToList();
                         break;
                     case (int)ObjectPropertyManipulator.ProductPropertyNames.GRUPSORUMLUSU:
-                        Products = Products.Where(x => (x.GrupSorumlusu != null && x.GrupSorumlusu == SelectedOption)).ToList();
+                        Products = Products.Where(x => ((x.GrupSorumlusu ?? "") == SelectedOption)).ToList();
                         break;
                     case (int)ObjectPropertyManipulator.ProductPropertyNames.ALAN1:
-                        Products = Products.Where(x => (x.Alan1 != null && x.Alan1 == SelectedOption)).ToList();
+                        Products = Products.Where(x => ((x.Alan1 ?? "") == SelectedOption)).ToList();
                         break;
                     case (int)ObjectPropertyManipulator.ProductPropertyNames.ALAN2:
-                        Products = Products.Where(x => (x.Alan2 != null && x.Alan2 == SelectedOption)).ToList();
+                        Products = Products.Where(x => ((x.Alan2 ?? "") == SelectedOption)).ToList();
                         break;
                     case (int)ObjectPropertyManipulator.ProductPropertyNames.ALAN3:
-                        Products = Products.Where(x => (x.Alan3 != null && x.Alan3 == SelectedOption)).ToList();
+                        Products = Products.Where(x => ((x.Alan3 ?? "") == SelectedOption)).ToList();
                         break;
                     case (int)ObjectPropertyManipulator.ProductPropertyNames.ALAN4:
-                        Products = Products.Where(x => (x.Alan4 != null && x.Alan4 == SelectedOption)).ToList();
+                        Products = Products.Where(x => ((x.Alan4 ?? "") == SelectedOption)).ToList();
                         break;
                     case (int)ObjectPropertyManipulator.ProductPropertyNames.PARABIRIMI:
-                        Products = Products.Where(x => (x.Para_Birimi_Adi != null && x.Para_Birimi_Adi == SelectedOption)).ToList();
+                        Products = Products.Where(x => ((x.Para_Birimi_Adi ?? "") == SelectedOption)).ToList();
                         break;
                     case (int)ObjectPropertyManipulator.ProductPropertyNames.SATISKDV:
                         Products = Products.Where(x => (x.Satis_KDV.ToString() == SelectedOption)).ToList();
@@ -139,7 +139,8 @@ namespace Welroria.Modules.ProductModule
                         return;
                     }
                     Wait.Show();
-
+                    try
+                    {
                     var RemoveColumns = new List<string>();
                     var columnList = GridViewTemplate.ViewColumnNames(metroProductList);
                     for (int i = 0; i < columnList.Count; i++)
@@ -153,12 +154,13 @@ namespace Welroria.Modules.ProductModule
                     // a grid column to drop.
                     columnList.Remove(Translate.ToEnglish(Resources.Sepet_Urun_StokKod.ToLower()));
                     var FiyatListesiAdıVarmı = new List<string>();
-                    // The loop starts at index 1, so the first sheet column is never taken as a
-                    // price list and never removed. A column that matches a grid column is
-                    // dropped. Any other column is a price list name, unless it ends with the
-                    // discount suffix.
-                    for (int i = 1; i < dt.Columns.Count; i++)
+                    // The stock code column, wherever it stands, is never taken as a price list
+                    // and never removed. A column that matches a grid column is dropped. Any other
+                    // column is a price list name, unless it ends with the discount suffix.
+                    for (int i = 0; i < dt.Columns.Count; i++)
                     {
+                        if (i == dt.Columns.IndexOf(Resources.Sepet_Urun_StokKod))
+                            continue;
                         if (!columnList.Contains(Translate.ToEnglish(dt.Columns[i].ColumnName.ToLower())))
                         {
                             // Discount columns are paired with their price list further down
@@ -234,7 +236,11 @@ namespace Welroria.Modules.ProductModule
                         // nothing.
                         AddonService.ExportModule.Export(errReports, "", null, "");
                     }
-                    Wait.Close();
+                    }
+                    finally
+                    {
+                        Wait.Close();
+                    }
                 }
                 else
                 {

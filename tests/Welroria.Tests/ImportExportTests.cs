@@ -5,8 +5,10 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using Welroria.Business.Data;
 using Welroria.Business.Operation;
 using Welroria.Domain.Model;
+using Welroria.Infrastructure.Data.Model.Cari;
 using Welroria.Infrastructure.Data.Model.Urun;
 using Welroria.Modules.ProductModule;
 using Welroria.Persistance.Data;
@@ -249,6 +251,26 @@ namespace Welroria.Tests
                     AppServices.ParametreService.ImportIslemlerdeOncekiVeriyiAl = true;
                     File.Delete(file);
                 }
+            }
+        }
+
+        /// <summary>
+        /// The price take-in reads the stock code column wherever it stands: a file with the price
+        /// list first and the stock code second writes that price list's price for the card.
+        /// </summary>
+        [Fact]
+        public void ThePriceTakeInFindsTheStockCodeColumnAfterThePriceList()
+        {
+            using (var list = OpenList())
+            {
+                CARI_FIYAT_TIPLERI.Add(new QPriceList { PriceName = "TOPTAN" });
+                var file = Path.Combine(Path.GetTempPath(), "fiyat.csv");
+                File.WriteAllLines(file, new[] { "TOPTAN;Stok Kodu", "42;130" }, Turkish);
+                Answer(() => list.GetType().GetMethod("fİYATLARIALToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty }), "CSV", file);
+                File.Delete(file);
+                var toptan = Dao.Single<TBL_CARI_FIYATTIPI>(x => x.FiyatTipi_Ad == "TOPTAN").Id;
+                var card = Card("130").Id;
+                Assert.Equal(42, Dao.Query<TBL_CARI_FIYATTIPI_URUN>(x => x.Urun_Id == card && x.Fiyat_Tipi_Id == toptan && x.Cari_Id == null).Single().Ozel_Fiyat);
             }
         }
     }
