@@ -199,12 +199,14 @@ namespace Welroria.Modules.ProductModule
             }
 
             // Keys arriving further apart than the barcode-detection window are treated as typing,
-            // not a scan: the partial buffer is dropped and the key is left to normal processing.
+            // not a scan: the partial buffer restarts from this key and the key is left to normal
+            // processing.
             // A scanner sends its characters faster than this threshold, so they accumulate in
             // _barcode.
             if ((DateTime.Now - _lastKeystroke).TotalMilliseconds > AppServices.ParametreService.BarkodAlgilamaMilliSeconds)
             {
-                _barcode = string.Empty;
+                _barcode = Translate.KeysToString(null, keyData);
+                _lastKeystroke = DateTime.Now;
                 return false;
             }
 
@@ -249,7 +251,7 @@ namespace Welroria.Modules.ProductModule
         }
         /// <summary>
         /// Starting at DateTime ticks zero makes the first keystroke always look older than the
-        /// detection window, so buffering begins empty.
+        /// detection window, so buffering starts fresh.
         /// </summary>
         private DateTime _lastKeystroke = new DateTime(0);
         private string _barcode = string.Empty;

@@ -125,6 +125,21 @@ namespace Welroria.Tests
             Assert.False(Dao.Single<TBL_URUN>(x => x.StokKod == "TK932").Aktif);
         }
 
+        /// <summary>A barcode scanned while the list's grid has the focus goes into the search box.</summary>
+        [Fact]
+        public void ABarcodeScannedOnTheGridGoesIntoTheSearchBox()
+        {
+            Login();
+            using (var list = List("100"))
+            {
+                ProductTests.Field<DataGridView>(list, "metroProductList").Focus();
+                var key = list.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (var k in new[] { Keys.D8, Keys.D6, Keys.D9, Keys.D0, Keys.D1, Keys.D2, Keys.D3, Keys.Return })
+                    key.Invoke(list, new object[] { new Message(), k });
+                Assert.Equal("8690123", ProductTests.Field<Control>(list, "metroTextBox").Text);
+            }
+        }
+
         [Fact]
         public void TheMovementsUnitsAndSizesOfTheSelectedProductOpen()
         {
