@@ -236,6 +236,22 @@ namespace Welroria.Tests
             Assert.All(sizes, size => Assert.Equal(1, Dao.Count<TBL_URUN_BARKOD>(x => x.Urun_Id == saved.Id && x.Beden_Id == size.Id)));
         }
 
+        /// <summary>F8 (barcode print) on the sizes tab of a card without sizes prints nothing and keeps the card open.</summary>
+        [Fact]
+        public void F8OnTheSizesTabOfACardWithoutSizesDoesNotFail()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            Assert.Empty(SaveCard("TK958", "Bedensiz"));
+            using (var card = Open("TK958"))
+            {
+                Field<TabControl>(card, "metroTabControl2").SelectedTab = Field<TabPage>(card, "metroBedenler");
+                Assert.Empty(Dialogs.Answer(() => Press(card, Keys.F8)));
+                Assert.False(card.IsDisposed);
+            }
+        }
+
         [Fact]
         public void APromotionCardWithAProductIsSavedActiveForEveryPriceList()
         {
@@ -287,6 +303,21 @@ namespace Welroria.Tests
             Assert.Equal("170", condition.StokKodu);
             Assert.Equal(2, condition.Miktar, 3);
             Assert.Equal(1, condition.Fiyat.Value, 3);
+        }
+
+        [Fact]
+        public void ANewPromotionCardKeepsItsProductFromItsFirstSave()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            int product = Dao.Single<TBL_URUN>(x => x.StokKod == "170").Id;
+            // As the integration's promotion sync (122 SYNC) saves a new card with its product conditions.
+            var saved = PROMOSYONLAR.PromosyonKartiEkle(new Welroria.Business.Data.Model.Promosyonlar.QPromosyonKartEkle
+            {
+                PromosyonDetay = new QPromosyonDetay { PromosyonAdi = "TEK KAYIT", Urunler = new List<QPromosyonUrun> { new QPromosyonUrun { Urun_Id = product, Miktar = 2 } } }
+            });
+            Assert.Null(saved.HataMesaj);
+            Assert.Equal(1, Dao.Count<TBL_URUN_PROMOSYON_KOSUL>(x => x.Promosyon_Id == saved.Promosyon_Id && x.Urun_Id == product));
         }
 
         static void Handler(object form, string name, params object[] args)
