@@ -19,6 +19,38 @@ namespace Welroria.Business.Data
     public class PROMOSYONLAR
     {
         /// <summary>
+        /// One product condition of a promotion card. A stock code takes priority over the given
+        /// product id. The id is set only when exactly one product matches, so no match or several
+        /// matches leave it unset.
+        /// </summary>
+        private static TBL_URUN_PROMOSYON_KOSUL UrunKosul(QPromosyonUrun urun, int promosyonId)
+        {
+            TBL_URUN_PROMOSYON_KOSUL upk = new TBL_URUN_PROMOSYON_KOSUL();
+            if (urun.StokKodu != null && urun.StokKodu.Length > 0)
+            {
+                var products = Dapper.URUNLER.Getir(urun.StokKodu,
+                    "", new List<string> {Resources.Sepet_Urun_StokKod},
+                    QListType.Order, -1);
+
+                if (products.Products != null && products.Products.Count == 1)
+                {
+                    upk.Urun_Id = products.Products.FirstOrDefault().Id;
+                }
+            }
+            else
+            {
+                upk.Urun_Id = urun.Urun_Id;
+            }
+
+            upk.Promosyon_Id = promosyonId;
+            upk.Fiyat = urun.Fiyat;
+            upk.Iskonto_Oran = urun.Iskonto_Oran;
+            upk.Miktar = urun.Miktar;
+            upk.Promosyon_Grup = urun.Promosyon_Grup;
+            return upk;
+        }
+
+        /// <summary>
         /// Saves a promotion card with its branches and product conditions. It needs a name of at
         /// least three characters, the CaprazPromosyon licence, an add or update right, and a user
         /// whose branch is the main office.
@@ -148,33 +180,7 @@ namespace Welroria.Business.Data
                                             UOW.Delete<TBL_URUN_PROMOSYON_KOSUL>(a => a.Promosyon_Id == Mzm.Id);
                                             foreach (QPromosyonUrun urun in pd.Urunler)
                                             {
-                                                TBL_URUN_PROMOSYON_KOSUL upk = new TBL_URUN_PROMOSYON_KOSUL();
-                                                // A stock code takes priority over the given product
-                                                // id. The id is set only when exactly one product
-                                                // matches, so no match or several matches leave it
-                                                // unset.
-                                                if (urun.StokKodu != null && urun.StokKodu.Length > 0)
-                                                {
-                                                    var products = Dapper.URUNLER.Getir(urun.StokKodu,
-                                                        "", new List<string> {Resources.Sepet_Urun_StokKod},
-                                                        QListType.Order, -1);
-
-                                                    if (products.Products != null && products.Products.Count == 1)
-                                                    {
-                                                        upk.Urun_Id = products.Products.FirstOrDefault().Id;
-                                                    }
-                                                }
-                                                else
-                                                {
-                                                    upk.Urun_Id = urun.Urun_Id;
-                                                }
-
-                                                upk.Promosyon_Id = Mzm.Id;
-                                                upk.Fiyat = urun.Fiyat;
-                                                upk.Iskonto_Oran = urun.Iskonto_Oran;
-                                                upk.Miktar = urun.Miktar;
-                                                upk.Promosyon_Grup = urun.Promosyon_Grup;
-                                                UOW.Add(upk);
+                                                UOW.Add(UrunKosul(urun, Mzm.Id));
                                             }
                                         }
                                     }
@@ -224,29 +230,7 @@ namespace Welroria.Business.Data
                                         {
                                             foreach (QPromosyonUrun urun in pd.Urunler)
                                             {
-                                                TBL_URUN_PROMOSYON_KOSUL upk = new TBL_URUN_PROMOSYON_KOSUL();
-                                                if (urun.StokKodu != null && urun.StokKodu.Length > 0)
-                                                {
-                                                    var products = Dapper.URUNLER.Getir(urun.StokKodu,
-                                                        "", new List<string> {Resources.Sepet_Urun_StokKod},
-                                                        QListType.Order, -1);
-
-                                                    if (products.Products != null && products.Products.Count == 1)
-                                                    {
-                                                        upk.Urun_Id = products.Products.FirstOrDefault().Id;
-                                                    }
-                                                }
-                                                else
-                                                {
-                                                    upk.Urun_Id = urun.Urun_Id;
-                                                }
-
-                                                upk.Promosyon_Id = Mzm.Id;
-                                                upk.Fiyat = urun.Fiyat;
-                                                upk.Iskonto_Oran = urun.Iskonto_Oran;
-                                                upk.Miktar = urun.Miktar;
-                                                upk.Promosyon_Grup = urun.Promosyon_Grup;
-                                                UOW.Add(upk);
+                                                UOW.Add(UrunKosul(urun, Mzm.Id));
                                             }
 
                                             UOW.CommitChanges();
