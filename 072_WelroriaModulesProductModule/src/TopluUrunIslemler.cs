@@ -88,6 +88,7 @@ namespace Welroria.Modules.ProductModule
             // SetMessage is passed as the progress callback, so progress text goes to the wait
             // window.
             RTopluIslemResponse response = URUNLER.TopluIslemGuncelleme(new QTopluIslem() {AlanAdi = this.KolonAdi, Deger = this.KolonVeri, Urun_Id = this.UrunKodlari, SetLoadingValue = this.SetMessage });
+            listBox1.DataSource = null;
             if (response.ProductsError != null && response.ProductsError.Count > 0)
             {
                 // Per-item errors replace the list contents. Otherwise a single timestamped line
@@ -200,6 +201,7 @@ namespace Welroria.Modules.ProductModule
                     Urun_Id = this.UrunKodlari,
                     SetLoadingValue = this.SetMessage
                 });
+                lstKDVHataKaydi.DataSource = null;
                 if (response.ProductsError != null && response.ProductsError.Count > 0)
                 {
                     lstKDVHataKaydi.DataSource = response.ProductsError;
