@@ -514,7 +514,7 @@ namespace Welroria.Modules.ProductModule
 
                 clone.Miktar = this.txtMiktar.Text.ToDouble();
 
-                if (this.txtMiktar.Text == "" && clone.Miktar < 0)
+                if (this.txtMiktar.Text == "" || clone.Miktar <= 0)
                 {
                     WelroriaMessage.Show(this, "Miktar zorunludur.");
                     return;
