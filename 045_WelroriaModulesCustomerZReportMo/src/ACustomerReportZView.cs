@@ -230,7 +230,7 @@ namespace Welroria.Modules.CustomerZReportModule
                         }
                         this.Enabled = true;
                         Wait.Close();
-                    });
+                    }, TaskScheduler.FromCurrentSynchronizationContext());
                 }
                 else
                 {

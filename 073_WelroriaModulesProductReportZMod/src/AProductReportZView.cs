@@ -604,7 +604,7 @@ namespace Welroria.Modules.ProductReportZModule
 
                         Enabled = true;
                         Wait.Close();
-                    });
+                    }, TaskScheduler.FromCurrentSynchronizationContext());
                 }
                 else
                 {
@@ -771,7 +771,7 @@ namespace Welroria.Modules.ProductReportZModule
                 }
             }
 
-            if (e.KeyData == Keys.F6)
+            if (e.KeyData == Keys.F6 && AddonService.ProductReportZModule != null)
             {
                 QZMarkaResponse Markalar = AddonService.ProductReportZModule.GetMarka();
                 if (Markalar.Successful)
@@ -1049,7 +1049,7 @@ namespace Welroria.Modules.ProductReportZModule
                 {
                     // Stock codes come from the full last listing, not from the search-filtered
                     // rows.
-                    List<string> Urunler = result.ProductsZ.Select(a => a.StokKodu).ToList();
+                    List<string> Urunler = (result.ProductsZ ?? new List<QProductZ>()).Select(a => a.StokKodu).ToList();
                     Rapor.OpenReport(new QStoreProductQuery()
                     {
                         ProductsCode = Urunler
@@ -1500,6 +1500,7 @@ namespace Welroria.Modules.ProductReportZModule
             if (CariSorumluId != null)
             {
                 CariSorumluId = null;
+                Sorumlu_KullaniciAdi = null;
                 return;
             }
 
