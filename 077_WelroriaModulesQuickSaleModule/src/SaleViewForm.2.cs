@@ -489,7 +489,7 @@ namespace Welroria.Modules.QuickSaleModule
                 }
             }
             if (e.Control && e.KeyCode == Keys.F9 && AddonService.ProductReportView != null) AddonService.ProductReportView.OpenView();
-            if (e.Control && e.KeyCode == Keys.F11)
+            if (e.Control && e.KeyCode == Keys.F11 && AddonService.DocumentDetailModule != null)
             {
                 AddonService.DocumentDetailModule.OpenModule(new QDocumentDetailProperty { EInvoiceDocument = true });
             }
