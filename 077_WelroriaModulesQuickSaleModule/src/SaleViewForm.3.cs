@@ -92,6 +92,8 @@ namespace Welroria.Modules.QuickSaleModule
                 catch (Exception ex)
                 {
                     WelroriaMessage.Show(this, ex.Message);
+                    if (basketList.Count > sonTabIndex)
+                        basketList.RemoveAt(sonTabIndex);
                     // If the basket cannot be built the new page is removed so tabs and baskets
                     // stay the same length.
                     metroAlisverisTab.TabPages.RemoveAt(sonTabIndex);
@@ -271,9 +273,12 @@ namespace Welroria.Modules.QuickSaleModule
                             Tarih = CariSonTahsilatBilgi1.Tahsilat_Tarih.Value
                         }));
 
-                        // Copies the status bar balance before it is recomputed below, so it holds
-                        // the previous customer's value.
-                        metroBakiye.Text = statusBakiye.Text;
+                        // Current balance, computed the same way as the status bar balance below.
+                        metroBakiye.Text = Translate.ToTotalToString(CARILER.CustomerBalance(new QCariBakiyeBilgi()
+                        {
+                            Cari_Id = SelectedBasket.GetCustomerId,
+                            Tarih = DateTime.Now.Date.AddYears(5)
+                        }));
                         metroLabel3.Visible = true;
                     }
                     else

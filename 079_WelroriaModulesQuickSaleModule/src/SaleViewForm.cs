@@ -263,7 +263,12 @@ namespace Welroria.Modules.QuickSaleModule
                             Cari_Id = SelectedBasket.GetCustomerId,
                             Tarih = lastKasaHarektket.Tahsilat_Tarih.Value
                         }));
-                    metroBakiye.Text = statusBakiye.Text;
+                    metroBakiye.Text = Translate.ToTotalToString(
+                        CARILER.CustomerBalance(new QCariBakiyeBilgi
+                        {
+                            Cari_Id = SelectedBasket.GetCustomerId,
+                            Tarih = DateTime.Now.Date.AddYears(5)
+                        }));
                     // metroLabel3 is shown only when the customer has a last collection.
                     metroLabel3.Visible = true;
                 }
