@@ -405,7 +405,7 @@ namespace Welroria.Modules.QuickSaleModule
                     // F5 applies a discount. Otherwise F5 acts as a product search.
                     if (F5_ISKONTO.Text != Resources.Ekran_AnaEkran_Iskonto)
                     {
-                        var products = AppServices.ProductModule.ProductList(null);
+                        var products = AppServices.ProductModule != null ? AppServices.ProductModule.ProductList(null) : null;
                         if (products != null)
                         {
                             if (products.ProductCodes == null || products.ProductCodes.Count == 1)
@@ -1166,7 +1166,7 @@ namespace Welroria.Modules.QuickSaleModule
                         // A failed login switches back to the company captured before the change
                         // and logs in again with the saved password.
                         LocalSettings.SetEnabledCompany(_DB.CompanyName);
-                        AppServices.EditCompany(branch, "", "");
+                        AppServices.EditCompany(_DB.CompanyName, "", "");
                         LoginOperation.TryLogin(_currentUser.Sifre, "");
 
                     }
