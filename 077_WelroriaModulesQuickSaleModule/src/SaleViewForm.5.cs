@@ -446,7 +446,7 @@ namespace Welroria.Modules.QuickSaleModule
                 // list is not filtered by customer.
                 RSorumlulukMerkezi sorM = AddonService.SorumlulukMerkeziView.Show(new QSorumlulukMerkeziQuery { Cari_Id = SelectedBasket.GetCustomerId != -1 ? SelectedBasket.GetCustomerId : (int?)null });
 
-                if (sorM != null)
+                if (sorM != null && SelectedProduct != null)
                 {
                     SelectedProduct.SorumlulukMerkeziId = sorM.Id;
                 }

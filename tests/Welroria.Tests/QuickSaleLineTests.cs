@@ -59,6 +59,10 @@ namespace Welroria.Tests
         {
             using (var form = Open())
             {
+                // A cost centre picked while no line is chosen has no line to go on: nothing fails.
+                if (!SORUMLULUK_MERKEZI.Getir().Any(x => x.SorumlulukMerkeziAdi == "Satır Merkezi"))
+                    Assert.True(SORUMLULUK_MERKEZI.EkleVeGuncelle(new QSorumlulukMerkeziClass { SorumlulukMerkeziAdi = "Satır Merkezi" }).Basarili);
+                Answering(() => Screen<ToolStripMenuItem>(form, "sORUMLULUKMERKEZIToolStripMenuItem").PerformClick());
                 Press(form, "100", Keys.Enter);
                 Press(form, "120", Keys.Enter);
                 Press(form, "110", Keys.Enter);
