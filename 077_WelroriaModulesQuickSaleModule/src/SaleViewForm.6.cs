@@ -47,13 +47,12 @@ namespace Welroria.Modules.QuickSaleModule
             {
                 if (vardiyaInformation.BaslangicTarihi.HasValue)
                 {
-                    // The report window runs from the shift start to the last second of that same
-                    // calendar day; a shift starting 2024-03-05 08:30 gives an end of 2024-03-05
-                    // 23:59:59, so sales after midnight fall outside it.
+                    // The report window runs from the shift start to the last second of the current
+                    // calendar day, so a shift still running after midnight keeps its later sales.
                     AddonService.DocumentDetailModule.OpenModule(new QDocumentDetailProperty
                     {
                         StartDate = vardiyaInformation.BaslangicTarihi.Value,
-                        EndDate = vardiyaInformation.BaslangicTarihi.Value.Date.Add(new TimeSpan(23, 59, 59)),
+                        EndDate = DateTime.Now.Date.Add(new TimeSpan(23, 59, 59)),
                         UserId = AppServices.CurrentLoggedInUser.Id
                     });
                 }
