@@ -396,10 +396,10 @@ namespace Welroria.Modules.QuickSaleModule4
             // The previous tab's basket must be detached before sonTabIndex is overwritten below.
             // Otherwise its ClearChanged handler and shortcut Add would keep reacting to the
             // shared controls.
-            basketList[sonTabIndex].ProductChanged -= null;
-            basketList[sonTabIndex].CustomerChanged -= null;
-            basketList[sonTabIndex].PaymentTypeChanged -= null;
-            basketList[sonTabIndex].DocumentTypeChanged -= null;
+            basketList[sonTabIndex].ProductChanged -= NewProductEvent;
+            basketList[sonTabIndex].CustomerChanged -= CustomerChanged;
+            basketList[sonTabIndex].PaymentTypeChanged -= PaymentTypeChanged;
+            basketList[sonTabIndex].DocumentTypeChanged -= DocumentTypeChanged;
             basketList[sonTabIndex].ClearChanged -= ClearChanged;
             basketList[sonTabIndex].CancelChanges();
             shortcutsModernUI1.Add -= basketList[sonTabIndex].Add;
