@@ -379,7 +379,7 @@ namespace Welroria.Modules.QuickSaleModule4
                     // label, F5 applies a discount; otherwise it searches products.
                     if (F5_ISKONTO.Text != Resources.Ekran_AnaEkran_Iskonto)
                     {
-                        RProductSearch result = AppServices.ProductModule.ProductList();
+                        RProductSearch result = AppServices.ProductModule != null ? AppServices.ProductModule.ProductList() : null;
                         if (result != null)
                         {
                             if (result.ProductCodes == null || result.ProductCodes.Count == 1)
@@ -1100,7 +1100,7 @@ namespace Welroria.Modules.QuickSaleModule4
                         // After a failed login, the previous company is enabled again and the
                         // previous user's password is tried once more.
                         LocalSettings.SetEnabledCompany(mainDB.CompanyName);
-                        AppServices.EditCompany(SubeName, "", "");
+                        AppServices.EditCompany(mainDB.CompanyName, "", "");
                         LoginOperation.TryLogin(Kullanıcı.Sifre, "");
                     }
                 }
