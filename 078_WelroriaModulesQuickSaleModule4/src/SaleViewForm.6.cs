@@ -259,7 +259,7 @@ namespace Welroria.Modules.QuickSaleModule4
             if (proTextBox1.ProText.Focused || GridView.Focused)
                 return false;
 
-            string key = ((char)keyData).ToString();
+            string key = (keyData & Keys.KeyCode).ToString();
 
             // Escape is routed to SaleViewForm_KeyDown and reported as handled, so the form's own
             // processing does not see it.
@@ -418,7 +418,7 @@ namespace Welroria.Modules.QuickSaleModule4
                 // passed.
                 var rowOb = AddonService.SorumlulukMerkeziView.Show(new QSorumlulukMerkeziQuery { Cari_Id = SelectedBasket.GetCustomerId != -1 ? (int?)SelectedBasket.GetCustomerId : null });
 
-                if (rowOb != null)
+                if (rowOb != null && SelectedProduct != null)
                     SelectedProduct.SorumlulukMerkeziId = rowOb.Id;
             }
         }
@@ -746,7 +746,7 @@ namespace Welroria.Modules.QuickSaleModule4
                         AddonService.DocumentDetailModule.OpenModule(new QDocumentDetailProperty
                         {
                             StartDate = query.BaslangicTarihi.Value,
-                            EndDate = query.BaslangicTarihi.Value.Date.Add(new TimeSpan(23, 59, 59)),
+                            EndDate = DateTime.Now.Date.Add(new TimeSpan(23, 59, 59)),
                             UserId = AppServices.CurrentLoggedInUser.Id
                         });
                     }
