@@ -460,7 +460,14 @@ namespace Welroria.Modules.QuickSaleModule
                             string[] readAllLines = new string[0];
                             if (!OtomatikSiparisEvrakYolu.Contains("ftp://"))
                             {
-                                readAllLines = File.ReadAllLines(file);
+                                try
+                                {
+                                    readAllLines = File.ReadAllLines(file);
+                                }
+                                catch (IOException)
+                                {
+                                    continue;
+                                }
                             }
                             // F10 opens a new basket. The code relies on it being added last in
                             // basketList, and links the file to it so the file is skipped on later

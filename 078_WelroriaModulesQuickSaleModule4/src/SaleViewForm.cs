@@ -635,7 +635,14 @@ namespace Welroria.Modules.QuickSaleModule4
                         string[] udazlines = new string[0];
                         if (dosyaYolu.Contains("ftp://") == false)
                         {
-                            udazlines = System.IO.File.ReadAllLines(dosya);
+                            try
+                            {
+                                udazlines = System.IO.File.ReadAllLines(dosya);
+                            }
+                            catch (IOException)
+                            {
+                                continue;
+                            }
                         }
                        
 
