@@ -718,7 +718,7 @@ namespace Welroria.Modules.QuickSaleModule
                     else
                     {
                         LocalSettings.SetEnabledCompany(db.CompanyName);
-                        AppServices.EditCompany(subeAdi);
+                        AppServices.EditCompany(db.CompanyName);
                         LoginOperation.TryLogin(tBL_KULLANICI.Sifre, "");
                     }
 
