@@ -218,7 +218,7 @@ namespace Welroria.Modules.QuickSaleModule
             if (proTextBox1.ProText.Focused || GridView.Focused)
                 return false;
 
-            string kayitAdi = ((char)keyData).ToString();
+            string kayitAdi = (keyData & Keys.KeyCode).ToString();
             if (kayitAdi[0] == 'F' && kayitAdi.Length > 1 || keyData == Keys.Escape)
             {
                 SaleViewForm_KeyDown(this, new KeyEventArgs(keyData));
@@ -379,7 +379,7 @@ namespace Welroria.Modules.QuickSaleModule
                     Cari_Id = SelectedBasket.GetCustomerId != -1 ? (int?)SelectedBasket.GetCustomerId : null
                 });
 
-                if (result != null)
+                if (result != null && SelectedProduct != null)
                     SelectedProduct.SorumlulukMerkeziId = result.Id;
             }
         }
@@ -739,7 +739,7 @@ namespace Welroria.Modules.QuickSaleModule
                         AddonService.DocumentDetailModule.OpenModule(new QDocumentDetailProperty()
                         {
                             StartDate = result.BaslangicTarihi.Value,
-                            EndDate = result.BaslangicTarihi.Value.Date.Add(new TimeSpan(23, 59, 59)),
+                            EndDate = DateTime.Now.Date.Add(new TimeSpan(23, 59, 59)),
                             UserId = AppServices.CurrentLoggedInUser.Id
                         });
                     }
