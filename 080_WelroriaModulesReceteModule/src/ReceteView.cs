@@ -757,7 +757,7 @@ namespace Welroria.Modules.ReceteModule
                                                     SelectedBasket.Urunler[0].Sira = keepRow.Sira;
                                                     Miktar = Miktar - lot.Stok;
                                                 }
-                                                else if (lot.Stok > Miktar)
+                                                else if (lot.Stok >= Miktar)
                                                 {
                                                     SelectedBasket.Add(lot.StokKodu, (Miktar / UretimMiktar), false, -1, -1, -1, lotId);
                                                     SelectedBasket.Urunler[0].Sira = keepRow.Sira;
@@ -829,6 +829,8 @@ namespace Welroria.Modules.ReceteModule
                     {
                         // The trailing "*" is passed with the stock code in the product search for
                         // the recipe lot list.
+                        if (this.SelectedProduct == null)
+                            return;
                         RProductSearch resp = AddonService.ProductModule.ProductList(this.SelectedProduct.StokKod + "*", QListType.Recete);
                         if (resp != null && resp.LotNumber != null)
                         {
@@ -854,7 +856,7 @@ namespace Welroria.Modules.ReceteModule
                                                 SelectedBasket.Add(lot.StokKodu, (lot.Stok / UretimMiktar), false, -1, -1, -1, lotId);
                                                 Miktar = Miktar - lot.Stok;
                                             }
-                                            else if (lot.Stok > Miktar)
+                                            else if (lot.Stok >= Miktar)
                                             {
                                                 SelectedBasket.Add(lot.StokKodu, (Miktar / UretimMiktar), false, -1, -1, -1, lotId);
                                                 Miktar = 0;
