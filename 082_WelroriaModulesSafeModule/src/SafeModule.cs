@@ -47,10 +47,10 @@ namespace Welroria.Modules.SafeModule
         public SafeView SelectSafe()
         {
             Safes kasalar = new Safes(true);
-            kasalar.ShowDialog();
+            if (kasalar.ShowDialog() != DialogResult.OK) { return null; }
 
-            // Returns the grid's current row after the dialog closes, even if it was closed with
-            // Escape; null when the grid has no current row.
+            // Returns the grid's current row after the dialog is confirmed; null when it was
+            // closed without confirming or the grid has no current row.
             return kasalar.SelectedSafe;
         }
     }
@@ -83,13 +83,13 @@ namespace Welroria.Modules.SafeModule
             menuToolTaksitler.Visible = license.ActiveLicense;
         }
         /// <summary>
-        /// Every command key is routed to the shortcut handler and reported as handled, so the grid
-        /// and other controls never get default handling for these keys.
+        /// Every command key is routed to the shortcut handler; function keys and Escape are reported
+        /// as handled, while other keys keep their default handling in the grid and other controls.
         /// </summary>
         protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             Safes_KeyDown(this, new KeyEventArgs(keyData));
-            return true;
+            return keyData == Keys.Escape || (keyData >= Keys.F1 && keyData <= Keys.F24) || base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void Safes_FormClosing(object sender, FormClosingEventArgs e)
@@ -224,6 +224,7 @@ namespace Welroria.Modules.SafeModule
 
             if (e.KeyData == Keys.F2)
             {
+                if (SelectedSafe == null) { return; }
                 var newSafe = new NewSafe(SelectedSafe.KasaAdi);
                 if (newSafe.ShowDialog() == DialogResult.OK)
                 {
@@ -274,6 +275,7 @@ namespace Welroria.Modules.SafeModule
             if (e.KeyData == Keys.F4)
             {
                 if (AppServices.DocumentDetailModule == null) { return; }
+                if (SelectedSafe == null) { return; }
                 int kasaId = KASALAR.GetId(SelectedSafe.KasaAdi);
                 var properties = new QDocumentDetailProperty()
                 {
@@ -293,6 +295,7 @@ namespace Welroria.Modules.SafeModule
             if (e.KeyData == Keys.F13)
             {
                 if (AddonService.TaksitView == null) { return; }
+                if (SelectedSafe == null) { return; }
                 AddonService.TaksitView.OpenView(new QTaksitQuery() { SafeId = SelectedSafe.Id});
             }
             if (e.KeyData == Keys.F14)

@@ -107,6 +107,9 @@ namespace Welroria.Tests
             });
             Assert.Equal("Kasa M2", picked.KasaAdi);
             Assert.Equal(65, picked.Bakiye, 2);
+            // Left with Escape, the pick returns no safe.
+            QuickSaleCommandTests.Answering(() => picked = AddonService.SafeModule.SelectSafe(), f => CustomerTests.Call(f, "Safes_KeyDown", f, new KeyEventArgs(Keys.Escape)));
+            Assert.Null(picked);
         }
 
         [Fact]
