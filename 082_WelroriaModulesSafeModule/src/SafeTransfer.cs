@@ -127,6 +127,11 @@ namespace Welroria.Modules.SafeModule
                     }
                     TBL_KASA SourceSafe = KASALAR.Get(metroKasalar.Text);
                     TBL_KASA TargetSafe = KASALAR.Get(metroHedefKasa.Text);
+                    if (SourceSafe == null || TargetSafe == null)
+                    {
+                        WelroriaMessage.Show(this, "Kaynak ve hedef kasa seçilmelidir.");
+                        return;
+                    }
                     double CurrentCurrencyValue = 1.0;
                     // When both safes hold foreign currencies and those currencies differ, the
                     // transfer is refused, so at least one side must be in the main currency

@@ -103,9 +103,13 @@ namespace Welroria.Tests
                     System.Threading.Thread.Sleep(50);
                 }
                 source.SelectedItem = "Kasa T1";
-                ProductTests.Field<ComboBox>(form, "metroHedefKasa").SelectedItem = "Kasa T2";
+                var target = ProductTests.Field<ComboBox>(form, "metroHedefKasa");
                 var amount = ProductTests.Field<Control>(form, "metroTutar");
                 amount.Text = "50";
+                // With no target safe chosen, Enter is refused with a message.
+                target.SelectedIndex = -1;
+                Assert.Contains("Kaynak ve hedef kasa seçilmelidir.", Dialogs.Answer(() => CustomerTests.Call(form, "Screen_KeyDown", amount, new KeyEventArgs(Keys.Return))));
+                target.SelectedItem = "Kasa T2";
                 // Enter on the amount: the document details dialog, confirmed; same currency, no rate asked.
                 Assert.Single(Dialogs.Answer(() => CustomerTests.Call(form, "Screen_KeyDown", amount, new KeyEventArgs(Keys.Return))));
                 Assert.Equal(DialogResult.OK, form.DialogResult);
