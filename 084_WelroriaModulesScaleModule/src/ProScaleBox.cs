@@ -71,6 +71,7 @@ namespace Welroria.Modules.ScaleModule
         private double TeraziMiktarCanli;
         private bool CalismaAktif = true;
         private bool TutarChanged;
+        private int ReadGeneration;
 
 
         public ProScaleBox()
@@ -227,6 +228,7 @@ namespace Welroria.Modules.ScaleModule
             // Each activation uses a fresh reader and starts a new chain.
             ReadScale = new ScaleRead();
             this.CalismaAktif = true;
+            ReadGeneration++;
             TaskScaleRead();
         }
 
@@ -249,6 +251,7 @@ namespace Welroria.Modules.ScaleModule
             {
 
                 TERAZI_BILGI _scale = new TERAZI_BILGI(); 
+                int generation = ReadGeneration;
                  // Each read runs as a task, and its continuation starts the next read while
                  // CalismaAktif is true, so readings form a chain rather than a timer. Clearing
                  // CalismaAktif ends the chain after the read in progress.
@@ -315,7 +318,7 @@ namespace Welroria.Modules.ScaleModule
                          // tare limit, and reading is still active. With SetData set it goes
                          // through the same Enter path as a key press, on the screen's thread;
                          // otherwise an Enter key is sent to the focused window.
-                         if (this.CalismaAktif && _scale.Sabit)
+                         if (this.CalismaAktif && _scale.Sabit && generation == ReadGeneration)
                          {
                              if (textBox1.Enabled || metroMiktar.Enabled)
                              {
@@ -329,7 +332,7 @@ namespace Welroria.Modules.ScaleModule
                              }
                          }
 
-                         if (this.CalismaAktif)
+                         if (this.CalismaAktif && generation == ReadGeneration)
                              this.TaskScaleRead();
 
                      });
@@ -461,9 +464,14 @@ namespace Welroria.Modules.ScaleModule
 
         private void metroBaglantiAc_Click(object sender, EventArgs e)
         {
+            if (ReadScale == null)
+                ReadScale = new Business.ScaleRead.ScaleRead();
             ReadScale.OpenConnection();
             if (ReadScale.IsScaleConnectionOpen)
+            {
+                ReadGeneration++;
                 TaskScaleRead();
+            }
         }
     }
 }
