@@ -48,10 +48,6 @@ namespace Welroria.Modules.SettingsModule
       metroDepo.ValueMember = "Id";
 
 
-      // The combo boxes are bound above first, so loading a branch from this list can find its
-      // cost center, price type and warehouse. The name is the only link back to the record:
-      // SelectedIndexChanged reads the branch by this text.
-      listCompanyBox.DataSource = companies.Select(x => x.CompanyName).ToList();
       checkedKasaBox.Items.Clear();
 
       Kasalar = Welroria.Persistance.Data.Dao.Query<Welroria.Infrastructure.Data.Model.Finans.TBL_KASA>(item => item.Id > 0).ToList();
@@ -65,6 +61,11 @@ namespace Welroria.Modules.SettingsModule
       {
         checkedDepoList.Items.Add(d.DepoAd, false);
       }
+
+      // The combo boxes and check lists are bound above first, so loading a branch from this list
+      // can find its cost center, price type, warehouse and links. The name is the only link back
+      // to the record: SelectedIndexChanged reads the branch by this text.
+      listCompanyBox.DataSource = companies.Select(x => x.CompanyName).ToList();
 
     }
 
@@ -91,14 +92,18 @@ namespace Welroria.Modules.SettingsModule
         if (company.SorumlulukMerkezi_Id != null)
         {
           var TmpSorumlulukMerkeziAdi = Welroria.Persistance.Data.Dao.Select<Welroria.Infrastructure.Data.Model.TBL_SORUMLULUK_MERKEZI, string>(a => a.SorumlulukMerkeziAdi, a => a.Id == company.SorumlulukMerkezi_Id).FirstOrDefault();
-          // FindString picks the first item whose text starts with the stored name, ignoring case.
-          metroSorumlulukMerkezi.SelectedIndex = metroSorumlulukMerkezi.FindString(TmpSorumlulukMerkeziAdi);
+          // FindStringExact picks the first item whose text equals the stored name, ignoring case.
+          metroSorumlulukMerkezi.SelectedIndex = metroSorumlulukMerkezi.FindStringExact(TmpSorumlulukMerkeziAdi);
+        }
+        else
+        {
+          metroSorumlulukMerkezi.SelectedIndex = metroSorumlulukMerkezi.Items.Count > 0 ? 0 : -1;
         }
 
         if (company.Fiyat_Tipi_Id != null)
         {
           var fiyat_tipi_ad = Welroria.Persistance.Data.Dao.Select<Welroria.Infrastructure.Data.Model.Cari.TBL_CARI_FIYATTIPI, string>(a => a.FiyatTipi_Ad, a => a.Id == company.Fiyat_Tipi_Id).FirstOrDefault();
-          cmFiyatTipi.SelectedIndex = cmFiyatTipi.FindString(fiyat_tipi_ad);
+          cmFiyatTipi.SelectedIndex = cmFiyatTipi.FindStringExact(fiyat_tipi_ad);
         }
         else
         {
@@ -111,11 +116,11 @@ namespace Welroria.Modules.SettingsModule
           // The name is taken from the cached Depolar list, not read again from the database.
           var depo_adi = Depolar.Where(r => r.Id == company.Depo_Id.Value).Select(r => r.DepoAd).FirstOrDefault();
           if (depo_adi != null)
-            metroDepo.SelectedIndex = metroDepo.FindString(depo_adi);
+            metroDepo.SelectedIndex = metroDepo.FindStringExact(depo_adi);
         }
         else
         {
-          metroDepo.SelectedIndex = 0;
+          metroDepo.SelectedIndex = metroDepo.Items.Count > 0 ? 0 : -1;
         }
 
 

@@ -215,7 +215,8 @@ namespace Welroria.Tests
     
         /// <summary>
         /// A branch added on the branch page, then changed and linked to a warehouse: the row of
-        /// TBL_SUBE and the link of TBL_SUBE_DEPO are written, and a new page shows them.
+        /// TBL_SUBE and the link of TBL_SUBE_DEPO are written, and a new page shows them. The list
+        /// reloaded after a save shows the first branch with its own link.
         /// </summary>
         [Fact]
         public void BranchIsAddedChangedAndLinkedToAWarehouseOnTheBranchPage()
@@ -226,11 +227,20 @@ namespace Welroria.Tests
             var depot = Dao.Query<TBL_DEPO>(x => x.Id > 0).First();
             InProgramSettings(0, page =>
             {
+                // The first branch, shown on opening, is linked to the warehouse; the list reloaded
+                // by the save below shows it again with its link, which is then taken off.
+                var links = Field<CheckedListBox>(page, "checkedDepoList");
+                links.SetItemChecked(links.Items.IndexOf(depot.DepoAd), true);
+                Click(page, "btnDepoKaydet_Click");
                 Click(page, "metroNewButton_Click");
                 Field<Control>(page, "metroSubeAdi").Text = name;
                 Field<Control>(page, "metroUnvan").Text = "Kadıköy Ticaret";
                 Field<Control>(page, "metroSubeKodu").Text = "7";
                 Click(page, "SaveCompany");
+                Assert.Equal(new object[] { depot.DepoAd }, links.CheckedItems.Cast<object>());
+                Assert.Equal(1, Dao.Count<TBL_SUBE_DEPO>(x => x.Depo_Id == depot.Id));
+                links.SetItemChecked(links.Items.IndexOf(depot.DepoAd), false);
+                Click(page, "btnDepoKaydet_Click");
                 Field<ListBox>(page, "listCompanyBox").SelectedItem = name;
                 Assert.Equal("Kadıköy Ticaret", Field<Control>(page, "metroUnvan").Text);
                 Field<Control>(page, "metroAdres").Text = "Moda Cad. 1";
