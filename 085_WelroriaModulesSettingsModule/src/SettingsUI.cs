@@ -58,9 +58,9 @@ namespace Welroria.Modules.SettingsModule
                     //Addon dll yok
                     //Modülün yüklü değil
                     WelroriaMessage.Show(this, Localization.Properties.Resources.ErrorMessage_ModuleNotInstalled);
-                    // Close is called from the constructor here, and construction still continues
+                    // Close is deferred to Load here, and construction still continues
                     // through the lines below.
-                    this.Close();
+                    this.Load += (s, e) => this.Close();
                 }
 
             }
@@ -150,6 +150,10 @@ namespace Welroria.Modules.SettingsModule
 
             _active = temp;
 
+            // A form shown before still has this MdiParent, so setting it again alone would do
+            // nothing; it is hidden while detached so it never shows as a window of its own.
+            temp.Hide();
+            temp.MdiParent = null;
             temp.MdiParent = this;
             temp.Dock = DockStyle.Fill;
             temp.Show();
