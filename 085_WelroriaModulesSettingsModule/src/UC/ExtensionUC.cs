@@ -69,7 +69,7 @@ namespace Welroria.Modules.SettingsModule.UC
             // On copies every add-on file into the application directory. Off deletes files with
             // the same names from there.
             if (toggle.Checked)
-                extensionFiles.ForEach(x => File.Copy(string.Format("{0}//{1}", path2, x), string.Format("{0}//{1}", path, x)));
+                extensionFiles.ForEach(x => File.Copy(string.Format("{0}//{1}", path2, x), string.Format("{0}//{1}", path, x), true));
             else
                 extensionFiles.ForEach(x => File.Delete(string.Format("{0}//{1}", path, x)));
         }
