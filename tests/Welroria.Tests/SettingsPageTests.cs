@@ -541,7 +541,8 @@ namespace Welroria.Tests
         /// <summary>
         /// The serial-port page opens; the e-invoice page's IBM settings are saved as parameters,
         /// shown again on its Foriba entry, whose sender label and integrator a new service then
-        /// reads; a carrier saved on the cargo page is a row of TBL_KARGO.
+        /// reads; a carrier saved on the cargo page is a row of TBL_KARGO, and keeps its own Guid
+        /// when saved again after the grid's current row moved.
         /// </summary>
         [Fact]
         public void SerialPortPageOpensAndEInvoiceAndCargoSettingsAreSaved()
@@ -570,11 +571,22 @@ namespace Welroria.Tests
                 Field<Control>(page, "metroAdi").Text = "Kargo Bir";
                 Field<Control>(page, "metroMusteriNumarasi").Text = "M-1";
                 Click(page, "metroKargoKaydet_Click");
+                // A carrier loaded by its row keeps its Guid when the current row moves before
+                // the save.
+                Field<Control>(page, "metroAdi").Text = "Kargo İki";
+                Click(page, "metroKargoKaydet_Click");
+                var grid = Field<DataGridView>(page, "metroKargolar");
+                Func<string, DataGridViewRow> row = x => grid.Rows.Cast<DataGridViewRow>().Single(r => ((Welroria.Infrastructure.Data.Model.Kargo.TBL_KARGO)r.DataBoundItem).Kargo_Adi == x);
+                grid.CurrentCell = row("Kargo Bir").Cells[0];
+                CustomerTests.Call(page, "metroProductList_CellClick", grid, new DataGridViewCellEventArgs(0, grid.CurrentCell.RowIndex));
+                grid.CurrentCell = row("Kargo İki").Cells[0];
+                Click(page, "metroKargoKaydet_Click");
             });
 
             var service = new ParametreService();
             Assert.Equal(new[] { "efatura", "ARS2019", "Foriba", "urn:mail:gb@welroria" }, new[] { service.EFaturaKullaniciAdi, service.EArsivFaturaNo, service.EFaturaEntegrator, service.GondericiEtiketi });
             Assert.Equal("M-1", Dao.Single<Welroria.Infrastructure.Data.Model.Kargo.TBL_KARGO>(x => x.Kargo_Adi == "Kargo Bir").Musteri_Numarasi);
+            Assert.NotEqual(Dao.Single<Welroria.Infrastructure.Data.Model.Kargo.TBL_KARGO>(x => x.Kargo_Adi == "Kargo Bir").Guid, Dao.Single<Welroria.Infrastructure.Data.Model.Kargo.TBL_KARGO>(x => x.Kargo_Adi == "Kargo İki").Guid);
         }
     
         /// <summary>

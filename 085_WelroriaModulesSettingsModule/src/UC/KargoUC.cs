@@ -14,6 +14,8 @@ namespace Welroria.Modules.SettingsModule.UC
     public partial class KargoUC : UserControl
     {
         Guid Kargo_Guid = Guid.Empty;
+        Guid KargoGonderimDurum_Guid = Guid.Empty;
+        Guid KargoKutu_Guid = Guid.Empty;
         List<TBL_TURNIKE_GRUP> Turnike_Grup;
 
         public TBL_KARGO SeciliKargo
@@ -116,9 +118,8 @@ namespace Welroria.Modules.SettingsModule.UC
             }
             else
             {
-                // The Guid comes from the grid's current row, so that row must still be the
-                // carrier loaded into the fields.
-                Kargo.Guid = SeciliKargo.Guid;
+                // The Guid is the one stored when the carrier was loaded into the fields.
+                Kargo.Guid = Kargo_Guid;
 
                 workspace.Refresh(Kargo);
             }
@@ -185,9 +186,8 @@ namespace Welroria.Modules.SettingsModule.UC
             }
             else
             {
-                // The Guid comes from the grid's current row, so that row must still be the one
-                // loaded by the cell click.
-                gonderiDurum.Guid = Secili_KargoGonderimDurum.Guid;
+                // The Guid is the one stored by the cell click that loaded the record.
+                gonderiDurum.Guid = KargoGonderimDurum_Guid;
                 gonderiDurum.Id = IdGrup;
                 workspace.Refresh(gonderiDurum);
             }
@@ -207,6 +207,7 @@ namespace Welroria.Modules.SettingsModule.UC
             if (Secili_KargoGonderimDurum == null) return;
 
              IdGrup = Secili_KargoGonderimDurum.Id;
+            KargoGonderimDurum_Guid = Secili_KargoGonderimDurum.Guid;
             metroKargoGonderimDurumAdi.Text=Secili_KargoGonderimDurum.Gonderim_Durum_Adi;
             metroKargoGonderimDurumAktif.Checked=Secili_KargoGonderimDurum.Aktif;
             metroAcilGonderi.Checked = Secili_KargoGonderimDurum.AcilGonderi;
@@ -282,6 +283,7 @@ namespace Welroria.Modules.SettingsModule.UC
             else
             {
                 ambalaj.Id =IdKutu;
+                ambalaj.Guid = KargoKutu_Guid;
                 workspace.Refresh(ambalaj);
             }
 
@@ -309,6 +311,7 @@ namespace Welroria.Modules.SettingsModule.UC
             if (Secili_KargoKutu == null) return;
 
             IdKutu = Secili_KargoKutu.Id;
+            KargoKutu_Guid = Secili_KargoKutu.Guid;
             metroKutuBarkodu.Text = Secili_KargoKutu.Ambalaj_Barkodu;
             metroKargoKutuAdi.Text = Secili_KargoKutu.Ambalaj_Adi;
             metroKargoKutuDesi.Text = Secili_KargoKutu.Ambalaj_Desi.ToString();
