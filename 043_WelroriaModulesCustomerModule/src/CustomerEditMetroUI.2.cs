@@ -424,9 +424,9 @@ namespace Welroria.Modules.CustomerModule
                         {
                             if (AddonService.OptionsView != null && result.AliasCodes.Count > 0)
                             {
-                                // Alias strings that contain ':' are reduced to their third
+                                // Alias strings with at least two ':' are reduced to their third
                                 // segment, and Distinct lists each alias only once in the picker.
-                                List<String> items = result.AliasCodes.Select(r => r.Split(':').Length > 1 ? r.Split(':')[2] : r).ToList();
+                                List<String> items = result.AliasCodes.Select(r => r.Split(':').Length > 2 ? r.Split(':')[2] : r).ToList();
                                 items = items.Distinct().ToList();
                                 String selectedItem = AddonService.OptionsView.OpenDynamicOptions(items);
                                 if (selectedItem != null)

@@ -440,9 +440,9 @@ namespace Welroria.Modules.SettingsModule.UC.Parameters
                 });
                 if (resultTask.Successful == true && resultTask.AliasCodes.Count > 0)
                 {
-                    // A code containing ':' is replaced by its third colon-separated part; for
+                    // A code with at least two ':' is replaced by its third colon-separated part; for
                     // example "a:b:c" becomes "c". Other codes are kept as they are.
-                    var aliasCodeList = resultTask.AliasCodes.Select(r => r.Split(':').Length > 1 ? r.Split(':')[2] : r).ToList();
+                    var aliasCodeList = resultTask.AliasCodes.Select(r => r.Split(':').Length > 2 ? r.Split(':')[2] : r).ToList();
                     aliasCodeList = aliasCodeList.Distinct().ToList();
                     var eFaturaCount = aliasCodeList.Where(a => a != null && a.Length > 0).Count();
                     if (eFaturaCount > 0)
