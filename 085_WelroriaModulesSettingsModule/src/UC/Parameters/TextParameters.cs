@@ -18,7 +18,7 @@ namespace Welroria.Modules.SettingsModule.UC.Parameters
         /// line.
         /// </summary>
         public string APropertyParameterDescription { get { return metroLabel1.Text; } set { metroLabel1.Text = value; int i = 0; if (value.Length > 0) { i = 17; } metroLabel1.Size = new Size(metroLabel1.Width, i); } }
-        public string APropertyParameterName { get { return metroToggle7.AccessibleName; } set { metroToggle7.AccessibleName = value; } }
+        public string APropertyParameterName { get { return metroToggle7.AccessibleName; } set { metroToggle7.AccessibleName = value; lblSubeParametresi.Visible = value != null && value.Contains("|"); } }
         /// <summary>
         /// Removing first stops the same handler firing twice when assigned again.
         /// </summary>
@@ -29,8 +29,8 @@ namespace Welroria.Modules.SettingsModule.UC.Parameters
         {
             InitializeComponent();
             metroLabel1.Click += new EventHandler(LabelDoubleClick);
-            // A "|" in the parameter name shows the red branch label. This is checked only once,
-            // here.
+            // A "|" in the parameter name shows the red branch label. This is checked here and
+            // again whenever the parameter name is set.
             lblSubeParametresi.Visible = APropertyParameterName.Contains("|");
             if (APropertyMerkezParametresi.HasValue)
                 metroToggle7.AccessibleName = APropertyParameterName + "|" + APropertyMerkezParametresi.Value.ToString();
