@@ -59,8 +59,8 @@ namespace Welroria.Modules.SettingsModule.UC.Parameters
             // same names.
             cmbEvrakTipi.DataSource = new List<String>() { Resources.EvrakTurleri_SatisIrsaliyesi, Resources.EvrakTurleri_SatisFaturasi, Resources.EvrakTurleri_Siparis ,Resources.EvrakTurleri_SatisFisi};
             cmbFiloEvrakTipi.DataSource = new List<String>() { Resources.EvrakTurleri_SatisIrsaliyesi, Resources.EvrakTurleri_SatisFaturasi, Resources.EvrakTurleri_Siparis, Resources.EvrakTurleri_SatisFisi };
-            // Takes the first settings row of the active branch, whatever its import format.
-            var yakit = Dao.Query<TBL_YAKIT_AKTARIM_AYAR>(a => a.Sube_Id == AppServices.AktifSube.Id).
+            // Takes the settings row of the active branch for the "TURPAKXML" format.
+            var yakit = Dao.Query<TBL_YAKIT_AKTARIM_AYAR>(a => a.Sube_Id == AppServices.AktifSube.Id && a.Aktarim_Format == "TURPAKXML").
                     FirstOrDefault();
 
             // With no saved row, the fields keep their designer defaults, such as "YAKITKART,DKV"
