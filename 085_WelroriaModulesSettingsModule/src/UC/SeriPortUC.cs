@@ -56,8 +56,7 @@ namespace Welroria.Modules.SettingsModule.UC
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // Ticks are paused during the read so none queue up while ReadLine waits for a
-            // newline.
+            // Ticks are paused during the read so none queue up while it runs.
             timer1.Enabled = false;
             if (port != null  )
             {
@@ -69,8 +68,22 @@ namespace Welroria.Modules.SettingsModule.UC
                     if (!checkBox2.Checked)
                         veri = port.ReadExisting();
                     else
-                        veri = port.ReadLine();
-                    listBox1.Items.Add(veri);
+                    {
+                        // Reads only once data has come, and waits at most half a second for the
+                        // rest of its line, so a silent device or one that sends no newline cannot
+                        // freeze the form.
+                        port.ReadTimeout = 500;
+                        try
+                        {
+                            veri = port.BytesToRead > 0 ? port.ReadLine() : null;
+                        }
+                        catch (TimeoutException)
+                        {
+                            veri = null;
+                        }
+                    }
+                    if (veri != null)
+                        listBox1.Items.Add(veri);
                 }
             }
             timer1.Enabled = true;
