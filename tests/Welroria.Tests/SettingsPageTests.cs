@@ -337,7 +337,7 @@ namespace Welroria.Tests
     
         /// <summary>
         /// The terminal page (after its login) shows this machine's terminal: its basket limit and
-        /// e-archive series changed, a cash box linked, and a second terminal added; TBL_TERMINAL and
+        /// e-archive series changed, a cash box linked, and a second terminal added (saved twice, one row); TBL_TERMINAL and
         /// TBL_TERMINAL_KASA hold them and a new page shows them again.
         /// </summary>
         [Fact]
@@ -358,9 +358,10 @@ namespace Welroria.Tests
                 Click(page, "btnTemizle_Click");
                 Field<Control>(page, "txtTerminalAdi").Text = "İkinci Kasa";
                 Click(page, "metroTerminalAyarKaydet_Click");
+                Click(page, "metroTerminalAyarKaydet_Click");
             });
 
-            Assert.Equal(Enumerable.Repeat(Welroria.Localization.Properties.Resources.Message_IslemBasarili, 3), messages);
+            Assert.Equal(Enumerable.Repeat(Welroria.Localization.Properties.Resources.Message_IslemBasarili, 4), messages);
             var terminal = Dao.Single<TBL_TERMINAL>(x => x.TerminalMakineKodu == AppServices.TerminalMakineKodu);
             Assert.Equal(new object[] { 25, "ARS", false }, new object[] { terminal.Maksimum_Sepet_Miktar, terminal.eArsivFaturaSeriSira, terminal.eFaturaAktif });
             Assert.Equal(new[] { safe.Id }, Dao.Select<TBL_TERMINAL_KASA, int>(x => x.Kasa_Id, x => x.Terminal_Id == terminal.Id));

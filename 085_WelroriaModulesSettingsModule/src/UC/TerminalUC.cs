@@ -28,7 +28,7 @@ namespace Welroria.Modules.SettingsModule.UC
     public class TerminalUC : UserControl
     {
         /// <summary>
-        /// Only btnTemizle sets this to true, and selecting a row sets it back to false. While it
+        /// Only btnTemizle sets this to true, and selecting a row or saving the new terminal sets it back to false. While it
         /// is true, saving always inserts a new terminal, even if a row is selected.
         /// </summary>
         public bool Yeni = false; //Yeni Terminal ekliyor mu
@@ -262,6 +262,19 @@ namespace Welroria.Modules.SettingsModule.UC
             else
             {
                 metroProductList.DataSource = Terminaller = (Dao.Query<TBL_TERMINAL>().ToList());
+                int Satir = Terminaller.FindIndex(a => a.Id == terminalTmp.Id);
+                if (terminalTmp.Id > 0 && Satir >= 0 && metroProductList.Rows.Count > Satir)
+                {
+                    try
+                    {
+                        metroProductList.CurrentCell = metroProductList.Rows[Satir].Cells[0];
+                        Yeni = false;
+                    }
+                    catch (Exception)
+                    {
+
+                    }
+                }
             }
         }
 
