@@ -115,7 +115,7 @@ namespace Welroria.Tests
 
         /// <summary>
         /// The local settings page: a company's connection changed and the company deleted, the
-        /// fiscal register, the integration service, the scale port and tare limit, language, grid
+        /// fiscal register, the integration service (kept by a failed save), the scale port and tare limit, language, grid
         /// font, touch screen, handheld, remember-me, customer screen and web-socket terminals set;
         /// each is found in the settings file and shown again by a new page; the user settings are
         /// then copied over the installation's settings.
@@ -150,6 +150,8 @@ namespace Welroria.Tests
                     list.SelectedIndex = 3;
                     foreach (var x in new[] { "metroAlisFiyatSira:2", "metroEntegrasyonBarkodSira:3", "metroSatisFiyatSira:4", "metroEntegrasyonPerakendeCari:120.01", "metroEntegrasyonKullaniciAdi:entegre", "metroEntegrasyonSifre:gizli", "metroEntegrasyonURL:http://127.0.0.1:9/servis" })
                         Field<Control>(page, x.Split(':')[0]).Text = x.Substring(x.IndexOf(':') + 1);
+                    Click(page, "metroButtonKaydetEntegrasyon_Click");
+                    Field<Control>(page, "metroAlisFiyatSira").Text = "";
                     Click(page, "metroButtonKaydetEntegrasyon_Click");
 
                     list.SelectedIndex = 0;

@@ -264,10 +264,11 @@ namespace Welroria.Modules.SettingsModule.UI
 
         private void metroButtonKaydetEntegrasyon_Click(object sender, EventArgs e)
         {
+            var previousIntegrationSettings = LocalSettings.SoftwareIntegrationSettings;
             try
             {
                 // The previous settings object is replaced first. If a parse below throws, the
-                // new, partly filled object stays in LocalSettings, SaveSettings is skipped and
+                // previous object is put back in LocalSettings, SaveSettings is skipped and
                 // the failure message is shown.
                 LocalSettings.SoftwareIntegrationSettings = new SoftwareIntegrationSetting();
 
@@ -287,6 +288,7 @@ namespace Welroria.Modules.SettingsModule.UI
             }
             catch
             {
+                LocalSettings.SoftwareIntegrationSettings = previousIntegrationSettings;
                 WelroriaMessage.PopUpMessage(Resources.Message_IslemBasarisiz);
             }
         }
