@@ -138,10 +138,8 @@ namespace Welroria.Modules.GunsonuRaporDetay
 
                         // Summary-row average: total Ciro divided by total sale count. For
                         // example, a Ciro of 1500 over 30 sales gives 50. When every row has zero
-                        // sales, the result depends on the numeric type of these fields: decimal
-                        // or int throws DivideByZeroException, while double yields infinity or
-                        // NaN.
-                        rapor.SatisOrtalamaFiyat = rapor.Ciro / rapor.Satis_Sayisi;
+                        // sales, the average is 0.
+                        rapor.SatisOrtalamaFiyat = rapor.Satis_Sayisi != 0 ? rapor.Ciro / rapor.Satis_Sayisi : 0;
 
                         // The totals row is added to the same list kept in the report field. As a
                         // result, export (F2) and printing (F4) read the totals row from the grid

@@ -149,7 +149,7 @@ namespace Welroria.Modules.SimpleReportModule
                     if (resultApi.HataMesaj != null && resultApi.HataMesaj != "")
                         WelroriaMessage.Show(this, resultApi.HataMesaj);
                 }
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private void GunsonuRaporuCloudAlanlariOlustur(QDepoSiparisAnaliz resultApi)
@@ -286,7 +286,7 @@ namespace Welroria.Modules.SimpleReportModule
                     // The average price is recomputed from the summed values, for example 1000
                     // total Ciro over 40 sales gives 25. It is not an average of the daily
                     // averages.
-                    viewEndGunsonu.SatisOrtalamaFiyat = viewEndGunsonu.Ciro / viewEndGunsonu.Satis_Sayisi;
+                    viewEndGunsonu.SatisOrtalamaFiyat = viewEndGunsonu.Satis_Sayisi != 0 ? viewEndGunsonu.Ciro / viewEndGunsonu.Satis_Sayisi : 0;
 
                     // The totals row goes last, so export and print, which read rows back from the
                     // grid, include it.
