@@ -27,7 +27,7 @@ namespace Welroria.Modules.SorumlulukMerkeziModule
 
             this.KeyDown += Screen_KeyDown;
 
-            Task.Factory.StartNew(Yukle);
+            Yukle();
 
             this.Load += frmSorumlulukMerkeziEkle_Load;
         }
@@ -80,6 +80,8 @@ namespace Welroria.Modules.SorumlulukMerkeziModule
         void Yukle()
         {
             Wait.Show();
+            try
+            {
             List<string> liste = new List<string>();
            liste.AddRange(FIYAT_TIPLERI.GetNames);
            // The blank first entry lets the price type be left empty. It is also what a new record
@@ -101,7 +103,11 @@ namespace Welroria.Modules.SorumlulukMerkeziModule
                     metroCariKodu.Text = Liste.CariAdi;
                 }
             }
-            Wait.Close();
+            }
+            finally
+            {
+                Wait.Close();
+            }
         }
 
         private void metroCariKodu_Click(object sender, EventArgs e)
