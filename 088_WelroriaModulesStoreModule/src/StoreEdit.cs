@@ -1,5 +1,6 @@
 using MetroFramework.Forms;
 using System;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Welroria.Localization;
@@ -26,7 +27,7 @@ namespace Welroria.Modules.StoreModule
             // The continuation runs on the UI synchronization context, so closing the wait dialog
             // and focusing the name box happen on the UI thread. It runs whether Load finished or
             // threw.
-            Task.Factory.StartNew(Load).ContinueWith(
+            Task.Factory.StartNew(Load, CancellationToken.None, TaskCreationOptions.None, TaskScheduler.FromCurrentSynchronizationContext()).ContinueWith(
                     (Task antecedent) => 
                     {
                         Wait.Close();
@@ -124,7 +125,7 @@ namespace Welroria.Modules.StoreModule
                 if (FocusWorkflows.Next(metroPanel1, (Control)sender))
                 {
                     Wait.Show();
-                    Task.Factory.StartNew(Add).ContinueWith(
+                    Task.Factory.StartNew(Add, CancellationToken.None, TaskCreationOptions.None, TaskScheduler.FromCurrentSynchronizationContext()).ContinueWith(
                             (Task antecedent) => { Wait.Close(); },
                             TaskScheduler.FromCurrentSynchronizationContext()
                         );
