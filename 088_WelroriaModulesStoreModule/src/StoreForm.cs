@@ -262,6 +262,7 @@ namespace Welroria.Modules.StoreModule
                     var store = -1;
                     if (ProductCode == null)
                     {
+                        if (SelectedStore == null) return;
                         store = DEPOLAR.ReadId(SelectedStore.DepoAdi);
                     }
                     else
