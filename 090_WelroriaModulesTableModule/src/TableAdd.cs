@@ -137,7 +137,9 @@ namespace Welroria.Modules.TableModule
             {
                 // A "+" in the table name switches to bulk creation. Any other name is added as a
                 // single table.
-                if (!masaad.Contains("+"))
+                if (yerid == 0)
+                    MessageBox.Show("Yer adı girin.");
+                else if (!masaad.Contains("+"))
                 {
                     if (masaad.Length > 0)
                     {

@@ -684,6 +684,18 @@ namespace Welroria.Tests
             int areaId = Dao.Single<TBL_MASA_YER>(x => x.YerAd == "Loca").Id;
             var names = Dao.Query<TBL_MASA>(x => x.YerId == areaId).Select(x => x.Adi).OrderBy(x => x);
             Assert.Equal(new[] { "L5", "L6", "L7" }, names);
+
+            // Tables typed under an area name not saved yet are refused with the screen's message.
+            using (var form = new TableAdd())
+            {
+                form.Show();
+                Field<Control>(form, "metroTextBox1").Text = "Kayıtsız";
+                Field<Control>(form, "metroSabitAdi").Text = "K";
+                Field<Control>(form, "metroMasaAdi").Text = "1+2";
+                var add = form.GetType().GetMethod("metroButton1_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Equal(new[] { "Yer adı girin." }, Dialogs.Answer(() => add.Invoke(form, new object[] { form, null })));
+                form.Close();
+            }
         }
 
         [Fact]
