@@ -114,6 +114,7 @@ namespace Welroria.Modules.TSoftModule
         public List<QUrunAktarimHata> StokMiktariGuncelleBasla(string URL, bool TedarikciUrunKodu, bool AltUrunKoduAktif, string KullaniciAdi, string Sifre, SetLoadingBarDelegate LoadingBar)
         {
             List<QUrunAktarimHata> urunAktarim = new List<QUrunAktarimHata>();
+            if (LoadingBar == null) LoadingBar = delegate { };
             try
             {
                 #region Info Check
@@ -294,9 +295,10 @@ namespace Welroria.Modules.TSoftModule
                                     }
                                 }
                             }
-                            catch (Exception)
+                            catch (Exception Ex)
                             {
-
+                                Logger.WriteLog(Ex, "TSOFT Basla");
+                                urunAktarim.Add(new QUrunAktarimHata { Hata = Ex.Message });
                             }
                         }
 
@@ -331,6 +333,7 @@ namespace Welroria.Modules.TSoftModule
         public List<QUrunAktarimHata> AlisFiyatlariGuncelleBasla(string URL, bool TedarikciUrunKodu, string KullaniciAdi, string Sifre, SetLoadingBarDelegate LoadingBar, bool AltUrunKoduAktif)
         {
             List<QUrunAktarimHata> urunAktarim = new List<QUrunAktarimHata>();
+            if (LoadingBar == null) LoadingBar = delegate { };
             try
             {
                 #region Info Check
@@ -406,9 +409,9 @@ namespace Welroria.Modules.TSoftModule
                             {
                                 itemtsoft.ProductCode = item.Barkod;
                             }
-                            // The per-unit price is the base price times the unit divisor, rounded
-                            // to a whole number: 2.35 with Payda 12 gives Round(28.2) = 28.
-                            itemtsoft.BuyingPrice = Translate.ToInt(Math.Round(_res.Products.Where(f => f.Id == item.Urun_Id).Select(a => a.Alis_Fiyat).FirstOrDefault() * Payda, 0));
+                            // The per-unit price is the base price times the unit divisor:
+                            // 2.35 with Payda 12 gives 28.2.
+                            itemtsoft.BuyingPrice = _res.Products.Where(f => f.Id == item.Urun_Id).Select(a => a.Alis_Fiyat).FirstOrDefault() * Payda;
 
                             UrunAlisFiyatlar.Add(itemtsoft);
                         }
@@ -705,7 +708,7 @@ namespace Welroria.Modules.TSoftModule
                         yazilacak = Translate.ToInt(EvrakNumaralari[i]);
                         if (!SayiMi(dd[0].ToString()))
                         {
-                            yazilacak = Translate.ToInt(EvrakNumaralari[i].Substring(6));
+                            yazilacak = dd.Length > 6 ? Translate.ToInt(EvrakNumaralari[i].Substring(6)) : 0;
                         }
                         if (yazilacak != 0)
                         {
@@ -809,7 +812,7 @@ namespace Welroria.Modules.TSoftModule
 
                                     if (_kart.Adres != null && _kart.Adres.Length > 99)
                                     {
-                                        _kart.Adres = _kart.Adres.Substring(0, 100);
+                                        _kart.Adres = _kart.Adres.Substring(0, 99);
                                     }
                                     if (_kart.VergiDairesi != null && _kart.VergiDairesi.Length > 39)
                                     {
@@ -859,7 +862,7 @@ namespace Welroria.Modules.TSoftModule
                                             // This cuts the order's own DeliveryAddress, so the
                                             // shortened text is also what is written to
                                             // Description6 later.
-                                            v.DeliveryAddress = v.DeliveryAddress.Substring(0, 100);
+                                            v.DeliveryAddress = v.DeliveryAddress.Substring(0, 99);
                                         }
                                         if (_teslimcari.Adres != v.DeliveryAddress)
                                         {
@@ -956,8 +959,8 @@ namespace Welroria.Modules.TSoftModule
                                             // Product lookup code: the sub-product code when that
                                             // mode is on and it is set, else the supplier code
                                             // when not empty, else the product code. A null
-                                            // supplier code throws and the order is dropped in the
-                                            // catch below without an error row.
+                                            // supplier code throws and the order is reported in the
+                                            // catch below.
                                             string Kod = (AltUrunKoduAktif && od.SubProductCode != null && od.SubProductCode.Length > 0) ? od.SubProductCode : (od.SupplierProductCode.Length > 0 ? od.SupplierProductCode : od.ProductCode);
                                             // The barcode falls back to the lookup code when it is
                                             // empty or only line breaks and spaces.
@@ -1218,8 +1221,9 @@ namespace Welroria.Modules.TSoftModule
                                 }
                                 #endregion
                             }
-                            catch
+                            catch (Exception Ex)
                             {
+                                SiparisHata.Add(new QSiparisHataBilgi { CariAdi = v.CustomerName, SiparisNo = v.OrderId.ToString(), Durum = Ex.Message });
                             }
                         }
                     }

@@ -269,6 +269,10 @@ namespace Welroria.Tests
                 int id = Dao.Single<TBL_URUN>(x => x.StokKod == "180").Id;
                 double stock = Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Id == id).Sum(x => x.Ana_Giris - x.Ana_Cikis);
                 Assert.Equal((int)stock, (int)shop.State["products"][0]["Stock"]);
+
+                // The buying prices go without a progress callback too.
+                Assert.Empty(new Welroria.Modules.TSoftModule.TSoftAPIModule().AlisFiyatlariGuncelleBasla(shop.Url + "rest1/", false, "magaza", "gizli", null, false));
+                Assert.NotNull(shop.State["products"][0]["BuyingPrice"]);
             }
         }
 
