@@ -86,6 +86,10 @@ namespace Welroria.Modules.UserModule
                     }
                     this.Close();
                 }
+                else
+                {
+                    WelroriaMessage.Show(this, result.ErrorMessage);
+                }
 
             }
             if (e.KeyData == Keys.Escape)
