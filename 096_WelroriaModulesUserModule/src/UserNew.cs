@@ -55,6 +55,10 @@ namespace Welroria.Modules.UserModule
 
         int SelectedUserId = -1;
 
+        // Template enrolled for a user that has not been saved yet. It is stored once the save
+        // returns the user's id.
+        string bekleyenParmakIzi = null;
+
         public UserNew(int userId)
         {
             InitializeComponent();
@@ -271,6 +275,14 @@ namespace Welroria.Modules.UserModule
 
                         if (addUserResponse.Successful)
                         {
+                            if (bekleyenParmakIzi != null)
+                            {
+                                RParmakIziKaydet parmakIziKaydet = KULLANICI_PARMAKIZI.ParmakIziKaydet(new QParmakIziKaydet { Kullanici_Id = addUserResponse.Id, ParmakIziBase64 = bekleyenParmakIzi });
+                                if (!parmakIziKaydet.Basarili)
+                                {
+                                    WelroriaMessage.PopUpMessage(parmakIziKaydet.HataMesaj);
+                                }
+                            }
                             // The grid is bound only once the permissions tab has been opened. If
                             // it was never opened, this form saves no permissions.
                             if (metroGrid1.DataSource != null)
@@ -446,6 +458,16 @@ namespace Welroria.Modules.UserModule
                                 {
                                     // Only the first template is stored, under SelectedUserId.
                                     // Both images are then cleared for the next enrolment.
+                                    // A new user has no id yet, so the template is kept
+                                    // until the user is saved.
+                                    if (SelectedUserId <= 0)
+                                    {
+                                        bekleyenParmakIzi = (string)fingerPrint1.Tag;
+                                        Welroria.Business.Workflows.ControlChange.ChangePictureImage(this.fingerPrint1, (Bitmap)null);
+                                        Welroria.Business.Workflows.ControlChange.ChangePictureImage(this.fingerPrint2, (Bitmap)null);
+                                        Welroria.Business.Workflows.ControlChange.ChangeControlText(this.lblParmakiziHata, "Kayıt başarılı.");
+                                        return;
+                                    }
                                     RParmakIziKaydet parmakIziKaydet = KULLANICI_PARMAKIZI.ParmakIziKaydet(new QParmakIziKaydet { Kullanici_Id = SelectedUserId, ParmakIziBase64 = (string)fingerPrint1.Tag });
                                     if (parmakIziKaydet.Basarili)
                                     {
