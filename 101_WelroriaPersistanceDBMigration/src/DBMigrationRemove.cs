@@ -284,7 +284,7 @@ namespace Welroria.Persistance.DBMigration
 
         public override void Down()
         {
-            Delete.Table("URUN_PROMOSYONLAR");
+            Delete.Column("Uygulama_Turu").FromTable("URUN_PROMOSYONLAR");
         }
     }
     #endregion
@@ -388,7 +388,7 @@ namespace Welroria.Persistance.DBMigration
 
         public override void Down()
         {
-            Delete.FromTable("URUN_VERGI_DETAYLARI");
+            Delete.Table("URUN_VERGI_DETAYLARI");
         }
     }
     #endregion
@@ -421,7 +421,7 @@ namespace Welroria.Persistance.DBMigration
 
         public override void Down()
         {
-            Delete.FromTable("URUN_TEVKIFAT_ORANLARI");
+            Delete.Table("URUN_TEVKIFAT_ORANLARI");
         }
     }
     #endregion
