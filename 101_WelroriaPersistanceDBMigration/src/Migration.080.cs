@@ -82,9 +82,9 @@ namespace Welroria.Persistance.DBMigration
             {
                 // The MSSQL-only first statement copies CekSenet_Id onto sibling rows of the same
                 // Evrak_Id that lack it. The COUNT guard skips documents that have no cheque at
-                // all. If a document has two different non-null CekSenet_Id values, the scalar
-                // subquery returns several rows and the statement fails.
-                Execute.Sql("UPDATE CARI_HESAP_HAREKETLERI SET CekSenet_Id=(SELECT T.CekSenet_Id FROM CARI_HESAP_HAREKETLERI AS T WHERE T.Evrak_Id=CARI_HESAP_HAREKETLERI.Evrak_Id AND CekSenet_Id IS NOT NULL)" +
+                // all. TOP 1 keeps the subquery to one row when several sibling rows hold a
+                // CekSenet_Id.
+                Execute.Sql("UPDATE CARI_HESAP_HAREKETLERI SET CekSenet_Id=(SELECT TOP 1 T.CekSenet_Id FROM CARI_HESAP_HAREKETLERI AS T WHERE T.Evrak_Id=CARI_HESAP_HAREKETLERI.Evrak_Id AND CekSenet_Id IS NOT NULL)" +
                             "WHERE CARI_HESAP_HAREKETLERI.CekSenet_Id IS  NULL AND (SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI AS A WHERE A.CekSenet_Id IS NOT NULL AND A.Evrak_Id=CARI_HESAP_HAREKETLERI.Evrak_Id)>0");
                 // Each cheque's Tip is taken from the Kasa_Cinsi of the first linked movement that
                 // has a Kasa_Id. TOP 1 here and LIMIT 1 on the other branch keep the subquery to
