@@ -56,7 +56,7 @@ namespace Welroria.Persistance.DBMigration
                 {
                     // Existing rows get BirimId 1 before the foreign key is added, so a unit with
                     // Id 1 must exist in urun_birimler.
-                    Create.Column("BirimId").OnTable("MASA_HAREKET").AsInt32();
+                    Create.Column("BirimId").OnTable("MASA_HAREKET").AsInt32().Nullable();
                     Execute.Sql("UPDATE MASA_HAREKET SET MASA_HAREKET.BirimId=1 WHERE MASA_HAREKET.BirimId is null");
                     Execute.Sql(Settings.ForeignKeyNoAction("MASA_HAREKET", "TBL_MASA_HAREKET_Birim", "BirimId", "urun_birimler", "Id"));
                 }

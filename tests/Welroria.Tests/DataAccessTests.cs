@@ -1,8 +1,14 @@
 using System.Linq;
+using FluentMigrator;
+using FluentMigrator.Runner;
+using Microsoft.Extensions.DependencyInjection;
+using MySql.Data.MySqlClient;
 using Welroria.Infrastructure;
 using Welroria.Infrastructure.Data.Model;
 using Welroria.Infrastructure.Data.Model.Finans;
+using Welroria.Infrastructure.Data.Model.Masa;
 using Welroria.Persistance.Data;
+using Welroria.Persistance.DBMigration;
 using Xunit;
 
 namespace Welroria.Tests
@@ -35,6 +41,38 @@ namespace Welroria.Tests
                 Assert.True(w.CommitChanges());
             }
             Assert.Equal(0, Dao.Count<TBL_PARA_BIRIMI>(x => x.Sube_Id == subeId));
+        }
+
+        [Fact]
+        public void UpgradeGivesOldTableOrdersUnitOne()
+        {
+            TestDatabase.Enable();
+            // A database from before migration 8: MASA_HAREKET has a row and no BirimId.
+            Sql("ALTER TABLE MASA_HAREKET DROP FOREIGN KEY TBL_MASA_HAREKET_Birim, DROP COLUMN BirimId");
+            Sql("INSERT INTO MASA_HAREKET (MasaId, UrunId, Ikram, Fiyat, Miktar, KayitTarih, KullaniciId, Indirim_Tutar, DurumId, AdisyonId, KdvOran, SiparisId) " +
+                "SELECT 1, MIN(urunler.Id), 0, 10, 1, NOW(), (SELECT MIN(Id) FROM kullanicilar), 0, 0, 0, 18, 0 FROM urunler");
+            Up(new Migration_008());
+            Assert.Equal(1, Dao.Count<TBL_MASA_HAREKET>(x => x.BirimId == 1));
+        }
+
+        static void Sql(string sql)
+        {
+            using (var c = new MySqlConnection(LocalSettings.ConnectionString))
+            {
+                c.Open();
+                new MySqlCommand(sql, c).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>Runs one migration's Up on the test company's database, as InitializerDB's runner does.</summary>
+        static void Up(IMigration migration)
+        {
+            using (var services = new ServiceCollection().AddFluentMigratorCore().ConfigureRunner(r => r.AddMySql5()
+                .WithGlobalConnectionString(LocalSettings.ConnectionString).ScanIn(typeof(Migration_001).Assembly).For.Migrations()).BuildServiceProvider(false))
+            using (var scope = services.CreateScope())
+            {
+                scope.ServiceProvider.GetRequiredService<IMigrationRunner>().Up(migration);
+            }
         }
 
         [Fact]
