@@ -28,6 +28,18 @@ namespace Welroria.Persistance.DBMigration
                     // that already exists in Designs is kept as it is, and the old copy is deleted
                     // anyway.
                     var dosyaNew = filePath + Path.DirectorySeparatorChar + x.Substring(oldFilePath.Length);
+                        if (Directory.Exists(x))
+                        {
+                            if (!Directory.Exists(dosyaNew))
+                            {
+                                Directory.Move(x, dosyaNew);
+                            }
+                            else
+                            {
+                                Directory.Delete(x, true);
+                            }
+                            return;
+                        }
                         if (!File.Exists(dosyaNew))
                         {
                             File.Copy(x,dosyaNew);
@@ -35,7 +47,7 @@ namespace Welroria.Persistance.DBMigration
                         File.Delete(x);
                 });
 
-                // Directory.Delete without recursion fails if a subfolder is still left inside.
+                // Subfolders were moved or deleted above too, so the old folder is empty here.
                 Directory.Delete(oldFilePath);
             }
         }
