@@ -16,11 +16,10 @@ namespace Welroria.Persistance.DBMigration
 
         public override void Up()
         {
-            // Aktif is NOT NULL with no default. On a table that already holds rows, adding it can
-            // be rejected by the server.
+            // Aktif is NOT NULL with a default, so rows already in the table take that value.
             if (!Schema.Table("KASA_TAKSITLER").Column("Aktif").Exists())
             {
-                Create.Column("Aktif").OnTable("KASA_TAKSITLER").AsBoolean().NotNullable();
+                Create.Column("Aktif").OnTable("KASA_TAKSITLER").AsBoolean().NotNullable().WithDefaultValue(true);
             }
 
             if (!Schema.Table("CARI_HESAP_HAREKETLERI").Column("Taksit_Id").Exists())

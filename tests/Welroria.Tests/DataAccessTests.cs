@@ -55,6 +55,22 @@ namespace Welroria.Tests
             Assert.Equal(1, Dao.Count<TBL_MASA_HAREKET>(x => x.BirimId == 1));
         }
 
+        [Fact]
+        public void UpgradeKeepsOldInstalmentsActive()
+        {
+            TestDatabase.Enable();
+            var kasa = Dao.Query<TBL_KASA>(x => true).First();
+            using (var w = WorkspaceFactory.Create())
+            {
+                w.Add(new TBL_KASA_TAKSIT { Kasa_Id = kasa.Id, Sube_Id = kasa.Sube_Id, Taksit = 3, Taksit_Adi = "3 Taksit", Aktif = true });
+                Assert.True(w.CommitChanges());
+            }
+            // A database from before migration 24: the instalment table has rows and no Aktif.
+            Sql("ALTER TABLE KASA_TAKSITLER DROP COLUMN Aktif");
+            Up(new Migration_024());
+            Assert.Equal(1, Dao.Count<TBL_KASA_TAKSIT>(x => x.Kasa_Id == kasa.Id && x.Aktif));
+        }
+
         static void Sql(string sql)
         {
             using (var c = new MySqlConnection(LocalSettings.ConnectionString))
