@@ -9,8 +9,21 @@ namespace Welroria.Persistance.DBMigration
     {
         public override void Down()
         {
-            // Each column is dropped on its own, and this also removes its index and key on
-            // databases that require that first.
+            // Each column's foreign key and index are dropped first, then the column itself.
+            if (LocalSettings.EnabledCompany.DBType == DatabaseType.MARIA)
+            {
+                Delete.ForeignKey("TBL_YAKIT_AKTARIM_AYAR_Nakit_Kasa").OnTable("YAKIT_AKTARIM_AYARLARI");
+                Delete.ForeignKey("TBL_YAKIT_AKTARIM_AYAR_Kredi_Kasa").OnTable("YAKIT_AKTARIM_AYARLARI");
+            }
+            else
+            {
+                Delete.ForeignKey(Settings.ForeignKeyName("YAKIT_AKTARIM_AYARLARI", "Nakit_Kasa")).OnTable("YAKIT_AKTARIM_AYARLARI");
+                Delete.ForeignKey(Settings.ForeignKeyName("YAKIT_AKTARIM_AYARLARI", "Kredi_Kasa")).OnTable("YAKIT_AKTARIM_AYARLARI");
+            }
+
+            Delete.Index("Nakit_Kasa_Id").OnTable("YAKIT_AKTARIM_AYARLARI");
+            Delete.Index("Kredi_Kasa_Id").OnTable("YAKIT_AKTARIM_AYARLARI");
+
             Delete.Column("Nakit_Kasa_Id").FromTable("YAKIT_AKTARIM_AYARLARI");
             Delete.Column("Kredi_Kasa_Id").FromTable("YAKIT_AKTARIM_AYARLARI");
         }
