@@ -8,6 +8,7 @@ namespace Welroria.Persistance.DBMigration
     {
         public override void Down()
         {
+            Delete.Index("Sube_Id").OnTable("YAKIT_HAREKETLERI").OnColumn("Sube_Id");
             Delete.Column("Sube_Id").FromTable("YAKIT_HAREKETLERI");
         }
 
