@@ -8,6 +8,14 @@ namespace Welroria.Persistance.DBMigration
     {
         public override void Down()
         {
+            if (LocalSettings.EnabledCompany.DBType == DatabaseType.MARIA)
+            {
+                Execute.Sql("ALTER TABLE `YAKIT_HAREKETLERI` DROP FOREIGN KEY `TBL_YAKIT_HAREKETLERI_Sube`;");
+            }
+            else
+            {
+                Delete.ForeignKey(Settings.ForeignKeyName("YAKIT_HAREKETLERI", "Sube")).OnTable("YAKIT_HAREKETLERI");
+            }
         }
 
         public override void Up()
