@@ -16,14 +16,18 @@ namespace Welroria.Persistance.DBMigration
             if (Welroria.Infrastructure.LocalSettings.EnabledCompany.DBType == Infrastructure.DatabaseType.Mysql)
             {
                 Delete.ForeignKey("TBL_EVRAK_Vardiya").OnTable("EVRAKLAR");
+                Delete.ForeignKey("TBL_CARI_HESAP_HAREKET_Vardiya").OnTable("CARI_HESAP_HAREKETLERI");
             }
             else
             {
                 Delete.ForeignKey(Settings.ForeignKeyName("EVRAKLAR", "Vardiya")).OnTable("EVRAKLAR");
+                Delete.ForeignKey(Settings.ForeignKeyName("CARI_HESAP_HAREKETLERI", "Vardiya")).OnTable("CARI_HESAP_HAREKETLERI");
             }
 
             Delete.Index("Vardiya_Id").OnTable("EVRAKLAR");
             Delete.Column("Vardiya_Id").FromTable("EVRAKLAR");
+            Delete.Index("Vardiya_Id").OnTable("CARI_HESAP_HAREKETLERI");
+            Delete.Column("Vardiya_Id").FromTable("CARI_HESAP_HAREKETLERI");
 
         }
 
@@ -53,8 +57,7 @@ namespace Welroria.Persistance.DBMigration
 
             #region CARI_HESAP_HAREKETLERI
             
-            // Same shift link for account movements. Down leaves this column, index and key in
-            // place.
+            // Same shift link for account movements. Down removes this column, index and key.
             Create.Column("Vardiya_Id").OnTable("CARI_HESAP_HAREKETLERI").AsInt32().Nullable();
             Create.Index("Vardiya_Id").OnTable("CARI_HESAP_HAREKETLERI").OnColumn("Vardiya_Id");
             if (Welroria.Infrastructure.LocalSettings.EnabledCompany.DBType == Infrastructure.DatabaseType.Mysql)
