@@ -7,13 +7,14 @@ namespace Welroria.Persistance.DBMigration
     public class Migration_202 : Migration
     {
         /// <summary>
-        /// Does not drop Iskonto_Oran, which Up adds to CARI_FIYATTIPI_URUNLER.
+        /// Also drops Iskonto_Oran, which Up adds to CARI_FIYATTIPI_URUNLER.
         /// </summary>
         public override void Down()
         {
             Delete.Column("Musteri_Ekrani_DizaynAdi").FromTable("TERMINALLER");
             Delete.Column("Maksimum_Sepet_Cesit_Sayisi").FromTable("TERMINALLER");
             Delete.Column("Maksimum_Sepet_Miktar").FromTable("TERMINALLER");
+            Delete.Column("Iskonto_Oran").FromTable("CARI_FIYATTIPI_URUNLER");
         
         }
         public override void Up()
