@@ -67,7 +67,7 @@ namespace Welroria.Report.ProductTotalDetailReport
                         {
                             // For a single day, or a range under two minutes, both ends go through
                             // Translate.ToSQLDate with true and false so the range covers more
-                            // than one instant. The comparison below is strict on both ends.
+                            // than one instant. The comparison below includes both ends.
                             if (Query.StartDate.Value == Query.EndDate.Value || (Query.EndDate.Value - Query.StartDate.Value).TotalMinutes < 2)
                             {
                                 Query.StartDate = Translate.ToSQLDate(Query.StartDate.Value, true);
@@ -76,7 +76,7 @@ namespace Welroria.Report.ProductTotalDetailReport
 
                             // The lambda reads Query.StartDate and Query.EndDate when the query
                             // runs, not when this line runs, so it uses the values set just above.
-                            predicate = Dao.And<TBL_EVRAK>(predicate, x => x.Evrak_Tarih > Query.StartDate.Value && x.Evrak_Tarih < Query.EndDate.Value);
+                            predicate = Dao.And<TBL_EVRAK>(predicate, x => x.Evrak_Tarih >= Query.StartDate.Value && x.Evrak_Tarih <= Query.EndDate.Value);
                         }
                     }
 

@@ -107,14 +107,14 @@ namespace Welroria.Report.ProductTotalDetailReport
                         {
                             // When the range is a single instant or under two minutes wide, both
                             // ends are widened with Translate.ToSQLDate. The true flag is used for
-                            // the start bound and false for the end. The filter below is exclusive
-                            // on both ends.
+                            // the start bound and false for the end. The filter below includes the
+                            // start and excludes the end.
                             if (Query.StartDate.Value == Query.EndDate.Value || new TimeSpan(Query.EndDate.Value.Ticks - Query.StartDate.Value.Ticks).TotalMinutes < 2)
                             {
                                 Query.StartDate = Translate.ToSQLDate(Query.StartDate.Value, true);
                                 Query.EndDate = Translate.ToSQLDate(Query.EndDate.Value, false);
                             }
-                            expBase = Dao.And(expBase, x => x.Evrak_Tarih > Query.StartDate && x.Evrak_Tarih < Query.EndDate);
+                            expBase = Dao.And(expBase, x => x.Evrak_Tarih >= Query.StartDate && x.Evrak_Tarih < Query.EndDate);
                         }
                     }
                     #endregion
