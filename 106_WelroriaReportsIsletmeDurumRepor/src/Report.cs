@@ -166,8 +166,8 @@ namespace Welroria.Reports.IsletmeDurumReport
 
                 report.Varliklar = varlikList;
 
-                // This total adds Bakiye values in mixed currencies and no rate is applied.
-                report.IsletmeDurumu = varlikList.Sum(r => r.Bakiye);
+                // This total adds the converted BakiyeTL values, so every currency is counted at its rate.
+                report.IsletmeDurumu = varlikList.Sum(r => r.BakiyeTL);
                 
             }
             else
