@@ -222,7 +222,7 @@ namespace Welroria.Report.ProductDetailReport
                     "( case WHEN {evraktipi} then ((((uh.Orj_Fiyat)*uh.Ana_Miktar)-(case when  uh.IskontoKDVDahil=1 then uh.Iskonto_Tutar / (1+(uh.Kdv_Oran/100.00)) else  uh.Iskonto_Tutar end))-(((uh.Orj_Maliyet/(1+(uh.Maliyet_KDV/100.00))))*uh.Ana_Miktar)) else null end) as 'ProductGain'",
                     "uh.Evrak_Miktar as 'ProductQuantity'",
                     "(select ub.BirimAdi from URUN_BIRIMLER ub where ub.Id=uh.Evrak_Birim_Id) as  'ProductUnit'",
-                    "uh.Evrak_Miktar as 'ProductDefaultQuantity'",
+                    "uh.Ana_Miktar as 'ProductDefaultQuantity'",
                     "(select ub.BirimAdi from URUN_BIRIMLER ub where ub.Id=uh.Ana_Birim_Id) as  'ProductDefaultUnit'",
                     "(CASE WHEN ev.Cari_Id IS NULL THEN '' ELSE(select cr.Unvan from CARILER cr where cr.Id=ev.Cari_Id)  END ) AS 'CustomerName'",
                     "(CASE WHEN ev.Cari_Id IS NULL THEN '' ELSE(select cr.Bolge from CARILER cr where cr.Id=ev.Cari_Id)  END ) AS 'CustomerArea'",
@@ -368,6 +368,9 @@ namespace Welroria.Report.ProductDetailReport
                             return GetReport(new QProductDetailQuery()
                             {
                                 CustomerId = Query.CustomerId,
+                                CompanyId = Query.CompanyId,
+                                ResmiEvrak = Query.ResmiEvrak,
+                                ProductsId = Query.ProductsId,
                                 DisplayColumnNames = Query.DisplayColumnNames,
                                 DocumentType = Query.DocumentType,
                                 EndDate = Translate.ToSQLDate(DateTime.Now, false),
