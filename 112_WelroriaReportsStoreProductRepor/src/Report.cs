@@ -232,11 +232,11 @@ namespace Welroria.Reports.StoreProductReport
                                     double depo_miktar = Math.Round(iilskDurum.Where(r => r.Depo_Id == Depo_Id).Sum(a => a.Miktar), 2);
                                     dr[i] = depo_miktar;
 
-                                    // The second-unit column is filled only when the next column
-                                    // index is also in the selected list above 8; the loop then
-                                    // skips it with i++, so it is never summed again as a stock
-                                    // column.
-                                    if (birimKayit.Count > 0 && ListingMyDepoIndex.Contains(i + 1))//birimKayit.Count > 0 => Birim Kayıtları Satır Bilgilerini Yazar
+                                    // The second-unit column is filled when nothing is selected or
+                                    // when the next column index is also in the selected list above
+                                    // 8; the loop then skips it with i++, so it is never summed
+                                    // again as a stock column.
+                                    if (birimKayit.Count > 0 && (DepolarIndex.Count <= 0 || ListingMyDepoIndex.Contains(i + 1)))//birimKayit.Count > 0 => Birim Kayıtları Satır Bilgilerini Yazar
                                     {
                                         i++;
                                         double payda = birimKayit.Where(a => a.Urun_Id == row.Id).Select(a => a.Payda).FirstOrDefault();
