@@ -75,10 +75,13 @@ namespace Welroria.Reports.TotalValuesReport
                         // the product's currency name. The prices are changed on the product
                         // objects themselves, so each product must be converted only once.
                         QCurrency currency = Currencys.Where(r => r.DovizAdi == x.Para_Birimi_Adi).FirstOrDefault();
-                        x.Satis_Fiyat = x.Satis_Fiyat * currency.Kur;
-                        x.Alis_Fiyat = x.Alis_Fiyat * currency.Kur;
-                        x.Alis_Fiyat_Kdvli = x.Alis_Fiyat_Kdvli * currency.Kur;
-                        x.NetAlisFiyat = x.NetAlisFiyat * currency.Kur;
+                        if (currency != null)
+                        {
+                            x.Satis_Fiyat = x.Satis_Fiyat * currency.Kur;
+                            x.Alis_Fiyat = x.Alis_Fiyat * currency.Kur;
+                            x.Alis_Fiyat_Kdvli = x.Alis_Fiyat_Kdvli * currency.Kur;
+                            x.NetAlisFiyat = x.NetAlisFiyat * currency.Kur;
+                        }
                         if (x.NetAlisFiyat > 0.0)
                         {
                             // When a net purchase price exists, the tax-inclusive purchase price
