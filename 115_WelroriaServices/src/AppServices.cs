@@ -600,7 +600,7 @@ namespace Welroria.Services
                                     flag = true;
                                     QZorunluGuncellemeSartlar current = enumerator.Current;
                                     List<QZorunluGuncellemeParametreSart> zorunluGuncellemeParametreSart = current.ZorunluGuncellemeParametreSart;
-                                    List<QZorunluGuncellemeDosyaSart> zorunluGuncellemeDosyaSart = current.ZorunluGuncellemeDosyaSart;
+                                    List<QZorunluGuncellemeDosyaSart> zorunluGuncellemeDosyaSart = current.ZorunluGuncellemeDosyaSart ?? new List<QZorunluGuncellemeDosyaSart>();
                                     using (List<QZorunluGuncellemeParametreSart>.Enumerator enumerator1 = zorunluGuncellemeParametreSart.GetEnumerator())
                                     {
                                         while (enumerator1.MoveNext())
@@ -745,7 +745,7 @@ namespace Welroria.Services
                                     }
                                 }
                             }
-                            else
+                            else if (LocalSettings.CashRegisterPOS != null)
                             {
                                 LocalSettings.CashRegisterPOS.FiscalId = terminal.Yazarkasa_Seri;
                                 LocalSettings.CashRegisterPOS.IpAdress = terminal.Yazarkasa_Baglanti_Yolu;
@@ -950,6 +950,7 @@ namespace Welroria.Services
             {
                 Exception exception2 = exception3;
                 Logger.WriteLog(exception2, "DataCreationService", Resources.ErrorMessage_DatabaseCreateError);
+                return string.Concat(Resources.ErrorMessage_DatabaseCreateError, Environment.NewLine, exception2.Message);
             }
             str = null;
             return str;
@@ -1039,6 +1040,7 @@ namespace Welroria.Services
                             workspace.Add<TBL_KULLANICI_ROL>(yeniRol);
                             if (!workspace.CommitChanges())
                             {
+                                CurrentLoggedInUser = null;
                                 return LoginStatus.PermissionDenied;
                             }
                             foreach (TBL_KULLANICI_YETKI yetki in Dao.Query<TBL_KULLANICI_YETKI>((TBL_KULLANICI_YETKI a) => a.Kullanici_Id == CurrentLoggedInUser.Id && a.Rol_Id == null).ToList<TBL_KULLANICI_YETKI>())
@@ -1050,6 +1052,7 @@ namespace Welroria.Services
                             workspace.Refresh<TBL_KULLANICI>(CurrentLoggedInUser);
                             if (!workspace.CommitChanges())
                             {
+                                CurrentLoggedInUser = null;
                                 return LoginStatus.PermissionDenied;
                             }
                         }
@@ -1059,6 +1062,7 @@ namespace Welroria.Services
                                  where r.Id == CurrentLoggedInUser.RolId
                                  select r).FirstOrDefault<TBL_KULLANICI_ROL>() == null)
                             {
+                                CurrentLoggedInUser = null;
                                 return LoginStatus.PermissionDenied;
                             }
                         }
@@ -1069,6 +1073,7 @@ namespace Welroria.Services
                                                                select r).FirstOrDefault<TBL_KULLANICI_ROL>();
                             if (kullaniciRolu != null && kullaniciRolu.RolAdi.ToLower().StartsWith("welroria"))
                             {
+                                CurrentLoggedInUser = null;
                                 return LoginStatus.PermissionDenied;
                             }
                         }

@@ -106,6 +106,7 @@ namespace Welroria.Tests
 
                 AppServices.LogoutUserAccount();
                 Assert.Equal(LoginStatus.PermissionDenied, AppServices.LoginUser("mehmet", "7142"));
+                Assert.False(AppServices.LoggedUser);
 
                 // The same user and password pass where the program has no roles of its own.
                 AppServices.ProgramName = "";
