@@ -33,8 +33,8 @@ namespace Welroria.Services
                 //Instruct the compiler not to build executable
                 parameters.GenerateExecutable = false;
 
-                //Instruct the compiler not to build in memory
-                parameters.GenerateInMemory = false;
+                //Instruct the compiler to build in memory so no assembly file is left on disk
+                parameters.GenerateInMemory = true;
 
                 //Create a class and method to wrap C# expression  
                 string strCode = "namespace ns" +
@@ -48,6 +48,7 @@ namespace Welroria.Services
 
                 //Compile assembly
                 CompilerResults objCompilerResults = objCodePrivoder.CompileAssemblyFromSource(parameters, new string[] { strCode });
+                objCodePrivoder.Dispose();
 
                 //If compiler resulted in error, throw an exception
                 if (objCompilerResults.Errors.Count > 0)
