@@ -542,9 +542,8 @@ namespace Welroria.Services
         }
 
         /// <summary>
-        /// Parsing and the setter's ToString both use the current culture. Under a culture with a
-        /// comma decimal separator, "800,00" reads as 800. Under one where a comma groups digits,
-        /// it reads as 80000.
+        /// Parsing, the setter's ToString and the 800 default all use the current culture, so the
+        /// default reads back as 800 under any culture.
         /// </summary>
         public double TaxMaxTotal
         {
@@ -558,11 +557,11 @@ namespace Welroria.Services
                 // every get, a cached empty string is also caught.
                 if (_taxMaxTotal == null || _taxMaxTotal=="")
                 {
-                    _taxMaxTotal = "800,00";
+                    _taxMaxTotal = 800d.ToString();
                     ParametreKaydet("TaxMaxTotal", _taxMaxTotal, true);
                 }
                 double a = 0;
-                // Unreadable text gives 0, not the 800,00 default.
+                // Unreadable text gives 0, not the 800 default.
                 if (!double.TryParse(_taxMaxTotal, out a))
                 {
                     return 0;
