@@ -818,9 +818,8 @@ namespace Welroria.Services
             set
             {
                 this._salesPrinterName = value;
-                // value.ToString() throws when value is null, which happens after the field has
-                // already been set.
-                ParametreKaydet("SalesPrinterName", value.ToString());
+                // A null value is passed through as is.
+                ParametreKaydet("SalesPrinterName", value);
             }
         }
 
