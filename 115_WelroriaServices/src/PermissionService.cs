@@ -390,11 +390,11 @@ namespace Welroria.Services
 
             }
 
-            if (AppServices.CurrentLoggedInUserRole == null && userId > 0)
+            if ((AppServices.CurrentLoggedInUserRole == null || rolId == -1) && userId > 0)
             {
                 rolId = Dao.Select<TBL_KULLANICI, int?>(a => a.RolId, a => a.Id == userId).FirstOrDefault() ?? -1;
             }
-            else if (AppServices.CurrentLoggedInUserRole != null)
+            else if (AppServices.CurrentLoggedInUserRole != null && userId == -1 && rolId == -1)
             {
                 rolId = AppServices.CurrentLoggedInUserRole.Id;
             }
@@ -437,11 +437,11 @@ namespace Welroria.Services
                 return PermissionsStatic.Where(x => x.Key == propertyName).FirstOrDefault();
             }
 
-            if (AppServices.CurrentLoggedInUserRole == null && userId > 0)
+            if ((AppServices.CurrentLoggedInUserRole == null || rolId == -1) && userId > 0)
             {
                 rolId = Dao.Select<TBL_KULLANICI, int?>(a => a.RolId, a => a.Id == userId).FirstOrDefault() ?? -1;
             }
-            else if (AppServices.CurrentLoggedInUserRole != null)
+            else if (AppServices.CurrentLoggedInUserRole != null && userId == -1 && rolId == -1)
             {
                 rolId = AppServices.CurrentLoggedInUserRole.Id;
             }
