@@ -410,7 +410,8 @@ namespace Welroria.Services
 
                 if (!SocketConnectionControlMethod)
                 {
-                    ConnectionControlWebSocket();
+                    SocketConnectionControlMethod = true;
+                    Task.Run(() => ConnectionControlWebSocket());
                 }
             }
             catch (Exception ex)
@@ -467,6 +468,7 @@ namespace Welroria.Services
                             AppServices.CurrentLoggedInUserSessionId,
                             CancellationToken.None))
                     {
+                        SocketConnectionControlMethod = true;
                         Thread.Sleep(4000);
                     }
                 }
@@ -536,9 +538,19 @@ namespace Welroria.Services
                     System.Net.WebSockets.WebSocketReceiveResult receiveResult = null;
                     do
                     {
-                        receiveResult = await wSocket.ReceiveAsync(buffer, CancellationToken.None);
+                        try
+                        {
+                            receiveResult = await wSocket.ReceiveAsync(buffer, CancellationToken.None);
+                        }
+                        catch (Exception)
+                        {
+                            receiveResult = null;
+                            break;
+                        }
                         await ms.WriteAsync(buffer.Array, buffer.Offset, receiveResult.Count);
                     } while (!receiveResult.EndOfMessage); // Mesaj sonuna gelene kadar okumaya devam et
+                    if (receiveResult == null)
+                        break;
 
                     ms.Seek(0, System.IO.SeekOrigin.Begin);
 

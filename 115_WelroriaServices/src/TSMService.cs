@@ -94,7 +94,8 @@ namespace Welroria.Services
 
             if (!SocketConnectionControlMethod)
             {
-                ConnectionControlWebSocket();
+                SocketConnectionControlMethod = true;
+                Task.Run(() => ConnectionControlWebSocket());
             }
             }
             catch (Exception ex)
@@ -154,7 +155,10 @@ namespace Welroria.Services
                         // A failed attempt waits 4 seconds; a healthy socket is checked again
                         // after about 6 seconds (1s + 5s).
                         if (!(await OpenConnectionAsync(CancellationToken.None)))
+                        {
+                            SocketConnectionControlMethod = true;
                             Thread.Sleep(4000);
+                        }
                     }
                 }
                 else
@@ -178,9 +182,19 @@ namespace Welroria.Services
                     WebSocketReceiveResult result;
                     do
                     {
-                        result = await webSocket.ReceiveAsync(buffer, CancellationToken.None);
+                        try
+                        {
+                            result = await webSocket.ReceiveAsync(buffer, CancellationToken.None);
+                        }
+                        catch (Exception)
+                        {
+                            result = null;
+                            break;
+                        }
                         ms.Write(buffer.Array, buffer.Offset, result.Count);
                     } while (!result.EndOfMessage);
+                    if (result == null)
+                        break;
 
                     ms.Seek(0, SeekOrigin.Begin);
                     using (var reader = new StreamReader(ms, Encoding.UTF8))
@@ -230,8 +244,8 @@ namespace Welroria.Services
                     }
                 }
             }
-            // Runs only after the captured socket leaves the Open state, which tells the callbacks
-            // that the connection has closed.
+            // Runs after the captured socket leaves the Open state or a receive on it fails, which
+            // tells the callbacks that the connection has closed.
             foreach (var item in CallbackSocketData)
             {
                 item.Invoke(new SocketData { Baslik = "CONNECTIONCLOSE" });
