@@ -48,7 +48,9 @@ namespace Welroria.Services
                 memoryStream.Position = 0;
                 using (var gZipStream = new GZipStream(memoryStream, CompressionMode.Decompress))
                 {
-                    gZipStream.Read(buffer, 0, buffer.Length);
+                    int offset = 0, read;
+                    while (offset < buffer.Length && (read = gZipStream.Read(buffer, offset, buffer.Length - offset)) > 0)
+                        offset += read;
                 }
 
                 return Encoding.UTF8.GetString(buffer);
