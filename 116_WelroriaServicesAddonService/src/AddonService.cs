@@ -162,7 +162,7 @@ namespace Welroria.Services.AddonService
         }
         public static ITax TaxPOSService
         {
-            set { ExtensionService.TaxService = null; }
+            set { ExtensionService.TaxService = value; }
             get { return ExtensionService.TaxService; }
         }
         public static IStoreModule StoreModule => ExtensionService.StoreModule;
