@@ -326,9 +326,9 @@ namespace Welroria.Services.PrinterService.ValueChangers
             // over 3 units gives 10 - 6 / 3 = 8.
             this.RegisterFunction<QProductParameter>("[Urun:Fiyat Indirimli]", x => Translate.ToPrice(x.UrunFiyat - (x.UrunIskontoTutarVergilerHaric / x.UrunMiktar)).ToString(), "Ürün Fiyat Indirimli");
             this.RegisterFunction<QProductParameter>("[Urun:Ana Fiyat]", x => Translate.ToPrice(x.UrunFiyatAnaParaBirimi).ToString(), "Ürün Ana Fiyat");
-            // Here the whole line discount is subtracted from the unit price in the main currency,
-            // without dividing by quantity.
-            this.RegisterFunction<QProductParameter>("[Urun:Ana Fiyat Indirimli]", x => Translate.ToPrice(x.UrunFiyatAnaParaBirimi - x.UrunIskontoTutarVergilerHaric).ToString(), "Ürün Ana Fiyat Indirimli");
+            // Here the line discount is spread per unit and converted by the rate before it is
+            // subtracted from the unit price in the main currency.
+            this.RegisterFunction<QProductParameter>("[Urun:Ana Fiyat Indirimli]", x => Translate.ToPrice(x.UrunFiyatAnaParaBirimi - (x.UrunIskontoTutarVergilerHaric / x.UrunMiktar * x.UrunKur)).ToString(), "Ürün Ana Fiyat Indirimli");
             this.RegisterFunction<QProductParameter>("[Urun:Vergili Fiyat]", x => Translate.ToPrice(x.UrunVergiliFiyat).ToString(), "Vergili fiyat");
             this.RegisterFunction<QProductParameter>("[Urun:Vergili Tutar]", x => Translate.ToPrice(x.UrunVergiliFiyat * x.UrunMiktar).ToString(), "Vergili Tutar");
             this.RegisterFunction<QProductParameter>("[Urun:Vergili Ana Fiyat]", x => Translate.ToPrice(x.UrunVergiliFiyat * x.UrunKur).ToString(), "Vergili Ana Fiyat");
@@ -442,7 +442,7 @@ namespace Welroria.Services.PrinterService.ValueChangers
                                 lines = lines.Replace("[" + replaceTag + "]", FunctionFormat(item.Tag, replaceTag, lines));
                             }
                             else
-                                lines = lines.Replace(item.Tag, "[!" + item.Tag + "!]");
+                                lines = lines.Replace(item.Tag, "[!" + item.Tag.Trim('[', ']') + "!]");
                         }
                         catch
                         {
@@ -634,9 +634,9 @@ namespace Welroria.Services.PrinterService.ValueChangers
                 int i = 0;
                 var modify = Regex.Split(strLowLines, Environment.NewLine).ToList();
                 strLowLines = string.Empty;
-                // The expanded block is rejoined without separators. The filled lines already end
-                // in the line breaks added by the list fill.
-                modify.ForEach(x => strLowLines += x);
+                // The expanded block is rejoined with a line break after each line. Blank lines
+                // this leaves are removed at the end.
+                modify.ForEach(x => strLowLines += x + Environment.NewLine);
                 lowLines.ForEach(x =>
                 {
                     // The first payment line in the template is replaced by the whole expanded

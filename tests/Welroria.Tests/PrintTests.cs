@@ -59,6 +59,11 @@ namespace Welroria.Tests
             // The customer's title is empty, so its line is left out; the design lines are not
             // printed; the name is wrapped at 8 letters and the quantity set right in 3.
             Assert.Equal(new[] { "FIS 7", "Beyaz Pe", "ynir      2", "Ekmek     1", "SON" }, File.ReadAllLines(file));
+
+            // A product line with an empty value beside a document tag is left out as well.
+            printer.Aktif_Sablon.Satir_Tasarim = "[Urun:Adi]\r\n[Urun:Barkod] [Evrak:Fis No]\r\n";
+            new PrinterModule().DoPrint(printer, new QFixedParameter { EvrakNumarasi = 7 }, products, new List<QPaymentParameter>());
+            Assert.Equal(new[] { "FIS 7", "Beyaz Peynir", "Ekmek", "SON" }, File.ReadAllLines(file));
             File.Delete(file);
         }
 
