@@ -13,10 +13,11 @@ namespace Welroria.Services.SYNCService
             {
                 // The client is created once and reused, and its Url is read from settings only at
                 // that moment; later settings changes take effect only after ClearServer.
-                if (server == null)
+                if (server == null && Welroria.Infrastructure.LocalSettings.SoftwareIntegrationSettings != null)
                 {
-                    server = new SYNCService.Web();
-                    server.Url = Welroria.Infrastructure.LocalSettings.SoftwareIntegrationSettings.ServiceURL;
+                    var client = new SYNCService.Web();
+                    client.Url = Welroria.Infrastructure.LocalSettings.SoftwareIntegrationSettings.ServiceURL;
+                    server = client;
                 }
                 return NetsisServer.server;
             }
