@@ -586,8 +586,8 @@ namespace Welroria.Services.SYNCService
                                 if (documentResult.Successful)
                                 {
                                     // This is decremented only when CreateDocument succeeds. The
-                                    // payment-only branch never decrements it, so those documents
-                                    // still count as remaining.
+                                    // payment-only branch decrements it when none of its payments
+                                    // fail.
                                     response.RemainingDocumentsCount--;
                                     // Locking takes the document out of the next run, because the
                                     // base filter only selects rows where Kilitli == false.
@@ -601,6 +601,7 @@ namespace Welroria.Services.SYNCService
                             }
                             else
                             {
+                                var odemeHatasi = false;
                                 foreach (var documentPayment in cari_Hareketleri)
                                 {
                                     if (documentPayment.Kasa != null)
@@ -627,6 +628,7 @@ namespace Welroria.Services.SYNCService
                                             });
                                             if (!paymentResult.Successful)
                                             {
+                                                odemeHatasi = true;
                                                 if (paymentResult.ErrorMessage == Resources.ErrorMessage_SYNCCreatePaymentDisabled)
                                                 {
                                                     // When the server answers with this specific
@@ -641,9 +643,14 @@ namespace Welroria.Services.SYNCService
                                             }
                                         }
                                         else
+                                        {
+                                            odemeHatasi = true;
                                             SetMessage("Cari tespit edilemedi");
+                                        }
                                     }
                                 }
+                                if (!odemeHatasi)
+                                    response.RemainingDocumentsCount--;
                             }
 
                         }
