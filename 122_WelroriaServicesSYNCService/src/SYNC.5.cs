@@ -200,14 +200,18 @@ namespace Welroria.Services.SYNCService
                             foreach (string CustomerCode in customerPricesDistinct)
                             {
                                 // FirstOrDefault gives null when a price belongs to a customer
-                                // code that is not in the local database. The FiyatTipi_Id access
-                                // below then throws, and the catch ends the whole sync.
+                                // code that is not in the local database. Such a customer is
+                                // reported and skipped.
                                 var _cari = Dao.Query<TBL_CARI>(x => x.CariKod == CustomerCode).Select(x => new { CariKod = x.CariKod, FiyatTipi_Id = x.FiyatTipi_Id, Id = x.Id }).FirstOrDefault();
                                 // A product code that is not found locally gives ProductId 0.
                                 var ProdPriceClass = cRes.CustomerPrices.Where(x => x.CustomerCode == CustomerCode).Select(x => new QProductPriceClass { Price = x.Price, ProductId = Dao.Select<TBL_URUN, int>(rt => rt.Id, rt => rt.StokKod == x.ProductCode).FirstOrDefault() }).ToList();
                                 // Customer prices are written only for customers that have a price
                                 // type assigned.
-                                if (_cari.FiyatTipi_Id == null)
+                                if (_cari == null)
+                                {
+                                    SetMessage(CustomerCode + " " + Resources.ErrorMessage_CariKodNotFound);
+                                }
+                                else if (_cari.FiyatTipi_Id == null)
                                 {
                                     SetMessage(string.Format(Resources.ErrorMessage_CustomerPriceTypeNotActived, _cari.CariKod));
                                 }
@@ -397,6 +401,7 @@ namespace Welroria.Services.SYNCService
                         }
 
                     }
+                    response.Successful = true;
                 }
                 else
                 {

@@ -306,7 +306,7 @@ namespace Welroria.Tests
                 sync.SetLog += log.Add;
                 sync.Logout();
                 Assert.True(sync.Login(user.KullaniciAdi, user.Sifre, user.Depo.EntegrasyonKodu, user.SorumlulukKodu).Successful, string.Join("\n", log));
-                sync.ProductStockSYNC();
+                Assert.True(sync.ProductStockSYNC().Successful, string.Join("\n", log));
                 sync.ProductStockSYNC();
                 var sent = service.State["documents"].Select(d => d["header"].Single(f => (string)f[0] == "EvrakId")[1].ToString());
                 Assert.Single(sent, x => x == sold.Evrak_Id.ToString());
