@@ -294,7 +294,7 @@ namespace Welroria.Services.SYNCService
                             SetMessage("Eklenemeyen cariler mevcut.");
                         }
                     }
-
+                    answer.Successful = true;
                 }
                 else
                 {
@@ -305,8 +305,7 @@ namespace Welroria.Services.SYNCService
             catch (Exception exc)
             {
                 // Exceptions here are only reported as a message and are not logged; the returned
-                // answer never has Successful or an error message set, even when the operation
-                // succeeds.
+                // answer never has an error message set, and Successful stays false.
                 SetMessage(exc.Message);
             }
             return answer;
