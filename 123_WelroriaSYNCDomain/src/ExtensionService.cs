@@ -59,6 +59,7 @@ namespace Welroria.SYNC.Domain
             {
                 // Composition errors are logged and not rethrown.
                 Logger.WriteLog(ex, "Welroria.SYNC IImport", "HATA", true);
+                SoftwareIntegrationService = Enumerable.Empty<ISoftwareIntegrationService>();
             }
         }
     }
