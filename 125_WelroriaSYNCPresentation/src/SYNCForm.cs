@@ -74,7 +74,7 @@ namespace Welroria.SYNC.Presentation
                     DocumentSYNCStartClick(metroEvrakStart, null);
                     break;
                 case "ProductStockInfo":
-                    ProductStockSYNC();
+                    metroStokBakiyeStart_Click(this, null);
                     break;
                 case "CustomerEdit":
                     metroYeniCariGonder_Click(this, null);
@@ -478,8 +478,8 @@ namespace Welroria.SYNC.Presentation
             // Selecting the newest item keeps the list scrolled to the end.
             lstLog.SelectedIndex = lstLog.Items.Count - 1;
             // One file per day in the working directory, named from the current culture's short
-            // date with dots removed. The file is opened and closed for every message.
-            StreamWriter w = File.AppendText(Environment.CurrentDirectory + "//Log" + DateTime.Now.ToShortDateString().Replace(".", "") + ".txt");
+            // date with dots and slashes removed. The file is opened and closed for every message.
+            StreamWriter w = File.AppendText(Environment.CurrentDirectory + "//Log" + DateTime.Now.ToShortDateString().Replace(".", "").Replace("/", "") + ".txt");
             w.WriteLine(lstLog.Items[lstLog.Items.Count - 1].ToString());
             w.Close();
         }
@@ -524,7 +524,14 @@ namespace Welroria.SYNC.Presentation
         /// </summary>
         private void TimerStopClick(object sender, EventArgs e)
         {
-            if (task != null)
+            if (task != null && !task.IsCompleted)
+            {
+                // The running sync's continuation starts the timer again, so the stop is repeated
+                // after it; waiting here would block the thread that continuation runs on.
+                task.ContinueWith((antecedent) => TimerStopClick(sender, e), TaskScheduler.FromCurrentSynchronizationContext());
+                return;
+            }
+            if (task != null && task.IsCompleted)
             {
                 try
                 {
