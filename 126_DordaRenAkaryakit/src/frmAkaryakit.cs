@@ -92,6 +92,8 @@ namespace DordaRen.Akaryakit
             metroAktarimBaslat.Enabled = false;
             lstLutfenBekleyin.Visible = true;
 
+            try
+            {
             if (File.Exists(filename))
             {
                 string xmlicerik = "";
@@ -121,6 +123,11 @@ namespace DordaRen.Akaryakit
             else
             {
                 lstLog.Items.Insert(0, filename + " dosya tespit edilemedi.");
+            }
+            }
+            catch (Exception ex)
+            {
+                lstLog.Items.Insert(0, ex.Message);
             }
 
             lstLutfenBekleyin.Visible = false;
