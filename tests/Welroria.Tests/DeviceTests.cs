@@ -495,6 +495,12 @@ namespace Welroria.Tests
                 // Minimized, so the data was typed as keys too (Xvfb has no window manager to
                 // name an active window that receives them).
                 Assert.Equal(System.Windows.Forms.FormWindowState.Minimized, keyboard.WindowState);
+                // Saved with the speed box empty, and opened again with that setting.
+                ((System.Windows.Forms.Control)Field(keyboard, "metroPortHizi")).Text = "";
+                typeof(DordaRen.COMKlavye.frmCOMKlavye).GetMethod("btnKaydet_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(keyboard, new object[] { null, EventArgs.Empty });
+                Assert.Equal("", Welroria.Services.IniService.Ini.Oku("COMKlavye-PORTHizi"));
+                new DordaRen.COMKlavye.frmCOMKlavye().Dispose();
             }
         }
 
