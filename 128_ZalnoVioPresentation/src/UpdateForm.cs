@@ -109,7 +109,7 @@ namespace ZalnoVio.Presentation
             // Refresh repaints the new title before the work starts.
             this.Text = "Güncelleme yapılıyor. Lütfen bekleyiniz."; this.Refresh();
             // The continuation runs whether Update completed or threw, so the form always closes.
-            Task.Factory.StartNew(Update).ContinueWith((per) => { ControlChange.ChangeControlEnable(this, true); this.Close(); });
+            Task.Factory.StartNew(Update).ContinueWith((per) => { ControlChange.ChangeControlEnable(this, true); this.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
 
         }
         void Update()
