@@ -159,6 +159,10 @@ namespace MelroBex.Banka
                         result.ERROR = Encoding.ASCII.GetString(send1, 0, send1.Length);
                         i = i + len + 2;
                     }
+                    else
+                    {
+                        i = i + len + 2;
+                    }
                 }
                 return true;
             }
