@@ -97,7 +97,7 @@ namespace ParkApp_demo
             // Amount goes in as 12 BCD digits in bytes 0-5 with the decimal point removed. For
             // example, 12.50 gives "1250", padded to "000000001250", and is packed as 00 00 00 00
             // 12 50.
-            string2BCD(Decimal.Round(this.amount, 2).ToString(System.Globalization.CultureInfo.InvariantCulture).Replace(".", string.Empty).PadLeft(12, '0'), binary, 0);
+            string2BCD(Decimal.Round(this.amount, 2).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture).Replace(".", string.Empty).PadLeft(12, '0'), binary, 0);
             binary[6] = this.flag_first_req;
             // A uint has at most 10 digits, so padding to 12 always fits the 6-byte BCD field.
             string2BCD(this.z_no.ToString().PadLeft(12, '0'), binary, 7);
@@ -119,7 +119,7 @@ namespace ParkApp_demo
             }
             if (this.cardProcessType == 183)
             {
-                string2BCD(Decimal.Round(this.discountAmount, 2).ToString(System.Globalization.CultureInfo.InvariantCulture).Replace(".", string.Empty).PadLeft(12, '0'), binary, 52);
+                string2BCD(Decimal.Round(this.discountAmount, 2).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture).Replace(".", string.Empty).PadLeft(12, '0'), binary, 52);
             }
 
 
@@ -264,6 +264,7 @@ namespace ParkApp_demo
             sr.cardProcessType = _cardProcessType;
 
             sr.BankIDBankTermID = _SaleReqCurr.BankIDBankTermID;
+            sr.discountAmount = _SaleReqCurr.discountAmount;
             byte[] sr_arr = null;
             // Void and refund do not use the sale layout. Their payload comes from GMP3Helper and
             // carries the merchant password and the sequence or bank reference number.
