@@ -163,14 +163,15 @@ namespace LanraRex.Extension
                 return decimal.Zero;
             }
         }
-        /// <summary>
-        /// Null and DBNull are not checked first; they are left to Convert.ToDecimal, and any
-        /// exception it throws becomes null.
-        /// </summary>
         public static decimal? ToNULLDecimal(this object value)
         {
             try
             {
+                if (value == null || value == DBNull.Value)
+                {
+                    return null;
+                }
+
                 return Convert.ToDecimal(value, Formatter);
             }
             catch
@@ -263,6 +264,11 @@ namespace LanraRex.Extension
         {
             try
             {
+                if (value == null || value == DBNull.Value)
+                {
+                    return null;
+                }
+
                 return Convert.ToByte(value, Formatter);
             }
             catch
@@ -447,6 +453,11 @@ namespace LanraRex.Extension
         {
             try
             {
+                if (value == null || value == DBNull.Value)
+                {
+                    return null;
+                }
+
                 return Convert.ToDateTime(value, Formatter);
             }
             catch
