@@ -25,6 +25,9 @@ namespace Welroria.Controls.WPFScaleControl
 
         private double Dara;
         private double EndQuantity;
+        private readonly object _scaleLock = new object();
+        private bool _scaleActive = true;
+        private bool _scaleRunning;
 
         #endregion
 
@@ -148,15 +151,34 @@ namespace Welroria.Controls.WPFScaleControl
 
 
                 ReadScale = new ScaleRead();
+                Loaded += Scale_Loaded;
+                Unloaded += Scale_Unloaded;
+                _scaleRunning = true;
                 TaskScaleRead();
             }
+        }
+
+        private void Scale_Loaded(object sender, RoutedEventArgs e)
+        {
+            lock (_scaleLock)
+            {
+                _scaleActive = true;
+                if (_scaleRunning) return;
+                _scaleRunning = true;
+            }
+            TaskScaleRead();
+        }
+
+        private void Scale_Unloaded(object sender, RoutedEventArgs e)
+        {
+            lock (_scaleLock) _scaleActive = false;
         }
         void TaskScaleRead()
         {
             TERAZI_BILGI _scale = new TERAZI_BILGI();
 
             // Each read runs on a pool thread and its continuation starts the next read, so
-            // polling never stops while the control exists; there is no cancellation path.
+            // polling continues until the control is unloaded and resumes when it is loaded again.
             Task.Factory.StartNew(() =>
             {
                 return _scale = ReadScale.GetQuantity();
@@ -183,7 +205,7 @@ namespace Welroria.Controls.WPFScaleControl
                     if (miktar > 0)
                     {
                         ControlChange.ChangeText(metroMiktar, miktar.ToQuantityFormat());
-                        if (metroTutar.Visibility == System.Windows.Visibility.Visible)
+                        if (Dispatcher.Invoke(() => metroTutar.Visibility) == System.Windows.Visibility.Visible)
                             Total = Price * miktar;
                     }
                     else if (EndQuantity != 0)
@@ -200,6 +222,10 @@ namespace Welroria.Controls.WPFScaleControl
                 // other ports poll again as soon as each read returns.
                 if (LocalSettings.ScalePort.StartsWith("TEST"))
                     Thread.Sleep(2000);
+                lock (_scaleLock)
+                {
+                    if (!_scaleActive) { _scaleRunning = false; return; }
+                }
                 TaskScaleRead();
             });
         }
