@@ -35,7 +35,7 @@ namespace Welroria.Domain.Update
                 container.ComposeParts(this);
 
             }
-            catch (Exception ex) { MessageBox.Show(ex.Message); }
+            catch (Exception ex) { MessageBox.Show(ex.Message); UpdateBusiness = new List<IUpdateBusiness>(); }
 
         }
     }
