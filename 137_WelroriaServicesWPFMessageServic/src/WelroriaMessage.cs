@@ -49,17 +49,23 @@ namespace Welroria.Services.WPFMessageService
         public void ShowLoading(string message)
         {
             CloseLoading();
+            ManualResetEvent created = new ManualResetEvent(false);
             // The window runs on a new STA thread with its own dispatcher loop, so it keeps
             // redrawing while the calling thread is busy.
             Thread thread = new Thread(() =>
             {
-                loadingWindow = new LoadingWindow();
-                loadingWindow.messageText.Text = message!=null && message.Length > 0 ? message : "Lütfen bekleyiniz...";
-                loadingWindow.Show();
+                LoadingWindow window = new LoadingWindow();
+                window.Closed += (s, e) => ((Window)s).Dispatcher.BeginInvokeShutdown(System.Windows.Threading.DispatcherPriority.Background);
+                window.messageText.Text = message!=null && message.Length > 0 ? message : "Lütfen bekleyiniz...";
+                loadingWindow = window;
+                created.Set();
+                window.Show();
                 System.Windows.Threading.Dispatcher.Run();
             });
             thread.SetApartmentState(ApartmentState.STA); 
             thread.Start();
+            created.WaitOne();
+            created.Dispose();
         }
 
         public void CloseLoading()
@@ -69,14 +75,17 @@ namespace Welroria.Services.WPFMessageService
             Thread.Sleep(100);
             if (loadingWindow != null)
             {
+                LoadingWindow window = loadingWindow;
+                loadingWindow = null;
                 Thread thread = new Thread(() =>
                 {
+                    System.Windows.Threading.Dispatcher closer = System.Windows.Threading.Dispatcher.CurrentDispatcher;
                     // The close has to be marshalled to the window's own dispatcher, the only
                     // thread allowed to touch it.
-                    loadingWindow.Dispatcher.BeginInvoke(new ThreadStart(delegate
+                    window.Dispatcher.BeginInvoke(new ThreadStart(delegate
                     {
-                        if(loadingWindow!=null)loadingWindow.Close();
-                        loadingWindow = null;
+                        window.Close();
+                        closer.BeginInvokeShutdown(System.Windows.Threading.DispatcherPriority.Normal);
                     }));
                     System.Windows.Threading.Dispatcher.Run();
                 });
@@ -87,13 +96,14 @@ namespace Welroria.Services.WPFMessageService
 
         public void EditLoadingMessage(string message)
         {
-            if (loadingWindow != null)
+            LoadingWindow window = loadingWindow;
+            if (window != null)
             {
                 // A null window means nothing happens, so text edits before the window exists are
                 // lost.
-                loadingWindow.Dispatcher.BeginInvoke(new ThreadStart(delegate
+                window.Dispatcher.BeginInvoke(new ThreadStart(delegate
                 {
-                    loadingWindow.messageText.Text = message;
+                    window.messageText.Text = message;
                 }));
             }
         }
