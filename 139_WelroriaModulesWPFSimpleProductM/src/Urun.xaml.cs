@@ -137,10 +137,11 @@ namespace Welroria.Modules.WPFSimpleProductModule
     private void btnEkle_Click(object sender, RoutedEventArgs e)
     {
       QProductView qProductView = new QProductView();
-      // Stock code and barcode are both the code the window was opened with; edits to the barcode
-      // box are not saved.
-      qProductView.StokKod=productNewQuery.ProductCode;
-      qProductView.Barkod=productNewQuery.ProductCode;
+      // Stock code and barcode are both the code the window was opened with; the barcode box is
+      // used only when the window was opened without a code.
+      string kod = string.IsNullOrEmpty(productNewQuery.ProductCode) ? lbProductBarkod.Text : productNewQuery.ProductCode;
+      qProductView.StokKod=kod;
+      qProductView.Barkod=kod;
       qProductView.UrunAdi=lbProductName.Text;
       qProductView.Grup=lbProductGroup.Text;
       // Price and tax are converted from free text; the same tax rate is used for purchase and
