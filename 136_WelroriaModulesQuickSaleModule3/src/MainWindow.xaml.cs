@@ -891,10 +891,10 @@ namespace Welroria.Modules.QuickSaleModule3
                 var tx = uc2.popupGridHeadName;
                 var chck = uc2.popupCheck;
                 var columnHeader = column.Header;
-                // The display index is stored as the tag and later used as the index into Columns,
-                // so this depends on the columns not having been reordered.
-                grid.Tag = column.DisplayIndex;
-                chck.Tag = column.DisplayIndex;
+                // The column's position in Columns is stored as the tag and later used as the
+                // index into Columns, so reordered columns still map to the right one.
+                grid.Tag = aktifDataGrid.Columns.IndexOf(column);
+                chck.Tag = aktifDataGrid.Columns.IndexOf(column);
                 grid.MouseLeftButtonDown += popupColumnSelect;
                 chck.Click += popupChecked;
                 tx.Text = columnHeader.ToString();

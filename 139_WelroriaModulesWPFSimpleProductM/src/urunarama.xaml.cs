@@ -236,6 +236,7 @@ namespace Welroria.Modules.WPFSimpleProductModule
                         {
                             AddonService.WPFMessageView.Show(Welroria.Localization.Properties.Resources.Message_IslemBasarili, null);
                             metroTextBox.Text = "*";
+                            RefreshData();
                         }
                         else
                         {
@@ -282,8 +283,8 @@ namespace Welroria.Modules.WPFSimpleProductModule
 
                 var headerName = x.Header;
 
-                popupGridRow.Tag = x.DisplayIndex;
-                popupColumnCheck.Tag = x.DisplayIndex;
+                popupGridRow.Tag = senderGrid.Columns.IndexOf(x);
+                popupColumnCheck.Tag = senderGrid.Columns.IndexOf(x);
 
                 //Event Assign
                 popupGridRow.MouseLeftButtonDown += new MouseButtonEventHandler(popupColumnSelect);
