@@ -73,6 +73,14 @@ namespace DordaRen.Presentation
 
         static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
+            try
+            {
+                Logger.WriteLog(e.Exception, "Application_ThreadException");
+            }
+            catch
+            {
+
+            }
         }
 
         static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
