@@ -269,6 +269,10 @@ namespace Welroria.Tests
                 int id = Dao.Single<TBL_URUN>(x => x.StokKod == "180").Id;
                 double stock = Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Id == id).Sum(x => x.Ana_Giris - x.Ana_Cikis);
                 Assert.Equal((int)stock, (int)shop.State["products"][0]["Stock"]);
+
+                // The buying prices go without a progress callback too.
+                Assert.Empty(new Welroria.Modules.TSoftModule.TSoftAPIModule().AlisFiyatlariGuncelleBasla(shop.Url + "rest1/", false, "magaza", "gizli", null, false));
+                Assert.NotNull(shop.State["products"][0]["BuyingPrice"]);
             }
         }
 
@@ -302,7 +306,7 @@ namespace Welroria.Tests
                 sync.SetLog += log.Add;
                 sync.Logout();
                 Assert.True(sync.Login(user.KullaniciAdi, user.Sifre, user.Depo.EntegrasyonKodu, user.SorumlulukKodu).Successful, string.Join("\n", log));
-                sync.ProductStockSYNC();
+                Assert.True(sync.ProductStockSYNC().Successful, string.Join("\n", log));
                 sync.ProductStockSYNC();
                 var sent = service.State["documents"].Select(d => d["header"].Single(f => (string)f[0] == "EvrakId")[1].ToString());
                 Assert.Single(sent, x => x == sold.Evrak_Id.ToString());

@@ -115,7 +115,7 @@ namespace Welroria.Tests
 
         /// <summary>
         /// The local settings page: a company's connection changed and the company deleted, the
-        /// fiscal register, the integration service, the scale port and tare limit, language, grid
+        /// fiscal register, the integration service (kept by a failed save), the scale port and tare limit, language, grid
         /// font, touch screen, handheld, remember-me, customer screen and web-socket terminals set;
         /// each is found in the settings file and shown again by a new page; the user settings are
         /// then copied over the installation's settings.
@@ -150,6 +150,8 @@ namespace Welroria.Tests
                     list.SelectedIndex = 3;
                     foreach (var x in new[] { "metroAlisFiyatSira:2", "metroEntegrasyonBarkodSira:3", "metroSatisFiyatSira:4", "metroEntegrasyonPerakendeCari:120.01", "metroEntegrasyonKullaniciAdi:entegre", "metroEntegrasyonSifre:gizli", "metroEntegrasyonURL:http://127.0.0.1:9/servis" })
                         Field<Control>(page, x.Split(':')[0]).Text = x.Substring(x.IndexOf(':') + 1);
+                    Click(page, "metroButtonKaydetEntegrasyon_Click");
+                    Field<Control>(page, "metroAlisFiyatSira").Text = "";
                     Click(page, "metroButtonKaydetEntegrasyon_Click");
 
                     list.SelectedIndex = 0;
@@ -215,7 +217,8 @@ namespace Welroria.Tests
     
         /// <summary>
         /// A branch added on the branch page, then changed and linked to a warehouse: the row of
-        /// TBL_SUBE and the link of TBL_SUBE_DEPO are written, and a new page shows them.
+        /// TBL_SUBE and the link of TBL_SUBE_DEPO are written, and a new page shows them. The list
+        /// reloaded after a save shows the first branch with its own link.
         /// </summary>
         [Fact]
         public void BranchIsAddedChangedAndLinkedToAWarehouseOnTheBranchPage()
@@ -226,11 +229,20 @@ namespace Welroria.Tests
             var depot = Dao.Query<TBL_DEPO>(x => x.Id > 0).First();
             InProgramSettings(0, page =>
             {
+                // The first branch, shown on opening, is linked to the warehouse; the list reloaded
+                // by the save below shows it again with its link, which is then taken off.
+                var links = Field<CheckedListBox>(page, "checkedDepoList");
+                links.SetItemChecked(links.Items.IndexOf(depot.DepoAd), true);
+                Click(page, "btnDepoKaydet_Click");
                 Click(page, "metroNewButton_Click");
                 Field<Control>(page, "metroSubeAdi").Text = name;
                 Field<Control>(page, "metroUnvan").Text = "Kadıköy Ticaret";
                 Field<Control>(page, "metroSubeKodu").Text = "7";
                 Click(page, "SaveCompany");
+                Assert.Equal(new object[] { depot.DepoAd }, links.CheckedItems.Cast<object>());
+                Assert.Equal(1, Dao.Count<TBL_SUBE_DEPO>(x => x.Depo_Id == depot.Id));
+                links.SetItemChecked(links.Items.IndexOf(depot.DepoAd), false);
+                Click(page, "btnDepoKaydet_Click");
                 Field<ListBox>(page, "listCompanyBox").SelectedItem = name;
                 Assert.Equal("Kadıköy Ticaret", Field<Control>(page, "metroUnvan").Text);
                 Field<Control>(page, "metroAdres").Text = "Moda Cad. 1";
@@ -327,7 +339,7 @@ namespace Welroria.Tests
     
         /// <summary>
         /// The terminal page (after its login) shows this machine's terminal: its basket limit and
-        /// e-archive series changed, a cash box linked, and a second terminal added; TBL_TERMINAL and
+        /// e-archive series changed, a cash box linked, and a second terminal added (saved twice, one row); TBL_TERMINAL and
         /// TBL_TERMINAL_KASA hold them and a new page shows them again.
         /// </summary>
         [Fact]
@@ -348,9 +360,10 @@ namespace Welroria.Tests
                 Click(page, "btnTemizle_Click");
                 Field<Control>(page, "txtTerminalAdi").Text = "İkinci Kasa";
                 Click(page, "metroTerminalAyarKaydet_Click");
+                Click(page, "metroTerminalAyarKaydet_Click");
             });
 
-            Assert.Equal(Enumerable.Repeat(Welroria.Localization.Properties.Resources.Message_IslemBasarili, 3), messages);
+            Assert.Equal(Enumerable.Repeat(Welroria.Localization.Properties.Resources.Message_IslemBasarili, 4), messages);
             var terminal = Dao.Single<TBL_TERMINAL>(x => x.TerminalMakineKodu == AppServices.TerminalMakineKodu);
             Assert.Equal(new object[] { 25, "ARS", false }, new object[] { terminal.Maksimum_Sepet_Miktar, terminal.eArsivFaturaSeriSira, terminal.eFaturaAktif });
             Assert.Equal(new[] { safe.Id }, Dao.Select<TBL_TERMINAL_KASA, int>(x => x.Kasa_Id, x => x.Terminal_Id == terminal.Id));
@@ -531,7 +544,8 @@ namespace Welroria.Tests
         /// <summary>
         /// The serial-port page opens; the e-invoice page's IBM settings are saved as parameters,
         /// shown again on its Foriba entry, whose sender label and integrator a new service then
-        /// reads; a carrier saved on the cargo page is a row of TBL_KARGO.
+        /// reads; a carrier saved on the cargo page is a row of TBL_KARGO, and keeps its own Guid
+        /// when saved again after the grid's current row moved.
         /// </summary>
         [Fact]
         public void SerialPortPageOpensAndEInvoiceAndCargoSettingsAreSaved()
@@ -560,11 +574,22 @@ namespace Welroria.Tests
                 Field<Control>(page, "metroAdi").Text = "Kargo Bir";
                 Field<Control>(page, "metroMusteriNumarasi").Text = "M-1";
                 Click(page, "metroKargoKaydet_Click");
+                // A carrier loaded by its row keeps its Guid when the current row moves before
+                // the save.
+                Field<Control>(page, "metroAdi").Text = "Kargo İki";
+                Click(page, "metroKargoKaydet_Click");
+                var grid = Field<DataGridView>(page, "metroKargolar");
+                Func<string, DataGridViewRow> row = x => grid.Rows.Cast<DataGridViewRow>().Single(r => ((Welroria.Infrastructure.Data.Model.Kargo.TBL_KARGO)r.DataBoundItem).Kargo_Adi == x);
+                grid.CurrentCell = row("Kargo Bir").Cells[0];
+                CustomerTests.Call(page, "metroProductList_CellClick", grid, new DataGridViewCellEventArgs(0, grid.CurrentCell.RowIndex));
+                grid.CurrentCell = row("Kargo İki").Cells[0];
+                Click(page, "metroKargoKaydet_Click");
             });
 
             var service = new ParametreService();
             Assert.Equal(new[] { "efatura", "ARS2019", "Foriba", "urn:mail:gb@welroria" }, new[] { service.EFaturaKullaniciAdi, service.EArsivFaturaNo, service.EFaturaEntegrator, service.GondericiEtiketi });
             Assert.Equal("M-1", Dao.Single<Welroria.Infrastructure.Data.Model.Kargo.TBL_KARGO>(x => x.Kargo_Adi == "Kargo Bir").Musteri_Numarasi);
+            Assert.NotEqual(Dao.Single<Welroria.Infrastructure.Data.Model.Kargo.TBL_KARGO>(x => x.Kargo_Adi == "Kargo Bir").Guid, Dao.Single<Welroria.Infrastructure.Data.Model.Kargo.TBL_KARGO>(x => x.Kargo_Adi == "Kargo İki").Guid);
         }
     
         /// <summary>
