@@ -851,7 +851,7 @@ namespace Welroria.Business.Data
                             LicenseResponse license = License.CheckLicense("VadeModule");
                             // && binds before ||, so type 10 always enters this block, even with a
                             // null cash list, and would throw on the next line in that case.
-                            if (Kasa_Kayıtları != null && CustomerBalanceRun((EVRAK_TURLERI)Evrak.Document_Type) || Evrak.Document_Type == 10)
+                            if (Kasa_Kayıtları != null && CustomerBalanceRun((EVRAK_TURLERI)Evrak.Document_Type) || Evrak.Document_Type == (int)EVRAK_TURLERI.Devir)
                             {
 
                                 if (Kasa_Kayıtları.Where(x => x.Name == Resources.Ekran_MultiplePay_Virman).Count() > 0)
@@ -1014,7 +1014,7 @@ namespace Welroria.Business.Data
                             // On type 10, an amount on the points register becomes a points-only
                             // entry: positive values are points credit, negative values points
                             // debit. Evrak.Customer must not be null here.
-                            if (Evrak.Document_Type == 10 && PuanKasaKodu.Length > 0)
+                            if (Evrak.Document_Type == (int)EVRAK_TURLERI.Devir && PuanKasaKodu.Length > 0)
                             {
                                 var puan = Kasa_Kayıtları.Where(a => a.Kasa_Id == Translate.ToInt(PuanKasaKodu)).FirstOrDefault();
                                 if (puan != null)
@@ -1101,7 +1101,7 @@ namespace Welroria.Business.Data
                             // On cash-run types other than payments and type 16, a remainder
                             // beyond ±0.01 throws. For example a total of 100 with 99.98 paid
                             // passes, but 99.5 paid throws.
-                            if (DocumentTypeCustomerPay((EVRAK_TURLERI)Evrak.Document_Type) == false && Evrak.Document_Type != 16)
+                            if (DocumentTypeCustomerPay((EVRAK_TURLERI)Evrak.Document_Type) == false && Evrak.Document_Type != (int)EVRAK_TURLERI.KasaTransfer)
                             {
                                 if (SafeRun((EVRAK_TURLERI)Evrak.Document_Type))
                                 {
@@ -1720,7 +1720,7 @@ namespace Welroria.Business.Data
                                         // Type 6 takes its first summary row from the source store
                                         // and adds a second row, for the target or transit store,
                                         // in the opposite direction.
-                                        if (Evrak.Document_Type == 6)
+                                        if (Evrak.Document_Type == (int)EVRAK_TURLERI.DepoTransfer)
                                         {
                                             hareket.Urun_Hareket_Ozet[0].Depo_Id = DEPOLAR.ReadId(Evrak.SourceStore, null);
                                         }
@@ -1735,7 +1735,7 @@ namespace Welroria.Business.Data
                                             hareket.Urun_Hareket_Ozet[0].LotParti_Id = LotId;
 
 
-                                        if (Evrak.Document_Type == 6)
+                                        if (Evrak.Document_Type == (int)EVRAK_TURLERI.DepoTransfer)
                                         {
                                             hareket.Urun_Hareket_Ozet.Add(new TBL_URUN_HAREKET_OZET());
 
@@ -1751,7 +1751,7 @@ namespace Welroria.Business.Data
                                             }
 
                                             hareket.Urun_Hareket_Ozet[1].Ana_Birim_Id = hareket.Ana_Birim_Id;
-                                            if (Evrak.Document_Type == 6)
+                                            if (Evrak.Document_Type == (int)EVRAK_TURLERI.DepoTransfer)
                                             {
                                                 if (NakliyeDepoId > 0)
                                                     hareket.Urun_Hareket_Ozet[1].Depo_Id = NakliyeDepoId;
@@ -1828,7 +1828,7 @@ namespace Welroria.Business.Data
                             // Points earned or returned get two entries: an amount entry on the
                             // points register and a points-only entry on the customer. Type 10 was
                             // handled earlier.
-                            if (Musteriye_Verilecek_Puan != 0 && Evrak.Customer != null && PuanKasaKodu.Length > 0 && Evrak.Document_Type != 10)
+                            if (Musteriye_Verilecek_Puan != 0 && Evrak.Customer != null && PuanKasaKodu.Length > 0 && Evrak.Document_Type != (int)EVRAK_TURLERI.Devir)
                             {
                                 if (Hesap_Hareket == null)
                                 {
@@ -1878,7 +1878,7 @@ namespace Welroria.Business.Data
                                 });
                             }
                             // Points spent become a points debit on the customer.
-                            if (Kullanilan_Puan > 0 && Evrak.Customer != null && PuanKasaKodu.Length > 0 && Evrak.Document_Type != 10)
+                            if (Kullanilan_Puan > 0 && Evrak.Customer != null && PuanKasaKodu.Length > 0 && Evrak.Document_Type != (int)EVRAK_TURLERI.Devir)
                             {
                                 if (Hesap_Hareket == null)
                                 {
@@ -1940,7 +1940,7 @@ namespace Welroria.Business.Data
 
                             int Printing_Is = Evrak.Printing;
 
-                            if (Iade == true && Evrak.Document_Type != 10)
+                            if (Iade == true && Evrak.Document_Type != (int)EVRAK_TURLERI.Devir)
                                 Customer_Maksimum_Limiti = !Customer_Maksimum_Limiti;
 
                             // -1.5 marks "not computed yet", so the balance note below can tell
@@ -2081,7 +2081,7 @@ namespace Welroria.Business.Data
                             #region Teknik Servis Kontrol
                             // Each service record may be closed only once per type. A return is
                             // allowed once, and only as long as no earlier return exists for it.
-                            if (Evrak.TeknikServis_Guid != null && Evrak.TeknikServis_Guid != Guid.Empty && Evrak.Document_Type != 12 && DocumentTypeCustomerPay((EVRAK_TURLERI)Evrak.Document_Type) == false)
+                            if (Evrak.TeknikServis_Guid != null && Evrak.TeknikServis_Guid != Guid.Empty && Evrak.Document_Type != (int)EVRAK_TURLERI.IptalAlisveris && DocumentTypeCustomerPay((EVRAK_TURLERI)Evrak.Document_Type) == false)
                             {
                                 if (Dao.Query<TBL_TEKNIK_SERVIS_EVRAK_ESLESTIR>(a => a.Teknik_Servis_Guid == Evrak.TeknikServis_Guid && a.Evrak_Tipi == Evrak.Document_Type).Count() > 0)
                                 {
@@ -2298,7 +2298,7 @@ namespace Welroria.Business.Data
                                     yeniEvrak.Adisyon_UUID = Evrak.Adisyon_GUID;
                                 if (Translate.NullToString(Evrak.Adisyon_Belge_Numarasi).Length > 0)
                                     yeniEvrak.Adisyon_Belge_Numarasi = Evrak.Adisyon_Belge_Numarasi;
-                                if (Evrak.Document_Type == 6)
+                                if (Evrak.Document_Type == (int)EVRAK_TURLERI.DepoTransfer)
                                 {
                                     yeniEvrak.Kaynak_Depo_Id = DEPOLAR.ReadId(Evrak.SourceStore, null);
                                     yeniEvrak.Hedef_Depo_Id = DEPOLAR.ReadId(Evrak.TargetStore, null);
@@ -2379,7 +2379,7 @@ namespace Welroria.Business.Data
 
 
                                         #region Teknik Servis Evrak Kontrol
-                                        if (Evrak.TeknikServis_Guid != null && Evrak.Document_Type != 12)
+                                        if (Evrak.TeknikServis_Guid != null && Evrak.Document_Type != (int)EVRAK_TURLERI.IptalAlisveris)
                                         {
                                             TBL_TEKNIK_SERVIS_EVRAK_ESLESTIR _ts = new TBL_TEKNIK_SERVIS_EVRAK_ESLESTIR()
                                             {

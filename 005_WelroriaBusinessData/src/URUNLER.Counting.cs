@@ -344,7 +344,7 @@ namespace Welroria.Business.Data
 
         public static bool CountingControl(int DocumentId)
         {
-            return Dao.Count<TBL_EVRAK>(x => x.Evrak_Tipi == 9 && x.Guncelleme_Tarih == null && x.Id == DocumentId) > 0;
+            return Dao.Count<TBL_EVRAK>(x => x.Evrak_Tipi == (int)Business.Types.EVRAK_TURLERI.Sayım && x.Guncelleme_Tarih == null && x.Id == DocumentId) > 0;
         }
 
         public static QUrunDepartmanYanit UrunDepartmanKodlar()
