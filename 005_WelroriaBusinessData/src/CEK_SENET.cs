@@ -732,7 +732,7 @@ namespace Welroria.Business.Data
                                 CekId = Cek_Id,
                                 Kasa_Id = thisSafe.Id,
                                 Payment_Type = thisSafe.Kasa_Cinsi,
-                                Tutar = (double)Cek.Tutar,
+                                Tutar = Cek.Tutar,
                                 SafeCurrency = cekSenetPayment.SafeCurrency
                             });
 

@@ -480,7 +480,7 @@ namespace Welroria.Business.Data
                                 // Where this rule applies, payments must match the total within
                                 // 0.01 either way. Otherwise the exception aborts the whole
                                 // request, and the product lines already committed are removed.
-                                if ((int)Evrak.Evrak_Tipi != (int)EVRAK_TURLERI.KasaTransfer && DocumentTypeCustomerPay((EVRAK_TURLERI)Evrak.Evrak_Tipi) != true && SafeRun((EVRAK_TURLERI)Evrak.Evrak_Tipi))
+                                if (Evrak.Evrak_Tipi != (int)EVRAK_TURLERI.KasaTransfer && DocumentTypeCustomerPay((EVRAK_TURLERI)Evrak.Evrak_Tipi) != true && SafeRun((EVRAK_TURLERI)Evrak.Evrak_Tipi))
                                 {
                                     if (kalanNakitTutar > 0.01 || kalanNakitTutar < -0.01)
                                         throw new Exception("Cari hesap ödemesi eksik. " + (Translate.ToTotal(toplamTutar) - Translate.ToTotal(payments.Where(x => x.Tutar > 0).Sum(x => x.Tutar))).ToString());
@@ -573,7 +573,7 @@ namespace Welroria.Business.Data
                                 }
                                 if (payments != null)
                                 {
-                                    if (CustomerBalanceRun((EVRAK_TURLERI)Evrak.Evrak_Tipi) || (int)Evrak.Evrak_Tipi == (int)EVRAK_TURLERI.Devir)
+                                    if (CustomerBalanceRun((EVRAK_TURLERI)Evrak.Evrak_Tipi) || Evrak.Evrak_Tipi == (int)EVRAK_TURLERI.Devir)
                                     {
                                         // Any transfer payment needs an active transfer module
                                         // licence. Without one the request fails with document id

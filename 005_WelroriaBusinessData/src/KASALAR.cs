@@ -67,7 +67,7 @@ namespace Welroria.Business.Data
                     Expression<Func<TBL_CARI_HESAP_HAREKET, bool>> where = (TBL_CARI_HESAP_HAREKET x) => x.Kasa_Id == DevirBilgi.Kasa_Id;
                     TBL_KASA Kasa = Dao.Query<TBL_KASA>((TBL_KASA a) => a.Id == DevirBilgi.Kasa_Id, new Expression<Func<TBL_KASA, object>>[0]).FirstOrDefault();
                     // Treats both a missing row and a non-positive id as "account not found".
-                    if (((object)Kasa == null) ? false : Kasa.Id > 0)
+                    if ((Kasa == null) ? false : Kasa.Id > 0)
                     {
                         if (DevirBilgi.Bakiye == 0.0)
                         {
