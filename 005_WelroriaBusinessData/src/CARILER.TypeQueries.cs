@@ -11,14 +11,12 @@ namespace Welroria.Business.Data
         static public List<TBL_CARI_TIPI> GetirCariFiyatTipi()
         {
             // Id > 0 is the only filter, so every price type row with a positive id is returned.
-            var local_result = Dao.Query<TBL_CARI_TIPI>(p => p.Id > 0).ToList();
-            return local_result;
+            return Dao.Query<TBL_CARI_TIPI>(p => p.Id > 0).ToList();
         }
 
         static public List<string> GetCustomerTypeNames()
         {
-            var local_result = Dao.Select<TBL_CARI_TIPI, string>(p=>p.Cari_Tipi, p=> p.Id > 0).ToList();
-            return local_result;
+            return Dao.Select<TBL_CARI_TIPI, string>(p=>p.Cari_Tipi, p=> p.Id > 0).ToList();
         }
 
         static public int GetirCariParaBirimi(string CariKod = "", string Unvan = "")
@@ -28,8 +26,7 @@ namespace Welroria.Business.Data
             var local_cari = Dao.Select<TBL_CARI, int>(a => a.Para_Birimi_Id, a => a.CariKod == CariKod || a.Unvan == Unvan);
             // FirstOrDefault yields 0 when no account matches, so callers cannot tell a missing
             // account from currency id 0; with several matches the first row returned wins.
-            int local_doviz = local_cari.FirstOrDefault();
-            return local_doviz;
+            return local_cari.FirstOrDefault();
 
         }
     }

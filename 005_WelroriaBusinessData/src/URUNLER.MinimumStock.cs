@@ -123,8 +123,7 @@ namespace Welroria.Business.Data
                 // already on the document are left out.
                 products = products.Where(r => !productsId.Contains(r.Id)).ToList();
 
-                var resultb = products.Select(x => new EnumeratedListProduct() { StokKod = x.StokKod, Aciklama = x.UrunAdi, Stok = x.Stok }).ToList();
-                return resultb;
+                return products.Select(x => new EnumeratedListProduct() { StokKod = x.StokKod, Aciklama = x.UrunAdi, Stok = x.Stok }).ToList();
             }
             catch (Exception ex)
             {

@@ -206,8 +206,7 @@ namespace Welroria.Business.Data
                         // every term.
                         if (Temp.Contains(",") || Temp.StartsWith(".") || Temp.StartsWith("*") || Temp.EndsWith("*"))
                         {
-                            var arr = Temp.Split(',');
-                            foreach (string Temp2 in arr)
+                            foreach (string Temp2 in Temp.Split(','))
                             {
                                 // Before each term after the first, WhereInner is reset to an
                                 // all-rows condition, so one term's filter does not carry into the
