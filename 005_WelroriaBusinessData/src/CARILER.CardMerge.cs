@@ -28,15 +28,15 @@ namespace Welroria.Business.Data
                 // Picks the highest-Id customer whose barcode starts with "1073" plus the flag
                 // code. The next code is derived from that one, so "latest" means highest Id, not
                 // highest barcode value.
-                var obj = Dao.Query<TBL_CARI, QCariBasitBilgi>(x => x.Barkod != null && x.Barkod.StartsWith("1073" + flagCode), x => new QCariBasitBilgi { Cari_Id = x.Id, Cari_Barkod = x.Barkod, CariKodu = x.CariKod })
+                var matchingCustomer = Dao.Query<TBL_CARI, QCariBasitBilgi>(x => x.Barkod != null && x.Barkod.StartsWith("1073" + flagCode), x => new QCariBasitBilgi { Cari_Id = x.Id, Cari_Barkod = x.Barkod, CariKodu = x.CariKod })
                     .OrderByDescending(x => x.Cari_Id)
                     .FirstOrDefault();
 
-                if (obj != null)
+                if (matchingCustomer != null)
                 {
                     // Falls back to the customer code when the stored barcode is empty, though the
                     // query above only matches rows whose barcode has the prefix.
-                    Karekod = (obj.Cari_Barkod == null || obj.Cari_Barkod.Length == 0) ? obj.CariKodu : obj.Cari_Barkod;
+                    Karekod = (matchingCustomer.Cari_Barkod == null || matchingCustomer.Cari_Barkod.Length == 0) ? matchingCustomer.CariKodu : matchingCustomer.Cari_Barkod;
                     // Drops the last digit, adds one and appends "0" as a placeholder digit. For
                     // example "1073120000000057" becomes 107312000000005 + 1 = 107312000000006,
                     // then "1073120000000060". The text must be all digits and fit in a long, or
@@ -62,11 +62,11 @@ namespace Welroria.Business.Data
                 // The body runs at least once, because isGenerated starts false. After that it
                 // repeats while the candidate still matches an existing barcode or customer code.
                 // Each later pass bumps the number part again before checking.
-                while (obj != null || isGenerated == false)
+                while (matchingCustomer != null || isGenerated == false)
                 {
                     isGenerated = true;
                    
-                    if (obj != null)
+                    if (matchingCustomer != null)
                     {
                         // Same increment as above. The flag code is written in again because the
                         // increment can carry into the digits after "1073".
@@ -76,7 +76,7 @@ namespace Welroria.Business.Data
                     }        
                     // Looks for a clash in both Barkod and CariKod, because a barcode must not
                     // equal any customer's code either.
-                    obj = Dao.Query<TBL_CARI, QCariBasitBilgi>(x => x.Barkod == Karekod || x.CariKod == Karekod, x => new QCariBasitBilgi { Cari_Id = x.Id, Cari_Barkod = x.Barkod, CariKodu = x.CariKod })
+                    matchingCustomer = Dao.Query<TBL_CARI, QCariBasitBilgi>(x => x.Barkod == Karekod || x.CariKod == Karekod, x => new QCariBasitBilgi { Cari_Id = x.Id, Cari_Barkod = x.Barkod, CariKodu = x.CariKod })
                         .OrderByDescending(x => x.Cari_Id)
                         .FirstOrDefault();
                 }

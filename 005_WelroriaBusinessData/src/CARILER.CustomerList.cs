@@ -97,36 +97,36 @@ namespace Welroria.Business.Data
                         {
                             foreach (var viewColumn in ViewColumnsName)
                             {
-                                Expression<Func<TBL_CARI, object>> temp = null;
+                                Expression<Func<TBL_CARI, object>> include = null;
                                 if (viewColumn == Properties.Resources.Ekran_MusteriArama_Sepet_FiyatTipi)
                                 {
-                                    temp = x => x.FiyatTipi;
+                                    include = x => x.FiyatTipi;
                                 }
                                 if (viewColumn == Properties.Resources.Ekran_MusteriArama_Sepet_Sorumlu)
                                 {
-                                    temp = x => x.Sorumlu;
+                                    include = x => x.Sorumlu;
                                 }
                                 if (viewColumn == Properties.Resources.Ekran_MusteriArama_Sepet_Sube)
                                 {
-                                    temp = x => x.Sube;
+                                    include = x => x.Sube;
                                 }
                                 if (viewColumn == Properties.Resources.Ekran_MusteriArama_Sepet_ParaBirimi)
                                 {
-                                    temp = x => x.Para_Birimi;
+                                    include = x => x.Para_Birimi;
                                 }
                                 // Both balance columns need Cari_Hesap_Hareketler, but only when
                                 // the user may see balances.
                                 if ((viewColumn == Properties.Resources.Ekran_MusteriArama_Sepet_Bakiye || viewColumn == Properties.Resources.Ekran_MusteriArama_Sepet_FaturalanmamisBakiye) && viewBakiye)
                                 {
-                                    temp = x => x.Cari_Hesap_Hareketler;
+                                    include = x => x.Cari_Hesap_Hareketler;
                                 }
-                                if (temp != null)
+                                if (include != null)
                                 {
                                     if (includes == null)
                                     {
                                         includes = new List<Expression<Func<TBL_CARI, object>>>();
                                     }
-                                    includes.Add(temp);
+                                    includes.Add(include);
                                 }
                             }
                         }

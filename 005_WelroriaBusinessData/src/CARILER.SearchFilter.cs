@@ -23,7 +23,7 @@ namespace Welroria.Business.Data
             // Splits on both space and '+', so "ali+veli" and "ali veli" both give ["ali",
             // "veli"]. Doubled or edge separators produce empty words, and Contains with an empty
             // string is true for any non-null value, so such a word adds no restriction.
-            var temp = text.Split(' ', '+').ToList();
+            var words = text.Split(' ', '+').ToList();
             // Starts null so the first Or below supplies the first term of the final filter.
             Expression<Func<TBL_CARI, bool>> deger = null;
 
@@ -37,7 +37,7 @@ namespace Welroria.Business.Data
 .Dao.And(titleFilter, x => x.Unvan != null);
             // One AND term per word. For "ali veli" this gives Unvan != null && (any "ali"
             // variant) && (any "veli" variant).
-            foreach (var item in temp)
+            foreach (var item in words)
             {
                 // Starts null for each word so the variants of one word are ORed only among
                 // themselves and never mix with another word's variants.
@@ -98,7 +98,7 @@ namespace Welroria.Business.Data
 .Persistance
 .Data
 .Dao.And(addressFilter, x => x.Adres != null);
-            foreach (var item in temp)
+            foreach (var item in words)
             {
                 Expression<Func<TBL_CARI, bool>> addressMatch = null;
                 addressMatch = addressMatch.Or(x => x.Adres.Contains(item));
@@ -143,7 +143,7 @@ namespace Welroria.Business.Data
 .Persistance
 .Data
 .Dao.And(phoneFilter, x => x.Telefon != null);
-            foreach (var item in temp)
+            foreach (var item in words)
             {
                 Expression<Func<TBL_CARI, bool>> phoneMatch = null;
                 phoneMatch = phoneMatch.Or(x => x.Telefon.Contains(item));
@@ -187,7 +187,7 @@ namespace Welroria.Business.Data
 .Persistance
 .Data
 .Dao.And(taxNumberFilter, x => x.VergiNumarasi != null);
-            foreach (var item in temp)
+            foreach (var item in words)
             {
                 Expression<Func<TBL_CARI, bool>> taxNumberMatch = null;
                 taxNumberMatch = taxNumberMatch.Or(x => x.VergiNumarasi.Contains(item));
@@ -231,7 +231,7 @@ namespace Welroria.Business.Data
 .Persistance
 .Data
 .Dao.And(field1Filter, x => x.Alan1 != null);
-            foreach (var item in temp)
+            foreach (var item in words)
             {
                 Expression<Func<TBL_CARI, bool>> field1Match = null;
                 field1Match = field1Match.Or(x => x.Alan1.Contains(item));
@@ -275,7 +275,7 @@ namespace Welroria.Business.Data
 .Persistance
 .Data
 .Dao.And(field2Filter, x => x.Alan2 != null);
-            foreach (var item in temp)
+            foreach (var item in words)
             {
                 Expression<Func<TBL_CARI, bool>> field2Match = null;
                 field2Match = field2Match.Or(x => x.Alan2.Contains(item));
@@ -319,7 +319,7 @@ namespace Welroria.Business.Data
 .Persistance
 .Data
 .Dao.And(mobileFilter, x => x.GSM != null);
-            foreach (var item in temp)
+            foreach (var item in words)
             {
                 Expression<Func<TBL_CARI, bool>> mobileMatch = null;
                 mobileMatch = mobileMatch.Or(x => x.GSM.Contains(item));

@@ -23,10 +23,10 @@ namespace Welroria.Business.Data
         {
             // Matches on code or title, so one empty argument can still match rows with an empty
             // value in that column.
-            var local_cari = Dao.Select<TBL_CARI, int>(a => a.Para_Birimi_Id, a => a.CariKod == CariKod || a.Unvan == Unvan);
+            var currencyIds = Dao.Select<TBL_CARI, int>(a => a.Para_Birimi_Id, a => a.CariKod == CariKod || a.Unvan == Unvan);
             // FirstOrDefault yields 0 when no account matches, so callers cannot tell a missing
             // account from currency id 0; with several matches the first row returned wins.
-            return local_cari.FirstOrDefault();
+            return currencyIds.FirstOrDefault();
 
         }
     }

@@ -503,8 +503,8 @@ namespace Welroria.Business.Data
                                                 // Matching is by stock code and exact main quantity
                                                 // only. Price changes on the same line pass this
                                                 // check.
-                                                var result1 = Urunler.Where(x => x.StokKod == urun.StokKodu && x.Amount == urun.Ana_Miktar).FirstOrDefault();
-                                                if (result1 == null)
+                                                var matchingProduct = Urunler.Where(x => x.StokKod == urun.StokKodu && x.Amount == urun.Ana_Miktar).FirstOrDefault();
+                                                if (matchingProduct == null)
                                                     Kontrol_Varsa_Miktar_Ve_Tutar_Esit = false;
 
                                                 if (!Kontrol_Varsa_Miktar_Ve_Tutar_Esit) break;
@@ -526,8 +526,8 @@ namespace Welroria.Business.Data
                                         }
                                         foreach (TBL_URUN_HAREKET urun in _UrunHareketler)
                                         {
-                                            var result1 = Urunler.Where(x => x.StokKod == urun.StokKodu && x.Amount == urun.Ana_Miktar).FirstOrDefault();
-                                            if (result1 == null)
+                                            var matchingProduct = Urunler.Where(x => x.StokKod == urun.StokKodu && x.Amount == urun.Ana_Miktar).FirstOrDefault();
+                                            if (matchingProduct == null)
                                                 Kontrol_Varsa_Miktar_Ve_Tutar_Esit = false;
 
                                             if (!Kontrol_Varsa_Miktar_Ve_Tutar_Esit) break;
