@@ -574,40 +574,40 @@ namespace Welroria.Business.Data.Dapper
                                 {
                                     if (item.StartsWith("*") || item.EndsWith("*"))
                                     {
-                                        string item1 = item.Replace("*", "");
+                                        string searchText = item.Replace("*", "");
 
                                         // "*abc" gives a prefix match LIKE 'abc%'.
                                         if ((!item.StartsWith("**")) && item.StartsWith("*") && !item.EndsWith("*"))
                                         {
                                             strFilter += (strFilter.Length > 0 ? " AND " : "") +
-                                                " (StokKod LIKE '" + item1 + "%' OR " +
-                                                " UrunAdi LIKE '" + item1 + "%' OR " +
-                                                " Alan1 LIKE '" + item1 + "%' OR " +
-                                                " AlternatifUrunAdi LIKE '" + item1 + "%' OR " +
-                                                " Alan2 LIKE '" + item1 + "%' OR " +
-                                                " Barkod LIKE '" + item1 + "%' OR (SELECT COUNT(*) FROM URUN_BARKODLAR WHERE Barkod LIKE '" + item1 + "%' AND URUN_BARKODLAR.Urun_Id = u.Id )>0) ";
+                                                " (StokKod LIKE '" + searchText + "%' OR " +
+                                                " UrunAdi LIKE '" + searchText + "%' OR " +
+                                                " Alan1 LIKE '" + searchText + "%' OR " +
+                                                " AlternatifUrunAdi LIKE '" + searchText + "%' OR " +
+                                                " Alan2 LIKE '" + searchText + "%' OR " +
+                                                " Barkod LIKE '" + searchText + "%' OR (SELECT COUNT(*) FROM URUN_BARKODLAR WHERE Barkod LIKE '" + searchText + "%' AND URUN_BARKODLAR.Urun_Id = u.Id )>0) ";
 
                                         }
 
                                         else if ((!item.StartsWith("*")) && item.EndsWith("*"))
                                         {
                                             strFilter += (strFilter.Length > 0 ? " AND " : "") +
-                                                " (StokKod LIKE '%" + item1 + "' OR " +
-                                                " UrunAdi LIKE '%" + item1 + "' OR " +
-                                                " Alan1 LIKE '%" + item1 + "' OR " +
-                                                " AlternatifUrunAdi LIKE '%" + item1 + "' OR " +
-                                                " Alan2 LIKE '%" + item1 + "' OR " +
-                                                " Barkod LIKE '%" + item1 + "' OR (SELECT COUNT(*) FROM URUN_BARKODLAR WHERE Barkod LIKE '%" + item1 + "' AND URUN_BARKODLAR.Urun_Id = u.Id)>0) ";
+                                                " (StokKod LIKE '%" + searchText + "' OR " +
+                                                " UrunAdi LIKE '%" + searchText + "' OR " +
+                                                " Alan1 LIKE '%" + searchText + "' OR " +
+                                                " AlternatifUrunAdi LIKE '%" + searchText + "' OR " +
+                                                " Alan2 LIKE '%" + searchText + "' OR " +
+                                                " Barkod LIKE '%" + searchText + "' OR (SELECT COUNT(*) FROM URUN_BARKODLAR WHERE Barkod LIKE '%" + searchText + "' AND URUN_BARKODLAR.Urun_Id = u.Id)>0) ";
                                         }
                                         else if (item.StartsWith("**") && !item.EndsWith("*"))
                                         {
                                             strFilter += (strFilter.Length > 0 ? " AND " : "") +
-                                            "( StokKod = '" + item1 + "' OR " +
-                                            " UrunAdi = '" + item1 + "' OR " +
-                                            " Alan1 = '" + item1 + "' OR " +
-                                            " AlternatifUrunAdi = '" + item1 + "' OR " +
-                                            " Alan2 = '" + item1 + "' OR " +
-                                            " Barkod = '" + item1 + "' OR (SELECT COUNT(*) FROM URUN_BARKODLAR WHERE Barkod = '" + item1 + "' AND URUN_BARKODLAR.Urun_Id = u.Id)>0) ";
+                                            "( StokKod = '" + searchText + "' OR " +
+                                            " UrunAdi = '" + searchText + "' OR " +
+                                            " Alan1 = '" + searchText + "' OR " +
+                                            " AlternatifUrunAdi = '" + searchText + "' OR " +
+                                            " Alan2 = '" + searchText + "' OR " +
+                                            " Barkod = '" + searchText + "' OR (SELECT COUNT(*) FROM URUN_BARKODLAR WHERE Barkod = '" + searchText + "' AND URUN_BARKODLAR.Urun_Id = u.Id)>0) ";
                                         }
                                     }
                                     else if (item.StartsWith("."))
