@@ -188,7 +188,7 @@ namespace Welroria.Business.Print
                                 // The "other orders" copy contains only the first bucket belonging
                                 // to a different printer, not all of them.
                                 var otherTicketItems = GruplararasiYazdirma.Where(x => x.PrinterId != yaziciId).Select(x => x.ticketItems).FirstOrDefault();
-                                if (otherTicketItems != null && (object)ticketItems != (object)otherTicketItems)
+                                if (otherTicketItems != null && ticketItems != otherTicketItems)
                                     ticketItemsOthers.AddRange(otherTicketItems);
 
                                 // The other-orders template is swapped onto the printer entity
