@@ -528,9 +528,9 @@ namespace Welroria.Business.Print
                         // so the printout uses the document's own rate. When no line is in that
                         // currency, the stored rate is kept. The rate is written onto the queried
                         // currency entity.
-                        var koru = urunler.Where(r => r.Doviz_Cinsi_Id == YaziciDoviz.Id).Select(a => a.Kur).FirstOrDefault();
-                        if (koru > 0)
-                            YaziciDoviz.Kur = koru;
+                        var lineRate = urunler.Where(r => r.Doviz_Cinsi_Id == YaziciDoviz.Id).Select(a => a.Kur).FirstOrDefault();
+                        if (lineRate > 0)
+                            YaziciDoviz.Kur = lineRate;
                     }
                 }
 
