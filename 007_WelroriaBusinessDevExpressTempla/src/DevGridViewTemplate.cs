@@ -55,10 +55,10 @@ namespace Welroria.Business.DevExpressTemplate
 
             if (ayar != null)
             {
-                bool k = false;
+                bool anyVisible = false;
                 try
                 {
-                    int uzak = 0;
+                    int visibleCount = 0;
 
                     for (int i = 0; i < ayar.Kolonlar.Count; i++)
                     {
@@ -85,8 +85,8 @@ namespace Welroria.Business.DevExpressTemplate
                             // position.
                             if (ayar.Kolonlar[ayar.Kolonlar[i].Index].Visible)
                             {
-                                k = true;
-                                uzak++;
+                                anyVisible = true;
+                                visibleCount++;
                             }
                         }
                         catch
@@ -102,7 +102,7 @@ namespace Welroria.Business.DevExpressTemplate
                 // If no stored column counted as visible, every grid column up to the number of
                 // stored entries (at most the grid's column count) is shown again, so the grid is
                 // not left empty.
-                if (!k)
+                if (!anyVisible)
                 {
                     for (int i = 0; i < Math.Min(ayar.Kolonlar.Count, grid.Columns.Count); i++)
                         grid.Columns[i].Visible = true;
