@@ -46,16 +46,16 @@ namespace BankComm
 			byte[] result = new byte[52];
 			// 12.5 gives "12.50", then "1250", then "000000001250". More than 12 digits would
 			// write past the 6 bytes of the amount field.
-			string str = decimal.Round(this.amount, 2).ToString("F2", CultureInfo.InvariantCulture).Replace(".", string.Empty).PadLeft(12, '0');
-			this.copy_str(str, result, 0);
+			string amountDigits = decimal.Round(this.amount, 2).ToString("F2", CultureInfo.InvariantCulture).Replace(".", string.Empty).PadLeft(12, '0');
+			this.copy_str(amountDigits, result, 0);
 
 			result[6] = this.flag_first_req;
 
-			string s = this.z_no.ToString().PadLeft(12, '0');
-			this.copy_str(s, result, 7);
+			string zNoDigits = this.z_no.ToString().PadLeft(12, '0');
+			this.copy_str(zNoDigits, result, 7);
 
-			string s2 = this.receipt_no.ToString().PadLeft(12, '0');
-			this.copy_str(s2, result, 13);
+			string receiptNoDigits = this.receipt_no.ToString().PadLeft(12, '0');
+			this.copy_str(receiptNoDigits, result, 13);
 
 			result[19] = this.flag_invoice;
 
@@ -63,8 +63,8 @@ namespace BankComm
 			// throws.
 			Encoding.GetEncoding(1254).GetBytes((this.invoice_no ?? string.Empty).PadLeft(12, '0')).CopyTo(result, 20);
 
-			string s3 = this.eku_no.PadLeft(12, '0');
-			this.copy_str(s3, result, 32);
+			string ekuNoDigits = this.eku_no.PadLeft(12, '0');
+			this.copy_str(ekuNoDigits, result, 32);
 
 			// The 14-character timestamp fills the last 14 bytes exactly.
 			Encoding.GetEncoding(1254).GetBytes(this.datetime.ToString("yyyyMMddHHmmss")).CopyTo(result, 38);
