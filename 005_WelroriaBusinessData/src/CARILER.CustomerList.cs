@@ -56,7 +56,7 @@ namespace Welroria.Business.Data
                     // user still passes when at least one customer names them as Sorumlu, and the
                     // results are then limited to those customers.
                     if ((AppServices.CurrentLoggedInUser != null && !PermissionService.CariYonetim.Value.Incele) ||
-                        (user != null && !PermissionService.GetPermission(PermissionService.Names[4], user.Id).Value.Incele))
+                        (user != null && !PermissionService.GetPermission(PermissionService.Names[(int)Permissions.CariYönetim], user.Id).Value.Incele))
                     {
                         // A count of zero sets checkCustomer false, so the request ends with the
                         // permission error rather than an empty list.

@@ -58,7 +58,7 @@ namespace Welroria.Business.Data
                     var yServiceRes = PermissionService.GetPermission(PermissionService.Names[20], User.Id);
                     canUpdateZero = yServiceRes.Value.Guncelle;
                     writeZero = yServiceRes.Value.Ekle;
-                    pr = PermissionService.GetPermission(PermissionService.Names[6], User.Id);
+                    pr = PermissionService.GetPermission(PermissionService.Names[(int)AuthorizationType.UrunIslemi], User.Id);
                 }
 
                 // Without an active exchange-module license, every row takes the first currency in

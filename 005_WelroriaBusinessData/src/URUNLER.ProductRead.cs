@@ -18,7 +18,7 @@ namespace Welroria.Business.Data
         {
             // Without the stock-balance permission this returns 0. That is either the static flag
             // for the current session or the permission looked up for the given user.
-            if (User == null ? PermissionService.StokBakiyeGor : PermissionService.GetPermissionStatic(PermissionService.Names2[3], User.Id, -1).Value)
+            if (User == null ? PermissionService.StokBakiyeGor : PermissionService.GetPermissionStatic(PermissionService.Names2[(int)Permissions2.stok_bakiye_gor], User.Id, -1).Value)
             {
                 if (product == null)
                 {
