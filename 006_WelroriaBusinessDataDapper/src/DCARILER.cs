@@ -87,7 +87,7 @@ namespace Welroria.Business.Data.Dapper
                     // but only if at least one customer names them as Sorumlu. In that case the
                     // results are limited to those customers (see the Sorumlu_Id filter below).
                     if (AppServices.CurrentLoggedInUser != null && !PermissionService.CariYonetim.Value.Incele ||
-                        user != null && !PermissionService.GetPermission(PermissionService.Names[4], user.Id).Value.Incele)
+                        user != null && !PermissionService.GetPermission(PermissionService.Names[(int)Permissions.CariYönetim], user.Id).Value.Incele)
                     {
                         yetkiVar = Dao.Count<TBL_CARI>(a => a.Sorumlu_Id == UserId) > 0;
                         sorumlu = yetkiVar;
