@@ -105,14 +105,14 @@ namespace Welroria.Business.Data
                 {
                     cl.Text = "Mükerrer stok kodu listede bulunmamalıdır.";
                     commitResult.ErrorMessage.Add("Mükerrer stok kodu listede bulunmamalıdır.");
-                    var s = QList.Where(r => r.ProductView.StokKod != null && r.ProductView.StokKod.Length > 0
+                    var duplicateCodes = QList.Where(r => r.ProductView.StokKod != null && r.ProductView.StokKod.Length > 0
                                              && QList.Count(y => y.ProductView.StokKod == r.ProductView.StokKod) > 1).Select(r => r.ProductView.StokKod)
                         .ToList();
-                    foreach (var item in s)
+                    foreach (var item in duplicateCodes)
                     {
                         cl.Text = "Mükerrer Stok : " + item;
                     }
-                    commitResult.ErrorMessage.AddRange(s);
+                    commitResult.ErrorMessage.AddRange(duplicateCodes);
                     return commitResult;
                 }
 
@@ -1248,10 +1248,10 @@ namespace Welroria.Business.Data
                                             ).FirstOrDefault()
                                             > 0)
                                         {
-                                            var s = Consolidation(new QProductConsolidation { ProductCode = code, NewProductCode = pb.ProductCode });
-                                            if (s.Successful)
+                                            var consolidationResult = Consolidation(new QProductConsolidation { ProductCode = code, NewProductCode = pb.ProductCode });
+                                            if (consolidationResult.Successful)
                                             {
-                                                cl.Text = code + " virman başarılı" + s.ErrorMessage;
+                                                cl.Text = code + " virman başarılı" + consolidationResult.ErrorMessage;
                                             }
                                             else
                                             {
