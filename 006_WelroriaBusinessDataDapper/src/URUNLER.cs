@@ -1102,9 +1102,9 @@ namespace Welroria.Business.Data.Dapper
                 stokHareketSQL += stokHareketSQLExtend;
                 try
                 {
-                    var s = DAL.Query<double?>(stokHareketSQL, p, new QDapperBaglantiBilgi() { VeritabaniTuru = LocalSettings.EnabledCompany.DBType == DatabaseType.MSSQL ? EVeritabaniBaglantiTuru.MSSQLTuru : EVeritabaniBaglantiTuru.MySQLTuru, VeritabaniBaglantiYolu = LocalSettings.ConnectionString }).FirstOrDefault();
+                    var stockTotal = DAL.Query<double?>(stokHareketSQL, p, new QDapperBaglantiBilgi() { VeritabaniTuru = LocalSettings.EnabledCompany.DBType == DatabaseType.MSSQL ? EVeritabaniBaglantiTuru.MSSQLTuru : EVeritabaniBaglantiTuru.MySQLTuru, VeritabaniBaglantiYolu = LocalSettings.ConnectionString }).FirstOrDefault();
                     // SUM over no rows gives NULL, which is reported as 0.
-                    return s == null ? 0 : s.Value;
+                    return stockTotal == null ? 0 : stockTotal.Value;
                 }
                 catch
                 {
