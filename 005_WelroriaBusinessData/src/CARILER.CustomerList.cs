@@ -259,8 +259,8 @@ namespace Welroria.Business.Data
                         // AddToSube as is.
                         query = query == null ? Dao.AddToSube<TBL_CARI>(user?.Sube_Id) : Dao.And(query, Dao.AddToSube<TBL_CARI>(user?.Sube_Id));
 
-                        var query1 = Dao.Query<TBL_CARI_TIPI>(r => r.Id > 0).ToList();
-                        foreach (var row in query1)
+                        var customerTypes = Dao.Query<TBL_CARI_TIPI>(r => r.Id > 0).ToList();
+                        foreach (var row in customerTypes)
                         {
                             // The permission name is built from each customer type's name, with
                             // user -1 when no user is given. For every type the user may not
