@@ -61,14 +61,14 @@ namespace Welroria.Business.Print
             {
                 // For a type 0 document, the numbers of every document whose Fatura_UUID points at
                 // it are collected as a comma-joined list.
-                if (Evrak.Evrak_Tipi == 0 && Dao.Count<TBL_EVRAK>(a => a.Fatura_UUID == Evrak.Evrak_Guid) > 0)
+                if (Evrak.Evrak_Tipi == (int)EVRAK_TURLERI.SatışFaturası && Dao.Count<TBL_EVRAK>(a => a.Fatura_UUID == Evrak.Evrak_Guid) > 0)
                 {
                     fixedParameter.Irsaliye_Numaralari = Dao.Select<TBL_EVRAK, string>(a => a.Fatura_No, a => a.Fatura_UUID == Evrak.Evrak_Guid).Aggregate(
                     (current, str) => current + "," + str);
                 }
                 // A type 2 document linked by Fatura_UUID prints the number of the document it
                 // points to.
-                if (Evrak.Evrak_Tipi == 2 && Evrak.Fatura_UUID.HasValue)
+                if (Evrak.Evrak_Tipi == (int)EVRAK_TURLERI.SatışIrsaliyesi && Evrak.Fatura_UUID.HasValue)
                 {
                     fixedParameter.Irsaliye_Fatura_Numarasi = Dao.Select<TBL_EVRAK, string>(a => a.Fatura_No, a => a.Evrak_Guid == Evrak.Fatura_UUID).FirstOrDefault();
                 }
