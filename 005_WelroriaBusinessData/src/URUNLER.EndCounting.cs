@@ -131,9 +131,9 @@ namespace Welroria.Business.Data
                     }
                 }
 
-                // list_1 is filled with the Ids of documents dated after the count, but it is not
+                // laterDocumentIds is filled with the Ids of documents dated after the count, but it is not
                 // read later in this method.
-                var list_1 = Welroria.Persistance.Data.Dao.Query<TBL_EVRAK, int>(a => a.Evrak_Tarih > countingDocument.Evrak_Tarih, s => s.Id).ToList();
+                var laterDocumentIds = Welroria.Persistance.Data.Dao.Query<TBL_EVRAK, int>(a => a.Evrak_Tarih > countingDocument.Evrak_Tarih, s => s.Id).ToList();
 
                 int count = 0;
 

@@ -206,7 +206,7 @@ namespace Welroria.Business.Data
                         // every term.
                         if (Temp.Contains(",") || Temp.StartsWith(".") || Temp.StartsWith("*") || Temp.EndsWith("*"))
                         {
-                            foreach (string Temp2 in Temp.Split(','))
+                            foreach (string term in Temp.Split(','))
                             {
                                 // Before each term after the first, WhereInner is reset to an
                                 // all-rows condition, so one term's filter does not carry into the
@@ -214,12 +214,12 @@ namespace Welroria.Business.Data
                                 if (WhereInner != null)
                                     WhereInner = (x => x.Id > 0);
 
-                                if (Translate.NullToString(Temp2.Replace("*", "")).Length > 0)
+                                if (Translate.NullToString(term.Replace("*", "")).Length > 0)
                                 {
-                                    if (Temp2.StartsWith("*") || Temp2.EndsWith("*"))
+                                    if (term.StartsWith("*") || term.EndsWith("*"))
                                     {
-                                        var Kod = Temp2.Replace("*", "");
-                                        if (!Temp2.StartsWith("**") && Temp2.StartsWith("*") && !Temp2.EndsWith("*"))
+                                        var Kod = term.Replace("*", "");
+                                        if (!term.StartsWith("**") && term.StartsWith("*") && !term.EndsWith("*"))
                                         {
                                             // Matching product ids are loaded from the barcode
                                             // table up front so that extra barcodes can be matched
@@ -227,45 +227,45 @@ namespace Welroria.Business.Data
                                             var barcodeProductId = Dao.Distinct<TBL_URUN_BARKOD>(x => x.Barkod.StartsWith(Kod), x => x.Urun_Id).ToList();
                                             WhereInner = Dao.And(WhereInner, x => x.StokKod.StartsWith(Kod) || x.UrunAdi.StartsWith(Kod) || x.Alan1.StartsWith(Kod) || x.AlternatifUrunAdi.StartsWith(Kod) || x.Alan2.StartsWith(Kod) || x.Barkod.StartsWith(Kod) || barcodeProductId.Contains(x.Id));
                                         }
-                                        else if (!Temp2.StartsWith("*") && Temp2.EndsWith("*"))
+                                        else if (!term.StartsWith("*") && term.EndsWith("*"))
                                         {
                                             var barcodeProductId = Dao.Distinct<TBL_URUN_BARKOD>(x => x.Barkod.EndsWith(Kod), x => x.Urun_Id).ToList();
                                             WhereInner = Dao.And(WhereInner, x => x.StokKod.EndsWith(Kod) || x.UrunAdi.EndsWith(Kod) || x.Alan1.EndsWith(Kod) || x.AlternatifUrunAdi.EndsWith(Kod) || x.Alan2.EndsWith(Kod) || x.Barkod.EndsWith(Kod) || barcodeProductId.Contains(x.Id));
                                         }
-                                        else if (Temp2.StartsWith("**") && !Temp2.EndsWith("*"))
+                                        else if (term.StartsWith("**") && !term.EndsWith("*"))
                                         {
                                             var barcodeProductId = Dao.Distinct<TBL_URUN_BARKOD>(x => x.Barkod.StartsWith(Kod), x => x.Urun_Id).ToList();
                                             WhereInner = Dao.And(WhereInner, x => x.StokKod == Kod || x.UrunAdi == Kod || x.Alan1 == Kod || x.Alan2 == Kod || x.AlternatifUrunAdi == Kod || x.Barkod == Kod || barcodeProductId.Contains(x.Id));
                                         }
                                     }
-                                    else if (Temp2.StartsWith("."))
+                                    else if (term.StartsWith("."))
                                     {
                                         // The slice is taken from the current term. For ".123"
                                         // it compares the last 3
                                         // characters of StokKod or Barkod with "123".
-                                        var Temp3 = Temp2.Substring(1, Temp2.Length - 1);
+                                        var Temp3 = term.Substring(1, term.Length - 1);
                                         WhereInner = Dao.And(WhereInner, x => x.StokKod.Substring(x.StokKod.Length - Temp3.Length, Temp3.Length) == Temp3 || x.Barkod.Substring(x.Barkod.Length - Temp3.Length, Temp3.Length) == Temp3);
                                     }
                                     else
                                     {
-                                        var barcodeProductId = Dao.Select<TBL_URUN_BARKOD, int>(r => r.Urun_Id, x => x.Barkod == Temp2).ToList();
+                                        var barcodeProductId = Dao.Select<TBL_URUN_BARKOD, int>(r => r.Urun_Id, x => x.Barkod == term).ToList();
                                         // With the return-management view right, GetProductSearch
                                         // builds the condition and barcode matches narrow it
                                         // further. Without that right, only exact code or barcode
                                         // matches count.
                                         if (IadeYonetimControl.Value.Incele)
                                         {
-                                            WhereInner = GetProductSearch(Temp2);
+                                            WhereInner = GetProductSearch(term);
                                             if (barcodeProductId.Count > 0)
                                                 WhereInner = Dao.And(WhereInner, x => barcodeProductId.Contains(x.Id));
                                         }
                                         else if (barcodeProductId.Count > 0)
                                         {
-                                            WhereInner = Dao.And(WhereInner, x => x.StokKod == Temp2 || x.Barkod == Temp2 || barcodeProductId.Contains(x.Id));
+                                            WhereInner = Dao.And(WhereInner, x => x.StokKod == term || x.Barkod == term || barcodeProductId.Contains(x.Id));
                                         }
                                         else
                                         {
-                                            WhereInner = Dao.And(WhereInner, x => x.StokKod == Temp2 || x.Barkod == Temp2);
+                                            WhereInner = Dao.And(WhereInner, x => x.StokKod == term || x.Barkod == term);
                                         }
                                     }
                                 }
@@ -279,7 +279,7 @@ namespace Welroria.Business.Data
                         else
                         {
                             var barcodeProductId = Dao.Select<TBL_URUN_BARKOD, int>(r => r.Urun_Id, x => x.Barkod == Temp).ToList();
-                            var Temp2 = Temp;
+                            var term = Temp;
                             if (IadeYonetimControl.Value.Incele)
                             {
                                 WhereInner = GetProductSearch(Temp);
@@ -287,17 +287,17 @@ namespace Welroria.Business.Data
                                 // the GetProductSearch result to contain-matches on name and the
                                 // Alan fields.
                                 if (barcodeProductId.Count > 0)
-                                    WhereInner = Dao.Or(WhereInner, x => x.UrunAdi.Contains(Temp2) || x.AlternatifUrunAdi.Contains(Temp2) || x.StokKod == Temp2 || x.Barkod == Temp2 || barcodeProductId.Contains(x.Id) || x.Alan1 != null && x.Alan1.Contains(Temp2) || x.Alan2 != null && x.Alan2.Contains(Temp2) || x.Alan3 != null && x.Alan3.Contains(Temp2) || x.Alan4 != null && x.Alan4.Contains(Temp2) || x.Renk != null && x.Renk.Contains(Temp2));
+                                    WhereInner = Dao.Or(WhereInner, x => x.UrunAdi.Contains(term) || x.AlternatifUrunAdi.Contains(term) || x.StokKod == term || x.Barkod == term || barcodeProductId.Contains(x.Id) || x.Alan1 != null && x.Alan1.Contains(term) || x.Alan2 != null && x.Alan2.Contains(term) || x.Alan3 != null && x.Alan3.Contains(term) || x.Alan4 != null && x.Alan4.Contains(term) || x.Renk != null && x.Renk.Contains(term));
                                 else
-                                    WhereInner = Dao.Or(WhereInner, x => x.UrunAdi.Contains(Temp2) || x.AlternatifUrunAdi.Contains(Temp2) || x.StokKod == Temp2 || x.Barkod == Temp2 || x.Alan1 != null && x.Alan1.Contains(Temp2) || x.Alan2 != null && x.Alan2.Contains(Temp2) || x.Alan3 != null && x.Alan3.Contains(Temp2) || x.Alan4 != null && x.Alan4.Contains(Temp2) || x.Renk != null && x.Renk.Contains(Temp2));
+                                    WhereInner = Dao.Or(WhereInner, x => x.UrunAdi.Contains(term) || x.AlternatifUrunAdi.Contains(term) || x.StokKod == term || x.Barkod == term || x.Alan1 != null && x.Alan1.Contains(term) || x.Alan2 != null && x.Alan2.Contains(term) || x.Alan3 != null && x.Alan3.Contains(term) || x.Alan4 != null && x.Alan4.Contains(term) || x.Renk != null && x.Renk.Contains(term));
                             }
                             else if (barcodeProductId.Count > 0)
                             {
-                                WhereInner = Dao.And(WhereInner, x => x.StokKod == Temp2 || x.Barkod == Temp2 || barcodeProductId.Contains(x.Id));
+                                WhereInner = Dao.And(WhereInner, x => x.StokKod == term || x.Barkod == term || barcodeProductId.Contains(x.Id));
                             }
                             else
                             {
-                                WhereInner = Dao.And(WhereInner, x => x.StokKod == Temp2 || x.Barkod == Temp2);
+                                WhereInner = Dao.And(WhereInner, x => x.StokKod == term || x.Barkod == term);
                             }
 
                             if (Where == null)
