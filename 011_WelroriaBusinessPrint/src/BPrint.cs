@@ -61,14 +61,14 @@ namespace Welroria.Business.Print
             {
                 // For a type 0 document, the numbers of every document whose Fatura_UUID points at
                 // it are collected as a comma-joined list.
-                if (Evrak.Evrak_Tipi == 0 && Dao.Count<TBL_EVRAK>(a => a.Fatura_UUID == Evrak.Evrak_Guid) > 0)
+                if (Evrak.Evrak_Tipi == (int)EVRAK_TURLERI.SatışFaturası && Dao.Count<TBL_EVRAK>(a => a.Fatura_UUID == Evrak.Evrak_Guid) > 0)
                 {
                     fixedParameter.Irsaliye_Numaralari = Dao.Select<TBL_EVRAK, string>(a => a.Fatura_No, a => a.Fatura_UUID == Evrak.Evrak_Guid).Aggregate(
                     (current, str) => current + "," + str);
                 }
                 // A type 2 document linked by Fatura_UUID prints the number of the document it
                 // points to.
-                if (Evrak.Evrak_Tipi == 2 && Evrak.Fatura_UUID.HasValue)
+                if (Evrak.Evrak_Tipi == (int)EVRAK_TURLERI.SatışIrsaliyesi && Evrak.Fatura_UUID.HasValue)
                 {
                     fixedParameter.Irsaliye_Fatura_Numarasi = Dao.Select<TBL_EVRAK, string>(a => a.Fatura_No, a => a.Evrak_Guid == Evrak.Fatura_UUID).FirstOrDefault();
                 }
@@ -188,7 +188,7 @@ namespace Welroria.Business.Print
                                 // The "other orders" copy contains only the first bucket belonging
                                 // to a different printer, not all of them.
                                 var otherTicketItems = GruplararasiYazdirma.Where(x => x.PrinterId != yaziciId).Select(x => x.ticketItems).FirstOrDefault();
-                                if (otherTicketItems != null && (object)ticketItems != (object)otherTicketItems)
+                                if (otherTicketItems != null && ticketItems != otherTicketItems)
                                     ticketItemsOthers.AddRange(otherTicketItems);
 
                                 // The other-orders template is swapped onto the printer entity
@@ -528,9 +528,9 @@ namespace Welroria.Business.Print
                         // so the printout uses the document's own rate. When no line is in that
                         // currency, the stored rate is kept. The rate is written onto the queried
                         // currency entity.
-                        var koru = urunler.Where(r => r.Doviz_Cinsi_Id == YaziciDoviz.Id).Select(a => a.Kur).FirstOrDefault();
-                        if (koru > 0)
-                            YaziciDoviz.Kur = koru;
+                        var lineRate = urunler.Where(r => r.Doviz_Cinsi_Id == YaziciDoviz.Id).Select(a => a.Kur).FirstOrDefault();
+                        if (lineRate > 0)
+                            YaziciDoviz.Kur = lineRate;
                     }
                 }
 

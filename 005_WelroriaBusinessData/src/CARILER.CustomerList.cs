@@ -56,7 +56,7 @@ namespace Welroria.Business.Data
                     // user still passes when at least one customer names them as Sorumlu, and the
                     // results are then limited to those customers.
                     if ((AppServices.CurrentLoggedInUser != null && !PermissionService.CariYonetim.Value.Incele) ||
-                        (user != null && !PermissionService.GetPermission(PermissionService.Names[4], user.Id).Value.Incele))
+                        (user != null && !PermissionService.GetPermission(PermissionService.Names[(int)Permissions.CariYönetim], user.Id).Value.Incele))
                     {
                         // A count of zero sets checkCustomer false, so the request ends with the
                         // permission error rather than an empty list.
@@ -97,36 +97,36 @@ namespace Welroria.Business.Data
                         {
                             foreach (var viewColumn in ViewColumnsName)
                             {
-                                Expression<Func<TBL_CARI, object>> temp = null;
+                                Expression<Func<TBL_CARI, object>> include = null;
                                 if (viewColumn == Properties.Resources.Ekran_MusteriArama_Sepet_FiyatTipi)
                                 {
-                                    temp = x => x.FiyatTipi;
+                                    include = x => x.FiyatTipi;
                                 }
                                 if (viewColumn == Properties.Resources.Ekran_MusteriArama_Sepet_Sorumlu)
                                 {
-                                    temp = x => x.Sorumlu;
+                                    include = x => x.Sorumlu;
                                 }
                                 if (viewColumn == Properties.Resources.Ekran_MusteriArama_Sepet_Sube)
                                 {
-                                    temp = x => x.Sube;
+                                    include = x => x.Sube;
                                 }
                                 if (viewColumn == Properties.Resources.Ekran_MusteriArama_Sepet_ParaBirimi)
                                 {
-                                    temp = x => x.Para_Birimi;
+                                    include = x => x.Para_Birimi;
                                 }
                                 // Both balance columns need Cari_Hesap_Hareketler, but only when
                                 // the user may see balances.
                                 if ((viewColumn == Properties.Resources.Ekran_MusteriArama_Sepet_Bakiye || viewColumn == Properties.Resources.Ekran_MusteriArama_Sepet_FaturalanmamisBakiye) && viewBakiye)
                                 {
-                                    temp = x => x.Cari_Hesap_Hareketler;
+                                    include = x => x.Cari_Hesap_Hareketler;
                                 }
-                                if (temp != null)
+                                if (include != null)
                                 {
                                     if (includes == null)
                                     {
                                         includes = new List<Expression<Func<TBL_CARI, object>>>();
                                     }
-                                    includes.Add(temp);
+                                    includes.Add(include);
                                 }
                             }
                         }
@@ -259,8 +259,8 @@ namespace Welroria.Business.Data
                         // AddToSube as is.
                         query = query == null ? Dao.AddToSube<TBL_CARI>(user?.Sube_Id) : Dao.And(query, Dao.AddToSube<TBL_CARI>(user?.Sube_Id));
 
-                        var query1 = Dao.Query<TBL_CARI_TIPI>(r => r.Id > 0).ToList();
-                        foreach (var row in query1)
+                        var customerTypes = Dao.Query<TBL_CARI_TIPI>(r => r.Id > 0).ToList();
+                        foreach (var row in customerTypes)
                         {
                             // The permission name is built from each customer type's name, with
                             // user -1 when no user is given. For every type the user may not
