@@ -140,9 +140,9 @@ namespace Welroria.Modules.BackupModule
                         Query.SetLoadingValue.Invoke(string.Format("{0} tablo'da verisi kontrol ediliyor....", pathTables.Replace(Query.Path, string.Empty).Replace(".dordarendb", string.Empty).Replace("\\", string.Empty).Replace("/", string.Empty)));
                     }
                     TextFileWorkspace text = new TextFileWorkspace(Query.Path + "//" + item.Index + "-" + pathTables, false);
-                    foreach (var item3 in Tables)
+                    foreach (var tableType in Tables)
                     {
-                        typeof(BackupService).GetMethod("DeleteAll").MakeGenericMethod(item3).Invoke(this, new object[] { Query.InsertCommand ? null : text });
+                        typeof(BackupService).GetMethod("DeleteAll").MakeGenericMethod(tableType).Invoke(this, new object[] { Query.InsertCommand ? null : text });
                     }
                     item.FileWorkspace = text;
 
@@ -168,28 +168,28 @@ namespace Welroria.Modules.BackupModule
                     if (Query.InsertCommand)
                     {
                         string text = File.ReadAllText(Query.Path + "//" + fileObj.Index + "-" + fileObj.FileName);
-                        var arr = Regex.Split(text, " ;");
-                        if (arr.Length > 100)
+                        var statements = Regex.Split(text, " ;");
+                        if (statements.Length > 100)
                         {
                             int skp = 0;
                             int take = 10;
                             while (true)
                             {
-                                var take2 = arr.Skip(skp * take).Take(take).ToList();
-                                if (take2.Count == 0)
+                                var batch = statements.Skip(skp * take).Take(take).ToList();
+                                if (batch.Count == 0)
                                 {
                                     break;
                                 }
-                                var text2 = new StringBuilder();
-                                foreach (var item2 in take2)
+                                var batchText = new StringBuilder();
+                                foreach (var statement in batch)
                                 {
-                                    text2.Append(item2 + ";");
+                                    batchText.Append(statement + ";");
                                 }
                                 skp++;
-                                if (!AppServices.WorkspaceDbNone.ExecuteCommand(arr[0] + ";" + text2.ToString() + ";"))
+                                if (!AppServices.WorkspaceDbNone.ExecuteCommand(statements[0] + ";" + batchText.ToString() + ";"))
                                 {
                                     result.Successful = false;
-                                    Logger.WriteLog(new Exception(arr[0] + ";" + text2.ToString() + ";"), "RestoreDatabase", string.Format("{0} tablo içeriye alınamadı. Log dosyalarını inceleyiniz.", pathTables.Replace(Query.Path, string.Empty).Replace(".dordarendb", string.Empty).Replace("\\", string.Empty).Replace("/", string.Empty)), true);
+                                    Logger.WriteLog(new Exception(statements[0] + ";" + batchText.ToString() + ";"), "RestoreDatabase", string.Format("{0} tablo içeriye alınamadı. Log dosyalarını inceleyiniz.", pathTables.Replace(Query.Path, string.Empty).Replace(".dordarendb", string.Empty).Replace("\\", string.Empty).Replace("/", string.Empty)), true);
                                 }
                             }
                         }
@@ -197,7 +197,7 @@ namespace Welroria.Modules.BackupModule
                         {
                             if (!AppServices.WorkspaceDbNone.ExecuteCommand(text))
                             {
-                                Exception e = new Exception(arr[0]);
+                                Exception e = new Exception(statements[0]);
                                 result.Successful = false;
                                 Logger.WriteLog(e, "RestoreDatabase", string.Format("{0} tablo içeriye alınamadı. Log dosyalarını inceleyiniz.", pathTables.Replace(Query.Path, string.Empty).Replace(".dordarendb", string.Empty).Replace("\\", string.Empty).Replace("/", string.Empty)), true);
                             }
@@ -347,10 +347,10 @@ namespace Welroria.Modules.BackupModule
                 if (!query.Contains(r.Id) && lastId != r.Id)
                 {
                     AppServices.WorkspaceDbNone.CommitChanges();
-                    var query2 = string.Format(@"DBCC CHECKIDENT([{1}], RESEED, {0})", r.Id - 1, tableName);
+                    var reseedQuery = string.Format(@"DBCC CHECKIDENT([{1}], RESEED, {0})", r.Id - 1, tableName);
 
-                    var query2Mysql = string.Format(@"ALTER TABLE {1} AUTO_INCREMENT={0};", r.Id, tableName);
-                    AppServices.WorkspaceDbNone.ExecuteCommand(LocalSettings.EnabledCompany.DBType == DatabaseType.MySql ? query2Mysql : query2);
+                    var reseedQueryMysql = string.Format(@"ALTER TABLE {1} AUTO_INCREMENT={0};", r.Id, tableName);
+                    AppServices.WorkspaceDbNone.ExecuteCommand(LocalSettings.EnabledCompany.DBType == DatabaseType.MySql ? reseedQueryMysql : reseedQuery);
                     System.Threading.Thread.Sleep(500);
                     commitIt = true;
                     lastId = r.Id;
@@ -422,8 +422,8 @@ namespace Welroria.Modules.BackupModule
                 string query = "";
                 while (true)
                 {
-                    var list2 = list.Skip(take * (pageNumber - 1)).Take(take).ToList();
-                    if (list2.Count == 0)
+                    var page = list.Skip(take * (pageNumber - 1)).Take(take).ToList();
+                    if (page.Count == 0)
                     {
                         break;
                     }
@@ -432,13 +432,13 @@ namespace Welroria.Modules.BackupModule
                     if (query == "")
                     {
 
-                        int z1 = 0;
+                        int headerColumns = 0;
                         for (int i = 0; i < nameList.Count; i++)
                         {
 
-                            if (z1 != 0) query += ",";
+                            if (headerColumns != 0) query += ",";
                             query += nameList[i];
-                            z1 += 1;
+                            headerColumns += 1;
                         }
                         tw.Write(query);
                     }
@@ -448,31 +448,31 @@ namespace Welroria.Modules.BackupModule
                         tw.Write(query);
                     }
                     tw.Write(")  VALUES ");
-                    int h1 = 0;
-                    foreach (T item2 in list2)
+                    int writtenRows = 0;
+                    foreach (T row in page)
                     {
-                        if (h1 != 0)
+                        if (writtenRows != 0)
                         {
                             tw.Write(",");
                         }
                         tw.Write("(");
-                        int z11 = 0;
+                        int writtenValues = 0;
 
                         foreach (System.Reflection.PropertyInfo field in propertyInfos)
                         {
                             try
                             {
-                                string val3 = Converting.GetDisplayName(field);
-                                if (nameList.Contains(val3))
+                                string columnName = Converting.GetDisplayName(field);
+                                if (nameList.Contains(columnName))
                                 {
                                     string c = "'";
                                     Type type = Nullable.GetUnderlyingType(field.PropertyType) ?? field.PropertyType;
-                                    string val = field.GetValue(item2) == null ? "" : field.GetValue(item2).ToString();
+                                    string val = field.GetValue(row) == null ? "" : field.GetValue(row).ToString();
                                     if (val == null || val == "")
                                     {
                                         val = "null";
                                     }
-                                    if (z11 != 0)
+                                    if (writtenValues != 0)
                                     {
                                         tw.Write(",");
                                     }
@@ -508,7 +508,7 @@ namespace Welroria.Modules.BackupModule
                                     }
                                     tw.Write(c + val + c);
 
-                                    z11 += 1;
+                                    writtenValues += 1;
                                 }
                             }
                             catch (Exception)
@@ -517,7 +517,7 @@ namespace Welroria.Modules.BackupModule
                         }
                         tw.Write(")");
                         ind += 1;
-                        h1 += 1;
+                        writtenRows += 1;
                         if (ind > take * pageNumber)
                         {
                             break;
@@ -588,10 +588,10 @@ namespace Welroria.Modules.BackupModule
                 if (!query.Contains(r.Id) && lastId != r.Id)
                 {
                     AppServices.WorkspaceDbNone.CommitChanges();
-                    var query2 = string.Format(@"DBCC CHECKIDENT([{1}], RESEED, {0})", r.Id - 1, tableName);
+                    var reseedQuery = string.Format(@"DBCC CHECKIDENT([{1}], RESEED, {0})", r.Id - 1, tableName);
 
-                    var query2Mysql = string.Format(@"ALTER TABLE {1} AUTO_INCREMENT={0};", r.Id, tableName);
-                    AppServices.WorkspaceDbNone.ExecuteCommand(LocalSettings.EnabledCompany.DBType == DatabaseType.MySql ? query2Mysql : query2);
+                    var reseedQueryMysql = string.Format(@"ALTER TABLE {1} AUTO_INCREMENT={0};", r.Id, tableName);
+                    AppServices.WorkspaceDbNone.ExecuteCommand(LocalSettings.EnabledCompany.DBType == DatabaseType.MySql ? reseedQueryMysql : reseedQuery);
                     System.Threading.Thread.Sleep(500);
                     commitIt = true;
                     lastId = r.Id;
