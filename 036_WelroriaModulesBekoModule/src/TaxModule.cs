@@ -178,10 +178,10 @@ namespace Welroria.Modules.BekoModule
                         var NCountSubTotal = SelectedTicket.PaymentList.Where(x => x.PaymentType == 0).Sum(x => x.Total);
                         if (NCountSubTotal > 0)
                         {
-                            var d = TempReceiptInfo.TempPayment.Where(x => x.PaymentType == 0).Sum(x => x.Total);
+                            var savedCash = TempReceiptInfo.TempPayment.Where(x => x.PaymentType == 0).Sum(x => x.Total);
                             SelectedTicket.PaymentList.RemoveAll(x => x.PaymentType == 0);
-                            if (NCountSubTotal - d > 0)
-                                SelectedTicket.PaymentList.Add(new TaxPayment { Name = Resources.Nakit, PaymentType = 0, PayResultCheck = true, Total = NCountSubTotal - d });
+                            if (NCountSubTotal - savedCash > 0)
+                                SelectedTicket.PaymentList.Add(new TaxPayment { Name = Resources.Nakit, PaymentType = 0, PayResultCheck = true, Total = NCountSubTotal - savedCash });
                         }
                     }
 
