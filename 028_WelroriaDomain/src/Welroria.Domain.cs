@@ -304,11 +304,11 @@ namespace Welroria.Domain
                     // the default folder.
                     if (extensionFile.EndsWith(".dll") && extensionFile.Contains(":"))
                     {
-                        var fileTemp = extensionFile;
+                        var fullPath = extensionFile;
                         // Splitting on the backslash only means a path written with forward
                         // slashes stays whole and is treated as a pattern.
                         extensionFile = extensionFile.Split('\\')[extensionFile.Split('\\').Length - 1];
-                        extPath = fileTemp.Substring(0, fileTemp.Length - extensionFile.Length);
+                        extPath = fullPath.Substring(0, fullPath.Length - extensionFile.Length);
                     }
 
                     // DirectoryCatalog takes the second argument as a search pattern, so a value
@@ -335,7 +335,7 @@ namespace Welroria.Domain
 
                     // The trailing separator is added so the Replace below strips the folder and
                     // the separator together, leaving only the bare file name for each match.
-                    string pathTemp = extPath + Path.DirectorySeparatorChar;
+                    string extPathWithSeparator = extPath + Path.DirectorySeparatorChar;
 
                     // Only the top level is searched, for files whose names start with "Welroria"
                     // and end in ".dll". Any file whose path contains
@@ -344,7 +344,7 @@ namespace Welroria.Domain
                     // them; Mono lists a folder unsorted), so the first plug-in of a slot is fixed.
                     var files = Directory.GetFiles(extPath, "Welroria*", SearchOption.TopDirectoryOnly)
                                               .Where(x => x.EndsWith(".dll") && !x.Contains("Welroria.Services.UpdateService"))
-                                              .Select(x => x.Replace(pathTemp, string.Empty))
+                                              .Select(x => x.Replace(extPathWithSeparator, string.Empty))
                                               .OrderBy(x => x, StringComparer.OrdinalIgnoreCase)
                                               .ToList();
 
