@@ -454,14 +454,14 @@ namespace Welroria.Reports.CustomerZReport
 
                         var CurrencyTypes = Dao.Query<TBL_PARA_BIRIMI>(a => a.Id > 0).ToList();
 
-                        foreach (var item2 in customers)
+                        foreach (var customer in customers)
                         {
 
                             foreach (var item in products)
                             {
                                 var newZCustomer = new QCustomerZ();
 
-                                var Evraks = evraks.Where(a => a.Cari_Id == item2.Id).Select(a => a.Id).ToList();
+                                var Evraks = evraks.Where(a => a.Cari_Id == customer.Id).Select(a => a.Id).ToList();
 
 
 
@@ -522,9 +522,9 @@ namespace Welroria.Reports.CustomerZReport
                                 {
                                     newZCustomer.SonEvrakTarih = productMovementsSale.OrderByDescending(a => a.Tarih).Select(a => a.Tarih).FirstOrDefault();
                                 }
-                                newZCustomer.Id = item2.Id;
-                                newZCustomer.CariKodu = item2.CariKodu;
-                                newZCustomer.CariUnvan = item2.CariUnvan;
+                                newZCustomer.Id = customer.Id;
+                                newZCustomer.CariKodu = customer.CariKodu;
+                                newZCustomer.CariUnvan = customer.CariUnvan;
                                 if (item.ProductId > 0)
                                 {
                                     newZCustomer.UrunAdi = item.ProductName;
@@ -615,19 +615,19 @@ namespace Welroria.Reports.CustomerZReport
                                 if (displayCekSenetTahsilat)
                                     newZCustomer.CekSenetTahsilat = cicromodel.Where(a => a.Cari_Cinsi == 3 || a.Cari_Cinsi == 4).Sum(a => a.Ana_Alacak);
                                 if(displayAcikHesap)
-                                newZCustomer.AcikHesap = tempAdl.Where(a => a.Cari_Id == item2.Id && a.Cari_Cinsi == 1).Sum(a => a.Ana_Borc - a.Ana_Alacak);
+                                newZCustomer.AcikHesap = tempAdl.Where(a => a.Cari_Id == customer.Id && a.Cari_Cinsi == 1).Sum(a => a.Ana_Borc - a.Ana_Alacak);
                                 double balance = 0, doviz = 0;
 
 
                                 if (displayBakiye)
                                 {
 
-                                    newZCustomer.Bakiye = HareketList.Where(a => a.Cari_Id == item2.Id).Sum(a => a.Orj_Borc - a.Orj_Alacak);
+                                    newZCustomer.Bakiye = HareketList.Where(a => a.Cari_Id == customer.Id).Sum(a => a.Orj_Borc - a.Orj_Alacak);
 
 
                                     // The balance is converted with the customer currency rate,
                                     // and a missing or zero rate is treated as 1.
-                                    doviz = CurrencyTypes.Where(a => a.Id == item2.Doviz_Id).Select(a => a.Kur).FirstOrDefault();
+                                    doviz = CurrencyTypes.Where(a => a.Id == customer.Doviz_Id).Select(a => a.Kur).FirstOrDefault();
 
 
                                     if (doviz == 0)
