@@ -186,18 +186,18 @@ namespace Welroria.Report.ProductDetailReport
                     {
                         strSQL = " TOP " + Query.TotalLineLength.ToString() + strSQL;
                     }
-                    string ad = "";
+                    string notBuyingCondition = "";
                     // This builds "ev.Evrak_Tipi!=a AND ev.Evrak_Tipi!=b" over the buying types.
                     // The price columns use it so that non-purchase lines show price and purchase
                     // lines show cost.
                     foreach (int i in BuyingType)
                     {
-                        if (ad != "")
-                            ad += " AND ";
-                        ad += " ev.Evrak_Tipi!=" + i.ToString() + " ";
+                        if (notBuyingCondition != "")
+                            notBuyingCondition += " AND ";
+                        notBuyingCondition += " ev.Evrak_Tipi!=" + i.ToString() + " ";
                     }
-                    if (ad.EndsWith("OR"))
-                        ad = ad.Substring(0, ad.Length - 2);
+                    if (notBuyingCondition.EndsWith("OR"))
+                        notBuyingCondition = notBuyingCondition.Substring(0, notBuyingCondition.Length - 2);
                     // The display names are taken in property order of QProductDetail. FieldsSQL
                     // below is matched to them by position, so both lists must keep the same order
                     // and length.
@@ -217,8 +217,8 @@ namespace Welroria.Report.ProductDetailReport
                     "(select ur.UrunAdi from URUNLER ur where ur.Id=uh.Urun_Id) as 'ProductName'",
                     "(select(select ug.Grup_isim from URUN_GRUPLAR ug where ug.Id=ur.Grup_Id) from URUNLER ur where ur.Id=uh.Urun_Id) as 'ProductGroupName'",
                     "uh.Orj_Fiyat_VergiDahil as 'ProductPrice'",
-                    " (case WHEN " + ad + " THEN uh.Orj_Fiyat else uh.Orj_Maliyet end) as 'ProductPriceNotIncludeTax'",
-                    " (case WHEN " + ad + " THEN uh.Orj_Maliyet/(1+(uh.Maliyet_KDV/100.00)) else uh.Orj_Maliyet end) as 'ProductPurchase'",
+                    " (case WHEN " + notBuyingCondition + " THEN uh.Orj_Fiyat else uh.Orj_Maliyet end) as 'ProductPriceNotIncludeTax'",
+                    " (case WHEN " + notBuyingCondition + " THEN uh.Orj_Maliyet/(1+(uh.Maliyet_KDV/100.00)) else uh.Orj_Maliyet end) as 'ProductPurchase'",
                     "( case WHEN {evraktipi} then ((((uh.Orj_Fiyat)*uh.Ana_Miktar)-(case when  uh.IskontoKDVDahil=1 then uh.Iskonto_Tutar / (1+(uh.Kdv_Oran/100.00)) else  uh.Iskonto_Tutar end))-(((uh.Orj_Maliyet/(1+(uh.Maliyet_KDV/100.00))))*uh.Ana_Miktar)) else null end) as 'ProductGain'",
                     "uh.Evrak_Miktar as 'ProductQuantity'",
                     "(select ub.BirimAdi from URUN_BIRIMLER ub where ub.Id=uh.Evrak_Birim_Id) as  'ProductUnit'",
