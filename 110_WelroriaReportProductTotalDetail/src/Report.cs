@@ -126,25 +126,25 @@ namespace Welroria.Report.ProductTotalDetailReport
                     }
                     if (Query.StoreId.HasValue)
                     {
-                        List<int> tmp = new List<int>();
+                        List<int> storeDocumentIds = new List<int>();
                         if (Query.ProductId.HasValue)
-                            tmp = Dao.Distinct<TBL_URUN_HAREKET>(x => x.Urun_Id == Query.ProductId && x.Depo_Id == Query.StoreId, x => x.Evrak_Id).ToList();
+                            storeDocumentIds = Dao.Distinct<TBL_URUN_HAREKET>(x => x.Urun_Id == Query.ProductId && x.Depo_Id == Query.StoreId, x => x.Evrak_Id).ToList();
                         else
-                            tmp = Dao.Distinct<TBL_URUN_HAREKET>(x => x.Depo_Id == Query.StoreId, x => x.Evrak_Id).ToList();
+                            storeDocumentIds = Dao.Distinct<TBL_URUN_HAREKET>(x => x.Depo_Id == Query.StoreId, x => x.Evrak_Id).ToList();
                         DocumentsIdProduct = new List<int>();
                         if (DocumentsIdProduct != null)
-                            DocumentsIdProduct.AddRange(tmp);
+                            DocumentsIdProduct.AddRange(storeDocumentIds);
                     }
                     // The responsibility center adds its movement document ids to the id list. It
                     // also filters on the document's own SorumlulukMerkezi_Id, so both conditions
                     // apply.
                     if (Query.SorumlulukMerkeziId.HasValue)
                     {
-                        List<int> tmp = Dao.Distinct<TBL_URUN_HAREKET>(x => x.SorumlulukMerkezi_Id == Query.SorumlulukMerkeziId, x => x.Evrak_Id).ToList();
-                        if (tmp.Count > 0 && DocumentsIdProduct == null)
+                        List<int> centerDocumentIds = Dao.Distinct<TBL_URUN_HAREKET>(x => x.SorumlulukMerkezi_Id == Query.SorumlulukMerkeziId, x => x.Evrak_Id).ToList();
+                        if (centerDocumentIds.Count > 0 && DocumentsIdProduct == null)
                             DocumentsIdProduct = new List<int>();
                         if (DocumentsIdProduct != null)
-                            DocumentsIdProduct.AddRange(tmp);
+                            DocumentsIdProduct.AddRange(centerDocumentIds);
                         expBase = Dao.And(expBase, x => x.SorumlulukMerkezi_Id == Query.SorumlulukMerkeziId);
                     }
                     #region EvrakId
