@@ -1044,8 +1044,8 @@ namespace Welroria.Reports.ProductZReport
         /// </summary>
         public QZSubeResponse GetSube()
         {
-            var R = new QZSubeResponse();
-            R.HataMesaj = null;
+            var response = new QZSubeResponse();
+            response.HataMesaj = null;
             try
             {
                 var Query =
@@ -1055,36 +1055,36 @@ namespace Welroria.Reports.ProductZReport
                                     Id = a.Id,
                                     Sube_Adi = a.Sube_Adi
                                 }).ToList();
-                R.Subeler = Query;
+                response.Subeler = Query;
 
             }
             catch (Exception exception)
             {
                 Welroria.Services.LoggingService.Logger.WriteLog(exception, "GetSube", "");
-                R.HataMesaj = exception.Message;
+                response.HataMesaj = exception.Message;
             }
 
-            return R;
+            return response;
         }
 
         public QZUserResponse GetUsers()
         {
-            var R = new QZUserResponse();
+            var response = new QZUserResponse();
             var Query = Dao.Query<TBL_KULLANICI>(Dao.AddToSube<TBL_KULLANICI>())
                 .Select(x => new QZUser
                 {
                     UserId = x.Id,
                     UserName = string.Format("{0} {1}", x.Ad, x.Soyad)
                 }).ToList();
-            R.Users = Query;
-            R.Successful = true;
-            return R;
+            response.Users = Query;
+            response.Successful = true;
+            return response;
         }
 
         public QZSalesRepresentativeResponse GetSalesRepresentative()
         {
-            var R = new QZSalesRepresentativeResponse();
-            R.Successful = true;
+            var response = new QZSalesRepresentativeResponse();
+            response.Successful = true;
             int? kullanici_id = null;
             // A null user id is passed explicitly to the branch filter.
             var Query = Dao.Query<TBL_PLASIYER>(Dao.AddToSube<TBL_PLASIYER>(kullanici_id))
@@ -1093,61 +1093,61 @@ namespace Welroria.Reports.ProductZReport
                     AdSoyad = string.Format("{0} {1}", x.Ad, x.Soyad),
                     Id = x.Id
                 }).ToList();
-            R.SalesRepresentatives = Query;
-            return R;
+            response.SalesRepresentatives = Query;
+            return response;
         }
 
         public QManufacturerResponse GetManufacturer()
         {
-            var R = new QManufacturerResponse();
+            var response = new QManufacturerResponse();
 
-            var Query = Dao.Query<TBL_URUN>(x => x.Uretici != null && x.Uretici.Length > 0).Select(x => x.Uretici).Distinct().ToList();
+            var manufacturers = Dao.Query<TBL_URUN>(x => x.Uretici != null && x.Uretici.Length > 0).Select(x => x.Uretici).Distinct().ToList();
             // An empty manufacturer list sets the error message, which makes Successful false. The
             // empty list is still returned.
-            if (Query.Count == 0)
+            if (manufacturers.Count == 0)
             {
-                R.ErrorMessage = Resources.ErrorMessage_ManufacturerNotFound;
+                response.ErrorMessage = Resources.ErrorMessage_ManufacturerNotFound;
             }
 
-            R.Manufacturers = Query.Select(x => new QManufacturer { ManufacturerName = x }).ToList();
-            R.Successful = R.ErrorMessage == null;
-            return R;
+            response.Manufacturers = manufacturers.Select(x => new QManufacturer { ManufacturerName = x }).ToList();
+            response.Successful = response.ErrorMessage == null;
+            return response;
         }
 
 
         public QZGroupResponse GetGroups()
         {
-            var R = new QZGroupResponse();
-            R.ErrorMessage = null;
+            var response = new QZGroupResponse();
+            response.ErrorMessage = null;
 
-            R.Groups = Dao.Query<TBL_URUN_GRUP, QZGroup>(x => x.Id > 0,
+            response.Groups = Dao.Query<TBL_URUN_GRUP, QZGroup>(x => x.Id > 0,
                 x => new QZGroup { GroupName = x.Grup_isim, Id = x.Id }).ToList();
 
-            return R;
+            return response;
         }
 
         public QFiyatListesiZReportResponse GetFiyatListesi()
         {
-            var R = new QFiyatListesiZReportResponse();
-            R.ErrorMessage = null;
+            var response = new QFiyatListesiZReportResponse();
+            response.ErrorMessage = null;
 
-            R.FiyatListesi = Dao.Query<TBL_CARI_FIYATTIPI, QFiyatListesiZReport>(x => x.Id > 0,
+            response.FiyatListesi = Dao.Query<TBL_CARI_FIYATTIPI, QFiyatListesiZReport>(x => x.Id > 0,
                 x => new QFiyatListesiZReport { FiyatListe_Adi = x.FiyatTipi_Ad, FiyatListe_Id = x.Id }).ToList();
-            R.Successful = R.ErrorMessage == null;
-            return R;
+            response.Successful = response.ErrorMessage == null;
+            return response;
         }
 
 
         public Welroria.Domain.Model.QZMarkaResponse GetMarka()
         {
-            Welroria.Domain.Model.QZMarkaResponse R = new Welroria.Domain.Model.QZMarkaResponse();
+            Welroria.Domain.Model.QZMarkaResponse response = new Welroria.Domain.Model.QZMarkaResponse();
 
             // Brands are taken from products with a stock code. They are neither de-duplicated nor
             // checked for null.
-            R.Markalar = Dao.Query<TBL_URUN, string>(x => x.StokKod != null, x => x.Marka).ToList();
-            R.ErrorMessage = null;
+            response.Markalar = Dao.Query<TBL_URUN, string>(x => x.StokKod != null, x => x.Marka).ToList();
+            response.ErrorMessage = null;
 
-            return R;
+            return response;
         }
 
 
