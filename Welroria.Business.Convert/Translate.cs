@@ -49,12 +49,12 @@ namespace Welroria.Business.Convert
         /// </summary>
         public static string ToEnglish(this string text)
         {
-            string tmp = text ?? "";
+            string converted = text ?? "";
             for (int i = 0; i < turk.Length; i++)
             {
-                tmp = tmp.Replace(turk[i], turkp[i]);
+                converted = converted.Replace(turk[i], turkp[i]);
             }
-            return tmp;
+            return converted;
         }
 
         /// <summary>
@@ -63,12 +63,12 @@ namespace Welroria.Business.Convert
         /// </summary>
         public static string ToTurkish(this string text)
         {
-            string tmp = text ?? "";
+            string converted = text ?? "";
             for (int i = 0; i < turkp.Length; i++)
             {
-                tmp = tmp.Replace(turkp[i], turk[i]);
+                converted = converted.Replace(turkp[i], turk[i]);
             }
-            return tmp;
+            return converted;
         }
 
         /// <summary>
