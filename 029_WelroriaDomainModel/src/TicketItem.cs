@@ -27,8 +27,7 @@ namespace Welroria.Domain.Model
                 // rounded.
                 double d = Price * ProductQuantity;
                 double s = Math.Round((Price * ProductQuantity), 2, MidpointRounding.AwayFromZero);
-                double b = d - s;
-                return b;
+                return d - s;
             }
         }
         public double FarkAltaYuvarlanmis
