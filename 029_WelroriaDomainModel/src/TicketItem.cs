@@ -46,7 +46,6 @@ namespace Welroria.Domain.Model
         /// <summary>
         /// Bu özellik Welroria NPOS için yazılmıstır ve amacı toplam kdvli tutar in kendi içinde kusurat bakılmadan ,sonuç olarak gelen miktar 
         /// ,*-1  ile çarpılırsa F5 ekranındaki fiyat farklarının alt+enter ile çekilmiş olduğu toplamdakine ,yakın gelmesidir.
-        /// bkz: T2147
         /// </summary>
         public double FarkAltaYuvarlanmisNPOS
         {
