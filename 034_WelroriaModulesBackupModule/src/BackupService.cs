@@ -407,8 +407,7 @@ namespace Welroria.Modules.BackupModule
                 var pType = propertyInfo.PropertyType;
                 if (!pType.Assembly.FullName.Contains("Welroria.") && !(pType.AssemblyQualifiedName.Contains("Welroria.")) && propertyInfo.SetMethod != null)
                 {
-                    var dispName = Converting.GetDisplayName(propertyInfo);
-                    nameList.Add(dispName);
+                    nameList.Add(Converting.GetDisplayName(propertyInfo));
                 }
             }
             // MySQL takes the Id values as they are; its restore turns the foreign key checks off instead.
