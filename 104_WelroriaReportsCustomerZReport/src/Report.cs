@@ -830,8 +830,7 @@ namespace Welroria.Reports.CustomerZReport
             {
                 result.ErrorMessage = Resources.ErrorMessage_ManufacturerNotFound;
             }
-            var Manufacturers = data.Select(x => new QManufacturer() { ManufacturerName = x }).ToList();
-            result.Manufacturers = Manufacturers;
+            result.Manufacturers = data.Select(x => new QManufacturer() { ManufacturerName = x }).ToList();
 
             // Success is false exactly when no manufacturer was found, and an empty list is still
             // returned.
