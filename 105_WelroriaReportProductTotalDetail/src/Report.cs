@@ -297,8 +297,7 @@ namespace Welroria.Report.ProductTotalDetailReport
             QProductDetailUserResponse response = new QProductDetailUserResponse();
             // Users come from Dao.AddToSube. No error handling here, so Successful is always true
             // when this returns.
-            List<QProductDetailUser> query = Dao.Query<TBL_KULLANICI>(Dao.AddToSube<TBL_KULLANICI>()).Select(x => new QProductDetailUser() { UserId = x.Id, UserName = string.Format("{0} {1}", x.Ad, x.Soyad) }).ToList();
-            response.Users = query;
+            response.Users = Dao.Query<TBL_KULLANICI>(Dao.AddToSube<TBL_KULLANICI>()).Select(x => new QProductDetailUser() { UserId = x.Id, UserName = string.Format("{0} {1}", x.Ad, x.Soyad) }).ToList();
             response.Successful = true;
 
             return response;
