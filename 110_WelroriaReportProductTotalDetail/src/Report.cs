@@ -391,12 +391,11 @@ namespace Welroria.Report.ProductTotalDetailReport
             QProductDetailUserResponse result = new QProductDetailUserResponse();
             // Users are read through Dao.AddToSube. The display name is first name and surname
             // joined by a space.
-            var res = Dao.Query<TBL_KULLANICI>(Dao.AddToSube<TBL_KULLANICI>()).Select(x => new QProductDetailUser
+            result.Users = Dao.Query<TBL_KULLANICI>(Dao.AddToSube<TBL_KULLANICI>()).Select(x => new QProductDetailUser
             {
                 UserId = x.Id,
                 UserName = string.Format("{0} {1}", x.Ad, x.Soyad)
             }).ToList();
-            result.Users = res;
             // There is no try block here, so exceptions reach the caller instead of being put in
             // the response.
             result.Successful = true;
