@@ -1048,14 +1048,13 @@ namespace Welroria.Reports.ProductZReport
             response.HataMesaj = null;
             try
             {
-                var Query =
+                response.Subeler =
                         Dao.Query<TBL_SUBE>(a => a.Id > 0)
                             .Select(a => new QZSube
                                 {
                                     Id = a.Id,
                                     Sube_Adi = a.Sube_Adi
                                 }).ToList();
-                response.Subeler = Query;
 
             }
             catch (Exception exception)
@@ -1070,13 +1069,12 @@ namespace Welroria.Reports.ProductZReport
         public QZUserResponse GetUsers()
         {
             var response = new QZUserResponse();
-            var Query = Dao.Query<TBL_KULLANICI>(Dao.AddToSube<TBL_KULLANICI>())
+            response.Users = Dao.Query<TBL_KULLANICI>(Dao.AddToSube<TBL_KULLANICI>())
                 .Select(x => new QZUser
                 {
                     UserId = x.Id,
                     UserName = string.Format("{0} {1}", x.Ad, x.Soyad)
                 }).ToList();
-            response.Users = Query;
             response.Successful = true;
             return response;
         }
@@ -1087,13 +1085,12 @@ namespace Welroria.Reports.ProductZReport
             response.Successful = true;
             int? kullanici_id = null;
             // A null user id is passed explicitly to the branch filter.
-            var Query = Dao.Query<TBL_PLASIYER>(Dao.AddToSube<TBL_PLASIYER>(kullanici_id))
+            response.SalesRepresentatives = Dao.Query<TBL_PLASIYER>(Dao.AddToSube<TBL_PLASIYER>(kullanici_id))
                 .Select(x => new QZSalesRepresentative
                 {
                     AdSoyad = string.Format("{0} {1}", x.Ad, x.Soyad),
                     Id = x.Id
                 }).ToList();
-            response.SalesRepresentatives = Query;
             return response;
         }
 
