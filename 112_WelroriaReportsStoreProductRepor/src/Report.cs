@@ -229,8 +229,7 @@ namespace Welroria.Reports.StoreProductReport
 
                                     // Stock is the sum of entries minus exits for this depot,
                                     // rounded to two decimals.
-                                    double depo_miktar = Math.Round(iilskDurum.Where(r => r.Depo_Id == Depo_Id).Sum(a => a.Miktar), 2);
-                                    dr[i] = depo_miktar;
+                                    dr[i] = Math.Round(iilskDurum.Where(r => r.Depo_Id == Depo_Id).Sum(a => a.Miktar), 2);
 
                                     // The second-unit column is filled when nothing is selected or
                                     // when the next column index is also in the selected list above
