@@ -55,7 +55,7 @@ namespace Welroria.Reports.PriceArchiveReport
 
         private void f11DEPOSEÇToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var depolist = AddonService.StoreModule;
+            var storeModule = AddonService.StoreModule;
             // Any earlier warehouse is cleared first, so cancelling the picker leaves no warehouse
             // filter.
             if (Depo_Id != null)
@@ -64,9 +64,9 @@ namespace Welroria.Reports.PriceArchiveReport
                 Depo_Id = null;
             }
 
-            if (depolist != null)
+            if (storeModule != null)
             {
-                var response = depolist.OpenModule(null);
+                var response = storeModule.OpenModule(null);
                 if (response == null) { return; }
 
                 if (response.SelectStore != null && response.SelectStore.Length > 0)
@@ -89,14 +89,14 @@ namespace Welroria.Reports.PriceArchiveReport
         {
             if (AddonService.DateControlView != null)
             {
-                var request = AddonService.DateControlView.Show(new QDateControlQuery
+                var dates = AddonService.DateControlView.Show(new QDateControlQuery
                 {
                     EndDateVisible = true
                 });
 
-                if (request != null)
+                if (dates != null)
                 {
-                    BTarih = request.StartDate; BSTarih = request.EndDate;
+                    BTarih = dates.StartDate; BSTarih = dates.EndDate;
                     TarihYenile();
                 }
             }
@@ -223,10 +223,10 @@ namespace Welroria.Reports.PriceArchiveReport
             }
             else
             {
-                var pricelist = AddonService.PriceListView;
-                if (pricelist != null)
+                var priceListView = AddonService.PriceListView;
+                if (priceListView != null)
                 {
-                    var result = pricelist.OpenView(new QPriceListQuery());
+                    var result = priceListView.OpenView(new QPriceListQuery());
                     if (result.Successful && result.SelectedPrice.NullToString().Length > 0)
                     {
                         // The list is looked up by its name. If no name matches, FirstOrDefault
