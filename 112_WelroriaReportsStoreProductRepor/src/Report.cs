@@ -191,16 +191,16 @@ namespace Welroria.Reports.StoreProductReport
 
                         foreach (TBL_URUN_BEDEN ub in lstUrunBeden)
                         {
-                            List<QDepoUrunStokBilgi> iilskDurum = new List<QDepoUrunStokBilgi>();
+                            List<QDepoUrunStokBilgi> productStock = new List<QDepoUrunStokBilgi>();
                             // Id 0 marks that empty entry, so every summary row of the product
                             // counts regardless of Beden_Id.
                             if (ub.Id == 0)
                             {
-                                iilskDurum = Urun_Ozet.Where(x => x.Urun_Id == row.Id).ToList();
+                                productStock = Urun_Ozet.Where(x => x.Urun_Id == row.Id).ToList();
                             }
                             else
                             {
-                                iilskDurum = Urun_Ozet.Where(x => x.Urun_Id == row.Id && x.Beden_Id == ub.Id).ToList();
+                                productStock = Urun_Ozet.Where(x => x.Urun_Id == row.Id && x.Beden_Id == ub.Id).ToList();
                             }
 
                             DataRow dr = dt.NewRow();
@@ -229,7 +229,7 @@ namespace Welroria.Reports.StoreProductReport
 
                                     // Stock is the sum of entries minus exits for this depot,
                                     // rounded to two decimals.
-                                    dr[i] = Math.Round(iilskDurum.Where(r => r.Depo_Id == Depo_Id).Sum(a => a.Miktar), 2);
+                                    dr[i] = Math.Round(productStock.Where(r => r.Depo_Id == Depo_Id).Sum(a => a.Miktar), 2);
 
                                     // The second-unit column is filled when nothing is selected or
                                     // when the next column index is also in the selected list above
@@ -255,23 +255,23 @@ namespace Welroria.Reports.StoreProductReport
                         }
                     }
 
-                    DataRow drt = dt.NewRow();
-                    drt.BeginEdit();
+                    DataRow totalRow = dt.NewRow();
+                    totalRow.BeginEdit();
                     // The totals row carries 0 as code and "TOPLAM" as name.
-                    drt[0] = 0;
-                    drt[1] = "TOPLAM";
-                    drt[2] = "";
+                    totalRow[0] = 0;
+                    totalRow[1] = "TOPLAM";
+                    totalRow[2] = "";
                     for (int i = 4; i < dt.Columns.Count; i++)
                     {
-                        double topla = 0;
+                        double columnTotal = 0;
                         for (int ix = 0; ix < dt.Rows.Count; ix++)
                         {
-                            topla += Translate.ToDouble(dt.Rows[ix][i]);
+                            columnTotal += Translate.ToDouble(dt.Rows[ix][i]);
                         }
-                        drt[i] = topla;
+                        totalRow[i] = columnTotal;
                     }
-                    drt.EndEdit();
-                    dt.Rows.Add(drt);
+                    totalRow.EndEdit();
+                    dt.Rows.Add(totalRow);
 
                     result.Report = dt;
                 }
