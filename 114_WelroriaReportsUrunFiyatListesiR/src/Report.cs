@@ -188,7 +188,7 @@ namespace Welroria.Reports.UrunFiyatListesiReport
                             dr[7] = row.NetAlisFiyat;
                             dr[8] = row.AlisFiyat;
 
-                            var tip = fiyatlar.Where(a => a.Urun_Id == row.Id).ToList();
+                            var productPrices = fiyatlar.Where(a => a.Urun_Id == row.Id).ToList();
 
                             // Columns from index 9 on are added in pairs: a price column followed
                             // by its discount column. The i++ inside the branch steps past the
@@ -208,7 +208,7 @@ namespace Welroria.Reports.UrunFiyatListesiReport
                                 // list Id.
                                 if (AktifFiyatListesi.Count <= 0 || AktifFiyatListesi.Contains(i))
                                 {
-                                    var fiyat = tip.Where(a => a.Fiyat_Tipi_Id == fiyatListeId).FirstOrDefault();
+                                    var fiyat = productPrices.Where(a => a.Fiyat_Tipi_Id == fiyatListeId).FirstOrDefault();
                                     // A product with no entry for this price list shows 0 as its
                                     // price and 0 as its discount.
                                     if (fiyat == null)
