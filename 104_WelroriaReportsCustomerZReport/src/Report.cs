@@ -470,11 +470,11 @@ namespace Welroria.Reports.CustomerZReport
                                 { 
                                     tempProductMovements = tempProductMovements.Where(x => x.Urun_Id == item.ProductId).ToList();
                                 }
-                                var tempAdl = Odemeler.Where(s => Evraks.Contains(s.Evrak_Id)).ToList();
+                                var documentPayments = Odemeler.Where(s => Evraks.Contains(s.Evrak_Id)).ToList();
                                 // Collections count only payment rows that have a cash register
                                 // and a Cari_Cinsi of 0, 2, 3 or 4; kind 1 is handled as open
                                 // account further down.
-                                var cicromodel = tempAdl.Where(s => s.Kasa_Id != null && (s.Cari_Cinsi == 0 || s.Cari_Cinsi == 2 || s.Cari_Cinsi == 3 || s.Cari_Cinsi == 4));
+                                var cicromodel = documentPayments.Where(s => s.Kasa_Id != null && (s.Cari_Cinsi == 0 || s.Cari_Cinsi == 2 || s.Cari_Cinsi == 3 || s.Cari_Cinsi == 4));
 
 
 
@@ -615,7 +615,7 @@ namespace Welroria.Reports.CustomerZReport
                                 if (displayCekSenetTahsilat)
                                     newZCustomer.CekSenetTahsilat = cicromodel.Where(a => a.Cari_Cinsi == 3 || a.Cari_Cinsi == 4).Sum(a => a.Ana_Alacak);
                                 if(displayAcikHesap)
-                                newZCustomer.AcikHesap = tempAdl.Where(a => a.Cari_Id == customer.Id && a.Cari_Cinsi == 1).Sum(a => a.Ana_Borc - a.Ana_Alacak);
+                                newZCustomer.AcikHesap = documentPayments.Where(a => a.Cari_Id == customer.Id && a.Cari_Cinsi == 1).Sum(a => a.Ana_Borc - a.Ana_Alacak);
                                 double balance = 0, doviz = 0;
 
 
