@@ -27,8 +27,7 @@ namespace Welroria.Domain.Model
                 // rounded.
                 double d = Price * ProductQuantity;
                 double s = Math.Round((Price * ProductQuantity), 2, MidpointRounding.AwayFromZero);
-                double b = d - s;
-                return b;
+                return d - s;
             }
         }
         public double FarkAltaYuvarlanmis
@@ -47,7 +46,6 @@ namespace Welroria.Domain.Model
         /// <summary>
         /// Bu özellik Welroria NPOS için yazılmıstır ve amacı toplam kdvli tutar in kendi içinde kusurat bakılmadan ,sonuç olarak gelen miktar 
         /// ,*-1  ile çarpılırsa F5 ekranındaki fiyat farklarının alt+enter ile çekilmiş olduğu toplamdakine ,yakın gelmesidir.
-        /// bkz: T2147
         /// </summary>
         public double FarkAltaYuvarlanmisNPOS
         {
