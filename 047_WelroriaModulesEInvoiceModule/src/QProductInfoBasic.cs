@@ -1,4 +1,4 @@
-// Written for this build from its callers: EInvoiceModule.3/.4 project a product card (TBL_URUN)
+// Written for this build from its callers: EInvoiceModule.EmailFetch/.Import project a product card (TBL_URUN)
 // into these few fields when matching the lines of an incoming e-invoice; the tree declares it
 // nowhere.
 namespace Welroria.Modules.EInvoiceModule
