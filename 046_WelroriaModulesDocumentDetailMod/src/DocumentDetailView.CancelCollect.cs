@@ -131,7 +131,7 @@ namespace Welroria.Modules.DocumentDetailModule
 
                 if (AddonService.PrintReportModule != null)
                 {
-                    QPrintReportResponse arr = AddonService.PrintReportModule.Print(new QPrintReportQuery()
+                    QPrintReportResponse printResponse = AddonService.PrintReportModule.Print(new QPrintReportQuery()
                     {
                         CopyNumber = 1,
                         DesignURL = Environment.CurrentDirectory + "\\Designs\\CariEkstre" + (PermissionService.EkranDizaynYetkisi ? "TEST" : "") + ".repx",
@@ -140,9 +140,9 @@ namespace Welroria.Modules.DocumentDetailModule
                         Tables = new List<DataTable>() { dtFirma, dtEvrak }
                     });
 
-                    if (!arr.Successful)
+                    if (!printResponse.Successful)
                     {
-                        WelroriaMessage.PopUpMessage(arr.ErrorMessage);
+                        WelroriaMessage.PopUpMessage(printResponse.ErrorMessage);
                     }
                 }
 
@@ -402,7 +402,7 @@ namespace Welroria.Modules.DocumentDetailModule
 
             if (AddonService.PrintReportModule != null)
             {
-                QPrintReportResponse arr = AddonService.PrintReportModule.Print(new QPrintReportQuery()
+                QPrintReportResponse printResponse = AddonService.PrintReportModule.Print(new QPrintReportQuery()
                 {
                     CopyNumber = 1,
                     DesignURL = Environment.CurrentDirectory + "\\Designs\\Reports\\RotaSonu" + (PermissionService.EkranDizaynYetkisi ? "TEST" : "") + ".repx",
@@ -411,9 +411,9 @@ namespace Welroria.Modules.DocumentDetailModule
                     Tables = new List<DataTable>() { dtFirma, dtEvrak }
                 });
 
-                if (!arr.Successful)
+                if (!printResponse.Successful)
                 {
-                    WelroriaMessage.PopUpMessage(arr.ErrorMessage);
+                    WelroriaMessage.PopUpMessage(printResponse.ErrorMessage);
                 }
             }
             else

@@ -576,7 +576,7 @@ namespace Welroria.Modules.DocumentDetailModule
 
                 foreach (var item in URUNLER)
                 {
-                    var x = URUN_RECETELER.UretimYapOtomatik(new QOtomatikUretimQuery()
+                    var productionResult = URUN_RECETELER.UretimYapOtomatik(new QOtomatikUretimQuery()
                     {
                         Beden = item.Beden,
                         DocumentId = SelectedDocument.DocumentId,
@@ -585,13 +585,13 @@ namespace Welroria.Modules.DocumentDetailModule
                         Quantity = item.AnaMiktar
                     });
 
-                    if (x.Successful == false)
+                    if (productionResult.Successful == false)
                     {
                         // A missing recipe is counted on its own and is not treated as an error.
                         // Other failures add their message to the report.
-                        if (x.ErrorMessage != Resources.ErrorMessage_ReceteTanimsiz)
+                        if (productionResult.ErrorMessage != Resources.ErrorMessage_ReceteTanimsiz)
                         {
-                            mesaj += x.ErrorMessage + Environment.NewLine;
+                            mesaj += productionResult.ErrorMessage + Environment.NewLine;
                             uretimYapilamayanSatir++;
                         }
                         else
