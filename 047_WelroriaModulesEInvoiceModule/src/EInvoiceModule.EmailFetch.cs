@@ -432,14 +432,14 @@ namespace Welroria.Modules.EInvoiceModule
             try
             {
                 // A non-null answer is returned as the taxpayer's alias data.
-                var result1 = SelfService.CariAliasSorgula(cariAliasGetir.VKN);
-                if (result1 != null)
+                var aliasInfo = SelfService.CariAliasSorgula(cariAliasGetir.VKN);
+                if (aliasInfo != null)
                 {
-                    result.CariBilgi = result1;
+                    result.CariBilgi = aliasInfo;
                 }
                 else
                 {
-                    result.HataMesaj = result1.CariUnvan;
+                    result.HataMesaj = aliasInfo.CariUnvan;
                 }
 
             }
