@@ -493,7 +493,7 @@ namespace Welroria.Modules.EInvoiceModule
                                                             // debit amount.
                                                             if (odemeCari != null && odemeCari.ToLower().StartsWith("stopaj") && odemeCari.ToLower().Contains("a.ş") == false && odemeCari.ToLower().Contains("şirket") == false && odemeCari.ToLower().Contains("şti") == false)
                                                             {
-                                                                invoice.Header.StopajKesintisi = Translate.ToTotal((object)(odeme.Ana_Alacak > 0 ? odeme.Ana_Alacak : odeme.Ana_Borc));
+                                                                invoice.Header.StopajKesintisi = Translate.ToTotal(odeme.Ana_Alacak > 0 ? odeme.Ana_Alacak : odeme.Ana_Borc);
                                                             }
                                                             if (odemeCari != null && Translate.ToEnglish(odemeCari).ToLower().StartsWith("bagkur") && odemeCari.ToLower().Contains("a.ş") == false && odemeCari.ToLower().Contains("şirket") == false && odemeCari.ToLower().Contains("şti") == false)
                                                             {
