@@ -157,9 +157,9 @@ namespace Welroria.Modules.EntegraModule
                     request.AddParameter("application/json", Json, ParameterType.RequestBody);
                 }
                 response = restClient.Execute(request);
-                var text = Newtonsoft.Json.Linq.JObject.Parse(response.Content);
+                var responseJson = Newtonsoft.Json.Linq.JObject.Parse(response.Content);
                 string sonuc = "";
-                var token = text["BaglantiBilgileriResult"];
+                var token = responseJson["BaglantiBilgileriResult"];
                 if (token == null)
                 {
                     sonuc = response.Content;
@@ -217,9 +217,9 @@ namespace Welroria.Modules.EntegraModule
                 using (var reader = new StreamReader(response.GetResponseStream()))
                 {
                     Json = reader.ReadToEnd();
-                    var text = Newtonsoft.Json.Linq.JObject.Parse(Json);
+                    var responseJson = Newtonsoft.Json.Linq.JObject.Parse(Json);
                     string sonuc = "";
-                    var token = text["BaglantiBilgileriResult"];
+                    var token = responseJson["BaglantiBilgileriResult"];
                     if (token == null)
                     {
                         // The body is treated as a JSON string holding JSON. Outer quotes are
