@@ -23,8 +23,8 @@ namespace Welroria.Modules.ExportModule
         /// </summary>
         QGetExportModule GetExportModule()
         {
-            var result1 = AddonService.ImportExportModule.Select(x => x.Name).ToList();
-            var result = AddonService.OptionsView.OpenDynamicOptions(result1);
+            var moduleNames = AddonService.ImportExportModule.Select(x => x.Name).ToList();
+            var result = AddonService.OptionsView.OpenDynamicOptions(moduleNames);
             if (result != null && result.Contains("ESC"))
                 return new QGetExportModule() { Exiting=true };
 
