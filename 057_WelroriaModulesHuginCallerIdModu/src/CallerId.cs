@@ -76,8 +76,8 @@ namespace Welroria.Modules.HuginCallerIdModule
                     {
                         // Takes the fourth space-separated field as the number; fewer than four
                         // fields throws and is logged.
-                        string[] arr = str.Split(' ');
-                        string telnumber = arr[3];
+                        string[] fields = str.Split(' ');
+                        string telnumber = fields[3];
 
                         if (telnumber != null && telnumber.Length > 0)
                         {
