@@ -9,18 +9,18 @@ namespace Welroria.Modules.IngenicoModule
     /// </summary>
     class GMP_Tools
     {
-        public static string SetEncoding(byte[] arr)
+        public static string SetEncoding(byte[] bytes)
         {
             // Decodes as ISO-8859-9. The whole array is decoded, so trailing 0 bytes become
             // '\0' characters.
-            return Encoding.GetEncoding("iso-8859-9").GetString(arr);
+            return Encoding.GetEncoding("iso-8859-9").GetString(bytes);
         }
 
-        public static string SetEncoding(byte[] arr,int index,int len)
+        public static string SetEncoding(byte[] bytes,int index,int len)
         {
             // Decodes only the given slice as ISO-8859-9. Here byte 128 is not read as '€', unlike
             // in GetStringFromBytes.
-            return Encoding.GetEncoding("iso-8859-9").GetString(arr,index,len);
+            return Encoding.GetEncoding("iso-8859-9").GetString(bytes,index,len);
         }
 
         public static byte[] GetBytesFromString(string str)
