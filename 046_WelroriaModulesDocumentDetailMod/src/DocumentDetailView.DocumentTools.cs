@@ -515,7 +515,7 @@ namespace Welroria.Modules.DocumentDetailModule
                 DocumentDetail selectedRow = item.DataBoundItem as DocumentDetail;
                 // Only count documents (type 9) whose type text does not contain "KESİNLEŞMEMİŞ"
                 // are finalised again.
-                if (selectedRow.DocumentTypeId == 9 && !selectedRow.DocumentType.Contains("KESİNLEŞMEMİŞ"))
+                if (selectedRow.DocumentTypeId == (int)EVRAK_TURLERI.Sayım && !selectedRow.DocumentType.Contains("KESİNLEŞMEMİŞ"))
                 {
                     list.Add(new QSayimKesinlestir()
                     {
@@ -713,7 +713,7 @@ namespace Welroria.Modules.DocumentDetailModule
             }
             // Finalising a count again is offered only when the selected document is a count (type
             // 9).
-            sAYIMTARİHİNEGÖRESONUÇLARIKESİNLEŞTİRToolStripMenuItem.Visible = SelectedDocument.DocumentTypeId == 9;
+            sAYIMTARİHİNEGÖRESONUÇLARIKESİNLEŞTİRToolStripMenuItem.Visible = SelectedDocument.DocumentTypeId == (int)EVRAK_TURLERI.Sayım;
 
         }
 
