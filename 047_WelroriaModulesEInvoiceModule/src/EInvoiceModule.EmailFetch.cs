@@ -1,4 +1,5 @@
 using Welroria.Business.Data;
+using Welroria.Business.Types;
 using Welroria.Domain.Model;
 using Welroria.Infrastructure.Data.Model;
 using Welroria.Infrastructure.Data.Model.Cari;
@@ -67,12 +68,12 @@ namespace Welroria.Modules.EInvoiceModule
                                     invoiceHtmlResponse = GetEInvoiceHtml(new QEInvoiceDetailQuery
                                     {
                                         FaturaSenaryo =
-                                            EvrakBilgi.Evrak_Tipi == 19
+                                            EvrakBilgi.Evrak_Tipi == (int)EVRAK_TURLERI.MUSTAHSIL
                                                 ? EEInvoiceSenaryoType.EARSIVFATURA
                                                 : EEInvoiceSenaryoType.EINVOICE,
                                         DocumentId = EvrakBilgi.Id,
                                         InvoiceAuth = auth,
-                                        InvoicePrintType = EvrakBilgi.EFatura_Turu == 1 ? EInvoicePrintType.HTML : EInvoicePrintType.XML,
+                                        InvoicePrintType = EvrakBilgi.EFatura_Turu == (int)EInvoicePrintType.EArsiv ? EInvoicePrintType.HTML : EInvoicePrintType.XML,
                                         UniqueId = EvrakBilgi.EFatura_Guid
                                     });
 
@@ -104,7 +105,7 @@ namespace Welroria.Modules.EInvoiceModule
                                             // EFatura_Turu 2 is labelled e-Fatura, and every other
                                             // value, including 1, is labelled e-Arşiv. The label
                                             // appears in both the body and the subject.
-                                            string faturaTuru = EvrakBilgi.EFatura_Turu == 2
+                                            string faturaTuru = EvrakBilgi.EFatura_Turu == (int)EInvoicePrintType.EFatura
                                                 ? "e-Fatura"
                                                 : "e-Arşiv";
                                             // Placeholders in the resource template are replaced

@@ -539,7 +539,7 @@ namespace Welroria.Modules.EInvoiceModule
                                         evrak.EFatura_Onay_Kullanici_Id = AppServices.CurrentLoggedInUser.Id;
                                         evrak.EFatura_Onay_Tarih = DateTime.Now;
                                         evrak.EFatura_Onay_Terminal = LocalSettings.Terminal.TerminalId;
-                                        evrak.EFatura_Turu = 2;
+                                        evrak.EFatura_Turu = (int)EInvoicePrintType.EFatura;
                                         ws.Refresh(evrak);
                                         ws.CommitChanges();
                                         FaturaDurumuSorgula(new QEFaturaDurumuSorgula
