@@ -371,8 +371,7 @@ namespace Welroria.Modules.HuginV2Module
         }
         CPResponse OpenDrawer()
         {
-            CPResponse response = new CPResponse(TaxConnection.Printer.OpenDrawer());
-            return response;
+            return new CPResponse(TaxConnection.Printer.OpenDrawer());
 
         }
         void ClearError()
