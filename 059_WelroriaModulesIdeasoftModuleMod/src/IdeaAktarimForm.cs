@@ -244,8 +244,7 @@ namespace Welroria.Modules.IdeasoftModule.Model
                     }
 
 
-                    var cs = JsonConvert.DeserializeObject<T>(json);
-                    return cs;
+                    return JsonConvert.DeserializeObject<T>(json);
                 }
             }
             catch (Exception ex)
