@@ -40,8 +40,8 @@ namespace Welroria.Modules.DocumentDetailModule
             {
                 Wait.Show();
                 Wait.Total = sayac;
-                int s1 = 0;
-                int s2 = 0;
+                int cancelledCount = 0;
+                int failedCount = 0;
 
                 foreach (var item in metroDocumentDetail.SelectedRows)
                 {
@@ -67,10 +67,10 @@ namespace Welroria.Modules.DocumentDetailModule
                         }
                         else
                         {
-                            // In a multi-row run every row adds to either s1 or s2, so s1 + s2
-                            // always equals sayac. For example, 5 rows with 3 cancelled give s1 =
-                            // 3 and s2 = 2.
-                            s1++;
+                            // In a multi-row run every row adds to either cancelledCount or failedCount, so
+                            // cancelledCount + failedCount always equals sayac. For example, 5 rows with 3
+                            // cancelled give cancelledCount = 3 and failedCount = 2.
+                            cancelledCount++;
                         }
                     }
                     else if (sayac == 1 && cevap.Mesaj != null && cevap.Mesaj.Length > 0)
@@ -85,7 +85,7 @@ namespace Welroria.Modules.DocumentDetailModule
                         }
                         else
                         {
-                            s2++;
+                            failedCount++;
                         }
                     }
                     Wait.Line++;
@@ -97,15 +97,15 @@ namespace Welroria.Modules.DocumentDetailModule
                 {
                     Refresh();
                     message = "";
-                    if (s1 > 0)
+                    if (cancelledCount > 0)
                     {
-                        message = string.Format("{0} adet evrakı başarıyla iptal edildi.", s1);
+                        message = string.Format("{0} adet evrakı başarıyla iptal edildi.", cancelledCount);
                     }
-                    if (s2 > 0)
+                    if (failedCount > 0)
                     {
                         // Appended with no separator, so both counts appear together when some
                         // rows succeeded and some failed.
-                        message += string.Format("{0} adet evrakı iptal edemedi.", s2);
+                        message += string.Format("{0} adet evrakı iptal edemedi.", failedCount);
                     }
 
                     WelroriaMessage.Show(this, message);

@@ -235,16 +235,16 @@ namespace Welroria.Modules.DocumentDetailModule
             if (sender is System.Windows.Forms.ToolStripMenuItem)
                 sentKeys = ((System.Windows.Forms.ToolStripMenuItem)sender).Tag.ToString();
 
-            KeyEventArgs e2 = new KeyEventArgs((Keys)kc.ConvertFromString(sentKeys));
+            KeyEventArgs keyArgs = new KeyEventArgs((Keys)kc.ConvertFromString(sentKeys));
 
             // F2 clears the date type before the key handler runs, so that handler works without a
             // date filter.
-            if (e2.KeyData == Keys.F2)
+            if (keyArgs.KeyData == Keys.F2)
             {
                 property.DateType = null;
             }
 
-            Screen_KeyDown(this, e2);
+            Screen_KeyDown(this, keyArgs);
         }
         /// <summary>
         /// Returns true, after warning the user, when a field whose column is hidden was changed by
