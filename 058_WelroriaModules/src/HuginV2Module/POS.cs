@@ -564,8 +564,8 @@ namespace Welroria.Modules.HuginV2Module
                 {
                     if (Settings.Default.AutoDrawer)
                     {
-                        CPResponse response2 = OpenDrawer();
-                        if (response2.ErrorCode != 0)
+                        CPResponse drawerResponse = OpenDrawer();
+                        if (drawerResponse.ErrorCode != 0)
                         {
                             string s = Error.Log();
                             Logger.WriteLog(null, "CloseReceipt", s, true);
