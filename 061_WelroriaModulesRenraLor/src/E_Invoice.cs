@@ -864,7 +864,7 @@ namespace Welroria.Modules.RenraLor
                                 {
                                     // DigestValue holds an XML fragment whose child elements carry
                                     // the summary fields.
-                                    var res2 = XElement.Parse(r.DigestValue).Elements();
+                                    var digestElements = XElement.Parse(r.DigestValue).Elements();
 
                                     var evrak = new QGetEInvoice()
                                     {
@@ -876,13 +876,13 @@ namespace Welroria.Modules.RenraLor
                                         UniqueId = r.DocumentId.ToString(),
                                     };
 
-                                    var faturano = res2.Where(a => a.Name.LocalName == "InvoiceNumber").Select(a => a.Value).FirstOrDefault();
-                                    DateTime faturatarihi = Convert.ToDateTime(res2.Where(a => a.Name.LocalName == "IssueDate").Select(a => a.Value).FirstOrDefault());
-                                    var faturaSenaryo = res2.Where(a => a.Name.LocalName == "Profile").Select(a => a.Value).FirstOrDefault();
-                                    var faturaTipi = res2.Where(a => a.Name.LocalName == "InvType").Select(a => a.Value).FirstOrDefault();
-                                    double faturavergitoplami = Convert.ToDouble(res2.Where(a => a.Name.LocalName == "TaxTotal").Select(a => a.Value.Replace(".", ",")).FirstOrDefault());
-                                    double faturatoplam = Convert.ToDouble(res2.Where(a => a.Name.LocalName == "GrossTotal").Select(a => a.Value.Replace(".", ",")).FirstOrDefault());
-                                    var faturakur = res2.Where(a => a.Name.LocalName == "PaymentCurrencyCode").Select(a => a.Value).FirstOrDefault();
+                                    var faturano = digestElements.Where(a => a.Name.LocalName == "InvoiceNumber").Select(a => a.Value).FirstOrDefault();
+                                    DateTime faturatarihi = Convert.ToDateTime(digestElements.Where(a => a.Name.LocalName == "IssueDate").Select(a => a.Value).FirstOrDefault());
+                                    var faturaSenaryo = digestElements.Where(a => a.Name.LocalName == "Profile").Select(a => a.Value).FirstOrDefault();
+                                    var faturaTipi = digestElements.Where(a => a.Name.LocalName == "InvType").Select(a => a.Value).FirstOrDefault();
+                                    double faturavergitoplami = Convert.ToDouble(digestElements.Where(a => a.Name.LocalName == "TaxTotal").Select(a => a.Value.Replace(".", ",")).FirstOrDefault());
+                                    double faturatoplam = Convert.ToDouble(digestElements.Where(a => a.Name.LocalName == "GrossTotal").Select(a => a.Value.Replace(".", ",")).FirstOrDefault());
+                                    var faturakur = digestElements.Where(a => a.Name.LocalName == "PaymentCurrencyCode").Select(a => a.Value).FirstOrDefault();
                                     evrak.FaturaDovizTuru = faturakur;
                                     evrak.FaturaToplam = faturatoplam;
                                     evrak.VergiToplami = faturavergitoplami;
