@@ -224,7 +224,7 @@ namespace Welroria.Modules.DocumentDetailModule
             List<QHREvrak> evraklar = documents.Where(r => r.DocumentTypeId == (int)EVRAK_TURLERI.EVRAK_HIZLI_SATIS).Select(a => new QHREvrak()
             {
                 Kullanici_Id = a.Kullanici_Id,
-                FisNo = (int)a.DocumentId,
+                FisNo = a.DocumentId,
                 Odeme = Report.Payments.Where(s => s.EvrakId == a.DocumentId).Select(r => new QHROdeme()
                 {
                     Nakit = r.Nakit > 0,
