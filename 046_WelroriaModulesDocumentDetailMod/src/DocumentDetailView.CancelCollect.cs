@@ -284,7 +284,7 @@ namespace Welroria.Modules.DocumentDetailModule
                                 // Currencies are looked up for every row, because each selected
                                 // document can belong to a different customer.
                                 int paraBirimId = CARILER.GetirCariParaBirimi(document.CariKodu);
-                                int paraBirimId2 = CARILER.GetirCariParaBirimi(eftCari);
+                                int eftCariParaBirimId = CARILER.GetirCariParaBirimi(eftCari);
                                 QPriceCurrency gecerliParaBirim = PARA_BIRIMI.GetMainCurrency;
                                 int aktarilacakParaBirimi = 0;
                                 double myKur = 0;
@@ -294,19 +294,19 @@ namespace Welroria.Modules.DocumentDetailModule
                                 // Otherwise it is the bank account's currency. For example, a USD
                                 // customer paid through a main-currency bank gives USD, and a
                                 // main-currency customer paid through a EUR bank gives EUR.
-                                if (paraBirimId != paraBirimId2 && paraBirimId != gecerliParaBirim.Id)
+                                if (paraBirimId != eftCariParaBirimId && paraBirimId != gecerliParaBirim.Id)
                                 {
                                     aktarilacakParaBirimi = paraBirimId;
                                 }
                                 else
                                 {
-                                    aktarilacakParaBirimi = paraBirimId2;
+                                    aktarilacakParaBirimi = eftCariParaBirimId;
                                 }
 
                                 // A rate is asked for unless both customers use the main currency.
                                 // If the rate screen is cancelled, or the currency record is not
                                 // found, myKur stays 0 and is passed on as 0.
-                                if (paraBirimId != paraBirimId2 || paraBirimId != gecerliParaBirim.Id || paraBirimId2 != gecerliParaBirim.Id)
+                                if (paraBirimId != eftCariParaBirimId || paraBirimId != gecerliParaBirim.Id || eftCariParaBirimId != gecerliParaBirim.Id)
                                 {
                                     TBL_PARA_BIRIMI pb = PARA_BIRIMI.Read(aktarilacakParaBirimi);
                                     if (pb != null)

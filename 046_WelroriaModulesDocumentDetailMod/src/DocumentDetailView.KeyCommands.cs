@@ -271,7 +271,7 @@ namespace Welroria.Modules.DocumentDetailModule
 
                 #region Ürün
 
-                List<int> columnsdata2 = new List<int>();
+                List<int> productColumnsdata = new List<int>();
 
                 isayac = 0;
                 foreach (DataGridViewColumn c in metroProductDetail.Columns)
@@ -289,7 +289,7 @@ namespace Welroria.Modules.DocumentDetailModule
                             table.Columns.Add("Ürün " + c.HeaderText, c.ValueType);
                         }
                         pc++;
-                        columnsdata2.Add(isayac);
+                        productColumnsdata.Add(isayac);
                     }
                     isayac++;
                 }
@@ -332,35 +332,35 @@ namespace Welroria.Modules.DocumentDetailModule
                     // This reload must follow making the row current. Otherwise the product rows
                     // written next would belong to the previously selected document.
                     Grid_CellClick(this, null);
-                    int cc2 = 0;
+                    int productRowIndex = 0;
                     foreach (DataGridViewRow rw2 in metroProductDetail.Rows)
                     {
-                        metroProductDetail.Rows[cc2].Selected = true;
-                        metroProductDetail.CurrentCell = metroProductDetail.Rows[cc2].Cells[0];
+                        metroProductDetail.Rows[productRowIndex].Selected = true;
+                        metroProductDetail.CurrentCell = metroProductDetail.Rows[productRowIndex].Cells[0];
                         // Entering the row is simulated so that SelectedProduct follows this
                         // product line before its serials are read.
                         metroProductDetail_RowEnter(this, null);
 
                         try
                         {
-                            DataRow row2 = table.NewRow();
-                            row2.BeginEdit();
+                            DataRow productRow = table.NewRow();
+                            productRow.BeginEdit();
                             isayac2 = 0;
                             sayac = ic;
                             for (int i = ic; i < ic + pc; i++)
                             {
                                 int k = i - ic;
-                                if (metroProductDetail.Columns[columnsdata2[k]].Visible)
+                                if (metroProductDetail.Columns[productColumnsdata[k]].Visible)
                                 {
                                     // Empty double and Int32 cells are written as zero so that the
                                     // typed table columns receive a value of the right type.
-                                    if (metroProductDetail.Columns[columnsdata2[k]].ValueType == typeof(double))
-                                    { row2[sayac] = rw2.Cells[columnsdata2[k]].Value ?? 0d; }
-                                    else if (metroProductDetail.Columns[columnsdata2[k]].ValueType == typeof(Int32))
-                                    { row2[sayac] = rw2.Cells[columnsdata2[k]].Value ?? 0; }
+                                    if (metroProductDetail.Columns[productColumnsdata[k]].ValueType == typeof(double))
+                                    { productRow[sayac] = rw2.Cells[productColumnsdata[k]].Value ?? 0d; }
+                                    else if (metroProductDetail.Columns[productColumnsdata[k]].ValueType == typeof(Int32))
+                                    { productRow[sayac] = rw2.Cells[productColumnsdata[k]].Value ?? 0; }
                                     else
                                     {
-                                        row2[sayac] = rw2.Cells[columnsdata2[k]].Value;
+                                        productRow[sayac] = rw2.Cells[productColumnsdata[k]].Value;
                                     }
                                     sayac++;
                                 }
@@ -378,14 +378,14 @@ namespace Welroria.Modules.DocumentDetailModule
                                 }
                                 if (serisayilari.EndsWith(","))
                                     serisayilari = serisayilari.Substring(0, serisayilari.Length - 1);
-                                row2[table.Columns.Count - 1] = serisayilari;
+                                productRow[table.Columns.Count - 1] = serisayilari;
                             }
 
-                            row2.EndEdit();
-                            table.Rows.Add(row2);
+                            productRow.EndEdit();
+                            table.Rows.Add(productRow);
                         }
                         catch { }
-                        cc2++;
+                        productRowIndex++;
                     }
 
                     #endregion Ürünler
@@ -627,23 +627,23 @@ namespace Welroria.Modules.DocumentDetailModule
                         ShippingDate = SelectedDocument.SendDate ?? DateTime.Now,
                         SorumlulukMerkezleri = sorumlulukmerkezleri
                     };
-                    QInvoice invoice2 = faturaview.OpenInvoiceModule(invoice);
-                    if (invoice2 != null)
+                    QInvoice editedInvoice = faturaview.OpenInvoiceModule(invoice);
+                    if (editedInvoice != null)
                     {
                         // The edit is aborted before anything is saved when a changed field is
                         // disabled for editing. The checks stop at the first blocked field.
-                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description, invoice2.InvoiceDescriptionChanged)) return;
-                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description2, invoice2.InvoiceDescription1Changed)) return;
-                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description3, invoice2.InvoiceDescription2Changed)) return;
-                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description4, invoice2.InvoiceDescription3Changed)) return;
-                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description5, invoice2.InvoiceDescription4Changed)) return;
-                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description6, invoice2.InvoiceDescription5Changed)) return;
-                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description7, invoice2.InvoiceDescription6Changed)) return;
-                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description8, invoice2.InvoiceDescription7Changed)) return;
-                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description9, invoice2.InvoiceDescription8Changed)) return;
-                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Kargo, invoice2.KargoDegistirildi)) return;
-                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_KargoTakipNumarasi, invoice2.KargoNumarasiDegistirildi)) return;
-                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_TeslimCariAdi, invoice2.TeslimatCari_Degistirildi)) return;
+                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description, editedInvoice.InvoiceDescriptionChanged)) return;
+                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description2, editedInvoice.InvoiceDescription1Changed)) return;
+                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description3, editedInvoice.InvoiceDescription2Changed)) return;
+                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description4, editedInvoice.InvoiceDescription3Changed)) return;
+                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description5, editedInvoice.InvoiceDescription4Changed)) return;
+                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description6, editedInvoice.InvoiceDescription5Changed)) return;
+                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description7, editedInvoice.InvoiceDescription6Changed)) return;
+                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description8, editedInvoice.InvoiceDescription7Changed)) return;
+                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Description9, editedInvoice.InvoiceDescription8Changed)) return;
+                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_Kargo, editedInvoice.KargoDegistirildi)) return;
+                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_KargoTakipNumarasi, editedInvoice.KargoNumarasiDegistirildi)) return;
+                        if (EvrakAciklamaAlanDevreDisi(Resources.Sepet_DocumentDetail_TeslimCariAdi, editedInvoice.TeslimatCari_Degistirildi)) return;
 
                         // The edited values are applied to every selected row. A failure message
                         // is prefixed with the current document's id, not the id of the row that
@@ -653,7 +653,7 @@ namespace Welroria.Modules.DocumentDetailModule
                             foreach (DataGridViewRow r1 in metroDocumentDetail.SelectedRows)
                             {
                                 DocumentDetail detail = (r1.DataBoundItem as DocumentDetail);
-                                QDocumentEditResponse response = EVRAK.EvrakBilgiDuzenle(detail.DocumentId, invoice2);
+                                QDocumentEditResponse response = EVRAK.EvrakBilgiDuzenle(detail.DocumentId, editedInvoice);
                                 if (!response.Basarili)
                                     WelroriaMessage.Show(this, SelectedDocument.DocumentId.ToString() + " : " + response.Mesaj);
                             }
@@ -661,7 +661,7 @@ namespace Welroria.Modules.DocumentDetailModule
                         }
                         else
                         {
-                            QDocumentEditResponse response = EVRAK.EvrakBilgiDuzenle(SelectedDocument.DocumentId, invoice2);
+                            QDocumentEditResponse response = EVRAK.EvrakBilgiDuzenle(SelectedDocument.DocumentId, editedInvoice);
                             if (response.Basarili)
                                 this.Refresh();
                             else

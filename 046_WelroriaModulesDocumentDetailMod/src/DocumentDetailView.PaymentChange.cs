@@ -32,15 +32,15 @@ namespace Welroria.Modules.DocumentDetailModule
             {
                 try
                 {
-                    List<QSafeRegister> kasayaHareketler2 = new List<QSafeRegister>();
+                    List<QSafeRegister> kasayaHareketler = new List<QSafeRegister>();
                     double toplamTutar = SelectedDocument.Total;
                     EVRAK_TURLERI docType = (EVRAK_TURLERI)(SelectedDocument.DocumentTypeId);
                     bool iadeMi = SelectedDocument.Iade == 1;
                     string cariMi = SelectedDocument.Cari;
                     
-                    if (kasayaHareketler2.Count > 0)
+                    if (kasayaHareketler.Count > 0)
                     {
-                        toplamTutar -= kasayaHareketler2.Sum(a => a.Tutar);
+                        toplamTutar -= kasayaHareketler.Sum(a => a.Tutar);
                     }
                     // Branch-scoped registers are projected to the columns used below, so later
                     // lookups by name or Id work on this reduced list only.
@@ -103,15 +103,15 @@ namespace Welroria.Modules.DocumentDetailModule
                     // Foreign-currency cash registers (Kasa_Cinsi 0) are offered as extra tills,
                     // each at the current rate of its currency. Unlike the user's register, they
                     // are not checked for direction.
-                    List<TBL_KASA> bankTable2 = bankTable.Where(a => a.Para_Birimi_Id != PARA_BIRIMI.GetMainCurrency.Id && a.Kasa_Cinsi == 0).ToList();
-                    if (bankTable2.Count > 0)
+                    List<TBL_KASA> foreignCashTables = bankTable.Where(a => a.Para_Birimi_Id != PARA_BIRIMI.GetMainCurrency.Id && a.Kasa_Cinsi == 0).ToList();
+                    if (foreignCashTables.Count > 0)
                     {
                         if (terminalidList.Count > 0)
                         {
-                            bankTable2 = bankTable2.Where(a => terminalidList.Contains(a.Id)).ToList();
+                            foreignCashTables = foreignCashTables.Where(a => terminalidList.Contains(a.Id)).ToList();
                         }
 
-                        IEnumerable<QCashSafe> digerlerList = from a in bankTable2
+                        IEnumerable<QCashSafe> digerlerList = from a in foreignCashTables
                                                               select new QCashSafe()
                                                               {
                                                                   CurrencySembol = Doviz.Where(s => s.Id == a.Para_Birimi_Id).Select(s => s.ParaBirimSembol).FirstOrDefault(),
@@ -213,7 +213,7 @@ namespace Welroria.Modules.DocumentDetailModule
                             // the chosen register. No match gives 0, which is stored as no
                             // instalment.
                             int taksitId = pay.Taksit != null ? Taksitler.Where(r => r.Taksit_Adi.ToLower() == pay.Taksit.ToLower() && r.Kasa_Id == payTable.Id).Select(r => r.Id).FirstOrDefault() : 0;
-                            kasayaHareketler2.Add(new QSafeRegister
+                            kasayaHareketler.Add(new QSafeRegister
                             {
                                 Aciklama = pay.Description,
                                 YazarkasaKrediSira = payTable.YazarkasaKrediSira,
@@ -231,7 +231,7 @@ namespace Welroria.Modules.DocumentDetailModule
                         {
                             // Transfers are stored with payment type 1 and rate 1, regardless of
                             // currency.
-                            kasayaHareketler2.Add(new QSafeRegister
+                            kasayaHareketler.Add(new QSafeRegister
                             {
                                 Aciklama = pay.Description,
                                 SafeCurrency= new QPriceCurrency { Para_Birimi_Kur=1 },
@@ -245,7 +245,7 @@ namespace Welroria.Modules.DocumentDetailModule
                         }
                         else
                         { 
-                            kasayaHareketler2.Add(new QSafeRegister
+                            kasayaHareketler.Add(new QSafeRegister
                             {
                                 Aciklama = pay.Description,
                                 SafeCurrency = new QPriceCurrency { Para_Birimi_Kur = 1 },
@@ -264,7 +264,7 @@ namespace Welroria.Modules.DocumentDetailModule
                     {
                         Urunler = new List<QProduct>(),
                         Evrak_Id = SelectedDocument.DocumentId,
-                        Payments = kasayaHareketler2
+                        Payments = kasayaHareketler
                     });
 
                     // A null message means success; any text is shown after the failure notice.
