@@ -215,7 +215,7 @@ namespace Welroria.Modules.EInvoiceModule
                                             // with the invoice's main-unit quantity and committed
                                             // right away. This write stays even if the import
                                             // fails later.
-                                            if (productUnitItem.Payda != (double)ieq.AnaBirimMiktar)
+                                            if (productUnitItem.Payda != ieq.AnaBirimMiktar)
                                             {
                                                 productUnitItem.Payda = anaMiktar;
                                                 ws.Refresh(productUnitItem);
