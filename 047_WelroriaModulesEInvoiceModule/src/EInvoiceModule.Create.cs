@@ -1071,7 +1071,7 @@ namespace Welroria.Modules.EInvoiceModule
                                                                         }
                                                                         if (customer.FaturaTipi == EInvoicePrintType.PrintedEInvoice)
                                                                         {
-                                                                            var lastFatura1 = 0;
+                                                                            var lastFaturaNo = 0;
                                                                             var isIrsaliye = evrak.Evrak_Tipi == (int)EVRAK_TURLERI.CIKIS_IRSALIYE;
                                                                             var seri = (isIrsaliye ? eIrsaliyeSeri : eFaturaSeri).Split('-');
                                                                             // The e-invoice counter advances only if the first
@@ -1080,11 +1080,11 @@ namespace Welroria.Modules.EInvoiceModule
                                                                             // service built from another series therefore leaves
                                                                             // the local counter unchanged. The archive and
                                                                             // producer-receipt branch above has no such check.
-                                                                            if (seri.Length > 1 && seri[0] == invoiceResult.FaturaNo.Substring(0, 3) && int.TryParse(seri[1], out lastFatura1))
+                                                                            if (seri.Length > 1 && seri[0] == invoiceResult.FaturaNo.Substring(0, 3) && int.TryParse(seri[1], out lastFaturaNo))
                                                                             {
                                                                                 if (isTerminalBaseseFatura && isIrsaliye == false)
                                                                                 {
-                                                                                    terminal.eFaturaSeriSira = seri[0] + "-" + (lastFatura1 + 1);
+                                                                                    terminal.eFaturaSeriSira = seri[0] + "-" + (lastFaturaNo + 1);
                                                                                     var wstx = WorkspaceFactory.Create();
                                                                                     wstx.Refresh(terminal);
                                                                                     if (wstx.CommitChanges() == false)
@@ -1096,11 +1096,11 @@ namespace Welroria.Modules.EInvoiceModule
                                                                                 {
                                                                                     if (isIrsaliye)
                                                                                     {
-                                                                                        AppServices.ParametreService.EIrsaliyeNo = seri[0] + "-" + (lastFatura1 + 1);
+                                                                                        AppServices.ParametreService.EIrsaliyeNo = seri[0] + "-" + (lastFaturaNo + 1);
                                                                                     }
                                                                                     else
                                                                                     {
-                                                                                        AppServices.ParametreService.EFaturaFaturaNo = seri[0] + "-" + (lastFatura1 + 1);
+                                                                                        AppServices.ParametreService.EFaturaFaturaNo = seri[0] + "-" + (lastFaturaNo + 1);
                                                                                     }
                                                                                 }
                                                                             }
@@ -1184,19 +1184,19 @@ namespace Welroria.Modules.EInvoiceModule
                                                         {
                                                             if (isUsePrintedInvoice == false && customer.FaturaTipi == EInvoicePrintType.PaperInvoice)
                                                             {
-                                                                var lastFatura1 = 0;
+                                                                var lastFaturaNo = 0;
                                                                 var seri = (evrak.Evrak_Tipi == (int)EVRAK_TURLERI.MUSTAHSIL ? eMustahsilSeri : eArsivSeri).Split('-');
-                                                                if (seri.Length > 1 && int.TryParse(seri[1], out lastFatura1))
+                                                                if (seri.Length > 1 && int.TryParse(seri[1], out lastFaturaNo))
                                                                 {
                                                                     if (isTerminalBaseseFatura)
                                                                     {
                                                                         if (evrak.Evrak_Tipi == (int)EVRAK_TURLERI.MUSTAHSIL)
                                                                         {
-                                                                            terminal.eMustahsilSeriSira = seri[0] + "-" + (lastFatura1 + 1);
+                                                                            terminal.eMustahsilSeriSira = seri[0] + "-" + (lastFaturaNo + 1);
                                                                         }
                                                                         else
                                                                         {
-                                                                            terminal.eArsivFaturaSeriSira = seri[0] + "-" + (lastFatura1 + 1);
+                                                                            terminal.eArsivFaturaSeriSira = seri[0] + "-" + (lastFaturaNo + 1);
                                                                         }
                                                                         var wstx = WorkspaceFactory.Create();
                                                                         wstx.Refresh(terminal);
@@ -1209,25 +1209,25 @@ namespace Welroria.Modules.EInvoiceModule
                                                                     {
                                                                         if (evrak.Evrak_Tipi == (int)EVRAK_TURLERI.MUSTAHSIL)
                                                                         {
-                                                                            AppServices.ParametreService.EMustahsilFaturaNo = seri[0] + "-" + (lastFatura1 + 1);
+                                                                            AppServices.ParametreService.EMustahsilFaturaNo = seri[0] + "-" + (lastFaturaNo + 1);
                                                                         }
                                                                         else
                                                                         {
-                                                                            AppServices.ParametreService.EArsivFaturaNo = seri[0] + "-" + (lastFatura1 + 1);
+                                                                            AppServices.ParametreService.EArsivFaturaNo = seri[0] + "-" + (lastFaturaNo + 1);
                                                                         }
                                                                     }
                                                                 }
                                                             }
                                                             if (isUsePrintedInvoice == false && customer.FaturaTipi == EInvoicePrintType.PrintedEInvoice)
                                                             {
-                                                                var lastFatura1 = 0;
+                                                                var lastFaturaNo = 0;
                                                                 var isIrsaliye = evrak.Evrak_Tipi == (int)EVRAK_TURLERI.CIKIS_IRSALIYE;
                                                                 var seri = (isIrsaliye ? eIrsaliyeSeri : eFaturaSeri).Split('-');
-                                                                if (seri.Length > 1 && int.TryParse(seri[1], out lastFatura1))
+                                                                if (seri.Length > 1 && int.TryParse(seri[1], out lastFaturaNo))
                                                                 {
                                                                     if (isTerminalBaseseFatura && isIrsaliye == false)
                                                                     {
-                                                                        terminal.eFaturaSeriSira = seri[0] + "-" + (lastFatura1 + 1);
+                                                                        terminal.eFaturaSeriSira = seri[0] + "-" + (lastFaturaNo + 1);
                                                                         var wstx = WorkspaceFactory.Create();
                                                                         wstx.Refresh(terminal);
                                                                         if (wstx.CommitChanges() == false)
@@ -1239,11 +1239,11 @@ namespace Welroria.Modules.EInvoiceModule
                                                                     {
                                                                         if (isIrsaliye)
                                                                         {
-                                                                            AppServices.ParametreService.EIrsaliyeNo = seri[0] + "-" + (lastFatura1 + 1);
+                                                                            AppServices.ParametreService.EIrsaliyeNo = seri[0] + "-" + (lastFaturaNo + 1);
                                                                         }
                                                                         else
                                                                         {
-                                                                            AppServices.ParametreService.EFaturaFaturaNo = seri[0] + "-" + (lastFatura1 + 1);
+                                                                            AppServices.ParametreService.EFaturaFaturaNo = seri[0] + "-" + (lastFaturaNo + 1);
                                                                         }
                                                                     }
                                                                 }
