@@ -371,8 +371,7 @@ namespace Welroria.Modules.HuginV2Module
         }
         CPResponse OpenDrawer()
         {
-            CPResponse response = new CPResponse(TaxConnection.Printer.OpenDrawer());
-            return response;
+            return new CPResponse(TaxConnection.Printer.OpenDrawer());
 
         }
         void ClearError()
@@ -565,8 +564,8 @@ namespace Welroria.Modules.HuginV2Module
                 {
                     if (Settings.Default.AutoDrawer)
                     {
-                        CPResponse response2 = OpenDrawer();
-                        if (response2.ErrorCode != 0)
+                        CPResponse drawerResponse = OpenDrawer();
+                        if (drawerResponse.ErrorCode != 0)
                         {
                             string s = Error.Log();
                             Logger.WriteLog(null, "CloseReceipt", s, true);

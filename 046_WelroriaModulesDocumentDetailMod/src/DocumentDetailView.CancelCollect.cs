@@ -40,8 +40,8 @@ namespace Welroria.Modules.DocumentDetailModule
             {
                 Wait.Show();
                 Wait.Total = sayac;
-                int s1 = 0;
-                int s2 = 0;
+                int cancelledCount = 0;
+                int failedCount = 0;
 
                 foreach (var item in metroDocumentDetail.SelectedRows)
                 {
@@ -67,10 +67,10 @@ namespace Welroria.Modules.DocumentDetailModule
                         }
                         else
                         {
-                            // In a multi-row run every row adds to either s1 or s2, so s1 + s2
-                            // always equals sayac. For example, 5 rows with 3 cancelled give s1 =
-                            // 3 and s2 = 2.
-                            s1++;
+                            // In a multi-row run every row adds to either cancelledCount or failedCount, so
+                            // cancelledCount + failedCount always equals sayac. For example, 5 rows with 3
+                            // cancelled give cancelledCount = 3 and failedCount = 2.
+                            cancelledCount++;
                         }
                     }
                     else if (sayac == 1 && cevap.Mesaj != null && cevap.Mesaj.Length > 0)
@@ -85,7 +85,7 @@ namespace Welroria.Modules.DocumentDetailModule
                         }
                         else
                         {
-                            s2++;
+                            failedCount++;
                         }
                     }
                     Wait.Line++;
@@ -97,15 +97,15 @@ namespace Welroria.Modules.DocumentDetailModule
                 {
                     Refresh();
                     message = "";
-                    if (s1 > 0)
+                    if (cancelledCount > 0)
                     {
-                        message = string.Format("{0} adet evrakı başarıyla iptal edildi.", s1);
+                        message = string.Format("{0} adet evrakı başarıyla iptal edildi.", cancelledCount);
                     }
-                    if (s2 > 0)
+                    if (failedCount > 0)
                     {
                         // Appended with no separator, so both counts appear together when some
                         // rows succeeded and some failed.
-                        message += string.Format("{0} adet evrakı iptal edemedi.", s2);
+                        message += string.Format("{0} adet evrakı iptal edemedi.", failedCount);
                     }
 
                     WelroriaMessage.Show(this, message);
@@ -131,7 +131,7 @@ namespace Welroria.Modules.DocumentDetailModule
 
                 if (AddonService.PrintReportModule != null)
                 {
-                    QPrintReportResponse arr = AddonService.PrintReportModule.Print(new QPrintReportQuery()
+                    QPrintReportResponse printResponse = AddonService.PrintReportModule.Print(new QPrintReportQuery()
                     {
                         CopyNumber = 1,
                         DesignURL = Environment.CurrentDirectory + "\\Designs\\CariEkstre" + (PermissionService.EkranDizaynYetkisi ? "TEST" : "") + ".repx",
@@ -140,9 +140,9 @@ namespace Welroria.Modules.DocumentDetailModule
                         Tables = new List<DataTable>() { dtFirma, dtEvrak }
                     });
 
-                    if (!arr.Successful)
+                    if (!printResponse.Successful)
                     {
-                        WelroriaMessage.PopUpMessage(arr.ErrorMessage);
+                        WelroriaMessage.PopUpMessage(printResponse.ErrorMessage);
                     }
                 }
 
@@ -284,7 +284,7 @@ namespace Welroria.Modules.DocumentDetailModule
                                 // Currencies are looked up for every row, because each selected
                                 // document can belong to a different customer.
                                 int paraBirimId = CARILER.GetirCariParaBirimi(document.CariKodu);
-                                int paraBirimId2 = CARILER.GetirCariParaBirimi(eftCari);
+                                int eftCariParaBirimId = CARILER.GetirCariParaBirimi(eftCari);
                                 QPriceCurrency gecerliParaBirim = PARA_BIRIMI.GetMainCurrency;
                                 int aktarilacakParaBirimi = 0;
                                 double myKur = 0;
@@ -294,19 +294,19 @@ namespace Welroria.Modules.DocumentDetailModule
                                 // Otherwise it is the bank account's currency. For example, a USD
                                 // customer paid through a main-currency bank gives USD, and a
                                 // main-currency customer paid through a EUR bank gives EUR.
-                                if (paraBirimId != paraBirimId2 && paraBirimId != gecerliParaBirim.Id)
+                                if (paraBirimId != eftCariParaBirimId && paraBirimId != gecerliParaBirim.Id)
                                 {
                                     aktarilacakParaBirimi = paraBirimId;
                                 }
                                 else
                                 {
-                                    aktarilacakParaBirimi = paraBirimId2;
+                                    aktarilacakParaBirimi = eftCariParaBirimId;
                                 }
 
                                 // A rate is asked for unless both customers use the main currency.
                                 // If the rate screen is cancelled, or the currency record is not
                                 // found, myKur stays 0 and is passed on as 0.
-                                if (paraBirimId != paraBirimId2 || paraBirimId != gecerliParaBirim.Id || paraBirimId2 != gecerliParaBirim.Id)
+                                if (paraBirimId != eftCariParaBirimId || paraBirimId != gecerliParaBirim.Id || eftCariParaBirimId != gecerliParaBirim.Id)
                                 {
                                     TBL_PARA_BIRIMI pb = PARA_BIRIMI.Read(aktarilacakParaBirimi);
                                     if (pb != null)
@@ -402,7 +402,7 @@ namespace Welroria.Modules.DocumentDetailModule
 
             if (AddonService.PrintReportModule != null)
             {
-                QPrintReportResponse arr = AddonService.PrintReportModule.Print(new QPrintReportQuery()
+                QPrintReportResponse printResponse = AddonService.PrintReportModule.Print(new QPrintReportQuery()
                 {
                     CopyNumber = 1,
                     DesignURL = Environment.CurrentDirectory + "\\Designs\\Reports\\RotaSonu" + (PermissionService.EkranDizaynYetkisi ? "TEST" : "") + ".repx",
@@ -411,9 +411,9 @@ namespace Welroria.Modules.DocumentDetailModule
                     Tables = new List<DataTable>() { dtFirma, dtEvrak }
                 });
 
-                if (!arr.Successful)
+                if (!printResponse.Successful)
                 {
-                    WelroriaMessage.PopUpMessage(arr.ErrorMessage);
+                    WelroriaMessage.PopUpMessage(printResponse.ErrorMessage);
                 }
             }
             else
