@@ -74,7 +74,7 @@ namespace Welroria.Modules.ProductModule
                 // A leading "+" means a markup percentage over cost. With a cost of 50, "+20"
                 // becomes 60. With no cost known, the text stays as typed and focus moves to the
                 // purchase price.
-                if (((string) satirFiyati.Text).StartsWith("+"))
+                if (satirFiyati.Text.StartsWith("+"))
                 {
                     if (FiyatTest >0)
                     {

@@ -316,7 +316,7 @@ namespace Welroria.Modules.ProductModule
           this.metroSatisFiyat.ShortcutsEnabled = true;
           this.metroSatisFiyat.Size = new System.Drawing.Size(107, 30);
           this.metroSatisFiyat.TabIndex = 4;
-          this.metroSatisFiyat.Tag = (object) "double";
+          this.metroSatisFiyat.Tag = "double";
           this.metroSatisFiyat.Text = "0";
           this.metroSatisFiyat.UseSelectable = true;
           this.metroSatisFiyat.WaterMarkColor = System.Drawing.Color.FromArgb(109, 109, 109);
@@ -330,7 +330,7 @@ namespace Welroria.Modules.ProductModule
           this.metroKaydet.Size = new System.Drawing.Size(184, 30);
           this.metroKaydet.TabIndex = 46;
           this.metroKaydet.TabStop = false;
-          this.metroKaydet.Tag = (object) "";
+          this.metroKaydet.Tag = "";
           this.metroKaydet.Text = "Kaydet";
           this.metroKaydet.UseCustomBackColor = true;
           this.metroKaydet.UseSelectable = true;
