@@ -384,13 +384,13 @@ namespace Welroria.Modules.ProductModule
         {
             if(e.Alt == true && e.KeyCode == Keys.R)
             {
-                var x = PARA_BIRIMI.Read(metroParaBirimi.Text);
+                var paraBirimi = PARA_BIRIMI.Read(metroParaBirimi.Text);
                 // The rate must be positive so the division below cannot divide by zero.
-                if(x.Kur > 0)
+                if(paraBirimi.Kur > 0)
                 {
                     // Alt+R turns the sale price into the selected currency, e.g. 300 at rate 30
                     // becomes 10. This Text change also sets FiyatDegisti.
-                    metroSatisFiyat.Text = (Translate.ToDouble(metroSatisFiyat.Text) / x.Kur).ToString();
+                    metroSatisFiyat.Text = (Translate.ToDouble(metroSatisFiyat.Text) / paraBirimi.Kur).ToString();
                     WelroriaMessage.Show(this, Properties.Resources.Message_IslemBasarili);
                 }
              
@@ -434,8 +434,8 @@ namespace Welroria.Modules.ProductModule
         /// </summary>
         private void txtSatisFiyatKDVHaric_TextChanged(object sender, EventArgs e)
         {
-            var a = ((MetroTextBox)sender);
-            if (TextChangesClosed == true || a.Text.Length == 0 || metroSatisKDV.Text == "")
+            var textBox = ((MetroTextBox)sender);
+            if (TextChangesClosed == true || textBox.Text.Length == 0 || metroSatisKDV.Text == "")
             {
                 return;
             }
@@ -447,7 +447,7 @@ namespace Welroria.Modules.ProductModule
             TextChangesClosed = true;
 
 
-            if (a == metroSatisFiyat)
+            if (textBox == metroSatisFiyat)
             {
                 txtSatisFiyatKDVHaric.Text = (SatisFiyatKDVDahil / satisKDV).ToString();
             }
@@ -471,8 +471,8 @@ namespace Welroria.Modules.ProductModule
         /// </summary>
         private void metroOzelFiyatKdvSiz_TextChanged(object sender, EventArgs e)
         {
-            var a = ((MetroTextBox)sender);
-            if (TextChangesClosed == true || a.Text.Length == 0 || metroSatisKDV.Text == "")
+            var textBox = ((MetroTextBox)sender);
+            if (TextChangesClosed == true || textBox.Text.Length == 0 || metroSatisKDV.Text == "")
             {
                 return;
             }
@@ -483,7 +483,7 @@ namespace Welroria.Modules.ProductModule
             TextChangesClosed = true;
 
 
-            if (a == metroOzelFiyat)
+            if (textBox == metroOzelFiyat)
             {
                 metroOzelFiyatKdvSiz.Text = (OzelFiyatKDVDahil / satisKDV).ToString();
             }

@@ -605,14 +605,14 @@ namespace Welroria.Modules.ProductModule {
                                             FiyatlarDB.AddRange(Fiyatlar);
                                             RefreshPriceList();
                                         }
-                                        var u = new Welroria.Modules.ProductModule.WebUrunServis.UrunServis();
-                                        u.Url = AppServices.ParametreService.WebApiURL + "/Services/UrunServis.asmx";
+                                        var urunServis = new Welroria.Modules.ProductModule.WebUrunServis.UrunServis();
+                                        urunServis.Url = AppServices.ParametreService.WebApiURL + "/Services/UrunServis.asmx";
                                         // The web shop gets the purchase price with VAT, e.g. 100
                                         // at 18% gives 118. A zero net price falls back to
                                         // BuyingPriceDB.
                                         var NetAlis = Translate.ToDouble(metroNetAlisFiyat.Text) * (1 + (Translate.ToDouble(metroAlisKDV.Text) / 100));
                                         var WebAlisFiyat = NetAlis > 0 ? NetAlis : BuyingPriceDB();
-                                        var apiresult = u.UrunFiyatGuncelle(new Welroria.Modules.ProductModule.WebUrunServis.QUrunFiyatGuncelle()
+                                        var apiresult = urunServis.UrunFiyatGuncelle(new Welroria.Modules.ProductModule.WebUrunServis.QUrunFiyatGuncelle()
                                         {
                                             AlisFiyat = WebAlisFiyat,
                                             ApiKey = AppServices.ParametreService.WebApiKey,

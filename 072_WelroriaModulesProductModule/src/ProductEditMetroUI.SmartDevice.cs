@@ -97,7 +97,7 @@ namespace Welroria.Modules.ProductModule
         {
             // Unit name is the first unit returned, currency is always TL and the product is
             // always saved as active.
-            Welroria.Business.Data.ProductCommitResult resultt = Welroria.Business.Data.URUNLER.AddOrUpdate(
+            Welroria.Business.Data.ProductCommitResult result = Welroria.Business.Data.URUNLER.AddOrUpdate(
                new Domain.Model.QProductView()
                {
                    UrunAdi = metroAciklama.Text,
@@ -109,10 +109,10 @@ namespace Welroria.Modules.ProductModule
                    Barkod = metroBarkod.Text
                });
             // The form stays open on failure so the user can correct the input and retry.
-            if (resultt.Successful)
+            if (result.Successful)
                 this.Close();
             else
-                Welroria.Services.Message.WelroriaMessage.Show(this, resultt.ErrorMessage);
+                Welroria.Services.Message.WelroriaMessage.Show(this, result.ErrorMessage);
         }
 
         protected override void Dispose(bool disposing)

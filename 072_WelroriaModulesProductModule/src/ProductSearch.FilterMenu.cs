@@ -127,10 +127,10 @@ namespace Welroria.Modules.ProductModule
 
             if (AddonService.ExportModule != null)
             {
-                var Temp = AddonService.ExportModule.Import();
-                if (Temp.Successful)
+                var importResult = AddonService.ExportModule.Import();
+                if (importResult.Successful)
                 {
-                    var dt = Temp.Temp;
+                    var dt = importResult.Temp;
                     // Every row is matched to a product by stock code, so a sheet without that
                     // column is rejected before any work starts.
                     if (dt.Columns.IndexOf(Resources.Sepet_Urun_StokKod) == -1)
@@ -244,7 +244,7 @@ namespace Welroria.Modules.ProductModule
                 }
                 else
                 {
-                    WelroriaMessage.Show(this, Temp.ErrMessage);
+                    WelroriaMessage.Show(this, importResult.ErrMessage);
                 }
             }
         }

@@ -250,10 +250,10 @@ namespace Welroria.Modules.ProductModule
             #region Depolararası Stok Girişi
             if (e.KeyData == Keys.F10 && IsMenuOpen && AppServices.StoreModule != null)
             {
-                var r = AppServices.StoreModule.OpenModule(SelectedProductCode);
-                if (r.SelectStore == null) return;
+                var storeSelection = AppServices.StoreModule.OpenModule(SelectedProductCode);
+                if (storeSelection.SelectStore == null) return;
                 // The store chosen in the store module becomes the filter for later searches.
-                StoreId = DEPOLAR.ReadId(r.SelectStore);
+                StoreId = DEPOLAR.ReadId(storeSelection.SelectStore);
                 RefreshData();
             }
             #endregion

@@ -225,8 +225,8 @@ namespace Welroria.Modules.ProductModule
                 {
                     return false;
                 }
-                string b = new string(_barcode.ToArray());
-                string newStr = b.Replace("\r", "");//satır sonunu kaldır
+                string scannedText = new string(_barcode.ToArray());
+                string newStr = scannedText.Replace("\r", "");//satır sonunu kaldır
                 // Putting the scanned code into the search box reuses the same search path as
                 // typing; the buffer is cleared so the next scan starts empty.
                 metroTextBox.Text = newStr;
