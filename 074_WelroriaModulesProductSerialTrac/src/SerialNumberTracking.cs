@@ -297,7 +297,7 @@ namespace Welroria.Modules.ProductSerialTrackingModule
                             // Fills only rows whose first cell is null or the empty string, one
                             // picked serial per row, top to bottom; picked serials beyond the free
                             // rows are dropped.
-                            if ((this.metroSerialTracking.Rows[z].Cells[0].Value ?? "") == (object)"")
+                            if ((this.metroSerialTracking.Rows[z].Cells[0].Value ?? "") == "")
                             {
                                 (this.metroSerialTracking.Rows[z].DataBoundItem as SerialTracking).SerialNumber = product.SeciliSeriNumarasi[i];
                                 break;
