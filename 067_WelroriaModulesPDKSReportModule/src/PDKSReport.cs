@@ -465,12 +465,12 @@ namespace Welroria.Modules.PDKSReportModule
 							Kullanici_ListesiId = new List<int>();
 							Kullanici_ListesiId.Add(_KullaniciId);
 						}
-						foreach (int item2 in Kullanici_ListesiId)
+						foreach (int kullaniciId in Kullanici_ListesiId)
 						{
 							KULLANICI_PARMAKIZI.EslestirmeKaldir(new QPDKSEslestirmeKaldir
 							{
 								Baslangic_Tarih = _date.StartDate,
-								Kullanici_Id = item2
+								Kullanici_Id = kullaniciId
 							});
 						}
 						WelroriaMessage.Show(this, Resources.Message_IslemBasarili);
@@ -511,12 +511,12 @@ namespace Welroria.Modules.PDKSReportModule
 								Kullanici_ListesiId.Add(_KullaniciId);
 							}
 						}
-						foreach (int item2 in Kullanici_ListesiId)
+						foreach (int kullaniciId in Kullanici_ListesiId)
 						{
 							KULLANICI_PARMAKIZI.Eslestir(new QPDKSEslestirmeKaldir
 							{
 								Baslangic_Tarih = _date.StartDate,
-								Kullanici_Id = item2
+								Kullanici_Id = kullaniciId
 							});
 						}
 						WelroriaMessage.Show(this, Resources.Message_IslemBasarili);
@@ -531,9 +531,9 @@ namespace Welroria.Modules.PDKSReportModule
 			if (AddonService.OptionsView != null)
 			{
 				List<int> Kullanici_ListesiId = new List<int>();
-				foreach (DataGridViewRow item2 in metroProductList.SelectedRows)
+				foreach (DataGridViewRow row in metroProductList.SelectedRows)
 				{
-					QPDKSRaporDB Rapor_ = item2.DataBoundItem as QPDKSRaporDB;
+					QPDKSRaporDB Rapor_ = row.DataBoundItem as QPDKSRaporDB;
 					Kullanici_ListesiId.Add(Rapor_.KullaniciId);
 				}
 				Kullanici_ListesiId = Kullanici_ListesiId.Distinct().ToList();
