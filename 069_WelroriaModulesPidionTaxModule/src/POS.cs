@@ -72,10 +72,10 @@ namespace Welroria.Modules.PidionTaxModule
                                 ticket.PaymentList.Remove(Selected);
                             }
                         }
-                        TaxPayment cashPayment = SelectedTicket.PaymentList.Where(x => x.PaymentType == 0).FirstOrDefault();
+                        TaxPayment cashPayment = SelectedTicket.PaymentList.Where(x => x.PaymentType == (int)TaxPaymentType.Nakit).FirstOrDefault();
                         if (cashPayment != null)
                         {
-                            TaxPayment cashTotal = tempTicket.Where(x => x.PaymentType == 0).FirstOrDefault();
+                            TaxPayment cashTotal = tempTicket.Where(x => x.PaymentType == (int)TaxPaymentType.Nakit).FirstOrDefault();
                             if (cashTotal != null)
                             {
                                 cashPayment.Total -= cashTotal.Total;
@@ -260,10 +260,10 @@ namespace Welroria.Modules.PidionTaxModule
                     // A payment already taken counts as consistent only if the ticket still lists
                     // it. The exception is when the only payment is a single cash entry, because
                     // ApplyPOS reduces that entry and it will no longer match.
-                    int count = SelectedTicket.PaymentList.Where(x => x.PaymentType == 0).ToList().Count();
+                    int count = SelectedTicket.PaymentList.Where(x => x.PaymentType == (int)TaxPaymentType.Nakit).ToList().Count();
                     foreach (var item in tempTicket)
                     {
-                        if (item.PaymentType != 0 || SelectedTicket.PaymentList.Count != count || count != 1)
+                        if (item.PaymentType != (int)TaxPaymentType.Nakit || SelectedTicket.PaymentList.Count != count || count != 1)
                         {
                             var paymentItem = SelectedTicket.PaymentList.Where(x => x.PaymentType == item.PaymentType && x.Total == item.Total).FirstOrDefault();
                             if (paymentItem == null)
@@ -458,7 +458,7 @@ namespace Welroria.Modules.PidionTaxModule
                     // Payment type 1 is paid through the bank terminal. It is recorded as taken
                     // only after the terminal approves it, and a refusal stops the remaining
                     // payments.
-                    if (item.PaymentType == 1)
+                    if (item.PaymentType == (int)TaxPaymentType.Kredi)
                     {
                         try
                         {
