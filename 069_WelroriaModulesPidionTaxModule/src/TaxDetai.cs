@@ -27,16 +27,16 @@ namespace Welroria.Modules.PidionTaxModule
         {
             if (e.KeyData == Keys.F1)
             {
-                var t = (MetroFramework.Controls.MetroButton)sender;
-                t.Enabled = false;
-                var h = t.Text;
-                t.Text = "İşlem yapılıyor...";
+                var button = (MetroFramework.Controls.MetroButton)sender;
+                button.Enabled = false;
+                var buttonText = button.Text;
+                button.Text = "İşlem yapılıyor...";
                 // Lets the "processing" caption repaint before the blocking bank call.
                 Application.DoEvents();
                 Connection.bank.ShowAndWaitRcpsAndPrint();
 
-                t.Enabled = true;
-                t.Text = h;
+                button.Enabled = true;
+                button.Text = buttonText;
 
                 // The form closes after the slips have printed, but F2 leaves it open.
                 this.Close();
