@@ -180,12 +180,12 @@ namespace Welroria.Modules.ReceteModule
             // LoadingDocument stays true for the whole bulk add and is reset after the loop. It
             // has to be cleared before Update runs.
             SelectedBasket.LoadingDocument = true;
-            foreach (var row2 in query)
+            foreach (var receteSatiri in query)
             {
                 var LotNumarasi = 0;
                 // A lot number that is not numeric is loaded as 0.
-                int.TryParse(row2.LotNumarasi, out LotNumarasi);
-                var Depo_Id = DEPOLAR.ReadId(row2.Depo, null);
+                int.TryParse(receteSatiri.LotNumarasi, out LotNumarasi);
+                var Depo_Id = DEPOLAR.ReadId(receteSatiri.Depo, null);
                 // An unknown or missing warehouse name is passed as -1 instead of 0 or a negative
                 // id.
                 if (Depo_Id <= 0)
@@ -194,21 +194,21 @@ namespace Welroria.Modules.ReceteModule
                 }
                 // When ReceteMaliyetiStokKartindanAl is set, -1 is passed instead of the stored
                 // Maliyet, so the stored cost is not used.
-                SelectedBasket.Add(row2.Stokkod, row2.Miktar, true,
-                     ParametreService.ReceteMaliyetiStokKartindanAl ? -1 : row2.Maliyet, -1, (int)row2.KdvOran, LotNumarasi, null, Depo_Id, -1, -1, -1, row2.Beden_Id ?? -1, row2.Satir_Aciklama);
+                SelectedBasket.Add(receteSatiri.Stokkod, receteSatiri.Miktar, true,
+                     ParametreService.ReceteMaliyetiStokKartindanAl ? -1 : receteSatiri.Maliyet, -1, (int)receteSatiri.KdvOran, LotNumarasi, null, Depo_Id, -1, -1, -1, receteSatiri.Beden_Id ?? -1, receteSatiri.Satir_Aciklama);
                 // Fire rate and document unit are copied onto Urunler[0] only when it has this
                 // line's stock code. The check stops a different row from being changed when Add
                 // did not put a new row at the front.
-                if (SelectedBasket.Urunler.Count > 0 && SelectedBasket.Urunler[0].StokKod == row2.Stokkod)
+                if (SelectedBasket.Urunler.Count > 0 && SelectedBasket.Urunler[0].StokKod == receteSatiri.Stokkod)
                 {
-                    SelectedBasket.Urunler[0].FireOran = row2.FireOran;
-                    if (row2.Birim != SelectedBasket.Urunler[0].Birim)
+                    SelectedBasket.Urunler[0].FireOran = receteSatiri.FireOran;
+                    if (receteSatiri.Birim != SelectedBasket.Urunler[0].Birim)
                     {
                         // Payda is reset before the document unit and amount are overwritten. A
                         // stored Evrak_Miktar of null falls back to Miktar.
                         SelectedBasket.Urunler[0].Payda = 0;
-                        SelectedBasket.Urunler[0].EvrakBirim = row2.Birim;
-                        SelectedBasket.Urunler[0].EvrakBirimMiktar = row2.Evrak_Miktar ?? row2.Miktar;
+                        SelectedBasket.Urunler[0].EvrakBirim = receteSatiri.Birim;
+                        SelectedBasket.Urunler[0].EvrakBirimMiktar = receteSatiri.Evrak_Miktar ?? receteSatiri.Miktar;
                     }
                 }
             }
@@ -275,22 +275,22 @@ namespace Welroria.Modules.ReceteModule
                 {
                     URUN_RECETELERCopy.Add(urun_reçete);
                 }
-                foreach (var row2 in URUN_RECETELERCopy.Where(a => a.LotTracking == true).Select(a => a.StokKod).Distinct().ToList())
+                foreach (var stokKodu in URUN_RECETELERCopy.Where(a => a.LotTracking == true).Select(a => a.StokKod).Distinct().ToList())
                 {
                     // Of the rows for this code, the one with the highest stok value is kept as
                     // the merged row.
-                    var keep_row = this.SelectedBasket.Urunler.Where(a => a.StokKod == row2).OrderByDescending(a => a.stok).FirstOrDefault();
+                    var keep_row = this.SelectedBasket.Urunler.Where(a => a.StokKod == stokKodu).OrderByDescending(a => a.stok).FirstOrDefault();
                     if (keep_row != null)
                     {
                         // Every stored line for this code is deleted by its lot number before the
                         // merged row is saved. The result of each delete is not checked.
-                        foreach (var delete_row in this.SelectedBasket.Urunler.Where(a => a.StokKod == row2).ToList())
+                        foreach (var delete_row in this.SelectedBasket.Urunler.Where(a => a.StokKod == stokKodu).ToList())
                         {
                             URUN_RECETELER.Delete(this.StokKod, metroReceteler.Text, delete_row.StokKod, delete_row.LotNumarasi);
                         }
                         // Only the document-unit amounts are summed; for example, lot lines of 2
                         // and 3 give Evrak_Miktar 5. Miktar keeps the value of the kept row.
-                        keep_row.EvrakBirimMiktar = this.SelectedBasket.Urunler.Where(a => a.StokKod == row2).Sum(x => x.EvrakBirimMiktar);
+                        keep_row.EvrakBirimMiktar = this.SelectedBasket.Urunler.Where(a => a.StokKod == stokKodu).Sum(x => x.EvrakBirimMiktar);
                         keep_row.LotNumarasi = "";
                         products.Add(new QReceteProductView
                         {
