@@ -93,8 +93,8 @@ namespace Welroria.Modules.SafeModule
                     // The combo index is turned back into the stored type: index 0 saves as 0, any
                     // other index saves as index + 1. For example, Kredi at index 1 is stored as 2
                     // and loads back to index 1.
-                    var q = KASALAR.Refresh(this.SafeName, metroTextKasaAdi.Text, metroComboKasaCinsi.SelectedIndex > 0 ? metroComboKasaCinsi.SelectedIndex + 1 : 0, (int)metroComboParaBirimi.SelectedValue, metroToggleGiris.Checked, metroToggleCikis.Checked, metroEntegrasyonKod.Text, odemeModules, yazarkasaKrediSira);
-                    if (q.Successful)
+                    var result = KASALAR.Refresh(this.SafeName, metroTextKasaAdi.Text, metroComboKasaCinsi.SelectedIndex > 0 ? metroComboKasaCinsi.SelectedIndex + 1 : 0, (int)metroComboParaBirimi.SelectedValue, metroToggleGiris.Checked, metroToggleCikis.Checked, metroEntegrasyonKod.Text, odemeModules, yazarkasaKrediSira);
+                    if (result.Successful)
                     {
                         DialogResult = DialogResult.OK;
                         Double Tutar = 0;
@@ -128,7 +128,7 @@ namespace Welroria.Modules.SafeModule
                     }
                     else
                     {
-                        WelroriaMessage.Show(this, q.ErrorMessage ?? Resources.Message_IslemBasarisiz);
+                        WelroriaMessage.Show(this, result.ErrorMessage ?? Resources.Message_IslemBasarisiz);
                     }
                 }
             }

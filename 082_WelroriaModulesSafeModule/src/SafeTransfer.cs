@@ -144,12 +144,12 @@ namespace Welroria.Modules.SafeModule
                     int? zorunluKasa = TransferModule?.Zorunlu_Kasa_Id;
                     if (zorunluKasa.HasValue)
                     {
-                        int id2 = SourceSafe.Id;
+                        int kaynakKasaId = SourceSafe.Id;
                         int? zorunluKasa2 = TransferModule.Zorunlu_Kasa_Id;
                         // The required safe must be either the source or the target; if neither
                         // matches, the transfer stops and the user is told the required safe's
                         // name.
-                        if ((id2 != zorunluKasa2.GetValueOrDefault() || !zorunluKasa2.HasValue) && TransferModule.Zorunlu_Kasa_Id != TargetSafe.Id)
+                        if ((kaynakKasaId != zorunluKasa2.GetValueOrDefault() || !zorunluKasa2.HasValue) && TransferModule.Zorunlu_Kasa_Id != TargetSafe.Id)
                         {
                             string KasaAdi = Dao.Select((TBL_KASA a) => a.KasaAdi, (TBL_KASA a) => a.Id == TransferModule.Zorunlu_Kasa_Id).FirstOrDefault();
                             WelroriaMessage.Show(this, "Seçilen kasalardan herhangi biri " + KasaAdi + " isimli kasa olmalıdır.");
