@@ -146,17 +146,17 @@ namespace Welroria.Modules.SettingsModule
             }
 
             // The cast assumes the sender is a MetroTile whose Tag holds a Form.
-            var temp = (sender as MetroTile).Tag as Form;
+            var form = (sender as MetroTile).Tag as Form;
 
-            _active = temp;
+            _active = form;
 
             // A form shown before still has this MdiParent, so setting it again alone would do
             // nothing; it is hidden while detached so it never shows as a window of its own.
-            temp.Hide();
-            temp.MdiParent = null;
-            temp.MdiParent = this;
-            temp.Dock = DockStyle.Fill;
-            temp.Show();
+            form.Hide();
+            form.MdiParent = null;
+            form.MdiParent = this;
+            form.Dock = DockStyle.Fill;
+            form.Show();
         }
 
         #region Dispose
