@@ -88,11 +88,11 @@ namespace Welroria.Modules.StoreProductModule
             dynamic dinamikSender = sender;
             if (!(sender is Button))
             {
-                var a = ((ToolStripMenuItem)sender).Tag;
+                var tag = ((ToolStripMenuItem)sender).Tag;
             }
             else
             {
-                var a = ((Button)sender).Tag;
+                var tag = ((Button)sender).Tag;
             }
             KeysConverter kc = new KeysConverter();
             KeyEventArgs uyariEvent = null;
