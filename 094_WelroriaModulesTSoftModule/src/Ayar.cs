@@ -80,15 +80,15 @@ namespace Welroria.Modules.TSoftModule
             comboInternetFiyat.DataSource = FIYAT_TIPLERI.GetNames;
             comboUstuCiziliFiyat.DataSource = FIYAT_TIPLERI.GetNames;
 
-            var f1 = Ini.Oku("TSOFT-InternetFiyat");
-            var f2 = Ini.Oku("TSOFT-UstuCiziliFiyat");
+            var internetFiyat = Ini.Oku("TSOFT-InternetFiyat");
+            var ustuCiziliFiyat = Ini.Oku("TSOFT-UstuCiziliFiyat");
             // IndexOf returns -1 when the stored name is no longer among the price types, which
             // leaves the combo without a selection.
-            if (f1 != null && f1.Length > 0)
-                comboInternetFiyat.SelectedIndex = comboInternetFiyat.Items.IndexOf(f1);
+            if (internetFiyat != null && internetFiyat.Length > 0)
+                comboInternetFiyat.SelectedIndex = comboInternetFiyat.Items.IndexOf(internetFiyat);
 
-            if (f2 != null && f2.Length > 0)
-                comboUstuCiziliFiyat.SelectedIndex = comboUstuCiziliFiyat.Items.IndexOf(f2);
+            if (ustuCiziliFiyat != null && ustuCiziliFiyat.Length > 0)
+                comboUstuCiziliFiyat.SelectedIndex = comboUstuCiziliFiyat.Items.IndexOf(ustuCiziliFiyat);
         }
 
         private void OdemeEslestirKaydet()
