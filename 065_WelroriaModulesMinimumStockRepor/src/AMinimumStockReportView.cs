@@ -226,8 +226,8 @@ namespace Welroria.Modules.MinimumStockReportModule
                     if (result.Successful)
                     {
                         var list = result.Groups;
-                        var item = result.Groups.Select(x => x.GroupName).ToList();
-                        var groupName = AddonService.OptionsView.OpenDynamicOptions(item);
+                        var groupNames = result.Groups.Select(x => x.GroupName).ToList();
+                        var groupName = AddonService.OptionsView.OpenDynamicOptions(groupNames);
                         if (groupName != null)
                         {
                             // A group name with no match yields 0 from FirstOrDefault, which is
@@ -260,11 +260,11 @@ namespace Welroria.Modules.MinimumStockReportModule
                     if (result.Successful)
                     {
                         
-                        var item = result.Markalar.Select(x => x).Distinct().ToList();
-                        var markaName = AddonService.OptionsView.OpenDynamicOptions(item);
+                        var markaNames = result.Markalar.Select(x => x).Distinct().ToList();
+                        var markaName = AddonService.OptionsView.OpenDynamicOptions(markaNames);
                         // Only a name taken from the offered list becomes the brand filter;
                         // anything else clears it.
-                        if (markaName != null && item.Contains(markaName))
+                        if (markaName != null && markaNames.Contains(markaName))
                         {
                             Marka = markaName;
                         }
