@@ -51,11 +51,11 @@ namespace Welroria.Modules.ProductModule
         {
             metroGrupKodu.Focus();
 
-            List<ViewGroup> l = GRUPLAR.GetGroups("", true);
+            List<ViewGroup> gruplar = GRUPLAR.GetGroups("", true);
             // The Id 0 row stands for "no parent". Add() treats any value of 0 or less as no
             // parent, and Load maps a null parent back to this row.
-            l.Insert(0, new ViewGroup { Id = 0, Grup_Isim = "", UstGrupId = null });
-            metroAltGrup.DataSource = l;
+            gruplar.Insert(0, new ViewGroup { Id = 0, Grup_Isim = "", UstGrupId = null });
+            metroAltGrup.DataSource = gruplar;
             metroAltGrup.DisplayMember = "Grup_Isim";
             metroAltGrup.ValueMember = "Id";
 

@@ -288,7 +288,7 @@ namespace Welroria.Modules.ProductModule
 				List<string> _Kolonlar = (from a in Regex.Split(_LineByLine[_LSayac], "   ")
 					where a.Length > 0
 					select a).ToList();
-				string _Kod2 = _Kolonlar[0].Replace(" ", "");
+				string _StokKod = _Kolonlar[0].Replace(" ", "");
 				string _UrunAdi = _Kolonlar[1].Replace("  ", "").Trim();
 				string _Barkod = _Kolonlar[2].Replace(" ", "");
 				// The decimal point is turned into a comma before parsing, so 12.50 is read as
@@ -297,7 +297,7 @@ namespace Welroria.Modules.ProductModule
 				string _Kdv = _Kolonlar[4].Replace(" ", "");
 				// Lines sharing a stock code are folded into one product. Their barcodes
 				// accumulate, while name, price and VAT are taken from the last such line.
-				QProductSYNC _Urun = _Urunler.Where((QProductSYNC a) => a.ProductView.StokKod == _Kod2).FirstOrDefault();
+				QProductSYNC _Urun = _Urunler.Where((QProductSYNC a) => a.ProductView.StokKod == _StokKod).FirstOrDefault();
 				bool _Eklendi = true;
 				if (_Urun == null)
 				{
@@ -309,7 +309,7 @@ namespace Welroria.Modules.ProductModule
 					};
 					_Eklendi = false;
 				}
-				_Urun.ProductView.StokKod = _Kod2;
+				_Urun.ProductView.StokKod = _StokKod;
 				_Urun.ProductView.UrunAdi = _UrunAdi;
 				_Urun.ProductView.Aktif = true;
 				if (_Barkod.Length > 0)

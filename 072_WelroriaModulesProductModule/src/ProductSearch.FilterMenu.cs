@@ -338,31 +338,31 @@ namespace Welroria.Modules.ProductModule
                 if (WelroriaMessage.Show(this, "Seçili olmayan ürünler kaldırılsın mı?", "Bilgi") == DialogResult.OK)
                     toolStripMenuItem7_Click(this, null);
             var stringKolonlar = GridViewTemplate.ViewColumnNameDetail(metroProductList, typeof(string));
-            var altlar = GridViewTemplate.ViewColumnNameDetail(metroProductList, typeof(double));
-            var altlar2 = GridViewTemplate.ViewColumnNameDetail(metroProductList, typeof(int));
-            var altlar3 = GridViewTemplate.ViewColumnNameDetail(metroProductList, typeof(bool));
-            if (stringKolonlar != null && altlar != null)
+            var doubleKolonlar = GridViewTemplate.ViewColumnNameDetail(metroProductList, typeof(double));
+            var intKolonlar = GridViewTemplate.ViewColumnNameDetail(metroProductList, typeof(int));
+            var boolKolonlar = GridViewTemplate.ViewColumnNameDetail(metroProductList, typeof(bool));
+            if (stringKolonlar != null && doubleKolonlar != null)
             {
                 // Identity columns, stock quantities, stock values and the discounted price are
                 // taken out, so they are never offered for bulk edit. Only the remaining grid
                 // columns, grouped by type, are passed to the dialog.
                 stringKolonlar.Remove(Resources.Sepet_Urun_StokKod);
-                altlar2.Remove("Id");
+                intKolonlar.Remove("Id");
                 stringKolonlar.Remove(Resources.Sepet_Urun_UrunAdi);
                 stringKolonlar.Remove(Resources.Sepet_Urun_Barkod);
                 stringKolonlar.Remove(Resources.Sepet_Urun_Barkodlar);
-                altlar.Remove(Resources.Sepet_Urun_Stok);
-                altlar.Remove(Resources.Sepet_Urun_StokDegeri);
-                altlar.Remove(Resources.Sepet_Urun_ToplamStokMaliyeti);
-                altlar.Remove(Resources.Sepet_Urun_ToplamStokDegeri);
-                altlar.Remove(Resources.Sepet_Urun_ToplamStok);
-                altlar.Remove(Resources.Sepet_Urun_IndirimliFiyat);
+                doubleKolonlar.Remove(Resources.Sepet_Urun_Stok);
+                doubleKolonlar.Remove(Resources.Sepet_Urun_StokDegeri);
+                doubleKolonlar.Remove(Resources.Sepet_Urun_ToplamStokMaliyeti);
+                doubleKolonlar.Remove(Resources.Sepet_Urun_ToplamStokDegeri);
+                doubleKolonlar.Remove(Resources.Sepet_Urun_ToplamStok);
+                doubleKolonlar.Remove(Resources.Sepet_Urun_IndirimliFiyat);
                 stringKolonlar.Remove(Resources.Sepet_Urun_GrupSorumlusu);
                 List<QTopluIslemlerColumn> kolonlar = new List<QTopluIslemlerColumn>();
                 kolonlar.AddRange(stringKolonlar.Select(a => new QTopluIslemlerColumn { ColumnName = a, ColumnType = typeof(string) }));
-                kolonlar.AddRange(altlar.Select(a => new QTopluIslemlerColumn { ColumnName = a, ColumnType = typeof(double) }));
-                kolonlar.AddRange(altlar2.Select(a => new QTopluIslemlerColumn { ColumnName = a, ColumnType = typeof(int) }));
-                kolonlar.AddRange(altlar3.Select(a => new QTopluIslemlerColumn { ColumnName = a, ColumnType = typeof(bool) }));
+                kolonlar.AddRange(doubleKolonlar.Select(a => new QTopluIslemlerColumn { ColumnName = a, ColumnType = typeof(double) }));
+                kolonlar.AddRange(intKolonlar.Select(a => new QTopluIslemlerColumn { ColumnName = a, ColumnType = typeof(int) }));
+                kolonlar.AddRange(boolKolonlar.Select(a => new QTopluIslemlerColumn { ColumnName = a, ColumnType = typeof(bool) }));
                 // The dialog works on every product still in the list, not just the selected rows.
                 var urunler = Products.Select(x => x.Id).ToList();
                 new TopluUrunIslemler(new QTopluIslemlerQuery
