@@ -64,12 +64,12 @@ namespace Welroria.Modules.SettingsModule.UC
             // Add-ons are stopped before any of their files are copied or removed.
             AddonService.Stop();
             var toggle = (MetroToggle)sender;
-            var path2 = toggle.AccessibleName;
-            var extensionFiles = Directory.GetFiles(path2).Select(x => x.Replace(string.Format("{0}\\", path2), "")).ToList();
+            var extensionFolder = toggle.AccessibleName;
+            var extensionFiles = Directory.GetFiles(extensionFolder).Select(x => x.Replace(string.Format("{0}\\", extensionFolder), "")).ToList();
             // On copies every add-on file into the application directory. Off deletes files with
             // the same names from there.
             if (toggle.Checked)
-                extensionFiles.ForEach(x => File.Copy(string.Format("{0}//{1}", path2, x), string.Format("{0}//{1}", path, x), true));
+                extensionFiles.ForEach(x => File.Copy(string.Format("{0}//{1}", extensionFolder, x), string.Format("{0}//{1}", path, x), true));
             else
                 extensionFiles.ForEach(x => File.Delete(string.Format("{0}//{1}", path, x)));
         }
