@@ -433,8 +433,8 @@ namespace Welroria.Modules.QuickSaleModule
                 metroLabel8.Text = metroLabel8.Tag.ToString();
             }
 
-            ((DataGridView)metroAlisverisDetay).DataSource = null;
-            ((DataGridView)this.metroKDVler).DataSource = (object)null;
+            metroAlisverisDetay.DataSource = null;
+            this.metroKDVler.DataSource = null;
 
             // Any product change restarts the idle warning timer.
             EvrakKapatmaUyariTimerReset();
@@ -459,15 +459,15 @@ namespace Welroria.Modules.QuickSaleModule
                 });
             }
 
-            GridViewTemplate.Binding<QKDVDetay> ((DataGridView)metroKDVler, QAlisverisDetaylist, this);
+            GridViewTemplate.Binding<QKDVDetay> (metroKDVler, QAlisverisDetaylist, this);
 
-            ((DataGridView)metroKDVler).Columns["KDV"].HeaderText = "";
-            ((DataGridView)metroKDVler).Columns["KDV"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-            ((DataGridView)metroKDVler).Columns["KDV"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            metroKDVler.Columns["KDV"].HeaderText = "";
+            metroKDVler.Columns["KDV"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+            metroKDVler.Columns["KDV"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
-            ((DataGridView)metroKDVler).Columns["Toplam"].HeaderText = "";
-            ((DataGridView)metroKDVler).Columns["Toplam"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-            ((DataGridView)metroKDVler).Columns["Toplam"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            metroKDVler.Columns["Toplam"].HeaderText = "";
+            metroKDVler.Columns["Toplam"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+            metroKDVler.Columns["Toplam"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         }
 
         public void CesitDetayGoster()
@@ -491,15 +491,15 @@ namespace Welroria.Modules.QuickSaleModule
                 });
             }
 
-            GridViewTemplate.Binding<QAlisverisDetay> ((DataGridView)metroAlisverisDetay, QAlisverisDetaylist, this);
+            GridViewTemplate.Binding<QAlisverisDetay> (metroAlisverisDetay, QAlisverisDetaylist, this);
 
-            ((DataGridView)metroAlisverisDetay).Columns[0].HeaderText = "";
-            ((DataGridView)metroAlisverisDetay).Columns[1].HeaderText = "";
+            metroAlisverisDetay.Columns[0].HeaderText = "";
+            metroAlisverisDetay.Columns[1].HeaderText = "";
 
-            ((DataGridView)metroAlisverisDetay).Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-            ((DataGridView)metroAlisverisDetay).Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            ((DataGridView)metroAlisverisDetay).Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            ((DataGridView)metroAlisverisDetay).Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            metroAlisverisDetay.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+            metroAlisverisDetay.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            metroAlisverisDetay.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            metroAlisverisDetay.Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         }
 
         void DocumentTypeChanged()
