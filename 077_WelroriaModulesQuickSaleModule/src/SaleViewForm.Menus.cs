@@ -43,9 +43,9 @@ namespace Welroria.Modules.QuickSaleModule
         /// </summary>
         private void FClick(object sender, EventArgs e)
         {
-            KeysConverter k = new KeysConverter();
-            KeyEventArgs kea = new KeyEventArgs((Keys)k.ConvertFromString(((Control)sender).Tag.ToString()));
-            SaleViewForm_KeyDown((Control)sender, kea);
+            KeysConverter keysConverter = new KeysConverter();
+            KeyEventArgs keyEventArgs = new KeyEventArgs((Keys)keysConverter.ConvertFromString(((Control)sender).Tag.ToString()));
+            SaleViewForm_KeyDown((Control)sender, keyEventArgs);
         }
 
         private void OnlineAktifEt(object sender, EventArgs e)
@@ -269,11 +269,11 @@ namespace Welroria.Modules.QuickSaleModule
                 // Every other key is fed to the barcode accumulator first. The result is returned
                 // only for Enter, so a scanned code ending in Enter is consumed rather than also
                 // pressing a focused button.
-                bool keTrue = ProcessKey(keyData);
+                bool keyHandled = ProcessKey(keyData);
 
                 if (FocusWorkflows.KeyEnter(keyData))
                 {
-                    return keTrue;
+                    return keyHandled;
                 }
                 return base.ProcessCmdKey(ref msg, keyData);
             }
@@ -372,9 +372,9 @@ namespace Welroria.Modules.QuickSaleModule
 
             ZReportFormType = null;
 
-            KeysConverter k = new KeysConverter();
-            KeyEventArgs kea = new KeyEventArgs((Keys)k.ConvertFromString(((ToolStripMenuItem)sender).Tag.ToString()));
-            SaleViewForm_KeyDown(this, kea);
+            KeysConverter keysConverter = new KeysConverter();
+            KeyEventArgs keyEventArgs = new KeyEventArgs((Keys)keysConverter.ConvertFromString(((ToolStripMenuItem)sender).Tag.ToString()));
+            SaleViewForm_KeyDown(this, keyEventArgs);
 
             MenuOpen = false;
         }
@@ -444,11 +444,11 @@ namespace Welroria.Modules.QuickSaleModule
             {
                 // A customer id of -1 means no customer is selected, so null is passed and the
                 // list is not filtered by customer.
-                RSorumlulukMerkezi sorM = AddonService.SorumlulukMerkeziView.Show(new QSorumlulukMerkeziQuery { Cari_Id = SelectedBasket.GetCustomerId != -1 ? SelectedBasket.GetCustomerId : (int?)null });
+                RSorumlulukMerkezi sorumlulukMerkezi = AddonService.SorumlulukMerkeziView.Show(new QSorumlulukMerkeziQuery { Cari_Id = SelectedBasket.GetCustomerId != -1 ? SelectedBasket.GetCustomerId : (int?)null });
 
-                if (sorM != null && SelectedProduct != null)
+                if (sorumlulukMerkezi != null && SelectedProduct != null)
                 {
-                    SelectedProduct.SorumlulukMerkeziId = sorM.Id;
+                    SelectedProduct.SorumlulukMerkeziId = sorumlulukMerkezi.Id;
                 }
             }
         }
@@ -763,13 +763,13 @@ namespace Welroria.Modules.QuickSaleModule
                         break;
                 }
 
-                var dd = AppServices.DocumentDetailModule.OpenModule(documentDetailQuery);
+                var selectedDocument = AppServices.DocumentDetailModule.OpenModule(documentDetailQuery);
 
-                if (dd != null)
+                if (selectedDocument != null)
                 {
                     // A chosen document is loaded by sending its id to the basket, prefixed with
                     // the configured document start character, just as a typed code would be.
-                    SelectedBasket.Add(AppServices.ParametreService.DocumentStartingCharacter + dd.DocumentId);
+                    SelectedBasket.Add(AppServices.ParametreService.DocumentStartingCharacter + selectedDocument.DocumentId);
                 }
             }
         }

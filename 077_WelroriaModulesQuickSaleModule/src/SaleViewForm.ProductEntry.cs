@@ -64,14 +64,14 @@ namespace Welroria.Modules.QuickSaleModule
             string firma = AppServices.AktifSube.Unvan;
             // Keeps at most the first two words of the branch title. The loop stops after index 1
             // even when a word is empty, so "A  B C" splits to "A", "", "B" and yields just "A".
-            string[] arr = firma.Split(' ');
+            string[] parcalar = firma.Split(' ');
             firma = "";
-            for(int i = 0; i < arr.Length; i++)
+            for(int i = 0; i < parcalar.Length; i++)
             {
-                string r = arr[i];
+                string parca = parcalar[i];
                 // Split on a single space leaves empty entries wherever spaces repeat; skipping
                 // them avoids double spaces in the title.
-                if(r.Length > 0) firma +=  r + " ";
+                if(parca.Length > 0) firma +=  parca + " ";
                 if(i == 1)
                 {
                     break;
@@ -456,36 +456,36 @@ namespace Welroria.Modules.QuickSaleModule
             {
                 // Reports are looked up by display name; a missing report leaves the key doing
                 // nothing.
-                var c = AddonService.ReportView.Where(a => a.Name == Resources.Module_GiderRaporu).FirstOrDefault();
-                if (c != null)
+                var report = AddonService.ReportView.Where(a => a.Name == Resources.Module_GiderRaporu).FirstOrDefault();
+                if (report != null)
                 {
-                    c.OpenReport(null);
+                    report.OpenReport(null);
                 }
             }
             if (e.Control && e.KeyCode == Keys.F4) if (AddonService.MinimumStockReportView != null) AddonService.MinimumStockReportView.OpenView();
             if (e.Control && e.KeyCode == Keys.F5)
             {
-                var c = AddonService.ReportView.Where(a => a.Name == Resources.Module_KDVRaporu).FirstOrDefault();
-                if (c != null)
+                var report = AddonService.ReportView.Where(a => a.Name == Resources.Module_KDVRaporu).FirstOrDefault();
+                if (report != null)
                 {
-                    c.OpenReport(null);
+                    report.OpenReport(null);
                 }
             }
             if (e.Control && e.KeyCode == Keys.F6)
             {
-                var c = AddonService.ReportView.Where(a => a.Name == "BA-BS RAPORU").FirstOrDefault();
-                if (c != null)
+                var report = AddonService.ReportView.Where(a => a.Name == "BA-BS RAPORU").FirstOrDefault();
+                if (report != null)
                 {
-                    c.OpenReport(null);
+                    report.OpenReport(null);
                 }
             }
             if (e.Control && e.KeyCode == Keys.F7)
             {
 
-                var c = AddonService.ReportView.Where(a => a.Name == Resources.Report_TotalValues).FirstOrDefault();
-                if (c != null)
+                var report = AddonService.ReportView.Where(a => a.Name == Resources.Report_TotalValues).FirstOrDefault();
+                if (report != null)
                 {
-                    c.OpenReport(null);
+                    report.OpenReport(null);
                 }
             }
             if (e.Control && e.KeyCode == Keys.F9 && AddonService.ProductReportView != null) AddonService.ProductReportView.OpenView();
@@ -495,10 +495,10 @@ namespace Welroria.Modules.QuickSaleModule
             }
             if (e.Control && e.KeyCode == Keys.F12)
             {
-                var c = AddonService.ReportView.Where(a => a.Name == Resources.Module_IsletmeDurumRaporu).FirstOrDefault();
-                if (c != null)
+                var report = AddonService.ReportView.Where(a => a.Name == Resources.Module_IsletmeDurumRaporu).FirstOrDefault();
+                if (report != null)
                 {
-                    c.OpenReport(null);
+                    report.OpenReport(null);
                 }
             }
 

@@ -412,12 +412,12 @@ namespace Welroria.Modules.QuickSaleModule
             {
                 if (SelectedBasket.GetDocumentType == EVRAK_TURLERI.PESIN_SATIS_FISI)
                 {
-                    string str = "Sistemin izin verdiği süre aşıldı. Evrak kapatılmalıdır.";
+                    string message = "Sistemin izin verdiği süre aşıldı. Evrak kapatılmalıdır.";
                     // The message and the F8 close are repeated until the sale is no longer
                     // active, so the cashier cannot dismiss the message and keep the receipt open.
                     while (AlışverişAktif)
                     {
-                        WelroriaMessage.Show(this, str);
+                        WelroriaMessage.Show(this, message);
                         SaleViewForm_KeyDown(this, new KeyEventArgs(Keys.F8));
                     }
                     evrakKapatmaUyariTimer.Enabled = true;
@@ -602,10 +602,10 @@ namespace Welroria.Modules.QuickSaleModule
         {
             try
             {
-                Form that = (Form)sender;
-                if (that.Owner != null)
+                Form form = (Form)sender;
+                if (form.Owner != null)
                 {
-                    that.Owner.Enabled = false;
+                    form.Owner.Enabled = false;
                 }
             }
             catch { }
@@ -614,12 +614,12 @@ namespace Welroria.Modules.QuickSaleModule
         {
             try
             {
-                Form that = (Form)sender;
-                if (that.Owner == null)
+                Form form = (Form)sender;
+                if (form.Owner == null)
                 {
-                    that.Owner = that;
+                    form.Owner = form;
                 }
-                that.Owner.Enabled = true;
+                form.Owner.Enabled = true;
             }
             catch { }
         }
