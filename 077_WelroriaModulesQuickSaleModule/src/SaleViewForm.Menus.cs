@@ -286,8 +286,8 @@ namespace Welroria.Modules.QuickSaleModule
         /// </summary>
         private bool ProcessKey(Keys key)
         {
-            TimeSpan t = DateTime.Now - _lastKeystroke;
-            if (t.TotalMilliseconds > AppServices.ParametreService.BarkodAlgilamaMilliSeconds)
+            TimeSpan elapsed = DateTime.Now - _lastKeystroke;
+            if (elapsed.TotalMilliseconds > AppServices.ParametreService.BarkodAlgilamaMilliSeconds)
             {
                 _barcode = string.Empty;
             }
@@ -585,8 +585,8 @@ namespace Welroria.Modules.QuickSaleModule
         /// </summary>
         private void metroButton3_Click(object sender, EventArgs e)
         {
-            Control a = (Control)sender;
-            SendKeys.Send("{" + a.Text.ToString() + "}");
+            Control button = (Control)sender;
+            SendKeys.Send("{" + button.Text.ToString() + "}");
             Thread.Sleep(150);
         }
 

@@ -212,12 +212,12 @@ namespace Welroria.Modules.QuickSaleModule
                     // Merging needs the document type code: 7 for a sales invoice basket, 2 for
                     // anything else. Only documents without an invoice UUID are listed. Every
                     // customer id sharing the tax number is offered, or null when there is none.
-                    var r = AddonService.DocumentDetailModule.OpenModule(new QDocumentDetailProperty() { DocumentType = (int)(EVRAK_TURLERI.SATIS_FATURASI == SelectedBasket.GetDocumentType ? 7 : 2), Fatura_UUID_Bos = true, CustomerCodes = TaxNumbers.Count > 0 ? TaxNumbers : null, CustomerCode = SelectedBasket.GetCustomerCode });
-                    if(r != null)
+                    var mergeResponse = AddonService.DocumentDetailModule.OpenModule(new QDocumentDetailProperty() { DocumentType = (int)(EVRAK_TURLERI.SATIS_FATURASI == SelectedBasket.GetDocumentType ? 7 : 2), Fatura_UUID_Bos = true, CustomerCodes = TaxNumbers.Count > 0 ? TaxNumbers : null, CustomerCode = SelectedBasket.GetCustomerCode });
+                    if(mergeResponse != null)
                     {
                         // The starting character before each id tells the basket's Add that the
                         // input is a document to merge rather than a product code.
-                        foreach(int Id in r.DocumentsId)SelectedBasket.Add(AppServices.ParametreService.DocumentCombineStartingCharacter + Id);
+                        foreach(int Id in mergeResponse.DocumentsId)SelectedBasket.Add(AppServices.ParametreService.DocumentCombineStartingCharacter + Id);
                     }
                 }
             }
@@ -314,8 +314,8 @@ namespace Welroria.Modules.QuickSaleModule
                 // product.
                 if (AppServices.TaxPOSService != null && MenuOpen)
                 {
-                    var r = AppServices.TaxPOSService.ReportEkuDetay();
-                    if (r.Successful)
+                    var response = AppServices.TaxPOSService.ReportEkuDetay();
+                    if (response.Successful)
                     {
                         WelroriaMessage.Show(this, Resources.Message_IslemBasarili);
                     }
@@ -341,19 +341,19 @@ namespace Welroria.Modules.QuickSaleModule
                 if (AddonService.ProductDetailReportView != null)
                 {
                     List<string> Selections = new List<string>() { Resources.EvrakTurleri_SatisFaturasi, Resources.EvrakTurleri_AlisFaturasi, "Hepsi" };
-                    var Enum = AddonService.OptionsView.OpenDynamicOptions(Selections);
-                    int? Enum1 = null;
+                    var choice = AddonService.OptionsView.OpenDynamicOptions(Selections);
+                    int? documentType = null;
                     // Cancelling the choice ends the shortcut. The "Hepsi" choice becomes null, so
                     // no document-type filter is applied.
-                    if (Enum == Resources.Ekran_ProductEdit_EscIptal) return;
-                    if (Enum == "Hepsi") Enum = null;
-                    if (Enum != null) Enum1 = (int)Document.GetDocument(Enum);
-                    var r = AddonService.ProductDetailReportView.OpenAnalysis(new QProductDetailViewQuery() { DocumentType = Enum1, CustomerId = SelectedBasket.GetCustomerId != -1 ? SelectedBasket.GetCustomerId : (int?)null, ProductId = ProductId, TotalLineLength = AppServices.ParametreService.UrunAnalizKisayolToplamSatirSayisi });
+                    if (choice == Resources.Ekran_ProductEdit_EscIptal) return;
+                    if (choice == "Hepsi") choice = null;
+                    if (choice != null) documentType = (int)Document.GetDocument(choice);
+                    var analysis = AddonService.ProductDetailReportView.OpenAnalysis(new QProductDetailViewQuery() { DocumentType = documentType, CustomerId = SelectedBasket.GetCustomerId != -1 ? SelectedBasket.GetCustomerId : (int?)null, ProductId = ProductId, TotalLineLength = AppServices.ParametreService.UrunAnalizKisayolToplamSatirSayisi });
                     // A price picked in the analysis replaces the selected line's VAT-inclusive
                     // price.
-                    if (r.Successful && SelectedProduct != null)
+                    if (analysis.Successful && SelectedProduct != null)
                     {
-                        SelectedProduct.VergiliFiyat = r.Price;
+                        SelectedProduct.VergiliFiyat = analysis.Price;
                         SelectedBasket.Update();
                     }
                 }
@@ -389,8 +389,8 @@ namespace Welroria.Modules.QuickSaleModule
             {
                 if (AppServices.TaxPOSService != null)
                 {
-                    var r = AppServices.TaxPOSService.OpenConnection();
-                    if (r.Successful)
+                    var response = AppServices.TaxPOSService.OpenConnection();
+                    if (response.Successful)
                     {
                         WelroriaMessage.Show(this, "SUCCESSFUL");
                     }
@@ -411,8 +411,8 @@ namespace Welroria.Modules.QuickSaleModule
                 // same key edits that customer.
                 if (AppServices.TaxPOSService != null && SelectedBasket.GetCustomerId == -1)
                 {
-                    var r = AppServices.TaxPOSService.CancelReceipt();
-                    if (r.Successful)
+                    var response = AppServices.TaxPOSService.CancelReceipt();
+                    if (response.Successful)
                     {
                         WelroriaMessage.Show(this, "SUCCESSFUL");
                     }
@@ -443,8 +443,8 @@ namespace Welroria.Modules.QuickSaleModule
 
             if (e.Control && e.KeyCode == Keys.F1 && AppServices.DocumentDetailModule != null)
             {
-                var i = AppServices.DocumentDetailModule.OpenModule(new QDocumentDetailProperty { KilitliEvraklar = false });
-                if (i != null) SelectedBasket.Add(AppServices.ParametreService.DocumentStartingCharacter + i.DocumentId);
+                var selectedDocument = AppServices.DocumentDetailModule.OpenModule(new QDocumentDetailProperty { KilitliEvraklar = false });
+                if (selectedDocument != null) SelectedBasket.Add(AppServices.ParametreService.DocumentStartingCharacter + selectedDocument.DocumentId);
             }
 
             if (e.Control && e.KeyCode == Keys.F2 && AddonService.ProductReportZView != null)

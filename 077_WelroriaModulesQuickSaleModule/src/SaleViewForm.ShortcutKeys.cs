@@ -618,10 +618,10 @@ namespace Welroria.Modules.QuickSaleModule
                             // Each new tab gets a copy of the template grid with this form's key
                             // and click handlers attached. Without these handlers, keys in the new
                             // grid would not reach the shop actions.
-                            var ch = ControlClone.CopyMetroGrid(metroGrid1);
-                            ch.KeyDown += Grid_KeyDown;
-                            ch.Click += GridClick;
-                            newPage.Controls.Add(ch);
+                            var basketGrid = ControlClone.CopyMetroGrid(metroGrid1);
+                            basketGrid.KeyDown += Grid_KeyDown;
+                            basketGrid.Click += GridClick;
+                            newPage.Controls.Add(basketGrid);
                             // The tab number is one more than the highest basket index. An empty
                             // list gives 0 from FirstOrDefault, so numbering starts at 1. Bases
                             // with indexes 1 and 3 give tab 4.
@@ -1056,10 +1056,10 @@ namespace Welroria.Modules.QuickSaleModule
                             {
                                 Wait.Show();
                                 Wait.Message = "Mali bellek raporu yazdırılıyor...";
-                                Controls.DateControl.ChooseDate s = new Controls.DateControl.ChooseDate();
-                                if (s.ShowDialog() == DialogResult.OK)
+                                Controls.DateControl.ChooseDate dateDialog = new Controls.DateControl.ChooseDate();
+                                if (dateDialog.ShowDialog() == DialogResult.OK)
                                 {
-                                    var result = AppServices.TaxPOSService.ReportMali(s.StartDate, s.EndDate);
+                                    var result = AppServices.TaxPOSService.ReportMali(dateDialog.StartDate, dateDialog.EndDate);
                                     if (result.Successful)
                                     {
                                         WelroriaMessage.Show(this, Resources.Message_IslemBasarili);
