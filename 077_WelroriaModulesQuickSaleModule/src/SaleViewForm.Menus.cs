@@ -609,32 +609,27 @@ namespace Welroria.Modules.QuickSaleModule
         /// </summary>
         private void aNALİZRAPORUToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            KeyEventArgs kea = new KeyEventArgs(Keys.A | Keys.Alt);
-            ProText_KeyUp(this, kea);
+            ProText_KeyUp(this, new KeyEventArgs(Keys.A | Keys.Alt));
         }
 
         private void dÖVİZKURLARIToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            KeyEventArgs kea = new KeyEventArgs(Keys.R | Keys.Alt);
-            ProText_KeyUp(this, kea);
+            ProText_KeyUp(this, new KeyEventArgs(Keys.R | Keys.Alt));
         }
 
         private void kDVEKLEToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            KeyEventArgs kea = new KeyEventArgs(Keys.K | Keys.Alt);
-            ProText_KeyUp(this, kea);
+            ProText_KeyUp(this, new KeyEventArgs(Keys.K | Keys.Alt));
         }
 
         private void kDVAYIRToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            KeyEventArgs kea = new KeyEventArgs(Keys.Q | Keys.Alt);
-            ProText_KeyUp(this, kea);
+            ProText_KeyUp(this, new KeyEventArgs(Keys.Q | Keys.Alt));
         }
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            KeyEventArgs kea = new KeyEventArgs(Keys.E | Keys.Alt);
-            ProText_KeyUp(this, kea);
+            ProText_KeyUp(this, new KeyEventArgs(Keys.E | Keys.Alt));
         }
 
         private void toolEvrakAktar_Click(object sender, EventArgs e)
