@@ -89,7 +89,7 @@ namespace Welroria.Persistance.Data.Dapper
         /// splitOn names the column where the row is cut into TFirst and TSecond; by default that
         /// is the second "Id" column.
         /// </summary>
-        public static IEnumerable<TReturn> Query<TFirst, TSecond, TReturn>(string query, System.Func<TFirst, TSecond, TReturn> map, QDapperBaglantiBilgi dapperBaglantiBilgi, object param = (object)null, IDbTransaction transaction = (IDbTransaction)null, bool buffered = true, string splitOn = "Id", int? commandTimeout = new int?(), CommandType? commandType = new CommandType?())
+        public static IEnumerable<TReturn> Query<TFirst, TSecond, TReturn>(string query, System.Func<TFirst, TSecond, TReturn> map, QDapperBaglantiBilgi dapperBaglantiBilgi, object param = null, IDbTransaction transaction = null, bool buffered = true, string splitOn = "Id", int? commandTimeout = null, CommandType? commandType = null)
         {
 
             var bagtYol = dapperBaglantiBilgi.VeritabaniBaglantiYolu;
