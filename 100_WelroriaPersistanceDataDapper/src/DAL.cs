@@ -32,12 +32,12 @@ namespace Welroria.Persistance.Data.Dapper
 
         public static IEnumerable<T> Query<T>(string query, QDapperBaglantiBilgi dapperBaglantiBilgi)
         {
-            var bagtYol = dapperBaglantiBilgi.VeritabaniBaglantiYolu;
+            var baglantiYolu = dapperBaglantiBilgi.VeritabaniBaglantiYolu;
             // The shared connection is rebuilt only when the connection string changes; a call
             // with the same string but a different database type keeps the old connection type.
-            if (bagtYol != conStr || conStr == null)
+            if (baglantiYolu != conStr || conStr == null)
             {
-                conStr = bagtYol;
+                conStr = baglantiYolu;
                 db = null;
                 if (dapperBaglantiBilgi.VeritabaniTuru == EVeritabaniBaglantiTuru.MySQL)
                 {
@@ -66,19 +66,19 @@ namespace Welroria.Persistance.Data.Dapper
         public static IEnumerable<T> Query<T>(string query, object param, QDapperBaglantiBilgi dapperBaglantiBilgi)
         {
 
-            var bagtYol = dapperBaglantiBilgi.VeritabaniBaglantiYolu;
+            var baglantiYolu = dapperBaglantiBilgi.VeritabaniBaglantiYolu;
             if (dapperBaglantiBilgi.VeritabaniTuru == EVeritabaniBaglantiTuru.MySQL)
             {
                 // Each call opens its own connection from the given string and disposes it on
                 // return; Dapper opens a closed connection itself for the query.
-                using (IDbConnection dbCon = new MySqlConnection(bagtYol))
+                using (IDbConnection dbCon = new MySqlConnection(baglantiYolu))
                 {
                     return dbCon.Query<T>(query, param, commandTimeout: 60000 * 1);
                 }
             }
             else
             {
-                using (IDbConnection dbCon = new SqlConnection(bagtYol))
+                using (IDbConnection dbCon = new SqlConnection(baglantiYolu))
                 {
                     return dbCon.Query<T>(query, param);
                 }
@@ -92,10 +92,10 @@ namespace Welroria.Persistance.Data.Dapper
         public static IEnumerable<TReturn> Query<TFirst, TSecond, TReturn>(string query, System.Func<TFirst, TSecond, TReturn> map, QDapperBaglantiBilgi dapperBaglantiBilgi, object param = null, IDbTransaction transaction = null, bool buffered = true, string splitOn = "Id", int? commandTimeout = null, CommandType? commandType = null)
         {
 
-            var bagtYol = dapperBaglantiBilgi.VeritabaniBaglantiYolu;
+            var baglantiYolu = dapperBaglantiBilgi.VeritabaniBaglantiYolu;
             if (dapperBaglantiBilgi.VeritabaniTuru == EVeritabaniBaglantiTuru.MySQL)
             {
-                using (IDbConnection dbCon = new MySqlConnection(bagtYol))
+                using (IDbConnection dbCon = new MySqlConnection(baglantiYolu))
                 {
 
                     return dbCon.Query<TFirst, TSecond, TReturn>(query, map, param, transaction, buffered, splitOn, commandTimeout, commandType);
@@ -103,7 +103,7 @@ namespace Welroria.Persistance.Data.Dapper
             }
             else
             {
-                using (IDbConnection dbCon = new SqlConnection(bagtYol))
+                using (IDbConnection dbCon = new SqlConnection(baglantiYolu))
                 {
                     return dbCon.Query<TFirst, TSecond, TReturn>(query, map, param, transaction, buffered, splitOn, commandTimeout, commandType);
                 }
