@@ -416,10 +416,10 @@ namespace Welroria.Modules.QuickSaleModule4
             {
                 // A customer id of -1 means no customer is selected, so no customer filter is
                 // passed.
-                var rowOb = AddonService.SorumlulukMerkeziView.Show(new QSorumlulukMerkeziQuery { Cari_Id = SelectedBasket.GetCustomerId != -1 ? (int?)SelectedBasket.GetCustomerId : null });
+                var sorumlulukMerkezi = AddonService.SorumlulukMerkeziView.Show(new QSorumlulukMerkeziQuery { Cari_Id = SelectedBasket.GetCustomerId != -1 ? (int?)SelectedBasket.GetCustomerId : null });
 
-                if (rowOb != null && SelectedProduct != null)
-                    SelectedProduct.SorumlulukMerkeziId = rowOb.Id;
+                if (sorumlulukMerkezi != null && SelectedProduct != null)
+                    SelectedProduct.SorumlulukMerkeziId = sorumlulukMerkezi.Id;
             }
         }
 
@@ -471,8 +471,8 @@ namespace Welroria.Modules.QuickSaleModule4
         {
             if (SelectedProduct != null)
             {
-                var inde = SelectedBasket.Urunler.IndexOf(SelectedProduct);
-                SelectedBasket.Urunler[inde].SetSerialTracking();
+                var index = SelectedBasket.Urunler.IndexOf(SelectedProduct);
+                SelectedBasket.Urunler[index].SetSerialTracking();
             }
         }
 

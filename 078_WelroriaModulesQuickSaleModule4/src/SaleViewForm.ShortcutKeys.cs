@@ -831,8 +831,8 @@ namespace Welroria.Modules.QuickSaleModule4
                                 Wait.Show();
                                 Wait.Message = "Z raporu yazdırılıyor...";
 
-                                var resultX = AppServices.TaxPOSService.ReportZ();
-                                if (resultX.Successful)
+                                var resultZ = AppServices.TaxPOSService.ReportZ();
+                                if (resultZ.Successful)
                                 {
                                     result = true;
                                     int subeKodu = AppServices.AktifSube.EntegrasyonSubeKodu;
@@ -840,17 +840,17 @@ namespace Welroria.Modules.QuickSaleModule4
                                     // out when it is 0), then the terminal id, a hyphen and the
                                     // number the register returned. Branch 12, terminal 3 and
                                     // register Z 45 give "Z123-45". Branch 0 gives "Z3-45".
-                                    ZNo = "Z" + (subeKodu == 0 ? "" : subeKodu.ToString()) + LocalSettings.Terminal.TerminalId.ToString() + "-" + resultX.ZNo;
+                                    ZNo = "Z" + (subeKodu == 0 ? "" : subeKodu.ToString()) + LocalSettings.Terminal.TerminalId.ToString() + "-" + resultZ.ZNo;
                                 }
                                 else
                                 {
-                                    if (resultX.ErrorMesssage == null || resultX.ErrorMesssage.Length == 0)
+                                    if (resultZ.ErrorMesssage == null || resultZ.ErrorMesssage.Length == 0)
                                     {
                                         WelroriaMessage.Show(this, Resources.Message_IslemBasarisiz);
                                     }
                                     else
                                     {
-                                        WelroriaMessage.Show(this, resultX.ErrorMesssage);
+                                        WelroriaMessage.Show(this, resultZ.ErrorMesssage);
                                     }
                                 }
                                 Wait.Close();
