@@ -43,9 +43,9 @@ namespace Welroria.Modules.QuickSaleModule
         /// </summary>
         private void FClick(object sender, EventArgs e)
         {
-            KeysConverter kc = new KeysConverter();
-            KeyEventArgs k = new KeyEventArgs((Keys)kc.ConvertFromString(((System.Windows.Forms.Control)sender).Tag.ToString()));
-            SaleViewForm_KeyDown((System.Windows.Forms.Control)sender, k);
+            KeysConverter keysConverter = new KeysConverter();
+            KeyEventArgs keyEventArgs = new KeyEventArgs((Keys)keysConverter.ConvertFromString(((System.Windows.Forms.Control)sender).Tag.ToString()));
+            SaleViewForm_KeyDown((System.Windows.Forms.Control)sender, keyEventArgs);
         }
 
         private void OnlineAktifEt(object sender, EventArgs e)
@@ -263,11 +263,11 @@ namespace Welroria.Modules.QuickSaleModule
 
                 char[] barcharry = _barcode.ToCharArray();
                 string backbarcode = new string(barcharry);
-                string xx = backbarcode.Replace("\r", "");
+                string barcode = backbarcode.Replace("\r", "");
 
                 // DisableQuantity receives the same code just before Add, so both see one value.
-                SelectedBasket.DisableQuantity = xx;
-                SelectedBasket.Add(xx);
+                SelectedBasket.DisableQuantity = barcode;
+                SelectedBasket.Add(barcode);
                 // The buffer is cleared only after a successful add. On the early return above it
                 // keeps its content until the next timeout.
                 _barcode = string.Empty;
@@ -295,9 +295,9 @@ namespace Welroria.Modules.QuickSaleModule
             // keeps an earlier Z-report choice from carrying into this command.
             MenuOpen = true;
             ZReportFormType = null;
-            KeysConverter kc = new KeysConverter();
-            KeyEventArgs k = new KeyEventArgs((Keys)kc.ConvertFromString(((ToolStripMenuItem)sender).Tag.ToString()));
-            SaleViewForm_KeyDown(this, k);
+            KeysConverter keysConverter = new KeysConverter();
+            KeyEventArgs keyEventArgs = new KeyEventArgs((Keys)keysConverter.ConvertFromString(((ToolStripMenuItem)sender).Tag.ToString()));
+            SaleViewForm_KeyDown(this, keyEventArgs);
             MenuOpen = false;
         }
 
@@ -616,13 +616,13 @@ namespace Welroria.Modules.QuickSaleModule
         {
             if (AppServices.DocumentDetailModule != null)
             {
-                QDocumentDetailProperty ent = new QDocumentDetailProperty();
+                QDocumentDetailProperty documentDetailQuery = new QDocumentDetailProperty();
                 // The menu item's Tag selects the document filter. An unknown Tag passes null to
                 // the module.
                 switch (((ToolStripMenuItem)sender).Tag as string)
                 {
                     case "0":
-                        ent.DocumentTypes = new List<int>()
+                        documentDetailQuery.DocumentTypes = new List<int>()
                         {
                             (int)DocumentType.AlisSiparisi,
                             (int)DocumentType.Alis,
@@ -630,49 +630,49 @@ namespace Welroria.Modules.QuickSaleModule
                         };
                         break;
                     case "1":
-                        ent.DocumentTypes = new List<int>()
+                        documentDetailQuery.DocumentTypes = new List<int>()
                         {
                             (int)DocumentType.Satis,
                             (int)DocumentType.SatisSiparisi
                         };
                         break;
                     case "2":
-                        ent.Iade = true;
+                        documentDetailQuery.Iade = true;
                         break;
                     case "3":
-                        ent.DocumentType = (int)DocumentType.SatisIrsaliyesi;
+                        documentDetailQuery.DocumentType = (int)DocumentType.SatisIrsaliyesi;
                         break;
                     case "4":
-                        ent.DocumentType = (int)DocumentType.AlisIrsaliyesi;
+                        documentDetailQuery.DocumentType = (int)DocumentType.AlisIrsaliyesi;
                         break;
                     case "5":
-                        ent.DocumentType = (int)DocumentType.Alis;
+                        documentDetailQuery.DocumentType = (int)DocumentType.Alis;
                         break;
                     case "6":
-                        ent.DocumentType = (int)DocumentType.DepoAcilisFisi;
+                        documentDetailQuery.DocumentType = (int)DocumentType.DepoAcilisFisi;
                         break;
                     case "7":
-                        ent.EInvoiceDocument = true;
+                        documentDetailQuery.EInvoiceDocument = true;
                         break;
                     case "8":
-                        ent.DocumentTypes = new List<int>()
+                        documentDetailQuery.DocumentTypes = new List<int>()
                         {
                             (int)DocumentType.SatisSiparisi,
                             (int)DocumentType.AlisIade
                         };
                         break;
                     case "9":
-                        ent.DocumentType = (int)DocumentType.CikisIrsaliyesi;
+                        documentDetailQuery.DocumentType = (int)DocumentType.CikisIrsaliyesi;
                         break;
                     case "10":
-                        ent.DocumentType = (int)DocumentType.GirisIrsaliyesi;
+                        documentDetailQuery.DocumentType = (int)DocumentType.GirisIrsaliyesi;
                         break;
                     default:
-                        ent = null;
+                        documentDetailQuery = null;
                         break;
                 }
 
-                var result = AppServices.DocumentDetailModule.OpenModule(ent);
+                var result = AppServices.DocumentDetailModule.OpenModule(documentDetailQuery);
 
                 if (result != null)
                 {

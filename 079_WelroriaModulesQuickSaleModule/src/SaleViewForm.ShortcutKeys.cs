@@ -465,15 +465,15 @@ namespace Welroria.Modules.QuickSaleModule
             // parameter is on. The second warning appears only if the first passed.
             if (e.KeyData == Keys.F22)
             {
-                bool kalite = false;
+                bool zReportPrinted = false;
                 if (PermissionService.YazarkasaYonetim.Value.Ekle)
                 {
-                    bool arbiOk = WelroriaMessage.Show(this, "Z raporundan önce tüm evrakların merkeze gönderilmesi gerekmektedir. WelroriaSYNC ile tüm evrakların gönderildiğinden emin olun. Gönderilmediği durumlarda sorumluluk Z raporu alan kullanıcıya aittir.", Resources.PopupBilgi) == DialogResult.OK
+                    bool syncConfirmed = WelroriaMessage.Show(this, "Z raporundan önce tüm evrakların merkeze gönderilmesi gerekmektedir. WelroriaSYNC ile tüm evrakların gönderildiğinden emin olun. Gönderilmediği durumlarda sorumluluk Z raporu alan kullanıcıya aittir.", Resources.PopupBilgi) == DialogResult.OK
                         || !AppServices.ParametreService.ZReportEnabledAllDocumentSYNC;
-                    bool baska = arbiOk
+                    bool confirmed = syncConfirmed
                         && (WelroriaMessage.Show(this, "Tüm işlemlerinizi kontrol ediniz.Z raporu alındığından itibaren tüm işlemlerin sorumluluğu Z Raporu alan kullanıcıya aittir.", Resources.PopupBilgi) == DialogResult.OK
                             || !AppServices.ParametreService.ZReportLastDayTransfer);
-                    if (baska)
+                    if (confirmed)
                     {
                         if (WelroriaMessage.Show(this, "Z raporu alınmasını kabul ediyormusunuz?", "Bilgi") == DialogResult.OK)
                         {
@@ -484,7 +484,7 @@ namespace Welroria.Modules.QuickSaleModule
                                 ProcessResponse z = AppServices.TaxPOSService.ReportZ();
                                 if (z.Successful)
                                 {
-                                    kalite = true;
+                                    zReportPrinted = true;
                                 }
                                 else if (z.ErrorMesssage == null || z.ErrorMesssage.Length == 0)
                                     WelroriaMessage.Show(this, Resources.Message_IslemBasarisiz);
@@ -494,11 +494,11 @@ namespace Welroria.Modules.QuickSaleModule
                                 // can confirm that the device printed the Z report even after a
                                 // failed or timed-out response.
                                 Wait.Close();
-                                if (!kalite)
+                                if (!zReportPrinted)
                                 {
                                     if (WelroriaMessage.Show(this, "? Yazarkasa z raporu zaman aşımına uğramış olabilir. Z raporunun yazarkasadan basıldığını kontrol edin. Z raporu başarıyla tamamlandıysa OK tuşuna basınız. Not : Z raporunun altında yazarkasa seri numarasının yazıldığına emin olun.", "BİLGİ") == DialogResult.OK)
                                     {
-                                        kalite = true;
+                                        zReportPrinted = true;
                                     }
                                 }
                             }
@@ -508,11 +508,11 @@ namespace Welroria.Modules.QuickSaleModule
                             }
                             else
                             {
-                                kalite = true;
+                                zReportPrinted = true;
                             }
 
 
-                            if (kalite)
+                            if (zReportPrinted)
                             {
                                 ControlChange.ChangeControlEnable(this, false);
                                 Wait.Show();

@@ -381,18 +381,18 @@ namespace Welroria.Modules.QuickSaleModule
             // The discount is the line discounts before tax, in the main currency, plus the
             // document discount. E.g. subtotal 100, line discount 10 and document discount 5 show
             // 15 and 85.
-            var ett = SelectedBasket.Urunler.Sum(r => r.IndirimVergisiz * (r.Doviz == null ? 1 : r.Doviz.Para_Birimi_Kur)) + SelectedBasket.TotalDiscount;
-            var eta = SelectedBasket.Urunler.Sum(r => r.Tutar * (r.Doviz == null ? 1 : r.Doviz.Para_Birimi_Kur));
-            metroAraToplam.Text = Translate.ToTotalToString(eta);
-            metroIndirim.Text = Translate.ToTotalToString(ett);
-            metroIndirimliAraToplam.Text = Translate.ToTotalToString(eta - ett);
+            var totalDiscountT1 = SelectedBasket.Urunler.Sum(r => r.IndirimVergisiz * (r.Doviz == null ? 1 : r.Doviz.Para_Birimi_Kur)) + SelectedBasket.TotalDiscount;
+            var araToplamT1 = SelectedBasket.Urunler.Sum(r => r.Tutar * (r.Doviz == null ? 1 : r.Doviz.Para_Birimi_Kur));
+            metroAraToplam.Text = Translate.ToTotalToString(araToplamT1);
+            metroIndirim.Text = Translate.ToTotalToString(totalDiscountT1);
+            metroIndirimliAraToplam.Text = Translate.ToTotalToString(araToplamT1 - totalDiscountT1);
             metroKDV.Text = Translate.ToTotalToString(SelectedBasket.VergiTopla());
             metroGenelToplam.Text = Translate.ToTotalToString(SelectedBasket.DocumentMainTotal);
-            if (ett > 0)
+            if (totalDiscountT1 > 0)
             {
                 // Tag holds the base caption. The percentage is appended to it, e.g. 15 over 100
                 // shows "(%15)".
-                metroLabel8.Text = metroLabel8.Tag?.ToString() + " " + string.Format("(%{0})", Translate.ToTotalToString((ett / eta) * 100));
+                metroLabel8.Text = metroLabel8.Tag?.ToString() + " " + string.Format("(%{0})", Translate.ToTotalToString((totalDiscountT1 / araToplamT1) * 100));
             }
             else if (metroLabel8.Text != metroLabel8.Tag.ToString())
             {
