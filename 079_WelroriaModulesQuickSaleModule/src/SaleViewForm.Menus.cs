@@ -60,23 +60,23 @@ namespace Welroria.Modules.QuickSaleModule
             // The list is rebuilt on every opening, so the check marks always show the current
             // column visibility. Tag keeps the column index.
             GridVisibleColumns.Items.Clear();
-            foreach (DataGridViewColumn i in GridView.Columns)
+            foreach (DataGridViewColumn column in GridView.Columns)
             {
-                ToolStripMenuItem it = new ToolStripMenuItem();
-                it.Checked = i.Visible;
-                it.Text = i.HeaderText;
-                it.Click += ContextMenuClick;
-                it.Tag = i.Index;
-                GridVisibleColumns.Items.Add(it);
+                ToolStripMenuItem toolMenu = new ToolStripMenuItem();
+                toolMenu.Checked = column.Visible;
+                toolMenu.Text = column.HeaderText;
+                toolMenu.Click += ContextMenuClick;
+                toolMenu.Tag = column.Index;
+                GridVisibleColumns.Items.Add(toolMenu);
             }
         }
 
         private void ContextMenuClick(object sender, EventArgs e)
         {
-            ToolStripMenuItem it = (ToolStripMenuItem)sender;
+            ToolStripMenuItem toolMenu = (ToolStripMenuItem)sender;
             // Checked still holds the state from before the click, so negating it toggles the
             // column.
-            GridView.Columns[Convert.ToInt32(it.Tag)].Visible = !it.Checked;
+            GridView.Columns[Convert.ToInt32(toolMenu.Tag)].Visible = !toolMenu.Checked;
         }
 
         private void satırİndirimToolStripMenuItem_Click(object sender, EventArgs e)
@@ -159,10 +159,10 @@ namespace Welroria.Modules.QuickSaleModule
         /// </summary>
         private void moneyButton5_Click(object sender, EventArgs e)
         {
-            double a = 0;
-            double.TryParse(proTextBox1.ProText.Text.Replace(AppServices.ParametreService.AmountBrackets, string.Empty), out a);
-            a += Convert.ToDouble(((Button)sender).Text);
-            proTextBox1.ProText.Text = a.ToString("N0") + AppServices.ParametreService.AmountBrackets;
+            double amount = 0;
+            double.TryParse(proTextBox1.ProText.Text.Replace(AppServices.ParametreService.AmountBrackets, string.Empty), out amount);
+            amount += Convert.ToDouble(((Button)sender).Text);
+            proTextBox1.ProText.Text = amount.ToString("N0") + AppServices.ParametreService.AmountBrackets;
             proTextBox1.ProText.Focus();
             // Puts the caret after the appended text so typing continues at the end.
             proTextBox1.ProText.Select(proTextBox1.ProText.Text.Length, 1);
