@@ -116,8 +116,8 @@ namespace Welroria.Services
                 if (_currentLoggedInUserRole == null && CurrentLoggedInUser != null)
                 {
                     int? rolId = CurrentLoggedInUser.RolId;
-                    int num = rolId.HasValue ? CurrentLoggedInUser.RolId.GetValueOrDefault() : -1;
-                    if (num == -1)
+                    int roleIdValue = rolId.HasValue ? CurrentLoggedInUser.RolId.GetValueOrDefault() : -1;
+                    if (roleIdValue == -1)
                     {
                         return _currentLoggedInUserRole;
                     }
@@ -143,12 +143,12 @@ namespace Welroria.Services
 
         public static bool IsMySqlConnectorInstalled()
         {
-            string str = "WOW6432Node\\";
+            string wow64Node = "WOW6432Node\\";
             if (!Environment.Is64BitOperatingSystem)
             {
-                str = "";
+                wow64Node = "";
             }
-            Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(string.Concat("SOFTWARE\\", str, "MySQL AB\\MySQL Connector/Net"));
+            Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(string.Concat("SOFTWARE\\", wow64Node, "MySQL AB\\MySQL Connector/Net"));
             if (registryKey == null)
             {
                 return false;
@@ -252,16 +252,16 @@ namespace Welroria.Services
         {
             get
             {
-                bool flag = false;
+                bool useTaxService = false;
                 if (AppServices.RunTaxModule)
                 {
-                    flag = true;
+                    useTaxService = true;
                 }
                 if (AppServices.SmartDeviceEnabled)
                 {
-                    flag = false;
+                    useTaxService = false;
                 }
-                if (flag)
+                if (useTaxService)
                 {
                     return ExtensionService.TaxService;
                 }
@@ -467,11 +467,11 @@ namespace Welroria.Services
             {
                 func = (TBL_KULLANICI x) => x.Sifre.ToLower() == _sifre.ToLower();
             }
-            int num = (from a in list.Where(func)
+            int userId = (from a in list.Where(func)
                        select a.Id).FirstOrDefault();
-            if (num > 0)
+            if (userId > 0)
             {
-                q = (TBL_KULLANICI x) => x.Id == num;
+                q = (TBL_KULLANICI x) => x.Id == userId;
             }
             else
             {
@@ -581,7 +581,7 @@ namespace Welroria.Services
                         }
                         if (LocalSettings.ZorunluGuncellemeSart != null)
                         {
-                            string str1 = Environment.CurrentDirectory;
+                            string currentDirectory = Environment.CurrentDirectory;
                             List<TBL_PARAMETRE> list = Dao.Query<TBL_PARAMETRE>((TBL_PARAMETRE a) => a.Id > 0).ToList();
                             List<string> strs = new List<string>();
                             foreach (QZorunluGuncellemeSartlar qZorunluGuncellemeSartlars in (from r in LocalSettings.ZorunluGuncellemeSart
@@ -592,7 +592,7 @@ namespace Welroria.Services
                                     from r in qZorunluGuncellemeSartlars.ZorunluGuncellemeDosyaSart
                                     select r.DosyaAdi);
                             }
-                            List<QFileInfo> qFileInfos = FileService.FileService.FileInfo(str1, strs);
+                            List<QFileInfo> qFileInfos = FileService.FileService.FileInfo(currentDirectory, strs);
                             using (List<Welroria.Infrastructure.QZorunluGuncellemeSartlar>.Enumerator enumerator = LocalSettings.ZorunluGuncellemeSart.GetEnumerator())
                             {
                                 while (enumerator.MoveNext())
@@ -751,9 +751,9 @@ namespace Welroria.Services
                                 LocalSettings.CashRegisterPOS.IpAdress = terminal.Yazarkasa_Baglanti_Yolu;
                             }
                             LocalSettings.TerminalKDVDepartmanlar = new List<QTerminalKdvDepartman>();
-                            List<TBL_KDV_DEPARTMAN_AYAR> list1 = (from a in Dao.Query<TBL_KDV_DEPARTMAN_AYAR>((TBL_KDV_DEPARTMAN_AYAR a) => a.Id > 0)
+                            List<TBL_KDV_DEPARTMAN_AYAR> vatDepartmentSettings = (from a in Dao.Query<TBL_KDV_DEPARTMAN_AYAR>((TBL_KDV_DEPARTMAN_AYAR a) => a.Id > 0)
                                                                   select a).ToList<TBL_KDV_DEPARTMAN_AYAR>();
-                            LocalSettings.TerminalKDVDepartmanlar = (from r in list1
+                            LocalSettings.TerminalKDVDepartmanlar = (from r in vatDepartmentSettings
                                                                      where r.Terminal_Id == LocalSettings.Terminal.TerminalId
                                                                      select r).Select<TBL_KDV_DEPARTMAN_AYAR, QTerminalKdvDepartman>((TBL_KDV_DEPARTMAN_AYAR a) => new QTerminalKdvDepartman()
                                                                      {
@@ -761,15 +761,15 @@ namespace Welroria.Services
                                                                          KDV = new int?(a.KDV),
                                                                          Terminal_Id = a.Terminal_Id
                                                                      }).ToList<QTerminalKdvDepartman>();
-                            List<TBL_URUN_GRUP> list2 = Dao.Query<TBL_URUN_GRUP>((TBL_URUN_GRUP a) => a.YazarkasaDepartmanId > 0).ToList<TBL_URUN_GRUP>();
-                            List<QTerminalKdvDepartman> qTerminalKdvDepartmen = (from a in list2
+                            List<TBL_URUN_GRUP> departmentGroups = Dao.Query<TBL_URUN_GRUP>((TBL_URUN_GRUP a) => a.YazarkasaDepartmanId > 0).ToList<TBL_URUN_GRUP>();
+                            List<QTerminalKdvDepartman> qTerminalKdvDepartmen = (from a in departmentGroups
                                                                                  select new QTerminalKdvDepartman()
                                                                                  {
                                                                                      Grup_Id = new int?(a.Id),
                                                                                      Departman_Id = a.YazarkasaDepartmanId
                                                                                  }).ToList<QTerminalKdvDepartman>();
                             LocalSettings.TerminalKDVDepartmanlar.AddRange(qTerminalKdvDepartmen);
-                            foreach (TBL_KDV_DEPARTMAN_AYAR tBLKDVDEPARTMANAYAR in list1)
+                            foreach (TBL_KDV_DEPARTMAN_AYAR tBLKDVDEPARTMANAYAR in vatDepartmentSettings)
                             {
                                 if ((tBLKDVDEPARTMANAYAR.Terminal_Id.HasValue ? false : (from r in LocalSettings.TerminalKDVDepartmanlar
                                                                                          where !r.Grup_Id.HasValue && r.KDV == tBLKDVDEPARTMANAYAR.KDV
@@ -823,10 +823,10 @@ namespace Welroria.Services
                             AppServices.Workspace.CommitChanges();
                         }
                         LocalSettings.FirstOfficeId = Dao.Select<TBL_SUBE, int>((TBL_SUBE x) => x.Id, (TBL_SUBE x) => x.Merkez).FirstOrDefault<int>();
-                        string str2 = WorkspaceFactory.CheckDBDllMigrateVersion();
-                        if (str2 != "")
+                        string migrationError = WorkspaceFactory.CheckDBDllMigrateVersion();
+                        if (migrationError != "")
                         {
-                            str = str2;
+                            str = migrationError;
                             return str;
                         }
                         AppServices.DateService = new DateService();
@@ -834,13 +834,13 @@ namespace Welroria.Services
                         {
                             dataCreationService.MusteriEkraniYazicilariYarat();
                         }
-                        List<TBL_CARI_FIYATTIPI> list3 = Dao.Query<TBL_CARI_FIYATTIPI>().ToList<TBL_CARI_FIYATTIPI>();
-                        List<TBL_CARI_TIPI> list4 = Dao.Query<TBL_CARI_TIPI>().ToList<TBL_CARI_TIPI>();
-                        List<TBL_URUN_KART_TURU> list5 = Dao.Query<TBL_URUN_KART_TURU>().ToList<TBL_URUN_KART_TURU>();
-                        List<TBL_URUN_BIRIM> list6 = Dao.Query<TBL_URUN_BIRIM>().ToList<TBL_URUN_BIRIM>();
-                        List<TBL_SORUMLULUK_MERKEZI> list7 = Dao.Query<TBL_SORUMLULUK_MERKEZI>().ToList<TBL_SORUMLULUK_MERKEZI>();
-                        List<TBL_DEPO> list8 = Dao.Query<TBL_DEPO>().ToList<TBL_DEPO>();
-                        List<string> strs1 = new List<string>()
+                        List<TBL_CARI_FIYATTIPI> priceTypes = Dao.Query<TBL_CARI_FIYATTIPI>().ToList<TBL_CARI_FIYATTIPI>();
+                        List<TBL_CARI_TIPI> customerTypes = Dao.Query<TBL_CARI_TIPI>().ToList<TBL_CARI_TIPI>();
+                        List<TBL_URUN_KART_TURU> productCardTypes = Dao.Query<TBL_URUN_KART_TURU>().ToList<TBL_URUN_KART_TURU>();
+                        List<TBL_URUN_BIRIM> productUnits = Dao.Query<TBL_URUN_BIRIM>().ToList<TBL_URUN_BIRIM>();
+                        List<TBL_SORUMLULUK_MERKEZI> responsibilityCentres = Dao.Query<TBL_SORUMLULUK_MERKEZI>().ToList<TBL_SORUMLULUK_MERKEZI>();
+                        List<TBL_DEPO> warehouses = Dao.Query<TBL_DEPO>().ToList<TBL_DEPO>();
+                        List<string> documentTypeNames = new List<string>()
                         {
                             Resources.EvrakTurleri_SatisFaturasi,
                             Resources.EvrakTurleri_AlisFaturasi,
@@ -879,60 +879,60 @@ namespace Welroria.Services
                         AppServices.Promosyonlar = null;
                         PermissionService.Names.RemoveAll((string a) => PermissionService.DinamikYetkiler.Contains(a));
                         PermissionService.DinamikYetkiler = new List<string>();
-                        foreach (TBL_CARI_FIYATTIPI item in list3)
+                        foreach (TBL_CARI_FIYATTIPI item in priceTypes)
                         {
-                            string str3 = string.Format(LocalSettings.FiyatTipiYetkiFormat, item.FiyatTipi_Ad);
-                            if (!PermissionService.DinamikYetkiler.Contains(str3))
+                            string permissionName = string.Format(LocalSettings.FiyatTipiYetkiFormat, item.FiyatTipi_Ad);
+                            if (!PermissionService.DinamikYetkiler.Contains(permissionName))
                             {
-                                PermissionService.DinamikYetkiler.Add(str3);
+                                PermissionService.DinamikYetkiler.Add(permissionName);
                             }
                         }
-                        foreach (TBL_CARI_TIPI tBLCARITIPI in list4)
+                        foreach (TBL_CARI_TIPI tBLCARITIPI in customerTypes)
                         {
-                            string str4 = string.Format(LocalSettings.PermissionFormat, tBLCARITIPI.Cari_Tipi);
-                            if (!PermissionService.DinamikYetkiler.Contains(str4))
+                            string permissionName = string.Format(LocalSettings.PermissionFormat, tBLCARITIPI.Cari_Tipi);
+                            if (!PermissionService.DinamikYetkiler.Contains(permissionName))
                             {
-                                PermissionService.DinamikYetkiler.Add(str4);
+                                PermissionService.DinamikYetkiler.Add(permissionName);
                             }
                         }
-                        foreach (TBL_URUN_KART_TURU tBLURUNKARTTURU in list5)
+                        foreach (TBL_URUN_KART_TURU tBLURUNKARTTURU in productCardTypes)
                         {
-                            string str5 = string.Format(LocalSettings.ProductPermissionFormat, tBLURUNKARTTURU.TurAdi);
-                            if (!PermissionService.DinamikYetkiler.Contains(str5))
+                            string permissionName = string.Format(LocalSettings.ProductPermissionFormat, tBLURUNKARTTURU.TurAdi);
+                            if (!PermissionService.DinamikYetkiler.Contains(permissionName))
                             {
-                                PermissionService.DinamikYetkiler.Add(str5);
+                                PermissionService.DinamikYetkiler.Add(permissionName);
                             }
                         }
-                        foreach (TBL_URUN_BIRIM tBLURUNBIRIM in list6)
+                        foreach (TBL_URUN_BIRIM tBLURUNBIRIM in productUnits)
                         {
-                            string str6 = string.Format(LocalSettings.ProductUnitFormat, tBLURUNBIRIM.BirimAdi);
-                            if (!PermissionService.DinamikYetkiler.Contains(str6))
+                            string permissionName = string.Format(LocalSettings.ProductUnitFormat, tBLURUNBIRIM.BirimAdi);
+                            if (!PermissionService.DinamikYetkiler.Contains(permissionName))
                             {
-                                PermissionService.DinamikYetkiler.Add(str6);
+                                PermissionService.DinamikYetkiler.Add(permissionName);
                             }
                         }
-                        foreach (TBL_SORUMLULUK_MERKEZI tBLSORUMLULUKMERKEZ in list7)
+                        foreach (TBL_SORUMLULUK_MERKEZI tBLSORUMLULUKMERKEZ in responsibilityCentres)
                         {
-                            string str7 = string.Format(LocalSettings.SorumlulukMerkeziYetkiFormat, tBLSORUMLULUKMERKEZ.SorumlulukMerkeziAdi);
-                            if (!PermissionService.DinamikYetkiler.Contains(str7))
+                            string permissionName = string.Format(LocalSettings.SorumlulukMerkeziYetkiFormat, tBLSORUMLULUKMERKEZ.SorumlulukMerkeziAdi);
+                            if (!PermissionService.DinamikYetkiler.Contains(permissionName))
                             {
-                                PermissionService.DinamikYetkiler.Add(str7);
+                                PermissionService.DinamikYetkiler.Add(permissionName);
                             }
                         }
-                        foreach (TBL_DEPO tBLDEPO in list8)
+                        foreach (TBL_DEPO tBLDEPO in warehouses)
                         {
-                            string str8 = string.Format(LocalSettings.DepoYetkiFormat, tBLDEPO.DepoAd);
-                            if (!PermissionService.DinamikYetkiler.Contains(str8))
+                            string permissionName = string.Format(LocalSettings.DepoYetkiFormat, tBLDEPO.DepoAd);
+                            if (!PermissionService.DinamikYetkiler.Contains(permissionName))
                             {
-                                PermissionService.DinamikYetkiler.Add(str8);
+                                PermissionService.DinamikYetkiler.Add(permissionName);
                             }
                         }
-                        foreach (string str9 in strs1)
+                        foreach (string documentTypeName in documentTypeNames)
                         {
-                            string str10 = string.Format(LocalSettings.IslemYetkiFormat, str9);
-                            if (!PermissionService.DinamikYetkiler.Contains(str10))
+                            string permissionName = string.Format(LocalSettings.IslemYetkiFormat, documentTypeName);
+                            if (!PermissionService.DinamikYetkiler.Contains(permissionName))
                             {
-                                PermissionService.DinamikYetkiler.Add(str10);
+                                PermissionService.DinamikYetkiler.Add(permissionName);
                             }
                         }
                         PermissionService.Names.AddRange(PermissionService.DinamikYetkiler);
@@ -963,13 +963,13 @@ namespace Welroria.Services
                 return LocalSettings.KullaniciSessionToken;
             }
             string apiURL = LocalSettings.EnabledCompany.ApiURL;
-            string str = JsonConvert.SerializeObject(new QServisKullaniciGiris()
+            string loginJson = JsonConvert.SerializeObject(new QServisKullaniciGiris()
             {
                 SirketAdi = LocalSettings.EnabledCompany.CompanyName,
                 KullaniciSifre = AppServices.CurrentLoggedInUser.Sifre,
                 Sube = AppServices.AktifSube.Sube_Adi
             });
-            RServisKullaniciGiris rServisKullaniciGiri = Dao.VeriGetir<RServisKullaniciGiris>(string.Concat(apiURL, "/kullanici/giris-yap"), str);
+            RServisKullaniciGiris rServisKullaniciGiri = Dao.VeriGetir<RServisKullaniciGiris>(string.Concat(apiURL, "/kullanici/giris-yap"), loginJson);
             if (rServisKullaniciGiri.HataMesaj == null)
             {
                 LocalSettings.KullaniciSessionToken = rServisKullaniciGiri.KullaniciSessionId;

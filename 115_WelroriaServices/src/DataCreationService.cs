@@ -489,10 +489,10 @@ namespace Welroria.Services
         /// </summary>
         private void RestoranSablonOlustur()
         {
-            var temp = new TBL_YAZICI_SABLON();
+            var kitchenTemplate = new TBL_YAZICI_SABLON();
             _workspace = WorkspaceFactory.Create();
-            temp.Ad = "Mutfak Şablonu";
-            temp.Baslik_Tasarim = "<C10>SIPARIS\r\n"
+            kitchenTemplate.Ad = "Mutfak Şablonu";
+            kitchenTemplate.Baslik_Tasarim = "<C10>SIPARIS\r\n"
                + "|\r\n|\r\n"
                + "<eb>\r\n"
                + "Tarih : [Tarih][Evrak:Fis No]\r\n"
@@ -501,11 +501,11 @@ namespace Welroria.Services
                + "|\r\n"
                + "MIKTAR        URUN\r\n"
                + "<f>-";
-            temp.Satir_Tasarim = "<L10>[Urun:Miktar]x [Urun:Adi] \r\n"
+            kitchenTemplate.Satir_Tasarim = "<L10>[Urun:Miktar]x [Urun:Adi] \r\n"
                 + "[Urun:Adi,30|,<l>]\r\n"
                 + "[Urun:Aciklama]\r\n"
                 + "[Urun:Miktar,5,<l>]";
-            temp.Son_Tasarim = "<f>-\r\n"
+            kitchenTemplate.Son_Tasarim = "<f>-\r\n"
                 + "<c10>[Evrak:MasaYerAd]-[Evrak:MasaAd]\r\n"
                 + "|\r\n"
                 + "Garson:[Evrak:Kullanici Adi] [Evrak:Kullanici Soyisim]\r\n"
@@ -513,7 +513,7 @@ namespace Welroria.Services
                 + "<beep>\r\n"
                 + "<beep>";
 
-            _workspace.Add<TBL_YAZICI_SABLON>(temp);
+            _workspace.Add<TBL_YAZICI_SABLON>(kitchenTemplate);
             _workspace.CommitChanges();
 
         }

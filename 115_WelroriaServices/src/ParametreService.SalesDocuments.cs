@@ -169,15 +169,15 @@ namespace Welroria.Services
                 türkçe = "";
             }
             int i = 0;
-            string tmp = türkçe;
+            string converted = türkçe;
             // The order matters. Each pass works on the output of the previous one, so an earlier
             // replacement can produce text that a later entry then matches.
             foreach (string t in turk)
             {
-                tmp = tmp.Replace(t, turkp[i]);
+                converted = converted.Replace(t, turkp[i]);
                 i++;
             }
-            return tmp;
+            return converted;
         }
 
         /// <summary>
@@ -192,13 +192,13 @@ namespace Welroria.Services
                 latin = "";
             }
             int i = 0;
-            string tmp = latin;
+            string converted = latin;
             foreach (string t in turkp)
             {
-                tmp = tmp.Replace(t, turk[i]);
+                converted = converted.Replace(t, turk[i]);
                 i++;
             }
-            return tmp;
+            return converted;
         }
 
         /// <summary>

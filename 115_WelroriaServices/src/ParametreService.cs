@@ -472,21 +472,21 @@ namespace Welroria.Services
         /// <summary>
         /// Silently does nothing when the object has no public property with this name.
         /// </summary>
-        void SetObjectProperty<T>(string propertyName, T value, object obj)
+        void SetObjectProperty<T>(string propertyName, T value, object target)
         {
-            var pi = obj.GetType().GetProperty(propertyName);
+            var pi = target.GetType().GetProperty(propertyName);
             if (pi != null)
             {
-                pi.SetValue(obj, value, null);
+                pi.SetValue(target, value, null);
             }
         }
 
-        object GetObjectProperty(string propertyName, object obj)
+        object GetObjectProperty(string propertyName, object target)
         {
-            var pi = obj.GetType().GetProperty(propertyName);
+            var pi = target.GetType().GetProperty(propertyName);
             if (pi != null)
             {
-                return pi.GetValue(obj, null);
+                return pi.GetValue(target, null);
             }
             return null;
         }

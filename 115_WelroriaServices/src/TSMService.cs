@@ -82,14 +82,14 @@ namespace Welroria.Services
                 ReceiveMessageAsync();
             }
 
-            QTSMTerminal obj = new QTSMTerminal();
-            obj.FirmaAdi = LocalSettings.EnabledCompany.CompanyName;
+            QTSMTerminal terminal = new QTSMTerminal();
+            terminal.FirmaAdi = LocalSettings.EnabledCompany.CompanyName;
             // FiscalId may hold several comma-separated fiscal IDs; empty entries are left out, so
             // "A,,B" sends two.
-            obj.Yazarkasa_Seriler = LocalSettings.CashRegisterPOS.FiscalId.Split(',').Where(r => r != null && r.Length > 0).ToList();
+            terminal.Yazarkasa_Seriler = LocalSettings.CashRegisterPOS.FiscalId.Split(',').Where(r => r != null && r.Length > 0).ToList();
             // Blocks until the terminal info is sent. A failure here lands in the catch below, and
             // result is still true if the connect itself succeeded.
-            SendAsync(JsonConvert.SerializeObject(obj), token).Wait();
+            SendAsync(JsonConvert.SerializeObject(terminal), token).Wait();
 
 
             if (!SocketConnectionControlMethod)
