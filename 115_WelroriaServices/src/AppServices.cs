@@ -937,20 +937,18 @@ namespace Welroria.Services
                         }
                         PermissionService.Names.AddRange(PermissionService.DinamikYetkiler);
                     }
-                    catch (Exception exception1)
+                    catch (Exception exception)
                     {
-                        Exception exception = exception1;
                         Logger.WriteLog(exception, "EditCompany", null);
                         str = string.Concat(Resources.LoadingMessage_ConnectionError, Environment.NewLine, exception.Message);
                         return str;
                     }
                 }
             }
-            catch (Exception exception3)
+            catch (Exception exception)
             {
-                Exception exception2 = exception3;
-                Logger.WriteLog(exception2, "DataCreationService", Resources.ErrorMessage_DatabaseCreateError);
-                return string.Concat(Resources.ErrorMessage_DatabaseCreateError, Environment.NewLine, exception2.Message);
+                Logger.WriteLog(exception, "DataCreationService", Resources.ErrorMessage_DatabaseCreateError);
+                return string.Concat(Resources.ErrorMessage_DatabaseCreateError, Environment.NewLine, exception.Message);
             }
             str = null;
             return str;
