@@ -58,20 +58,20 @@ namespace Welroria.Services.FileService
         /// <returns>列表</returns>
         public static List<T> ReadToList<T>(string path)
         {
-            List<T> temp = new List<T>();
+            List<T> list = new List<T>();
             try
             {
                 string _path = path;
                 if (File.Exists(_path))
                 {
-                    XmlSerializer xml = new XmlSerializer(temp.GetType());
+                    XmlSerializer xml = new XmlSerializer(list.GetType());
                     using (XmlTextReader reader = new XmlTextReader(_path))
                     {
                         // No resolver is set, so external DTDs and entities referenced by the file
                         // are not fetched while reading.
                         reader.XmlResolver = null;
                         var result = xml.Deserialize(reader);
-                        temp = result as List<T>;
+                        list = result as List<T>;
                         reader.Close();
                     }
                 }
@@ -81,7 +81,7 @@ namespace Welroria.Services.FileService
             }
             // Returns an empty list when the file is missing or reading fails, so callers never
             // see the exception.
-            return temp;
+            return list;
         }
 
         #endregion
