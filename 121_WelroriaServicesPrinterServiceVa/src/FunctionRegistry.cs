@@ -417,7 +417,7 @@ namespace Welroria.Services.PrinterService.ValueChangers
             // An untouched copy of the template is kept. After each model it is appended so the
             // next model has fresh tags to fill, and the leftover copies are removed after the
             // loop.
-            var temp = lines;
+            var template = lines;
             foreach (var model in modelList)
             {
                 foreach (var f in function)
@@ -451,9 +451,9 @@ namespace Welroria.Services.PrinterService.ValueChangers
                 }
                 // Filled copies are joined with "\r". The cleanup below splits on "\r", so each
                 // copy's lines stay separate.
-                lines = lines + "\r" + temp;
+                lines = lines + "\r" + template;
             }
-            lines = lines.Replace(temp, "");
+            lines = lines.Replace(template, "");
             // Document-level tags inside a product block are resolved after the block is expanded,
             // so they are filled into every copy.
             if (lines.Contains("[Evrak:") && typeof(T) == typeof(QProductParameter))
@@ -488,7 +488,7 @@ namespace Welroria.Services.PrinterService.ValueChangers
                 }
             }
 
-            lines = lines.Replace(temp, "");
+            lines = lines.Replace(template, "");
             return lines;
         }
 
