@@ -51,8 +51,7 @@ namespace ZalnoVio.Presentation
 
             WindowsIdentity identity = WindowsIdentity.GetCurrent();
             WindowsPrincipal principal = new WindowsPrincipal(identity);
-            bool admin = principal.IsInRole(WindowsBuiltInRole.Administrator);
-            return admin;
+            return principal.IsInRole(WindowsBuiltInRole.Administrator);
         }
         void UpdateForm_Load(object sender, EventArgs e)
         {
