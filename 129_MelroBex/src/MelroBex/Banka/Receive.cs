@@ -85,8 +85,8 @@ namespace MelroBex.Banka
                 for (int i = 0; i < response.Length - 1; i++)
                 {
                     System.Buffer.BlockCopy(response, i, buffer, 0, 2);
-                    var str = BitConverter.ToString(response);
-                    var str1 = BitConverter.ToString(this.ResultRoot);
+                    var responseHex = BitConverter.ToString(response);
+                    var rootHex = BitConverter.ToString(this.ResultRoot);
                     if (buffer.SequenceEqual(this.ResultRoot))
                     {
                         int len = Convert.ToInt32(response[i + 2]);
