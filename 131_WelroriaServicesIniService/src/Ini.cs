@@ -24,11 +24,11 @@ namespace Welroria.Services.IniService
 
         static string IniRead(string bölüm, string başlık)
         {
-            StringBuilder temp = new StringBuilder(255);
+            StringBuilder buffer = new StringBuilder(255);
             // The buffer holds 255 characters, so longer values come back cut short; a missing key
             // yields the empty default.
-            GetPrivateProfileString(bölüm, başlık, "", temp, 255, FN);
-            return temp.ToString();
+            GetPrivateProfileString(bölüm, başlık, "", buffer, 255, FN);
+            return buffer.ToString();
         }
 
         public static void Yaz(String Name, String Value)
