@@ -127,7 +127,7 @@ namespace Welroria.Modules.QuickSaleModule3
                 // Group counts are taken before and after the product list opens, because that
                 // module can create groups; the category strip is rebuilt only when the count
                 // changed.
-                int s = Dao.Count<TBL_URUN_GRUP>(a => a.Id > 0);
+                int groupCountBefore = Dao.Count<TBL_URUN_GRUP>(a => a.Id > 0);
 
                 var p = AppServices.ProductModule.ProductList();
                 if (p != null)
@@ -147,8 +147,8 @@ namespace Welroria.Modules.QuickSaleModule3
                     }
                 }
 
-                int s2 = Dao.Count<TBL_URUN_GRUP>(a => a.Id > 0);
-                if (s != s2)
+                int groupCountAfter = Dao.Count<TBL_URUN_GRUP>(a => a.Id > 0);
+                if (groupCountBefore != groupCountAfter)
                 {
                     GrupOlustur();
                 }
