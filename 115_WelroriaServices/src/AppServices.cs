@@ -769,16 +769,16 @@ namespace Welroria.Services
                                                                                      Departman_Id = a.YazarkasaDepartmanId
                                                                                  }).ToList<QTerminalKdvDepartman>();
                             LocalSettings.TerminalKDVDepartmanlar.AddRange(qTerminalKdvDepartmen);
-                            foreach (TBL_KDV_DEPARTMAN_AYAR tBLKDVDEPARTMANAYAR in vatDepartmentSettings)
+                            foreach (TBL_KDV_DEPARTMAN_AYAR vatDepartmentSetting in vatDepartmentSettings)
                             {
-                                if ((tBLKDVDEPARTMANAYAR.Terminal_Id.HasValue ? false : (from r in LocalSettings.TerminalKDVDepartmanlar
-                                                                                         where !r.Grup_Id.HasValue && r.KDV == tBLKDVDEPARTMANAYAR.KDV
+                                if ((vatDepartmentSetting.Terminal_Id.HasValue ? false : (from r in LocalSettings.TerminalKDVDepartmanlar
+                                                                                         where !r.Grup_Id.HasValue && r.KDV == vatDepartmentSetting.KDV
                                                                                          select r).FirstOrDefault<QTerminalKdvDepartman>() == null))
                                 {
                                     LocalSettings.TerminalKDVDepartmanlar.Add(new QTerminalKdvDepartman()
                                     {
-                                        KDV = new int?(tBLKDVDEPARTMANAYAR.KDV),
-                                        Departman_Id = tBLKDVDEPARTMANAYAR.DepartmanId
+                                        KDV = new int?(vatDepartmentSetting.KDV),
+                                        Departman_Id = vatDepartmentSetting.DepartmanId
                                     });
                                 }
                             }
@@ -788,36 +788,36 @@ namespace Welroria.Services
                         }
                         if (ExtensionService.TaxService != null)
                         {
-                            List<TBL_KDV_DEPARTMAN_AYAR> tBLKDVDEPARTMANAYARs = (from a in Dao.Query<TBL_KDV_DEPARTMAN_AYAR>((TBL_KDV_DEPARTMAN_AYAR a) => (a.KDV == 8 || a.KDV == 18 || a.KDV == 20 || a.KDV == 10))
+                            List<TBL_KDV_DEPARTMAN_AYAR> rateDepartments = (from a in Dao.Query<TBL_KDV_DEPARTMAN_AYAR>((TBL_KDV_DEPARTMAN_AYAR a) => (a.KDV == 8 || a.KDV == 18 || a.KDV == 20 || a.KDV == 10))
                                                                                  select a).ToList<TBL_KDV_DEPARTMAN_AYAR>();
-                            TBL_KDV_DEPARTMAN_AYAR tBLKDVDEPARTMANAYAR1 = (from a in tBLKDVDEPARTMANAYARs
+                            TBL_KDV_DEPARTMAN_AYAR vat8Department = (from a in rateDepartments
                                                                            where a.KDV == 8
                                                                            select a).FirstOrDefault<TBL_KDV_DEPARTMAN_AYAR>();
-                            TBL_KDV_DEPARTMAN_AYAR tBLKDVDEPARTMANAYAR2 = (from a in tBLKDVDEPARTMANAYARs
+                            TBL_KDV_DEPARTMAN_AYAR vat18Department = (from a in rateDepartments
                                                                            where a.KDV == 18
                                                                            select a).FirstOrDefault<TBL_KDV_DEPARTMAN_AYAR>();
-                            TBL_KDV_DEPARTMAN_AYAR tBLKDVDEPARTMANAYAR3 = (from a in tBLKDVDEPARTMANAYARs
+                            TBL_KDV_DEPARTMAN_AYAR vat10Department = (from a in rateDepartments
                                                                            where a.KDV == 10
                                                                            select a).FirstOrDefault<TBL_KDV_DEPARTMAN_AYAR>();
-                            TBL_KDV_DEPARTMAN_AYAR tBLKDVDEPARTMANAYAR4 = (from a in tBLKDVDEPARTMANAYARs
+                            TBL_KDV_DEPARTMAN_AYAR vat20Department = (from a in rateDepartments
                                                                            where a.KDV == 20
                                                                            select a).FirstOrDefault<TBL_KDV_DEPARTMAN_AYAR>();
-                            if ((tBLKDVDEPARTMANAYAR1 == null ? false : tBLKDVDEPARTMANAYAR3 == null))
+                            if ((vat8Department == null ? false : vat10Department == null))
                             {
                                 AppServices.Workspace.Add<TBL_KDV_DEPARTMAN_AYAR>(new TBL_KDV_DEPARTMAN_AYAR()
                                 {
                                     KDV = 10,
-                                    DepartmanId = tBLKDVDEPARTMANAYAR1.DepartmanId,
-                                    Terminal_Id = tBLKDVDEPARTMANAYAR1.Terminal_Id
+                                    DepartmanId = vat8Department.DepartmanId,
+                                    Terminal_Id = vat8Department.Terminal_Id
                                 });
                             }
-                            if ((tBLKDVDEPARTMANAYAR2 == null ? false : tBLKDVDEPARTMANAYAR4 == null))
+                            if ((vat18Department == null ? false : vat20Department == null))
                             {
                                 AppServices.Workspace.Add<TBL_KDV_DEPARTMAN_AYAR>(new TBL_KDV_DEPARTMAN_AYAR()
                                 {
                                     KDV = 20,
-                                    DepartmanId = tBLKDVDEPARTMANAYAR2.DepartmanId,
-                                    Terminal_Id = tBLKDVDEPARTMANAYAR2.Terminal_Id
+                                    DepartmanId = vat18Department.DepartmanId,
+                                    Terminal_Id = vat18Department.Terminal_Id
                                 });
                             }
                             AppServices.Workspace.CommitChanges();
@@ -967,13 +967,13 @@ namespace Welroria.Services
                 KullaniciSifre = AppServices.CurrentLoggedInUser.Sifre,
                 Sube = AppServices.AktifSube.Sube_Adi
             });
-            RServisKullaniciGiris rServisKullaniciGiri = Dao.VeriGetir<RServisKullaniciGiris>(string.Concat(apiURL, "/kullanici/giris-yap"), loginJson);
-            if (rServisKullaniciGiri.HataMesaj == null)
+            RServisKullaniciGiris loginResponse = Dao.VeriGetir<RServisKullaniciGiris>(string.Concat(apiURL, "/kullanici/giris-yap"), loginJson);
+            if (loginResponse.HataMesaj == null)
             {
-                LocalSettings.KullaniciSessionToken = rServisKullaniciGiri.KullaniciSessionId;
+                LocalSettings.KullaniciSessionToken = loginResponse.KullaniciSessionId;
                 return LocalSettings.KullaniciSessionToken;
             }
-            return string.Concat("!!", rServisKullaniciGiri.HataMesaj);
+            return string.Concat("!!", loginResponse.HataMesaj);
         }
 
         public static int TotalLicensedUsers
