@@ -267,10 +267,10 @@ namespace Welroria.Services.PrinterService.ValueChangers
 
             // One total tag is registered per unit name, such as "[Evrak:Adet Miktar Toplam]".
             // Each lambda captures its own unit from the foreach variable.
-            var br = URUN_BIRIMLER.Get("");
-            if (br != null && br.Count() > 0)
+            var units = URUN_BIRIMLER.Get("");
+            if (units != null && units.Count() > 0)
             {
-                foreach (ViewBirim b in br)
+                foreach (ViewBirim b in units)
                 {
                     // The quantity sum covers only product lines whose unit name equals this unit
                     // exactly.
