@@ -216,14 +216,14 @@ namespace Welroria.Services.SYNCService
                     // movement. The two id lists are concatenated without removing duplicates,
                     // which only affects the Contains check, not the result.
                     IEnumerable<Int32> DocumentCustomerCode = Dao.Distinct<TBL_EVRAK>(x => x.Cari_Id != null, x => (int)x.Cari_Id).ToList();
-                    var rey = DocumentCustomerCode.ToList();
-                    rey.AddRange(Dao.Distinct<TBL_CARI_HESAP_HAREKET>(x => x.Cari_Id != null, x => (int)x.Cari_Id).ToList());
+                    var activeCustomerIds = DocumentCustomerCode.ToList();
+                    activeCustomerIds.AddRange(Dao.Distinct<TBL_CARI_HESAP_HAREKET>(x => x.Cari_Id != null, x => (int)x.Cari_Id).ToList());
 
                     var CustomerList = Dao.Query<TBL_CARI>(x => x.Id > 0, x => x.Para_Birimi).ToList();
                     // The code compared with the remote list is the integration code when one is
                     // set and the ordinary customer code otherwise; line 221 uses the same rule,
                     // so the filter and the code sent always agree.
-                    CustomerList = CustomerList.Where(x => rey.Contains(x.Id) && !CustomerCodes.Contains((x.EntegrasyonCariKod != null && x.EntegrasyonCariKod.Length > 0) ? x.EntegrasyonCariKod : x.CariKod)
+                    CustomerList = CustomerList.Where(x => activeCustomerIds.Contains(x.Id) && !CustomerCodes.Contains((x.EntegrasyonCariKod != null && x.EntegrasyonCariKod.Length > 0) ? x.EntegrasyonCariKod : x.CariKod)
                                                                               ).ToList();
                     if (CustomerList.Count == 0)
                     {

@@ -321,9 +321,9 @@ namespace Welroria.Services.SYNCService
                     }
 
                     var urunGruplar = Dao.Query<TBL_URUN_GRUP>(r => r.ERP_Entegrasyon_Kodu != null && r.ERP_Entegrasyon_Kodu.Length > 0).ToList();
-                    foreach (var rows3 in documents)
+                    foreach (var sentDocument in documents)
                     {
-                        var row = rows.Where(x => x.Id == rows3.DocumentId).FirstOrDefault();
+                        var row = rows.Where(x => x.Id == sentDocument.DocumentId).FirstOrDefault();
                         // The branch code is switched to each document's own branch. This
                         // overrides the active-branch code set at line 41, and it stays set for
                         // the rest of the run.
@@ -431,7 +431,7 @@ namespace Welroria.Services.SYNCService
 
                                 var productItems = new List<SYNCService.QDocumentProduct>();
                                 int siraNo = 0;
-                                foreach (var rows2 in urun_Hareketleri)
+                                foreach (var movement in urun_Hareketleri)
                                 {
                                     siraNo++;
                                     // Progress per line is shown only for documents with more than
@@ -445,22 +445,22 @@ namespace Welroria.Services.SYNCService
                                     var siparisUrun = new SYNCService.QDocumentProduct();
                                     // A product group's ERP code, when set, is sent in place of
                                     // the product's own stock code.
-                                    siparisUrun.StokKod = urunGruplar.Where(r => r.Id == rows2.Urun.Grup_Id && r.ERP_Entegrasyon_Kodu != null && r.ERP_Entegrasyon_Kodu.Length > 0).Select(r => r.ERP_Entegrasyon_Kodu).FirstOrDefault();
+                                    siparisUrun.StokKod = urunGruplar.Where(r => r.Id == movement.Urun.Grup_Id && r.ERP_Entegrasyon_Kodu != null && r.ERP_Entegrasyon_Kodu.Length > 0).Select(r => r.ERP_Entegrasyon_Kodu).FirstOrDefault();
                                     if (siparisUrun.StokKod == null || siparisUrun.StokKod.Length == 0)
                                     {
-                                        siparisUrun.StokKod = rows2.Urun.StokKod;
+                                        siparisUrun.StokKod = movement.Urun.StokKod;
                                     }
-                                    siparisUrun.Evrak_Miktar = rows2.Evrak_Miktar;
+                                    siparisUrun.Evrak_Miktar = movement.Evrak_Miktar;
                                     if (row.Evrak_Tipi == (int)EVRAK_TURLERI.Siparis)
                                     {
                                         if (row.Guncelleme_Tarih != null)
                                         {
-                                            if (rows2.Urun_Hareket_Ozet.Count > 0)
+                                            if (movement.Urun_Hareket_Ozet.Count > 0)
                                             {
                                                 // A positive Orj_Cikis is sent as a negative
                                                 // quantity (Orj_Cikis 3 gives Miktar -3). Otherwise
                                                 // Orj_Giris is used.
-                                                siparisUrun.Miktar = rows2.Urun_Hareket_Ozet[0].Orj_Cikis > 0 ? rows2.Urun_Hareket_Ozet[0].Orj_Cikis * -1 : rows2.Urun_Hareket_Ozet[0].Orj_Giris;
+                                                siparisUrun.Miktar = movement.Urun_Hareket_Ozet[0].Orj_Cikis > 0 ? movement.Urun_Hareket_Ozet[0].Orj_Cikis * -1 : movement.Urun_Hareket_Ozet[0].Orj_Giris;
                                                 // Evrak_Miktar becomes the sum over every line whose
                                                 // StokKodu equals the resolved StokKod. That code
                                                 // may be the group code from line 378.
@@ -473,32 +473,32 @@ namespace Welroria.Services.SYNCService
                                             break;
                                     }
                                     else
-                                        siparisUrun.Miktar = rows2.Ana_Miktar;
+                                        siparisUrun.Miktar = movement.Ana_Miktar;
 
-                                    siparisUrun.KDVOran = rows2.Kdv_Oran;
-                                    siparisUrun.Iskonto = rows2.Iskonto_Tutar;
-                                    siparisUrun.IadeMaliyet = rows2.Orj_Maliyet;
+                                    siparisUrun.KDVOran = movement.Kdv_Oran;
+                                    siparisUrun.Iskonto = movement.Iskonto_Tutar;
+                                    siparisUrun.IadeMaliyet = movement.Orj_Maliyet;
                                     // Purchases that are not returns are priced at original cost.
                                     // All other documents use the original price.
-                                    siparisUrun.Fiyat = EVRAK.DocumentTypePurchase((EVRAK_TURLERI)row.Evrak_Tipi, row.Iade) && row.Iade == false ? rows2.Orj_Maliyet : rows2.Orj_Fiyat;
-                                    siparisUrun.DepoKodu = rows2.Depo.EntegrasyonKodu;
-                                    siparisUrun.Barkod = rows2.Urun.Barkod;
-                                    siparisUrun.Seriler = rows2.Urun.SeriNoTakip == true ? Dao.Query<TBL_URUN_SERIHAREKET>(x => x.Urun_Hareket_Id == rows2.Id, x => x.Seri).Select(x => x.Seri.SeriNo).ToArray() : new string[0];
-                                    siparisUrun.PlasiyerKod = rows2.Plasiyer_Id != null ? Dao.Select<TBL_PLASIYER, string>(x => x.EntegrasyonKod, x => x.Id == rows2.Plasiyer_Id).FirstOrDefault() : string.Empty;
-                                    siparisUrun.Kur = rows2.Kur;
-                                    siparisUrun.DovizCinsi = doviz_Cinsleri.Where(x => x.Id == rows2.Doviz_Cinsi_Id).Select(a => a.ParaBirimSembol).FirstOrDefault();
-                                    siparisUrun.UrunSatirAciklama = rows2.Satir_Aciklama;
-                                    siparisUrun.Sorumluluk_Merkezi = sorumlulukMerkezleri.Where(r => r.Id == rows2.SorumlulukMerkezi_Id).Select(r => r.SorumlulukMerkeziAdi).FirstOrDefault();
-                                    siparisUrun.Evrak_Birim = urunBirimler.Where(r => r.Id == rows2.Evrak_Birim_Id).Select(r => r.BirimAdi).FirstOrDefault();
-                                    siparisUrun.Beden = rows2.Urun_Beden != null ? rows2.Urun_Beden.Beden : "";
-                                    siparisUrun.ProductCardType = rows2.Urun.Kart_Turu == (int)ProductType.Stok ? SYNCService.EProductCardType.Standart :
-                                                                  rows2.Urun.Kart_Turu == (int)ProductType.Hizmet ? SYNCService.EProductCardType.Hizmet :
-                                                                  rows2.Urun.Kart_Turu == (int)ProductType.Paket ? SYNCService.EProductCardType.Paket : SYNCService.EProductCardType.Paket_Ana_Urun;
+                                    siparisUrun.Fiyat = EVRAK.DocumentTypePurchase((EVRAK_TURLERI)row.Evrak_Tipi, row.Iade) && row.Iade == false ? movement.Orj_Maliyet : movement.Orj_Fiyat;
+                                    siparisUrun.DepoKodu = movement.Depo.EntegrasyonKodu;
+                                    siparisUrun.Barkod = movement.Urun.Barkod;
+                                    siparisUrun.Seriler = movement.Urun.SeriNoTakip == true ? Dao.Query<TBL_URUN_SERIHAREKET>(x => x.Urun_Hareket_Id == movement.Id, x => x.Seri).Select(x => x.Seri.SeriNo).ToArray() : new string[0];
+                                    siparisUrun.PlasiyerKod = movement.Plasiyer_Id != null ? Dao.Select<TBL_PLASIYER, string>(x => x.EntegrasyonKod, x => x.Id == movement.Plasiyer_Id).FirstOrDefault() : string.Empty;
+                                    siparisUrun.Kur = movement.Kur;
+                                    siparisUrun.DovizCinsi = doviz_Cinsleri.Where(x => x.Id == movement.Doviz_Cinsi_Id).Select(a => a.ParaBirimSembol).FirstOrDefault();
+                                    siparisUrun.UrunSatirAciklama = movement.Satir_Aciklama;
+                                    siparisUrun.Sorumluluk_Merkezi = sorumlulukMerkezleri.Where(r => r.Id == movement.SorumlulukMerkezi_Id).Select(r => r.SorumlulukMerkeziAdi).FirstOrDefault();
+                                    siparisUrun.Evrak_Birim = urunBirimler.Where(r => r.Id == movement.Evrak_Birim_Id).Select(r => r.BirimAdi).FirstOrDefault();
+                                    siparisUrun.Beden = movement.Urun_Beden != null ? movement.Urun_Beden.Beden : "";
+                                    siparisUrun.ProductCardType = movement.Urun.Kart_Turu == (int)ProductType.Stok ? SYNCService.EProductCardType.Standart :
+                                                                  movement.Urun.Kart_Turu == (int)ProductType.Hizmet ? SYNCService.EProductCardType.Hizmet :
+                                                                  movement.Urun.Kart_Turu == (int)ProductType.Paket ? SYNCService.EProductCardType.Paket : SYNCService.EProductCardType.Paket_Ana_Urun;
 
-                                    if (rows2.Fiyat_Tipi_Id != null)
-                                        siparisUrun.Fiyat_Tipi_Adi = carifiyatTip.Where(r => r.Id == rows2.Fiyat_Tipi_Id).Select(r => r.FiyatTipi_Ad).FirstOrDefault();
-                                    if (rows2.Promosyon_Id != null)
-                                        siparisUrun.Promosyon_Adi = promosyons.Where(r => r.Id == rows2.Promosyon_Id).Select(r => r.PromosyonAdi).FirstOrDefault();
+                                    if (movement.Fiyat_Tipi_Id != null)
+                                        siparisUrun.Fiyat_Tipi_Adi = carifiyatTip.Where(r => r.Id == movement.Fiyat_Tipi_Id).Select(r => r.FiyatTipi_Ad).FirstOrDefault();
+                                    if (movement.Promosyon_Id != null)
+                                        siparisUrun.Promosyon_Adi = promosyons.Where(r => r.Id == movement.Promosyon_Id).Select(r => r.PromosyonAdi).FirstOrDefault();
                                     // Updated order lines without a summary row are left out of
                                     // the document.
                                     if (fiyatYaz)
@@ -591,7 +591,7 @@ namespace Welroria.Services.SYNCService
                                     response.RemainingDocumentsCount--;
                                     // Locking takes the document out of the next run, because the
                                     // base filter only selects rows where Kilitli == false.
-                                    EVRAK.EvrakKilitle(rows3.DocumentId, true);
+                                    EVRAK.EvrakKilitle(sentDocument.DocumentId, true);
                                 }
                                 else
                                 {

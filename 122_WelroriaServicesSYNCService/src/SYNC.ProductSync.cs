@@ -463,21 +463,21 @@ namespace Welroria.Services.SYNCService
                                         // An unknown product code gives Urun_Id 0, so the row is
                                         // matched or stored under product id 0.
                                         int Urun_Id = Persistance.Data.Dao.Select<Infrastructure.Data.Model.Urun.TBL_URUN, int>(a => a.Id, a => a.StokKod == up.UrunKodu).FirstOrDefault();
-                                        var pr = new Infrastructure.Data.Model.TBL_URUN_PROMOSYON_DETAY();
+                                        var promotionDetail = new Infrastructure.Data.Model.TBL_URUN_PROMOSYON_DETAY();
                                         var Promosyon = Persistance.Data.Dao.Query<Infrastructure.Data.Model.TBL_URUN_PROMOSYON_DETAY>(a => a.Urun_Id == Urun_Id).Where(a => a.Miktar == up.Miktar).FirstOrDefault();
                                         if (Promosyon != null)
                                         {
                                             dbPromosyons.RemoveAll(r => r.Urun_Id == Promosyon.Urun_Id && r.Miktar == Promosyon.Miktar);
-                                            pr = Promosyon;
+                                            promotionDetail = Promosyon;
                                         }
-                                        pr.BirimFiyat = up.BirimFiyat;
-                                        pr.IndirimOran = up.IndirimOran;
-                                        pr.Miktar = up.Miktar;
-                                        pr.Urun_Id = Urun_Id;
+                                        promotionDetail.BirimFiyat = up.BirimFiyat;
+                                        promotionDetail.IndirimOran = up.IndirimOran;
+                                        promotionDetail.Miktar = up.Miktar;
+                                        promotionDetail.Urun_Id = Urun_Id;
                                         // Id 0 means the row was not found locally, so it is added
                                         // rather than refreshed.
-                                        if (pr.Id == 0) ws.Add<Infrastructure.Data.Model.TBL_URUN_PROMOSYON_DETAY>(pr);
-                                        else ws.Refresh<Infrastructure.Data.Model.TBL_URUN_PROMOSYON_DETAY>(pr);
+                                        if (promotionDetail.Id == 0) ws.Add<Infrastructure.Data.Model.TBL_URUN_PROMOSYON_DETAY>(promotionDetail);
+                                        else ws.Refresh<Infrastructure.Data.Model.TBL_URUN_PROMOSYON_DETAY>(promotionDetail);
 
                                         if (!ws.CommitChanges()) SetMessage(up.UrunKodu + " stok kodu promosyon kayıt edilemedi.");
                                         SetMessage(string.Format("{0}/{1}", _promosyonIndex, _urunPromosyonlar.Count));
