@@ -259,18 +259,18 @@ namespace Welroria.Modules.QuickSaleModule3
 
             categoryButton = s;
             var tg = (QCategoryButtonQuery)(s).Tag;
-            var pr1 = Dao.Query<TBL_URUN>(r => r.Grup_Id == tg.CategoryId).ToList();
-            // Products with a shelf number come first, ordered by that number as an integer; pr2
+            var groupProducts = Dao.Query<TBL_URUN>(r => r.Grup_Id == tg.CategoryId).ToList();
+            // Products with a shelf number come first, ordered by that number as an integer; allGroupProducts
             // keeps the full list so the ones without a shelf number can be appended after them.
-            var pr2 = pr1;; pr1 = pr1.Where(r => r.RafNo != null && r.RafNo.Length > 0).OrderBy(x => Translate.ToInt(x.RafNo)).ToList();
+            var allGroupProducts = groupProducts;; groupProducts = groupProducts.Where(r => r.RafNo != null && r.RafNo.Length > 0).OrderBy(x => Translate.ToInt(x.RafNo)).ToList();
 
-            pr1.AddRange(pr2.Where(r => r.RafNo == null || r.RafNo.Length == 0));
+            groupProducts.AddRange(allGroupProducts.Where(r => r.RafNo == null || r.RafNo.Length == 0));
 
             ProductCon.Children.Clear();
 
             int prod = 0;
 
-            foreach (var item in pr1)
+            foreach (var item in groupProducts)
             {
                 prod++;
                 var card = new Card();
@@ -358,7 +358,7 @@ namespace Welroria.Modules.QuickSaleModule3
                 card.Content = dockC;
                 ProductCon.Children.Add(card);
             }
-            AddProdPlus(pr1.Count, tg.CategoryName);
+            AddProdPlus(groupProducts.Count, tg.CategoryName);
 
             txt_barcode.Focus();
         }
@@ -371,11 +371,11 @@ namespace Welroria.Modules.QuickSaleModule3
         private void AddProdPlus(int _prod, string kategoriAdi)
         {
             var dockHeight = body;
-            int a = (int)ProductCon.ActualWidth;
-            int c = (int) dockHeight.ActualHeight / 132;
-            int b = a / 111;
+            int areaWidth = (int)ProductCon.ActualWidth;
+            int rowCount = (int) dockHeight.ActualHeight / 132;
+            int columnCount = areaWidth / 111;
 
-            int toplamalanAlan = c * b;
+            int toplamalanAlan = rowCount * columnCount;
             int fark = toplamalanAlan - _prod;
             // At least one filler card is always added, even when the products already fill the
             // area, so an add tile is always reachable.
@@ -449,7 +449,7 @@ namespace Welroria.Modules.QuickSaleModule3
             // Relies on the card layout built in GroupClick: the button's parent grid holds the
             // ColorZone at index 1, and that zone has content only when a picture was found.
             var content = ((ContentControl)((ColorZone)dockC.Children[1])).Content;
-            var aa = dockC.Tag as QProductButtonQuery;
+            var productQuery = dockC.Tag as QProductButtonQuery;
             // A card with no picture opens a picture chooser; a card with a picture opens the
             // product editor instead.
             if (content == null)
@@ -464,11 +464,11 @@ namespace Welroria.Modules.QuickSaleModule3
                 var result = openFileDlg.ShowDialog();
                 if (result == true)
                 {
-                    if(aa != null)
+                    if(productQuery != null)
                     {
                         var qr = URUNLER.AddProductPicture(new QAddProductPicture
                         {
-                            ProductCode = aa.ProductCode,
+                            ProductCode = productQuery.ProductCode,
                             ProductPictureURL = openFileDlg.FileName
                         });
                         if (qr.Successful)
@@ -481,7 +481,7 @@ namespace Welroria.Modules.QuickSaleModule3
             }
             else
             {
-                AddonService.ProductModule.NewProduct(aa.ProductCode);
+                AddonService.ProductModule.NewProduct(productQuery.ProductCode);
             }
 
             // Marks the click as handled so it does not also reach the card and add the product to
