@@ -117,11 +117,11 @@ namespace Welroria.Services.LoggingService
                     // The event ID is the sum of the character codes in section, e.g. "Ab" gives
                     // 65 + 98 = 163. WriteEntry accepts IDs from 0 to 65535, and anything it
                     // throws lands in the catch below.
-                    int sayi = 0;
+                    int eventId = 0;
                     foreach (char item in section)
-                        sayi += item;
+                        eventId += item;
 
-                    log.WriteEntry(text.ToString(), EventLogEntryType.Information, sayi);
+                    log.WriteEntry(text.ToString(), EventLogEntryType.Information, eventId);
                 }
                 catch (Exception exp)
                 {
