@@ -238,7 +238,7 @@ namespace Welroria.SYNC.Presentation
         /// </summary>
         private void DocumentSYNC()
         {
-            ISoftwareIntegrationService s = ExtensionService.SoftwareIntegrationService;
+            ISoftwareIntegrationService integrationService = ExtensionService.SoftwareIntegrationService;
 
 
             QDocumentSYNC documentSYNCSearch = new QDocumentSYNC
@@ -248,7 +248,7 @@ namespace Welroria.SYNC.Presentation
                 Evrak_Tipi = Evrak_Tipi == null ? null : (int?)Evrak_Tipi.Value
             };
 
-            var response = s.DocumentSYNC(documentSYNCSearch);
+            var response = integrationService.DocumentSYNC(documentSYNCSearch);
 
             if (response.Successful)
             {
