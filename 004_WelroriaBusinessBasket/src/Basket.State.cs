@@ -17,7 +17,7 @@ namespace Welroria.Business.Basket
 {
     /// <summary>
     /// The state of the WinForms basket: the fields, properties and events that Basket.cs and
-    /// Basket.2.cs to Basket.8.cs use.
+    /// the other Basket.*.cs pieces use.
     /// </summary>
     public partial class Basket : IBasket
     {
