@@ -824,7 +824,7 @@ namespace Welroria.Business.Basket
             if (PermissionService.IslemSatırYonetim.Value.Ekle)
             {
                 var documentNames = new List<string>();
-                var list2 = new List<string>();
+                var otherDocumentNames = new List<string>();
                 foreach (var item in Operation.Document.DocumentNames)
                 {
                     if (EVRAK.DocumentOutput(Operation.Document.GetDocument(item)))
@@ -833,12 +833,12 @@ namespace Welroria.Business.Basket
                     }
                     else
                     {
-                        list2.Add(item);
+                        otherDocumentNames.Add(item);
                     }
                 }
                 // Output document types come first, then the rest, each group in DocumentNames
                 // order.
-                documentNames.AddRange(list2);
+                documentNames.AddRange(otherDocumentNames);
                 var answer = AddonService.OptionsView.OpenDynamicOptions(documentNames);
                 if (answer != null && answer.Length > 0)
                 {
