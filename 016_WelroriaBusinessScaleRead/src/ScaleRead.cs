@@ -184,23 +184,23 @@ namespace Welroria.Business.ScaleRead
         {
             try
             {
-                string arr = "";
+                string reading = "";
 
                 while (true)
                 {
                     //Dışarda doldurulduysa
-                    if (arr != null && arr != "")
+                    if (reading != null && reading != "")
                     {
-                        sonData = arr;
+                        sonData = reading;
 
                         TERAZI_BILGI teraziBilgi = new TERAZI_BILGI();
-                        teraziBilgi.Sabit = arr.Contains(FixedValue);
+                        teraziBilgi.Sabit = reading.Contains(FixedValue);
 
                         bool silinebilir = true;
 
                         foreach (var ew in EqualWords)
                         {
-                            if (arr.ToLower().Contains(ew.ToLower()))
+                            if (reading.ToLower().Contains(ew.ToLower()))
                             {
                                 silinebilir = false;
                                 break;
@@ -212,16 +212,16 @@ namespace Welroria.Business.ScaleRead
                         //gelen veride filtrelenecek hatalı haneleri filtreliyor ordan sonra gramaı buluyor.
                         if (silinebilir)
                         {
-                            arr = arr.ToUpper();
+                            reading = reading.ToUpper();
                             foreach (var stringToDelete in DeleteWords)
                             {
-                                arr = arr.Replace(stringToDelete, string.Empty).Replace(stringToDelete.ToLower(), string.Empty).Replace(stringToDelete.ToUpper(), string.Empty);
+                                reading = reading.Replace(stringToDelete, string.Empty).Replace(stringToDelete.ToLower(), string.Empty).Replace(stringToDelete.ToUpper(), string.Empty);
                             }
 
-                            var qmWrds = arr.Split(' ', (char)EXT)
+                            var qmWrds = reading.Split(' ', (char)EXT)
                               .Select(a => a.Replace(" ", "")).Where(a => a.Length > 2).ToArray();
 
-                            TestDataWrite(arr + "-1");
+                            TestDataWrite(reading + "-1");
                             quantityWord = qmWrds.Where(x => (x.Contains(".") || x.Contains(",")) && Translate.IsDouble(Regex.Replace(x, quantityFormat, "").Replace(" ", "").Replace("\0", ""))).FirstOrDefault();
 
                             if (quantityWord != null)
@@ -233,7 +233,7 @@ namespace Welroria.Business.ScaleRead
                             }
                             else
                             {
-                                quantityWord = arr;
+                                quantityWord = reading;
                             }
                         }
 
@@ -284,14 +284,14 @@ namespace Welroria.Business.ScaleRead
                                     if (dt != null && dt.Length > 0)
                                     {
                                         bosVeriTest = 0;
-                                        arr = dt;
+                                        reading = dt;
                                         if (sonData == "")
                                         {
                                             break;
                                         }
                                         else
                                         {
-                                            if(sonData != arr)
+                                            if(sonData != reading)
                                             {
                                                 break;
                                             }
@@ -320,11 +320,11 @@ namespace Welroria.Business.ScaleRead
                                 {
                                     try
                                     {
-                                        arr = Regex.Split(port.ReadLine(), "\r")[0];
+                                        reading = Regex.Split(port.ReadLine(), "\r")[0];
                                     }
                                     catch
                                     {
-                                        arr = "";
+                                        reading = "";
                                     }
                                 }
 
@@ -355,7 +355,7 @@ namespace Welroria.Business.ScaleRead
                                     firstQuantity = new Random().Next(200, 20000) / 1000d;
                                 }
                             }
-                            arr = "S " + firstQuantity.ToString().Replace(",", ".") + "kg";
+                            reading = "S " + firstQuantity.ToString().Replace(",", ".") + "kg";
                         }
                         else
                         {
