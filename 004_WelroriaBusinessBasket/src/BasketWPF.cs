@@ -127,8 +127,7 @@ namespace Welroria.Business.Basket
         {
             var parabirimiAyar = new List<string>() { currency1, currency2 };
 
-            var answer = AddonService.OptionsView.OpenDynamicOptions(parabirimiAyar);
-            return answer;
+            return AddonService.OptionsView.OpenDynamicOptions(parabirimiAyar);
         }
 
         public void MiktarAlaniFokus()
