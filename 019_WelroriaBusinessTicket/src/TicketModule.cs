@@ -1614,8 +1614,7 @@ namespace Welroria.Business.Ticket
         {
             int _tah = 3;
             int _tahkk = 25;
-            double hesap = Dao.Sum<TBL_EVRAK>(a => a.Toplam_Tutar, a => (a.Evrak_Tipi == _tah || a.Evrak_Tipi == _tahkk) && a.Masa_Id == tableId);
-            return hesap;
+            return Dao.Sum<TBL_EVRAK>(a => a.Toplam_Tutar, a => (a.Evrak_Tipi == _tah || a.Evrak_Tipi == _tahkk) && a.Masa_Id == tableId);
         }
 
     }
