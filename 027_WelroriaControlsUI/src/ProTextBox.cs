@@ -78,8 +78,7 @@ namespace Welroria.Controls.UI
                 try
                 {
                     // A row not bound to a QProductView yields null.
-                    QProductView qp = list.CurrentRow.DataBoundItem as QProductView;
-                    return qp;
+                    return list.CurrentRow.DataBoundItem as QProductView;
                 }
                 catch 
                 {
