@@ -1098,13 +1098,13 @@ namespace Welroria.Business.Basket
                                                 if (document != null & combine)
                                                 {
                                                     combineDispatch = GetCustomerId > 0 && document.Cari_Id.HasValue && GetCustomerTaxNumber == document.Cari.VergiNumarasi
-                                                        && (GetDocumentType == EVRAK_TURLERI.SATIS && document.Evrak_Tipi == 2 || GetDocumentType == EVRAK_TURLERI.ALIS && document.Evrak_Tipi == 7);
+                                                        && (GetDocumentType == EVRAK_TURLERI.SATIS && document.Evrak_Tipi == (int)EVRAK_TURLERI.SATIS_IRSALIYE || GetDocumentType == EVRAK_TURLERI.ALIS && document.Evrak_Tipi == (int)EVRAK_TURLERI.ALIS_IRSALIYE);
                                                 }
                                                 if (continueDocument)
                                                 {
                                                     if (document != null)
                                                     {
-                                                        if (document.Evrak_Tipi == 5)
+                                                        if (document.Evrak_Tipi == (int)EVRAK_TURLERI.SIPARIS)
                                                         {
                                                             CustomerScreenOn = true;
                                                         }
@@ -1113,7 +1113,7 @@ namespace Welroria.Business.Basket
                                                             if (document.Yazdir != 1)
                                                             {
                                                                 bool invoicedDispatch = false;
-                                                                if ((document.Evrak_Tipi == 2 || document.Evrak_Tipi == 7) && document.Fatura_UUID.HasValue)
+                                                                if ((document.Evrak_Tipi == (int)EVRAK_TURLERI.SATIS_IRSALIYE || document.Evrak_Tipi == (int)EVRAK_TURLERI.ALIS_IRSALIYE) && document.Fatura_UUID.HasValue)
                                                                 {
                                                                     invoicedDispatch = true;
                                                                 }
@@ -1267,11 +1267,11 @@ namespace Welroria.Business.Basket
                                                                                     movement.Iskonto_Tutar /= 1 + movement.Kdv_Oran / 100.0;
                                                                                 }
                                                                                 double movementQuantity = AppServices.ParametreService.MiktarAnaMiktarBagimsizAktif ? movement.Ana_Miktar : movement.Evrak_Miktar;
-                                                                                if (document.Evrak_Tipi == 9)
+                                                                                if (document.Evrak_Tipi == (int)EVRAK_TURLERI.SAYIM)
                                                                                 {
                                                                                     movementQuantity = movement.Evrak_Miktar;
                                                                                 }
-                                                                                if (document.Evrak_Tipi != 9 && movement.Ana_Birim_Id != movement.Evrak_Birim_Id)
+                                                                                if (document.Evrak_Tipi != (int)EVRAK_TURLERI.SAYIM && movement.Ana_Birim_Id != movement.Evrak_Birim_Id)
                                                                                 {
                                                                                     if (!AppServices.ParametreService.MiktarAnaMiktarBagimsizAktif)
                                                                                     {
@@ -1342,7 +1342,7 @@ namespace Welroria.Business.Basket
                                                                             }
                                                                             LoadingDocument = false;
                                                                             totalDiscount = document.Iskonto1;
-                                                                            if (document.Evrak_Tipi != 9 && DocumentCurrency != null)
+                                                                            if (document.Evrak_Tipi != (int)EVRAK_TURLERI.SAYIM && DocumentCurrency != null)
                                                                             {
                                                                                 DocumentCurrency.Para_Birimi_Kur = document.Evrak_Orj_Kur;
                                                                             }
