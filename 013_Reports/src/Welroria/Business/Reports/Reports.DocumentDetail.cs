@@ -25,7 +25,7 @@ namespace Welroria.Business.Reports
         {
             get
             {
-                return new List<int>() { 1, 7 };
+                return new List<int>() { (int)EVRAK_TURLERI.Mal_Alim_Fatura, (int)EVRAK_TURLERI.Mal_Alim_Irsaliye };
             }
         }
 
