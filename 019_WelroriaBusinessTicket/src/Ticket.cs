@@ -1568,8 +1568,8 @@ namespace Welroria.Business.Ticket
                     Evrak.Currency = PARA_BIRIMI.GetMainCurrency;
                     Evrak.Customer = Customer == null ? null : CARILER.Getir(Customer.CariKod);
                     Evrak.Document_Type = (int)Operation.Document.GetDocument(Operation.Document.DocumentNames[AppServices.CurrentLoggedInUser.VarsayilanEvrak]);
-                    if (Evrak.Document_Type == 13 && Customer != null)
-                        Evrak.Document_Type = 0;
+                    if (Evrak.Document_Type == (int)EVRAK_TURLERI.SatışFişi && Customer != null)
+                        Evrak.Document_Type = (int)EVRAK_TURLERI.SatışFaturası;
                     Evrak.Return = false;
                     Evrak.TargetStore = "";
                     Evrak.SourceStore = "";
