@@ -326,8 +326,8 @@ namespace Welroria.Business.Reports
                         Terminaller = Dao.Query<TBL_TERMINAL>().ToList();
                     }
                     var CariColumn = property.DisplayColumnNames.IndexOf(Resources.Sepet_DocumentDetail_Cari) != -1;
-                    var NakitKrediColumn = property.DisplayColumnNames.IndexOf(Resources.Sepet_DocumentDetail_Debt) != -1 || property.DisplayColumnNames.IndexOf(Resources.Sepet_DocumentDetail_DebtMain) != -1;
-                    var CariColumn2 = property.DisplayColumnNames.IndexOf(Resources.Sepet_DocumentDetail_Credit) != -1 || property.DisplayColumnNames.IndexOf(Resources.Sepet_DocumentDetail_CreditMain) != -1;
+                    var DebtColumn = property.DisplayColumnNames.IndexOf(Resources.Sepet_DocumentDetail_Debt) != -1 || property.DisplayColumnNames.IndexOf(Resources.Sepet_DocumentDetail_DebtMain) != -1;
+                    var CreditColumn = property.DisplayColumnNames.IndexOf(Resources.Sepet_DocumentDetail_Credit) != -1 || property.DisplayColumnNames.IndexOf(Resources.Sepet_DocumentDetail_CreditMain) != -1;
                     List<int> filterCariTipi = new List<int>();
                     // filterCariTipi is always empty, so this block never runs.
                     if (filterCariTipi.Count > 0)
@@ -352,7 +352,7 @@ namespace Welroria.Business.Reports
                     // Date order matters: the running balance builds up in this order, and the
                     // rows are then inserted at index 0, so the output ends up newest first.
                     Documents = Documents.OrderBy(a => a.Evrak_Tarih).ToList();
-                    double balance = 0, balance2 = 0;
+                    double balance = 0, balanceMain = 0;
                     var firstDocument = true;
                     #endregion
                     foreach (var dt in Documents)
@@ -495,7 +495,7 @@ namespace Welroria.Business.Reports
                         }
                         #endregion
                         #region BAKİYE BİLGİLERİ
-                        double debt = 0, credit = 0, debt2 = 0, credit2 = 0;
+                        double debt = 0, credit = 0, debtMain = 0, creditMain = 0;
                         // Debt, credit and the running balances are filled only when the report is
                         // narrowed to one cash box or one customer. Otherwise they stay 0 for
                         // every row.
@@ -504,22 +504,22 @@ namespace Welroria.Business.Reports
                             // With a cash box filter, debt is the non-account part of each payment
                             // (Total minus Cari) on that box. With a customer filter it is the
                             // positive Cari amount. Example: Total 100, Cari 30 gives debt 70.
-                            if (NakitKrediColumn)
+                            if (DebtColumn)
                                 debt = SafeId > 0 ? documentPay.Where(x => x.KasaId == SafeId && x.Total - x.Cari > 0).Sum(x => x.Total - x.Cari) : CustomerId > 0 ? documentPay.Where(x => x.CustomerId == CustomerId && x.Cari > 0).Sum(x => x.Cari) : documentPay.Where(x => x.Cari > 0).Sum(x => x.Cari);
                             else
                                 debt = 0;
-                            if (CariColumn2)
+                            if (CreditColumn)
                                 credit = SafeId > 0 ? documentPay.Where(x => x.KasaId == SafeId && x.Total - x.Cari < 0).Sum(x => x.Total - x.Cari) * -1 : CustomerId > 0 ? documentPay.Where(x => x.CustomerId == CustomerId && x.Cari < 0).Sum(x => x.Cari) * -1 : documentPay.Where(x => x.Cari < 0).Sum(x => x.Cari) * -1;
                             else
                                 credit = 0;
-                            if (NakitKrediColumn)
-                                debt2 = SafeId > 0 ? documentPay.Where(x => x.KasaId == SafeId && x.Total - x.Cari > 0).Sum(x => (x.Total - x.Cari) * x.Kur) : CustomerId > 0 ? documentPay.Where(x => x.CustomerId == CustomerId && x.Cari > 0).Sum(x => x.Cari * x.Kur) : documentPay.Where(x => x.Cari > 0).Sum(x => x.Cari * x.Kur);
+                            if (DebtColumn)
+                                debtMain = SafeId > 0 ? documentPay.Where(x => x.KasaId == SafeId && x.Total - x.Cari > 0).Sum(x => (x.Total - x.Cari) * x.Kur) : CustomerId > 0 ? documentPay.Where(x => x.CustomerId == CustomerId && x.Cari > 0).Sum(x => x.Cari * x.Kur) : documentPay.Where(x => x.Cari > 0).Sum(x => x.Cari * x.Kur);
                             else
-                                debt2 = 0;
-                            if (CariColumn2)
-                                credit2 = SafeId > 0 ? documentPay.Where(x => x.KasaId == SafeId && x.Total - x.Cari < 0).Sum(x => (x.Total - x.Cari) * x.Kur) * -1 : CustomerId > 0 ? documentPay.Where(x => x.CustomerId == CustomerId && x.Cari < 0).Sum(x => x.Cari * x.Kur) * -1 : documentPay.Where(x => x.Cari < 0).Sum(x => x.Cari * x.Kur) * -1;
+                                debtMain = 0;
+                            if (CreditColumn)
+                                creditMain = SafeId > 0 ? documentPay.Where(x => x.KasaId == SafeId && x.Total - x.Cari < 0).Sum(x => (x.Total - x.Cari) * x.Kur) * -1 : CustomerId > 0 ? documentPay.Where(x => x.CustomerId == CustomerId && x.Cari < 0).Sum(x => x.Cari * x.Kur) * -1 : documentPay.Where(x => x.Cari < 0).Sum(x => x.Cari * x.Kur) * -1;
                             else
-                                credit2 = 0;
+                                creditMain = 0;
                             if (firstDocument)
                             {
                                 firstDocument = false;
@@ -540,36 +540,36 @@ namespace Welroria.Business.Reports
                                     else if (property.DisplayColumnNames.IndexOf(Resources.Sepet_DocumentDetail_Balance) != -1 && SafeId != -1)
                                         balance = Translate.ToCustomerBalance(Dao.Sum<TBL_CARI_HESAP_HAREKET>(x => x.Orj_Alacak - x.Orj_Borc, filter2Other));
                                     if (property.DisplayColumnNames.IndexOf(Resources.Sepet_DocumentDetail_BalanceMain) != -1 && CustomerId != -1)
-                                        balance2 = Translate.ToCustomerBalance(Dao.Sum<TBL_CARI_HESAP_HAREKET>(x => x.Ana_Borc - x.Ana_Alacak, filter2Other));
+                                        balanceMain = Translate.ToCustomerBalance(Dao.Sum<TBL_CARI_HESAP_HAREKET>(x => x.Ana_Borc - x.Ana_Alacak, filter2Other));
                                     else if (property.DisplayColumnNames.IndexOf(Resources.Sepet_DocumentDetail_BalanceMain) != -1 && SafeId != -1)
-                                        balance2 = Translate.ToCustomerBalance(Dao.Sum<TBL_CARI_HESAP_HAREKET>(x => x.Ana_Alacak - x.Ana_Borc, filter2Other));
+                                        balanceMain = Translate.ToCustomerBalance(Dao.Sum<TBL_CARI_HESAP_HAREKET>(x => x.Ana_Alacak - x.Ana_Borc, filter2Other));
                                 }
                                 balance += debt - credit;
-                                balance2 += debt2 - credit2;
+                                balanceMain += debtMain - creditMain;
                             }
                             else
                             {
                                 balance += debt - credit;
-                                balance2 += debt2 - credit2;
+                                balanceMain += debtMain - creditMain;
                             }
                         }
 
                         #endregion
                         #region MUHASEBECİ IŞLEMLERİ
-                        var Users1 = Users.Where(x => x.Id == dt.Kayit_Kullanici_Id).FirstOrDefault();
-                        var Users2 = new TBL_KULLANICI();
-                        var Users3 = new TBL_KULLANICI();
-                        var Users4 = new TBL_KULLANICI();
-                        var Users5 = new TBL_KULLANICI();
+                        var createdByUser = Users.Where(x => x.Id == dt.Kayit_Kullanici_Id).FirstOrDefault();
+                        var updatedByUser = new TBL_KULLANICI();
+                        var checkedByUser = new TBL_KULLANICI();
+                        var deliveredByUser = new TBL_KULLANICI();
+                        var eInvoiceApprovedByUser = new TBL_KULLANICI();
                         if (dt.Guncelleyen_Kullanici_Id != null && property.DisplayColumnNames.IndexOf(Resources.Sepet_DocumentDetail_UpdateUserName) != -1)
-                            Users2 = Users.Where(x => x.Id == dt.Guncelleyen_Kullanici_Id).FirstOrDefault();
+                            updatedByUser = Users.Where(x => x.Id == dt.Guncelleyen_Kullanici_Id).FirstOrDefault();
                         if (dt.Kontrol_Kullanici_Id != null && property.DisplayColumnNames.IndexOf(Resources.Sepet_DocumentDetail_CheckUserName) != -1)
-                            Users3 = Users.Where(x => x.Id == dt.Kontrol_Kullanici_Id).FirstOrDefault();
+                            checkedByUser = Users.Where(x => x.Id == dt.Kontrol_Kullanici_Id).FirstOrDefault();
                         if (dt.Teslim_Kullanici_Id != null && property.DisplayColumnNames.IndexOf(Resources.Sepet_DocumentDetail_TeslimTarih) != -1)
-                            Users4 = Users.Where(x => x.Id == dt.Teslim_Kullanici_Id).FirstOrDefault();
+                            deliveredByUser = Users.Where(x => x.Id == dt.Teslim_Kullanici_Id).FirstOrDefault();
                         if (dt.EFatura_Guid != null)
                             if (dt.EFatura_Onay_Kullanici_Id != null)
-                                Users5 = Users.Where(r => r.Id == dt.EFatura_Onay_Kullanici_Id).FirstOrDefault();
+                                eInvoiceApprovedByUser = Users.Where(r => r.Id == dt.EFatura_Onay_Kullanici_Id).FirstOrDefault();
                         QSorumlulukMerkeziClass SorumlulukMerkezi1 = dt.SorumlulukMerkezi_Id != null ? SorumlulukMerkezi.Where(x => x.Id == dt.SorumlulukMerkezi_Id).FirstOrDefault() : null;
                         #endregion
                         #region KAR HESABI
@@ -742,7 +742,7 @@ namespace Welroria.Business.Reports
                             DocumentType = Document.GetDocumentName((EVRAK_TURLERI)dt.Evrak_Tipi, dt.Evrak_Tipi == (int)EVRAK_TURLERI.Konsinye2 ? dt.Guncelleme_Tarih == null : dt.Iade),
                             InvoiceNumber = dt.Fatura_No,
                             Total = Translate.ToTotal(dt.Toplam_Tutar),
-                            UserName = string.Format("{0} {1}", Users1.Ad, Users1.Soyad),
+                            UserName = string.Format("{0} {1}", createdByUser.Ad, createdByUser.Soyad),
                             Description = dt.Aciklama,
                             Description2 = dt.Aciklama1,
                             Description3 = dt.Aciklama2,
@@ -761,19 +761,19 @@ namespace Welroria.Business.Reports
                             Credit = credit,
                             Balance = balance,
                             CheckDate = dt.Kontrol_Tarih,
-                            CheckUserName = string.Format("{0} {1}", Users3.Ad, Users3.Soyad),
-                            TeslimKullanici = string.Format("{0} {1}", Users4.Ad, Users4.Soyad),
+                            CheckUserName = string.Format("{0} {1}", checkedByUser.Ad, checkedByUser.Soyad),
+                            TeslimKullanici = string.Format("{0} {1}", deliveredByUser.Ad, deliveredByUser.Soyad),
                             UpdateDate = dt.Guncelleme_Tarih,
-                            UpdateUserName = string.Format("{0} {1}", Users2.Ad, Users2.Soyad),
+                            UpdateUserName = string.Format("{0} {1}", updatedByUser.Ad, updatedByUser.Soyad),
                             SendDate = dt.Sevk_Tarih,
                             DocumentProductDetail = null,
                             DocumentCountingDetails = null,
                             Kur = dt.Evrak_Orj_Kur,
                             OrjinalTutar = dt.Evrak_Orj_Tutar,
-                            CreditMain = credit2,
-                            BalanceMain = balance2,
+                            CreditMain = creditMain,
+                            BalanceMain = balanceMain,
                             Insert_Date = dt.Kayit_Tarih,
-                            DebtMain = debt2,
+                            DebtMain = debtMain,
                             Total_Discount = dt.Toplam_Iskonto,
                             Discount = dt.Iskonto1,
                             TerminalAdi = dt.Terminal_Id == null ? "" : Terminaller.Where(x => x.Id == dt.Terminal_Id).Select(x => string.Format("{0}({1})", x.TerminalAdi, x.TerminalMakineKodu)).FirstOrDefault(),
@@ -787,7 +787,7 @@ namespace Welroria.Business.Reports
                             EFatura_GonderimTarih = dt.EFatura_Onay_Tarih,
                             EFatura_Numarasi = dt.EFatura_Fatura_Numarasi,
                             EFatura_Turu2 = dt.EFatura_Turu == null ? "" : (dt.EFatura_Turu == 1 ? "e-Arşiv" : "e-Fatura"),
-                            EFatura_GonderenKullanici = string.Format("{0} {1}", Users5.Ad, Users5.Soyad),
+                            EFatura_GonderenKullanici = string.Format("{0} {1}", eInvoiceApprovedByUser.Ad, eInvoiceApprovedByUser.Soyad),
                             VergiKontrol = VergiToplam == Math.Round(dt.Toplam_KDV, 2) ? Resources.Message_Basarili : Resources.Message_Basarisiz
                         });
                         indexer++;
