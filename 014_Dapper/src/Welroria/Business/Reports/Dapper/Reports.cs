@@ -965,8 +965,8 @@ namespace Welroria.Business.Reports.Dapper
                         }
                     }
 
-                    string extraName = $"";
-                    string extraName2 = $"SELECT " + QParameters + $" FROM  " +
+                    string whereConditions = $"";
+                    string documentQuery = $"SELECT " + QParameters + $" FROM  " +
                         $"EVRAKLAR as e " +
                         $"INNER JOIN KULLANICILAR kk ON kk.Id = e.Kayit_Kullanici_Id " +
                         $"INNER JOIN SUBELER s ON s.Id = e.Sube_Id ";
@@ -1003,18 +1003,18 @@ namespace Welroria.Business.Reports.Dapper
                         {
                             case QDateType.Kayit:
 
-                                extraName = $" e.Kayit_Tarih >= '{StartDate.SQLFormatTarih()}' AND e.Kayit_Tarih <= '{EndDate.SQLFormatTarih()}' AND ";
+                                whereConditions = $" e.Kayit_Tarih >= '{StartDate.SQLFormatTarih()}' AND e.Kayit_Tarih <= '{EndDate.SQLFormatTarih()}' AND ";
                                 break;
                             case QDateType.Kontrol:
 
-                                extraName = $" e.Kontrol_Tarih >= '{StartDate.SQLFormatTarih()}' AND e.Kontrol_Tarih <= '{EndDate.SQLFormatTarih()}' AND ";
+                                whereConditions = $" e.Kontrol_Tarih >= '{StartDate.SQLFormatTarih()}' AND e.Kontrol_Tarih <= '{EndDate.SQLFormatTarih()}' AND ";
                                 break;
                             case QDateType.Islem:
 
-                                extraName = $" e.Evrak_Tarih >= '{StartDate.SQLFormatTarih()}' AND e.Evrak_Tarih <= '{EndDate.SQLFormatTarih()}' AND ";
+                                whereConditions = $" e.Evrak_Tarih >= '{StartDate.SQLFormatTarih()}' AND e.Evrak_Tarih <= '{EndDate.SQLFormatTarih()}' AND ";
                                 break;
                             case QDateType.Guncelleme:
-                                extraName = $" e.Guncelleme_Tarih IS NOT NULL AND e.Guncelleme_Tarih >= '{StartDate.SQLFormatTarih()}' AND e.Guncelleme_Tarih <= '{EndDate.SQLFormatTarih()}' AND ";
+                                whereConditions = $" e.Guncelleme_Tarih IS NOT NULL AND e.Guncelleme_Tarih >= '{StartDate.SQLFormatTarih()}' AND e.Guncelleme_Tarih <= '{EndDate.SQLFormatTarih()}' AND ";
                                 break;
                             default:
 
@@ -1039,32 +1039,32 @@ namespace Welroria.Business.Reports.Dapper
 
                     if (property.DocumentId != null)
                     {
-                        extraName += $" e.Id={property.DocumentId} AND ";
+                        whereConditions += $" e.Id={property.DocumentId} AND ";
                     }
 
                     if (property.Fatura_UUID_Bos)
                     {
-                        extraName += $" e.Fatura_UUID IS NULL AND ";
+                        whereConditions += $" e.Fatura_UUID IS NULL AND ";
                     }
                     if (property.Guncelleyen_Kullanici_Id != null)
                     {
-                        extraName += $" e.Guncelleyen_Kullanici_Id='{property.Guncelleyen_Kullanici_Id}' AND ";
+                        whereConditions += $" e.Guncelleyen_Kullanici_Id='{property.Guncelleyen_Kullanici_Id}' AND ";
                     }
 
                     if (property.Vardiya_Id != null)
                     {
-                        extraName += $" e.Vardiya_Id = '{property.Vardiya_Id}' AND ";
+                        whereConditions += $" e.Vardiya_Id = '{property.Vardiya_Id}' AND ";
                     }
                     if (property.SerialNumber != null)
                     {
                         // The serial number is user text placed inside a quoted literal.
                         // EscapeSqlText doubles quotes and, on MySQL, backslashes.
-                        extraName += $" ((select count(*) from URUN_HAREKETLERI uh where uh.Evrak_Id=e.Id  and uh.Id IN (SELECT sh.Urun_Hareket_Id FROM URUN_SERIHAREKETLER sh where sh.Seri_Id IN(select sr.Id FROM URUN_SERILER sr where sr.SeriNo='{EscapeSqlText(property.SerialNumber)}')))>0) AND ";
+                        whereConditions += $" ((select count(*) from URUN_HAREKETLERI uh where uh.Evrak_Id=e.Id  and uh.Id IN (SELECT sh.Urun_Hareket_Id FROM URUN_SERIHAREKETLER sh where sh.Seri_Id IN(select sr.Id FROM URUN_SERILER sr where sr.SeriNo='{EscapeSqlText(property.SerialNumber)}')))>0) AND ";
                     }
 
                     if (property.CariSorumlu_Id != null)
                     {
-                        extraName += $" (SELECT count(*) FROM CARILER cr where cr.Id = e.Cari_Id AND cr.Sorumlu_Id = '{property.CariSorumlu_Id}')>0 and ";
+                        whereConditions += $" (SELECT count(*) FROM CARILER cr where cr.Id = e.Cari_Id AND cr.Sorumlu_Id = '{property.CariSorumlu_Id}')>0 and ";
                     }
 
                     // A single customer code matches documents owned by the customer or carrying
@@ -1075,7 +1075,7 @@ namespace Welroria.Business.Reports.Dapper
                         CustomerId = Dao.Select<Welroria.Infrastructure.Data.Model.Cari.TBL_CARI, int>(x => x.Id, x => x.CariKod == property.CustomerCode).FirstOrDefault();
                         if (CustomerId > 0)
                         {
-                            extraName += $" (e.Cari_Id = '{CustomerId}' OR  (SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI chh WHERE chh.Cari_Id = '{CustomerId}' and chh.Evrak_Id=e.Id)>0) AND ";
+                            whereConditions += $" (e.Cari_Id = '{CustomerId}' OR  (SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI chh WHERE chh.Cari_Id = '{CustomerId}' and chh.Evrak_Id=e.Id)>0) AND ";
                         }
                     }
 
@@ -1092,56 +1092,56 @@ namespace Welroria.Business.Reports.Dapper
                         {
                             CustomerSqlCode = CustomerSqlCode.Substring(0, CustomerSqlCode.Length - 3) + ") AND ";
                         }
-                        extraName += CustomerSqlCode;
+                        whereConditions += CustomerSqlCode;
                     }
 
                     if (property.KilitliEvraklar != null)
                     {
                         if (property.KilitliEvraklar.Value == true)
                         {
-                            extraName += $" e.Kilitli=1 AND ";
+                            whereConditions += $" e.Kilitli=1 AND ";
                         }
                         else
                         {
-                            extraName += $" e.Kilitli=0 AND ";
+                            whereConditions += $" e.Kilitli=0 AND ";
                         }
                     }
 
                     if (property.StoreId != null)
                     {
-                        extraName += $"(( (e.Kaynak_Depo_Id IS NOT NULL AND  e.Kaynak_Depo_Id = '{property.StoreId}' ) OR (e.Hedef_Depo_Id IS NOT NULL AND  e.Hedef_Depo_Id = '{property.StoreId}') ) OR (SELECT COUNT(*) FROM URUN_HAREKETLERI uh where uh.Evrak_Id = e.Id and Depo_Id='{property.StoreId}')>0) AND ";
+                        whereConditions += $"(( (e.Kaynak_Depo_Id IS NOT NULL AND  e.Kaynak_Depo_Id = '{property.StoreId}' ) OR (e.Hedef_Depo_Id IS NOT NULL AND  e.Hedef_Depo_Id = '{property.StoreId}') ) OR (SELECT COUNT(*) FROM URUN_HAREKETLERI uh where uh.Evrak_Id = e.Id and Depo_Id='{property.StoreId}')>0) AND ";
                     }
                     if (property.PlasiyerId != null)
                     {
-                        extraName += $" (SELECT COUNT(*) FROM URUN_HAREKETLERI uh where uh.Evrak_Id = e.Id and Plasiyer_Id='{property.PlasiyerId}')>0 AND ";
+                        whereConditions += $" (SELECT COUNT(*) FROM URUN_HAREKETLERI uh where uh.Evrak_Id = e.Id and Plasiyer_Id='{property.PlasiyerId}')>0 AND ";
                     }
 
                     if (property.KaynakDepo_Id != null)
                     {
                         // Source and target warehouse filters require the field to be set and
                         // equal to the given id.
-                        extraName += $" e.Kaynak_Depo_Id IS NOT NULL AND  e.Kaynak_Depo_Id = '" + property.KaynakDepo_Id + "' AND ";
+                        whereConditions += $" e.Kaynak_Depo_Id IS NOT NULL AND  e.Kaynak_Depo_Id = '" + property.KaynakDepo_Id + "' AND ";
                     }
 
                     if (property.HedefDepo_Id != null)
                     {
-                        extraName += $" e.Hedef_Depo_Id IS NOT NULL AND  e.Hedef_Depo_Id = '" + property.HedefDepo_Id + "' AND ";
+                        whereConditions += $" e.Hedef_Depo_Id IS NOT NULL AND  e.Hedef_Depo_Id = '" + property.HedefDepo_Id + "' AND ";
                     }
 
                     if (property.UserId != null)
                     {
-                        extraName += $" e.Kayit_Kullanici_Id = '{property.UserId}' AND ";
+                        whereConditions += $" e.Kayit_Kullanici_Id = '{property.UserId}' AND ";
                     }
 
                     if (property.SafeId != null)
                     {
-                        extraName += $" (SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI chh where chh.Kasa_Id IS NOT NULL AND  chh.Kasa_Id='{property.SafeId}' and chh.Evrak_Id=e.Id)>0 and ";
+                        whereConditions += $" (SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI chh where chh.Kasa_Id IS NOT NULL AND  chh.Kasa_Id='{property.SafeId}' and chh.Evrak_Id=e.Id)>0 and ";
                     }
 
 
                     if (property.DocumentType != null)
                     {
-                        extraName += $" e.Evrak_Tipi = '{property.DocumentType}' AND ";
+                        whereConditions += $" e.Evrak_Tipi = '{property.DocumentType}' AND ";
                     }
                     if (property.DocumentTypes != null)
                     {
@@ -1177,52 +1177,52 @@ namespace Welroria.Business.Reports.Dapper
                         {
                             DocumentIds = DocumentIds.Substring(0, DocumentIds.Length - 3) + ") AND ";
                         }
-                        extraName += DocumentIds;
+                        whereConditions += DocumentIds;
                     }
                     // Only true narrows the result to returns. False does not exclude returns.
                     if (property.Iade != null)
                     {
                         if (property.Iade.Value == true)
                         {
-                            extraName += $" e.Iade=1 AND ";
+                            whereConditions += $" e.Iade=1 AND ";
                         }
                     }
 
                     if (property.SubeId != null)
                     {
-                        extraName += $" e.Sube_Id={property.SubeId} AND ";
+                        whereConditions += $" e.Sube_Id={property.SubeId} AND ";
 
                     }
 
                     if (property.SorumlulukMerkeziId != null)
                     {
-                        extraName += $" (( e.SorumlulukMerkezi_Id IS NOT NULL AND e.SorumlulukMerkezi_Id='{property.SorumlulukMerkeziId}')  or (SELECT COUNT(*) FROM URUN_HAREKETLERI uh WHERE uh.SorumlulukMerkezi_Id='{property.SorumlulukMerkeziId}' and e.Id=uh.Evrak_Id)>0) and ";
+                        whereConditions += $" (( e.SorumlulukMerkezi_Id IS NOT NULL AND e.SorumlulukMerkezi_Id='{property.SorumlulukMerkeziId}')  or (SELECT COUNT(*) FROM URUN_HAREKETLERI uh WHERE uh.SorumlulukMerkezi_Id='{property.SorumlulukMerkeziId}' and e.Id=uh.Evrak_Id)>0) and ";
                     }
                     if (property.CekId != null)
                     {
-                        extraName += $" (SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI chh where chh.CekSenet_Id = '{property.CekId}' and chh.Evrak_Id = e.Id)>0 AND ";
+                        whereConditions += $" (SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI chh where chh.CekSenet_Id = '{property.CekId}' and chh.Evrak_Id = e.Id)>0 AND ";
                     }
                     if (property.EInvoiceDocument)
                     {
-                        extraName += $" e.EFatura_Guid IS NOT NULL AND ";
+                        whereConditions += $" e.EFatura_Guid IS NOT NULL AND ";
                     }
                     if (property.ResmiEvraklar)
                     {
                         // Official documents are those whose invoice number does not start with
                         // X-.
-                        extraName += $" e.Fatura_No NOT LIKE 'X-%' AND ";
+                        whereConditions += $" e.Fatura_No NOT LIKE 'X-%' AND ";
                     }
 
                     if (property.Terminal_Id != null)
                     {
-                        extraName += $" e.Terminal_Id ='{property.Terminal_Id}' AND ";
+                        whereConditions += $" e.Terminal_Id ='{property.Terminal_Id}' AND ";
                     }
 
 
                     // Documents are limited to the allowed branches. Warehouse transfers touching
                     // the user's own warehouse are always included. The helper's plain Sube_Id is
                     // qualified with the e alias so it does not clash with the joined tables.
-                    extraName += $" ({Dao.AddToSubeSQL<TBL_EVRAK>(Company, Office).Replace("Sube_Id", "e.Sube_Id")}  OR (e.Evrak_Tipi = '{(int)EVRAK_TURLERI.DEPOLAR_ARASI_SEVK}' AND (e.Kaynak_Depo_Id = '{User.Depo_Id}' OR e.Hedef_Depo_Id = '{User.Depo_Id}'))) AND ";
+                    whereConditions += $" ({Dao.AddToSubeSQL<TBL_EVRAK>(Company, Office).Replace("Sube_Id", "e.Sube_Id")}  OR (e.Evrak_Tipi = '{(int)EVRAK_TURLERI.DEPOLAR_ARASI_SEVK}' AND (e.Kaynak_Depo_Id = '{User.Depo_Id}' OR e.Hedef_Depo_Id = '{User.Depo_Id}'))) AND ";
 
                     // Without cost permission, the purchase-type documents listed in BuyingType
                     // are excluded.
@@ -1237,12 +1237,12 @@ namespace Welroria.Business.Reports.Dapper
                         {
                             BuyingTypeString = BuyingTypeString.Substring(0, BuyingTypeString.Length - 4) + ") AND ";
                         }
-                        extraName += BuyingTypeString;
+                        whereConditions += BuyingTypeString;
                     }
 
                     if (ChangeDocument.Value.Incele == false && AppServices.ParametreService.KullaniciKendiIslemlerRaporunuGorsun)
                     {
-                        extraName += $" e.Kayit_Kullanici_Id = '{User.Id}' AND ";
+                        whereConditions += $" e.Kayit_Kullanici_Id = '{User.Id}' AND ";
                     }
                     // All responsibility centres are loaded so that each one can be checked
                     // against the user's permissions.
@@ -1260,7 +1260,7 @@ namespace Welroria.Business.Reports.Dapper
                         if (permission.Incele == false)
                         {
                             int taskValue = (int)Document.GetDocument(task);
-                            extraName += $" e.Evrak_Tipi !='{taskValue}' AND ";
+                            whereConditions += $" e.Evrak_Tipi !='{taskValue}' AND ";
                         }
                     }
 
@@ -1271,7 +1271,7 @@ namespace Welroria.Business.Reports.Dapper
                         var permission = PermissionService.GetPermission(String.Format(LocalSettings.SorumlulukMerkeziYetkiFormat, task.SorumlulukMerkeziAdi), (User == null ? -1 : User.Id), -1).Value;
                         if (!permission.Incele)
                         {
-                            extraName += $" (e.SorumlulukMerkezi_Id IS NULL OR  e.SorumlulukMerkezi_Id != '{task.Id}') AND ";
+                            whereConditions += $" (e.SorumlulukMerkezi_Id IS NULL OR  e.SorumlulukMerkezi_Id != '{task.Id}') AND ";
                         }
                     }
 
@@ -1289,7 +1289,7 @@ namespace Welroria.Business.Reports.Dapper
                         {
                             textOffice = textOffice.Substring(0, textOffice.Length - 3);
                         }
-                        extraName += $"({textOffice}) AND ";
+                        whereConditions += $"({textOffice}) AND ";
                     }
 
                     if (property.ProductCode != null)
@@ -1299,23 +1299,23 @@ namespace Welroria.Business.Reports.Dapper
                         // with a product code.
                         int ProductIdResponce = Dao.Select<TBL_URUN, int>(x => x.Id, x => x.StokKod == property.ProductCode).FirstOrDefault();
                         int ProductId = ProductIdResponce;
-                        extraName += $" (SELECT COUNT(*) FROM URUN_HAREKETLERI uh where uh.Urun_Id='{ProductId}' and uh.Evrak_Id=e.Id) >0 AND ";
+                        whereConditions += $" (SELECT COUNT(*) FROM URUN_HAREKETLERI uh where uh.Urun_Id='{ProductId}' and uh.Evrak_Id=e.Id) >0 AND ";
 
                         if (property.LotId != null)
                         {
-                            extraName += $" (SELECT COUNT(*) FROM URUN_HAREKET_OZET uho where uho.LotParti_Id = '{property.LotId}' and uho.Evrak_Id=e.Id)>0 AND ";
+                            whereConditions += $" (SELECT COUNT(*) FROM URUN_HAREKET_OZET uho where uho.LotParti_Id = '{property.LotId}' and uho.Evrak_Id=e.Id)>0 AND ";
                         }
                     }
 
-                    if (extraName != null && extraName.Length > 0)
+                    if (whereConditions != null && whereConditions.Length > 0)
                     {
                         // Every condition is written with a trailing AND, which is trimmed once
                         // here. With no conditions at all, no WHERE clause is added.
-                        if (extraName.EndsWith("AND ")) { extraName = extraName.Substring(0, (extraName.Length - 4)); }
-                        extraName2 = extraName2 + " WHERE " + extraName;
+                        if (whereConditions.EndsWith("AND ")) { whereConditions = whereConditions.Substring(0, (whereConditions.Length - 4)); }
+                        documentQuery = documentQuery + " WHERE " + whereConditions;
                     }
 
-                    List<DocumentDetail> documentDetails = DAL.Query<DocumentDetail>(extraName2, new QDapperBaglantiBilgi
+                    List<DocumentDetail> documentDetails = DAL.Query<DocumentDetail>(documentQuery, new QDapperBaglantiBilgi
                     {
                         VeritabaniTuru = LocalSettings.EnabledCompany.DBType == DatabaseType.MySQL ? EVeritabaniBaglantiTuru.MySql : EVeritabaniBaglantiTuru.MsSql,
                         VeritabaniBaglantiYolu = LocalSettings.ConnectionString
@@ -1344,7 +1344,7 @@ namespace Welroria.Business.Reports.Dapper
                         // into cash, customer, credit card, cheque, bond and bank columns
                         // according to Cari_Cinsi and whether a cash box is set. Bank-type
                         // customers use debt minus credit; cash boxes use credit minus debt.
-                        string Q = $@"select  chh.Orj_Alacak AS 'Alacak', chh.Orj_Borc AS 'Borc',CASE WHEN chh.Cari_Cinsi = 0 AND chh.Kasa_Id IS NOT NULL THEN chh.Orj_Alacak - chh.Orj_Borc else 0 END AS 'Nakit',CASE WHEN chh.Cari_Id IS NOT NULL and cr.Cari_Turu!={cariSetting}  THEN chh.Orj_Borc - chh.Orj_Alacak else 0 END AS 'Cari',CASE WHEN chh.Cari_Cinsi = 2 and chh.Kasa_Id IS NOT NULL THEN chh.Orj_Alacak - chh.Orj_Borc else 0 END AS 'Kredi',CASE WHEN chh.Cari_Cinsi = 3 and chh.Kasa_Id IS NOT NULL THEN chh.Orj_Alacak - chh.Orj_Borc else 0 END AS 'Cek',CASE WHEN chh.Cari_Cinsi = 4 and chh.Kasa_Id IS NOT NULL THEN chh.Orj_Alacak - chh.Orj_Borc else 0 END AS 'Senet',CASE WHEN (cr.Cari_Turu={cariSetting} AND chh.Cari_Id IS NOT NULL ) or ( chh.Cari_Cinsi = 5  and chh.Kasa_Id IS NOT NULL) THEN CASE WHEN cr.Cari_Turu={cariSetting} THEN chh.Orj_Borc - chh.Orj_Alacak  ELSE   chh.Orj_Alacak - chh.Orj_Borc END else 0 END AS 'Banka',(CASE WHEN chh.Kasa_Id IS NOT NULL THEN(select k.KasaAdi FROM KASALAR k where k.Id = chh.Kasa_Id) ELSE(select c.Unvan FROM CARILER c where c.Id = chh.Cari_Id) END) as 'Kasa',chh.Evrak_Id as 'EvrakId',case when chh.Taksit_Id IS NOT NULL THEN(select kt.Taksit_Adi FROM KASA_TAKSITLER kt where kt.Id = chh.Taksit_Id) ELSE '' END AS 'Taksit',CASE WHEN chh.CekSenet_Id IS NOT NULL THEN(select CAST(cs.Vade_Tarih AS VARCHAR) FROM CEK_SENETLER cs WHERE cs.Id = chh.CekSenet_Id) else case when CONVERT(varchar, chh.Tarih,1) != CONVERT(varchar, chh.Evrak_Tarih, 1) then CAST(chh.Tarih AS VARCHAR) Else null END END as 'Vade',CASE WHEN chh.CekSenet_Id IS NOT NULL THEN(select CAST(cs.Cek_Numarasi AS VARCHAR) FROM CEK_SENETLER cs WHERE cs.Id = chh.CekSenet_Id) else '' END as 'CekNumarasi',chh.Cari_Id as 'CustomerId',chh.Kasa_Id as 'KasaId',chh.Kur as 'Kur',chh.Evrak_Tarih as 'EvrakTarih' FROM CARI_HESAP_HAREKETLERI chh INNER JOIN EVRAKLAR e ON e.Id=chh.Evrak_Id  LEFT JOIN CARILER cr on cr.Id=chh.Cari_Id where " + extraName;
+                        string Q = $@"select  chh.Orj_Alacak AS 'Alacak', chh.Orj_Borc AS 'Borc',CASE WHEN chh.Cari_Cinsi = 0 AND chh.Kasa_Id IS NOT NULL THEN chh.Orj_Alacak - chh.Orj_Borc else 0 END AS 'Nakit',CASE WHEN chh.Cari_Id IS NOT NULL and cr.Cari_Turu!={cariSetting}  THEN chh.Orj_Borc - chh.Orj_Alacak else 0 END AS 'Cari',CASE WHEN chh.Cari_Cinsi = 2 and chh.Kasa_Id IS NOT NULL THEN chh.Orj_Alacak - chh.Orj_Borc else 0 END AS 'Kredi',CASE WHEN chh.Cari_Cinsi = 3 and chh.Kasa_Id IS NOT NULL THEN chh.Orj_Alacak - chh.Orj_Borc else 0 END AS 'Cek',CASE WHEN chh.Cari_Cinsi = 4 and chh.Kasa_Id IS NOT NULL THEN chh.Orj_Alacak - chh.Orj_Borc else 0 END AS 'Senet',CASE WHEN (cr.Cari_Turu={cariSetting} AND chh.Cari_Id IS NOT NULL ) or ( chh.Cari_Cinsi = 5  and chh.Kasa_Id IS NOT NULL) THEN CASE WHEN cr.Cari_Turu={cariSetting} THEN chh.Orj_Borc - chh.Orj_Alacak  ELSE   chh.Orj_Alacak - chh.Orj_Borc END else 0 END AS 'Banka',(CASE WHEN chh.Kasa_Id IS NOT NULL THEN(select k.KasaAdi FROM KASALAR k where k.Id = chh.Kasa_Id) ELSE(select c.Unvan FROM CARILER c where c.Id = chh.Cari_Id) END) as 'Kasa',chh.Evrak_Id as 'EvrakId',case when chh.Taksit_Id IS NOT NULL THEN(select kt.Taksit_Adi FROM KASA_TAKSITLER kt where kt.Id = chh.Taksit_Id) ELSE '' END AS 'Taksit',CASE WHEN chh.CekSenet_Id IS NOT NULL THEN(select CAST(cs.Vade_Tarih AS VARCHAR) FROM CEK_SENETLER cs WHERE cs.Id = chh.CekSenet_Id) else case when CONVERT(varchar, chh.Tarih,1) != CONVERT(varchar, chh.Evrak_Tarih, 1) then CAST(chh.Tarih AS VARCHAR) Else null END END as 'Vade',CASE WHEN chh.CekSenet_Id IS NOT NULL THEN(select CAST(cs.Cek_Numarasi AS VARCHAR) FROM CEK_SENETLER cs WHERE cs.Id = chh.CekSenet_Id) else '' END as 'CekNumarasi',chh.Cari_Id as 'CustomerId',chh.Kasa_Id as 'KasaId',chh.Kur as 'Kur',chh.Evrak_Tarih as 'EvrakTarih' FROM CARI_HESAP_HAREKETLERI chh INNER JOIN EVRAKLAR e ON e.Id=chh.Evrak_Id  LEFT JOIN CARILER cr on cr.Id=chh.Cari_Id where " + whereConditions;
 
                         if (LocalSettings.EnabledCompany.DBType == DatabaseType.MySQL)
                         {
