@@ -1174,7 +1174,7 @@ namespace Welroria.Business.Basket
                                     PayResultCheck = PayResultCheck,
                                     Name = pay.Name,
                                     Total = pay.Tutar,
-                                    PaymentType = (pay.Payment_Type == (int)(int)PaymentType.CUSTOMER_BALANCE ? (int)PaymentType.CASH : (pay.Payment_Type == (int)PaymentType.CASH ? (int)PaymentType.CASH : 1))
+                                    PaymentType = (pay.Payment_Type == (int)PaymentType.CUSTOMER_BALANCE ? (int)PaymentType.CASH : (pay.Payment_Type == (int)PaymentType.CASH ? (int)PaymentType.CASH : 1))
                                 });
                             }
 
