@@ -568,10 +568,7 @@ namespace Welroria.Business.Basket
             // updates the current DocumentId instead of creating a new document.
             _document.Document_Type = (int)EVRAK_TURLERI.IptalAlisveris;
 
-            var rs = EVRAK.Save(_product, _document, kasa, temp, FirstDocumentId != -1 ? (new QUpdateDocument { DocumentId = DocumentId }) : null) ;
-
-
-            return rs;
+            return EVRAK.Save(_product, _document, kasa, temp, FirstDocumentId != -1 ? (new QUpdateDocument { DocumentId = DocumentId }) : null) ;
         }
 
         /// <summary>
@@ -583,10 +580,7 @@ namespace Welroria.Business.Basket
             // receipt. It follows the same update rule on FirstDocumentId as the method above.
             _document.Document_Type = (int)EVRAK_TURLERI.YazarkasaIptal;
 
-            var rs = EVRAK.Save(_product, _document, kasa, temp, FirstDocumentId != -1 ? (new QUpdateDocument { DocumentId = DocumentId }) : null);
-
-
-            return rs;
+            return EVRAK.Save(_product, _document, kasa, temp, FirstDocumentId != -1 ? (new QUpdateDocument { DocumentId = DocumentId }) : null);
         }
 
     } 
