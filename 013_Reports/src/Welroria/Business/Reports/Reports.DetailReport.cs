@@ -395,7 +395,7 @@ namespace Welroria.Business.Reports
                         foreach (var hh in cariler)
                         {
                             string muhasebeKodu = "", kasa = "";
-                            double n = 0, k = 0, c = 0, b = 0, cek = 0, senet = 0;
+                            double nakit = 0, kredi = 0, cari = 0, banka = 0, cek = 0, senet = 0;
                             int? CariId = null, KasaId = null;
                             if (hh.Kasa_Id != null)
                             {
@@ -406,16 +406,16 @@ namespace Welroria.Business.Reports
                                 switch ((PaymentType)hh.Cari_Cinsi)
                                 {
                                     case PaymentType.Cash:
-                                        n += hh.Orj_Alacak;
-                                        n -= hh.Orj_Borc;
+                                        nakit += hh.Orj_Alacak;
+                                        nakit -= hh.Orj_Borc;
                                         break;
                                     case PaymentType.CreditCard:
-                                        c += hh.Orj_Alacak;
-                                        c -= hh.Orj_Borc;
+                                        cari += hh.Orj_Alacak;
+                                        cari -= hh.Orj_Borc;
                                         break;
                                     case PaymentType.BankCreditCard:
-                                        k += hh.Orj_Alacak;
-                                        k -= hh.Orj_Borc;
+                                        kredi += hh.Orj_Alacak;
+                                        kredi -= hh.Orj_Borc;
                                         break;
                                     case PaymentType.Cek:
                                         if (hh.CekSenet_Id != null)
@@ -439,8 +439,8 @@ namespace Welroria.Business.Reports
                                         senet -= hh.Orj_Borc;
                                         break;
                                     case PaymentType.Havale:
-                                        b += hh.Orj_Alacak;
-                                        b -= hh.Orj_Borc;
+                                        banka += hh.Orj_Alacak;
+                                        banka -= hh.Orj_Borc;
                                         break;
                                     default:
                                         break;
@@ -457,8 +457,8 @@ namespace Welroria.Business.Reports
                                 }
                                 // Movements with no cash box are customer-account movements, so
                                 // their sign is reversed: debit minus credit.
-                                c -= hh.Orj_Alacak;
-                                c += hh.Orj_Borc;
+                                cari -= hh.Orj_Alacak;
+                                cari += hh.Orj_Borc;
                                 CariId = hh.Cari_Id;
                             }
                             // Movements that carry loyalty points are left out of the payments and
@@ -473,24 +473,24 @@ namespace Welroria.Business.Reports
                                     Senet = senet,
                                     Cek = cek,
                                     Kur = hh.Kur,
-                                    Banka = b,
+                                    Banka = banka,
                                     CustomerId = CariId == null ? 0 : (int)CariId,
                                     Vade = (VadeModule.ActiveLicense && (EVRAK.DocumentTypeCustomerPay((EVRAK_TURLERI)dt.Evrak_Tipi) && hh.Kasa_Id == null || hh.Tarih != dt.Evrak_Tarih)) ? hh.Tarih.Date.Add(new TimeSpan(0, 0, 0)) : (DateTime?)null,
                                     Taksit = hh.Taksit_Id != null ? Taksitler.Where(r => r.Id == hh.Taksit_Id).Select(x => x.Taksit_Adi).FirstOrDefault() ?? "" : "",
-                                    Nakit = n,
-                                    Kredi = k,
-                                    Cari = c,
+                                    Nakit = nakit,
+                                    Kredi = kredi,
+                                    Cari = cari,
                                     Kasa = kasa,
                                     EvrakId = dt.Id
                                 });
                                 // Keeps the same object in this document's own payment list, so
                                 // the balance step can read only this document's payments.
                                 documentPay.Add(rotDetail.Payments[rotDetail.Payments.Count - 1]);
-                                Nakit += n;
-                                Kredi += k;
+                                Nakit += nakit;
+                                Kredi += kredi;
                                 // Order documents do not add to the account total.
                                 if (dt.Evrak_Tipi != (int)EVRAK_TURLERI.Alis_Siparis && dt.Evrak_Tipi != (int)EVRAK_TURLERI.Satis_Siparis)
-                                    Cari += c;
+                                    Cari += cari;
                             }
                         }
                         #endregion
