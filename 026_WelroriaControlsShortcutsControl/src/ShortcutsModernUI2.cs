@@ -20,7 +20,7 @@ namespace Welroria.Controls.ShortcutsControl
         private List<MetroButton> FixedGroups = new List<MetroButton>();
         private List<HIZLI_TUSLAR.VIEW_HIZLI_TUSLAR> listProduct;
         public Control ProTextBox;
-        private Button sender;
+        private Button currentGroupButton;
         private System.ComponentModel.IContainer components;
         private MetroTabControl metroTabControl1;
 
@@ -131,12 +131,12 @@ namespace Welroria.Controls.ShortcutsControl
         {
             foreach (var item in FixedGroups)
             {
-                // GroupButtonCreate reads the group button from the sender field, so the field is
+                // GroupButtonCreate reads the group button from currentGroupButton, so the field is
                 // set before each call and cleared after.
-                sender = item;
+                currentGroupButton = item;
                 GroupButtonCreate();
             }
-            sender = null;
+            currentGroupButton = null;
             // Cleared so a later call does not build these tabs again.
             FixedGroups.Clear();
         }
@@ -144,7 +144,7 @@ namespace Welroria.Controls.ShortcutsControl
         //Hızlı tuş gruplarını oluşturur
         private void GroupButtonCreate()
         {
-            Button groupButton = sender as Button;
+            Button groupButton = currentGroupButton as Button;
             var tabCount = 0;
             // One tab per group name: an existing tab is selected instead of being rebuilt.
             foreach (var item in metroTabControl1.TabPages)
