@@ -144,7 +144,7 @@ namespace Welroria.Controls.ShortcutsControl
         //Hızlı tuş gruplarını oluşturur
         private void GroupButtonCreate()
         {
-            Button groupButton = currentGroupButton as Button;
+            Button groupButton = currentGroupButton;
             var tabCount = 0;
             // One tab per group name: an existing tab is selected instead of being rebuilt.
             foreach (var item in metroTabControl1.TabPages)
