@@ -119,14 +119,14 @@ namespace Welroria.Business.Reports
             {
                 // Gross turnover per cover. With Kuver zero the division yields NaN or infinity
                 // instead of throwing, since these are doubles.
-                var k = (this.Brut_Ciro) / this.Kuver;
+                var perCover = (this.Brut_Ciro) / this.Kuver;
                 // Both NaN (0/0) and infinity (positive/0) are reported as 0 so the grid never
                 // shows them. Example: 900 over 30 covers gives 30, and 900 over 0 covers gives 0.
-                if (k.ToString() == "NaN" || double.IsInfinity(k))
+                if (perCover.ToString() == "NaN" || double.IsInfinity(perCover))
                 {
-                    k = 0;
+                    perCover = 0;
                 }
-                return k;
+                return perCover;
             }
         }
 
