@@ -243,12 +243,12 @@ namespace Welroria.Business.ScaleRead
                             quantityWord = quantityWord.ToString().Replace("\r\n", "").Replace("\n", "").Replace("\r", "");
                             quantityWord = quantityWord.ToString().Replace('.', ',').Replace(FixedValue, "").Replace("\r\n", "").Replace("\n", "").Replace("\r", "");
                             TestDataWrite(quantityWord + "-4");
-                            double x = 0;
+                            double weight = 0;
 
                             //Double ise gramajı al.
-                            if (double.TryParse(quantityWord, out x))
+                            if (double.TryParse(quantityWord, out weight))
                             {
-                                teraziBilgi.Gramaj = x;
+                                teraziBilgi.Gramaj = weight;
                                 return teraziBilgi;
                             }
                             else
