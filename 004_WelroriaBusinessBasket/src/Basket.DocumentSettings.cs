@@ -270,8 +270,8 @@ namespace Welroria.Business.Basket
             var islemSatırYonetim = PermissionService.IslemSatırYonetim;
             if (islemSatırYonetim.Value.Ekle)
             {
-                List<string> liste = new List<string>();
-                List<string> liste2 = new List<string>();
+                List<string> documentNames = new List<string>();
+                List<string> otherDocumentNames = new List<string>();
                 foreach (var perm in Document.DocumentNames)
                 {
                     if (PermissionService.GetPermission(string.Format(LocalSettings.IslemYetkiFormat, perm), -1, -1).Value.Ekle)
@@ -281,25 +281,25 @@ namespace Welroria.Business.Basket
                         // DocumentNames.
                         if (EVRAK.DocumentOutput(Document.GetDocument(perm), false))
                         {
-                            liste.Add(perm);
+                            documentNames.Add(perm);
                         }
                         else
                         {
-                            liste2.Add(perm);
+                            otherDocumentNames.Add(perm);
                         }
                     }
                 }
-                liste.AddRange(liste2);
+                documentNames.AddRange(otherDocumentNames);
                 // The subscription type is left out when the subscription addon is not loaded.
                 if (AddonService.AbonelikModule == null)
-                    liste = liste.Where(a => a != Resources.EvrakTurleri_Abonelik).ToList();
+                    documentNames = documentNames.Where(a => a != Resources.EvrakTurleri_Abonelik).ToList();
                 if (AddonService.AbonelikModule == null)
-                    liste2 = liste2.Where(a => a != Resources.EvrakTurleri_Abonelik).ToList();
-                string ds = AddonService.OptionsView.OpenDynamicOptions(liste);
+                    otherDocumentNames = otherDocumentNames.Where(a => a != Resources.EvrakTurleri_Abonelik).ToList();
+                string selectedDocumentName = AddonService.OptionsView.OpenDynamicOptions(documentNames);
                 // Cancelling the options dialog, or choosing an empty entry, returns null.
-                if (ds != null && ds.Length > 0)
+                if (selectedDocumentName != null && selectedDocumentName.Length > 0)
                 {
-                    return ds;
+                    return selectedDocumentName;
                 }
             }
             return null;
