@@ -1,5 +1,5 @@
-// Written for this build from its callers (077 SaleViewForm.4, 078 SaleViewForm.5, 079
-// SaleViewForm.2, 136 MainWindow call AppServices/AddonService.UserModule.OpenUsersList()): this
+// Written for this build from its callers (the SaleViewForm.ShortcutKeys pieces of 077, 078 and
+// 079, 136 MainWindow call AppServices/AddonService.UserModule.OpenUsersList()): this
 // part held the user and role cards but no IUserModule export.
 using System.ComponentModel.Composition;
 using Welroria.Domain.Model;

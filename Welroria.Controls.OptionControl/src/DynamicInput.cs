@@ -1,5 +1,5 @@
 // Written for this build from its callers: IDynamicOptionsView.OpenDynamicInput asks for one value
-// under a caption (004 Basket.3: the instalment count; 019 Ticket: the cover count) and gets the
+// under a caption (004 Basket.PaymentReceipt: the instalment count; 019 Ticket: the cover count) and gets the
 // typed text back, or null when cancelled.
 
 using MetroFramework.Controls;
