@@ -164,7 +164,7 @@ namespace Welroria.Modules.BekoModule
                     // with the same type and amount.
                     if (TempReceiptInfo != null && TempReceiptInfo.TempPayment != null)
                     {
-                        foreach (var item in TempReceiptInfo.TempPayment.Where(x => x.PaymentType != 0))
+                        foreach (var item in TempReceiptInfo.TempPayment.Where(x => x.PaymentType != (int)TaxPaymentType.Nakit))
                         {
                             var dpayment = ticket.PaymentList.Where(x => x.PaymentType == item.PaymentType && x.Total == item.Total).FirstOrDefault();
 
@@ -175,13 +175,13 @@ namespace Welroria.Modules.BekoModule
                         // All remaining cash is merged into one cash entry, reduced by the cash
                         // already paid. Example: the ticket has 100 in cash and 60 was saved, so
                         // one cash entry of 40 is left. Nothing is added when no cash remains.
-                        var NCountSubTotal = SelectedTicket.PaymentList.Where(x => x.PaymentType == 0).Sum(x => x.Total);
+                        var NCountSubTotal = SelectedTicket.PaymentList.Where(x => x.PaymentType == (int)TaxPaymentType.Nakit).Sum(x => x.Total);
                         if (NCountSubTotal > 0)
                         {
-                            var savedCash = TempReceiptInfo.TempPayment.Where(x => x.PaymentType == 0).Sum(x => x.Total);
-                            SelectedTicket.PaymentList.RemoveAll(x => x.PaymentType == 0);
+                            var savedCash = TempReceiptInfo.TempPayment.Where(x => x.PaymentType == (int)TaxPaymentType.Nakit).Sum(x => x.Total);
+                            SelectedTicket.PaymentList.RemoveAll(x => x.PaymentType == (int)TaxPaymentType.Nakit);
                             if (NCountSubTotal - savedCash > 0)
-                                SelectedTicket.PaymentList.Add(new TaxPayment { Name = Resources.Nakit, PaymentType = 0, PayResultCheck = true, Total = NCountSubTotal - savedCash });
+                                SelectedTicket.PaymentList.Add(new TaxPayment { Name = Resources.Nakit, PaymentType = (int)TaxPaymentType.Nakit, PayResultCheck = true, Total = NCountSubTotal - savedCash });
                         }
                     }
 
@@ -315,7 +315,7 @@ namespace Welroria.Modules.BekoModule
                 {
                     // Entries without a name are named after their type: type 0 is cash, any other
                     // type is credit.
-                    payment.Name = payment.Name == null ? payment.PaymentType == 0 ? Resources.Nakit : Resources.Kredi : payment.Name;
+                    payment.Name = payment.Name == null ? payment.PaymentType == (int)TaxPaymentType.Nakit ? Resources.Nakit : Resources.Kredi : payment.Name;
                     ARStatus stat = ARStatus.ERROR_OK;
                     // Card payments (type 1) are checked by comparing the receipt subtotal before
                     // and after the payment. An unchanged subtotal means the payment was not taken
@@ -351,7 +351,7 @@ namespace Welroria.Modules.BekoModule
                             stat = (ARStatus)(-48);
                     }
                     else
-                        stat = controller.paymentItem(payment.Name, (payment.PaymentType == 0) ? PaymentType.PAYMENT_TYPE_CASH : PaymentType.PAYMENT_TYPE_CREDITCARD, CurrencyID.CURRENCY_LOCAL, receiptId, payment.Total);
+                        stat = controller.paymentItem(payment.Name, (payment.PaymentType == (int)TaxPaymentType.Nakit) ? PaymentType.PAYMENT_TYPE_CASH : PaymentType.PAYMENT_TYPE_CREDITCARD, CurrencyID.CURRENCY_LOCAL, receiptId, payment.Total);
 
                     if (stat != ARStatus.ERROR_OK)
                         processResponse.ErrorMesssage = string.Format("Error: {0} => {1}", stat, controller.strerror(stat));
@@ -432,12 +432,12 @@ namespace Welroria.Modules.BekoModule
 
                         bool NCheck = true;
 
-                        var NCount = SelectedTicket.PaymentList.Where(x => x.PaymentType == 0).ToList().Count;
+                        var NCount = SelectedTicket.PaymentList.Where(x => x.PaymentType == (int)TaxPaymentType.Nakit).ToList().Count;
                         foreach (var item in TempReceiptInfo.TempPayment)
                         {
                             // A lone cash entry is exempt from matching because ApplyPOS rewrote
                             // its amount to the cash still due.
-                            if (item.PaymentType == 0 && SelectedTicket.PaymentList.Count == NCount && NCount == 1)
+                            if (item.PaymentType == (int)TaxPaymentType.Nakit && SelectedTicket.PaymentList.Count == NCount && NCount == 1)
                                 continue;
 
                             var dpayment = SelectedTicket.PaymentList.Where(x => x.PaymentType == item.PaymentType && x.Total == item.Total).FirstOrDefault();
