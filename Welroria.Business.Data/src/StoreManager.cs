@@ -253,7 +253,7 @@ namespace Welroria.Business.Data
             // a refusal returns without committing.
             if (item != null)
             {
-                if (PermissionService.DepoYonetim.Value.Ekle)
+                if (PermissionService.DepoYonetim.Value.Guncelle)
                 {
                     item.DepoAd = depoAdi;
                     item.EntegrasyonKodu = entegrasyonKodu;
@@ -276,7 +276,7 @@ namespace Welroria.Business.Data
             }
             else
             {
-                if (PermissionService.DepoYonetim.Value.Guncelle)
+                if (PermissionService.DepoYonetim.Value.Ekle)
                 {
                     AppServices.Workspace.Add(new TBL_DEPO()
                     {

@@ -291,6 +291,38 @@ namespace Welroria.Tests
             Assert.Equal(0, Dao.Count<TBL_DEPO>(x => x.DepoAd == "YAN DEPO"));
         }
 
+        /// <summary>A user who may update stores but not add them edits a store and is refused a new one.</summary>
+        [Fact]
+        public void TheRightToUpdateAStoreEditsOneAndWithoutTheRightToAddNoneIsAdded()
+        {
+            Login();
+            int user = Welroria.Services.AppServices.CurrentLoggedInUser.Id;
+            string name = Welroria.Services.PermissionService.Names[2];
+            var right = Dao.Query<Welroria.Infrastructure.Data.Model.Kullanıcı.TBL_KULLANICI_YETKI>(x => x.Kullanici_Id == user && x.Rol_Id == null && x.Name == name).FirstOrDefault();
+            if (right == null)
+                Welroria.Services.AppServices.Workspace.Add(right = new Welroria.Infrastructure.Data.Model.Kullanıcı.TBL_KULLANICI_YETKI { Kullanici_Id = user, Name = name });
+            right.Incele = right.Guncelle = true;
+            right.Ekle = right.Sil = false;
+            Welroria.Services.AppServices.Workspace.Refresh(right);
+            Assert.True(Welroria.Services.AppServices.Workspace.CommitChanges());
+            try
+            {
+                Assert.True(LoginOperation.TryLogin("1", "Admin"));
+                var store = Dao.Query<TBL_DEPO>().First();
+                Assert.True(DEPOLAR.Add(store.Id, store.DepoAd, store.EntegrasyonKodu, store.Sube_Id, "Güncel Unvan", store.DepoAdres, store.DepoVergiNumarasi, store.DepoVergiDairesi, "").Successful);
+                Assert.Equal("Güncel Unvan", Dao.Single<TBL_DEPO>(x => x.Id == store.Id).DepoUnvan);
+                Assert.False(DEPOLAR.Add(0, "YETKISIZ DEPO", 0, -1, "", "", "", "", "").Successful);
+                Assert.Equal(0, Dao.Count<TBL_DEPO>(x => x.DepoAd == "YETKISIZ DEPO"));
+            }
+            finally
+            {
+                right.Ekle = right.Sil = true;
+                Welroria.Services.AppServices.Workspace.Refresh(right);
+                Assert.True(Welroria.Services.AppServices.Workspace.CommitChanges());
+                Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            }
+        }
+
         [Fact]
         public void AGroupDiscountTypedInTheTableIsSavedForTheGroupAndPriceList()
         {
