@@ -173,6 +173,21 @@ namespace Welroria.Tests
             Assert.Equal(4, StockTests.Stock("TK922"), 3);
         }
 
+        /// <summary>A code merged into a product stays among its old codes: a new card with that code is not merged into it again.</summary>
+        [Fact]
+        public void ACodeMergedIntoAProductIsNotMergedIntoItASecondTime()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            Assert.Empty(SaveCard("TK931", "Birleşecek", barcode: "TK931A"));
+            Assert.Empty(SaveCard("TK932", "Ana Ürün", barcode: "TK932A"));
+            Assert.True(URUNLER.Consolidation(new QProductConsolidation { ProductCode = "TK931", NewProductCode = "TK932" }).Successful);
+            Assert.Equal(0, Dao.Count<TBL_URUN>(x => x.StokKod == "TK931"));
+            Assert.Empty(SaveCard("TK931", "Aynı Kodla Yeni", barcode: "TK931B"));
+            Assert.False(URUNLER.Consolidation(new QProductConsolidation { ProductCode = "TK931", NewProductCode = "TK932" }).Successful);
+            Assert.Equal(1, Dao.Count<TBL_URUN>(x => x.StokKod == "TK931"));
+        }
+
         [Fact]
         public void ASavedCardKeepsAUnitSizesWithTheirBarcodesAPhotoAndThePickedExemptionAndWithholding()
         {
