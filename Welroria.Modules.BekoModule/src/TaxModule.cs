@@ -694,7 +694,8 @@ namespace Welroria.Modules.BekoModule
 
         /// <summary>
         /// A password with no user means an admin login, and the password must parse as an integer.
-        /// Any other input logs in cashier 1 with fixed values.
+        /// A user logs in as that cashier number with the password; no user and no password logs
+        /// in cashier 1 with fixed values.
         /// </summary>
         public ProcessResponse Login(LoggedItem logged)
         {
@@ -716,7 +717,7 @@ namespace Welroria.Modules.BekoModule
                 }
                 else
                 {
-                    ARStatus stat = controller.loginCashier(1, "1234");
+                    ARStatus stat = logged.User == null ? controller.loginCashier(1, "1234") : controller.loginCashier(int.Parse(logged.User), logged.Pass);
                     if (stat != ARStatus.ERROR_OK)
                         processResponse.ErrorMesssage = string.Format("Error: {0} => {1}", stat, controller.strerror(stat));
                 }

@@ -85,6 +85,8 @@ namespace Welroria.Tests
 
                 var connected = register.OpenConnection();
                 Assert.True(connected.Successful, connected.ErrorMesssage);
+                // A cashier logs in with the password given, not with the register's default one.
+                Assert.False(register.Login(new LoggedItem { User = "1", Pass = "4321" }).Successful);
                 var sold = register.ApplyPOS(Sale());
                 Assert.True(sold.Successful, sold.ErrorMesssage);
 
