@@ -343,7 +343,7 @@ namespace Welroria.Services
 
         public static RTNBBilgi TNBBilgiSorgula(string kn)
         {
-            var res = VeriGetir<RTNBBilgi>("http://eservice.example/api/tnb-bilgi-sorgula/?apikey=" + AppServices.ParametreService.EPrometrikApiKey + "&vkn=" + AppServices.AktifSube.VergiNumarasi + "&no=" + kn, null);
+            var res = VeriGetir<RTNBBilgi>("https://eservice.example/api/tnb-bilgi-sorgula/?apikey=" + AppServices.ParametreService.EPrometrikApiKey + "&vkn=" + AppServices.AktifSube.VergiNumarasi + "&no=" + Uri.EscapeDataString(kn), null);
             if (res == null)
                 res = new RTNBBilgi()
                 {

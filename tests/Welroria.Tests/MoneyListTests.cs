@@ -207,6 +207,30 @@ namespace Welroria.Tests
             }
         }
 
+        [Fact]
+        public void TheTaxRegistryLookupOfATypedNumberSendsTheApiKeyOnlyOverTls()
+        {
+            Begin();
+            // A proxy on this machine sees what leaves for the service: a tunnel, or the plain request.
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            var proxy = System.Net.WebRequest.DefaultWebProxy;
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("127.0.0.1", ((System.Net.IPEndPoint)listener.LocalEndpoint).Port);
+            AppServices.ParametreService.EPrometrikApiKey = Guid.NewGuid().ToString();
+            try
+            {
+                var sent = System.Threading.Tasks.Task.Run(() => { using (var client = listener.AcceptTcpClient()) return new StreamReader(client.GetStream()).ReadLine(); });
+                SelfService.TNBBilgiSorgula("4560001234");
+                Assert.StartsWith("CONNECT eservice.example:443 ", sent.Result);
+            }
+            finally
+            {
+                System.Net.WebRequest.DefaultWebProxy = proxy;
+                listener.Stop();
+                AppServices.ParametreService.EPrometrikApiKey = "";
+            }
+        }
+
         /// <summary>The text of the code in the image, read with a white margin round it (the card draws the QR code without one).</summary>
         static string Read(System.Drawing.Image image, ZXing.BarcodeFormat format)
         {
