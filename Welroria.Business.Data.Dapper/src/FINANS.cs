@@ -157,13 +157,13 @@ namespace Welroria.Business.Data.Dapper
                                         vadelendirilecekHareket.Odemeler.Add(new QEvrakOdemeVade() { OdemeEvrakId = vadelendirilenHareket.Evrak_Id, EvrakTarih = vadelendirilenHareket.Evrak_Tarih, OdemeTarih = vadelendirilenHareket.Vade, OdemeTutar = kalanTutar });
                                     }
 
-                                    break;
+                                    continue;
                                 }
                                 else
                                 {
-                                    vadelendirilecekHareket.Tutar -= kalanTutar;
+                                    vadelendirilenHareket.Tutar -= vadelendirilenHareket.Tutar < 0 ? evrakTutar * -1 : evrakTutar;
 
-                                    vadelendirilenHareket.Tutar -= vadelendirilecekHareket.Tutar * -1;
+                                    vadelendirilecekHareket.Tutar = 0;
 
                                     if (odemeTablo.Cari_Id > 0)
                                     {

@@ -99,5 +99,30 @@ namespace Welroria.Tests
             }
             Assert.Equal(group, Dao.Single<TBL_CARI>(x => x.CariKod == code).Turnike_Grup_Id);
         }
+
+        [Fact]
+        public void EveryPaymentLeftOpenIsSetAgainstTheEarliestDueDocumentOfThePaymentTable()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "VADE1", Unvan = "Vade Müşterisi", Barkod = "VADE1" }, null).Successful);
+            int cari = Dao.Single<TBL_CARI>(x => x.CariKod == "VADE1").Id, sale = DocumentTests.SellForCash("100").Evrak_Id, other = DocumentTests.SellForCash("100").Evrak_Id;
+            Action<int, EVRAK_TURLERI, int, double> add = (evrak, kind, days, amount) => AppServices.Workspace.Add(new TBL_CARI_HESAP_HAREKET
+            {
+                Cari_Id = cari, Evrak_Id = evrak, Evrak_Cinsi = (int)kind, Sube_Id = 1, Kur = 1,
+                Tarih = DateTime.Today.AddDays(days), Evrak_Tarih = DateTime.Today.AddDays(days), Orj_Borc = amount, Ana_Borc = amount,
+            });
+            Func<QIsletmeOdemeTablo[]> table = () => Business.Data.Dapper.FINANS.CariOdemeTablosu(new QCariOdemeTablosu { Cari_Id = cari }).Tablo.ToArray();
+            // A sale of 100 due ten days ago, then payments of 30 and 20 to the customer: both are set against it.
+            add(sale, EVRAK_TURLERI.SATIS_FATURASI, -10, 100);
+            add(other, EVRAK_TURLERI.ODEME_MAKBUZU, -5, 30);
+            add(other, EVRAK_TURLERI.ODEME_MAKBUZU, -3, 20);
+            AppServices.Workspace.CommitChanges();
+            Assert.Equal(50, table().Single().Tutar, 2);
+            // A payment of 80, more than the 50 left, closes the sale.
+            add(other, EVRAK_TURLERI.ODEME_MAKBUZU, -1, 80);
+            AppServices.Workspace.CommitChanges();
+            Assert.Empty(table());
+        }
     }
 }
