@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Runtime.CompilerServices;
 using Dapper;
 using MySql.Data.MySqlClient;
 
@@ -10,7 +11,7 @@ namespace Welroria.Persistance.Data.Dapper
     {
         /// <summary>
         /// One static connection is shared by every caller of the first overload and is never
-        /// closed here.
+        /// closed here; that overload therefore runs one call at a time.
         /// </summary>
         private static IDbConnection db = null;
         public static string conStr = null;
@@ -30,6 +31,7 @@ namespace Welroria.Persistance.Data.Dapper
         }
 
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static IEnumerable<T> Query<T>(string query, QDapperBaglantiBilgi dapperBaglantiBilgi)
         {
             var baglantiYolu = dapperBaglantiBilgi.VeritabaniBaglantiYolu;

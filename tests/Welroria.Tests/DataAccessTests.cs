@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading.Tasks;
 using FluentMigrator;
 using FluentMigrator.Runner;
 using Microsoft.Extensions.DependencyInjection;
@@ -8,6 +9,7 @@ using Welroria.Infrastructure.Data.Model;
 using Welroria.Infrastructure.Data.Model.Finans;
 using Welroria.Infrastructure.Data.Model.Masa;
 using Welroria.Persistance.Data;
+using Welroria.Persistance.Data.Dapper;
 using Welroria.Persistance.DBMigration;
 using Xunit;
 
@@ -69,6 +71,15 @@ namespace Welroria.Tests
             Sql("ALTER TABLE KASA_TAKSITLER DROP COLUMN Aktif");
             Up(new Migration_024());
             Assert.Equal(1, Dao.Count<TBL_KASA_TAKSIT>(x => x.Kasa_Id == kasa.Id && x.Aktif));
+        }
+
+        [Fact]
+        public void QueriesAtOnceOnTheSharedConnectionEachGetTheirOwnRow()
+        {
+            TestDatabase.Enable();
+            var info = new QDapperBaglantiBilgi { VeritabaniTuru = EVeritabaniBaglantiTuru.MySQL, VeritabaniBaglantiYolu = LocalSettings.ConnectionString };
+            var queries = Enumerable.Range(1, 4).Select(i => Task.Run(() => DAL.Query<long>("SELECT " + i + " FROM (SELECT SLEEP(0.2)) s", info).Single())).ToArray();
+            Assert.Equal(new long[] { 1, 2, 3, 4 }, queries.Select(q => q.Result));
         }
 
         static void Sql(string sql)
