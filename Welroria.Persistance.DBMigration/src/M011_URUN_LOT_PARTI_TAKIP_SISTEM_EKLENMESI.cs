@@ -65,12 +65,18 @@ namespace Welroria.Persistance.DBMigration
             if (LocalSettings.EnabledCompany.DBType != DatabaseType.MySQL)
                 return;
 
-            // GetType() here returns the type of the schema expression object, not the type of the
-            // column.
-            if (Schema.Table("urun_lotparti").Column("LotNumarasi").GetType() == typeof(Int32))
+            // The column's type is read from the database's own catalogue when the migration runs.
+            Execute.WithConnection((connection, transaction) =>
             {
-                Execute.Sql("ALTER TABLE `urun_lotparti`\tCHANGE COLUMN `LotNumarasi` `LotNumarasi` VARCHAR(50) NOT NULL AFTER `PartiNumarasi`;");
-            }
+                var command = connection.CreateCommand();
+                command.Transaction = transaction;
+                command.CommandText = "SELECT COUNT(*) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'urun_lotparti' AND COLUMN_NAME = 'LotNumarasi' AND DATA_TYPE = 'int'";
+                if (Convert.ToInt32(command.ExecuteScalar()) > 0)
+                {
+                    command.CommandText = "ALTER TABLE `urun_lotparti`\tCHANGE COLUMN `LotNumarasi` `LotNumarasi` VARCHAR(50) NOT NULL AFTER `PartiNumarasi`;";
+                    command.ExecuteNonQuery();
+                }
+            });
         } 
     }
 

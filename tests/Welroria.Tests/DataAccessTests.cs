@@ -74,6 +74,20 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void UpgradeMakesAnIntegerLotNumberText()
+        {
+            TestDatabase.Enable();
+            // A database whose lot number column is an integer one.
+            Sql("ALTER TABLE URUN_LOTPARTI MODIFY LotNumarasi INT NULL");
+            Up(new Migration_012());
+            using (var c = new MySqlConnection(LocalSettings.ConnectionString))
+            {
+                c.Open();
+                Assert.Equal("varchar", new MySqlCommand("SELECT DATA_TYPE FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'urun_lotparti' AND COLUMN_NAME = 'LotNumarasi'", c).ExecuteScalar());
+            }
+        }
+
+        [Fact]
         public void QueriesAtOnceOnTheSharedConnectionEachGetTheirOwnRow()
         {
             TestDatabase.Enable();
