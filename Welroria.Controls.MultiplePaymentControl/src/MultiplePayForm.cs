@@ -988,8 +988,9 @@ namespace Welroria.Controls.MultiplePaymentControl
                 return;
             }
 
-            // The typed value is truncated to a whole number of installments.
-            var tEksiman = (int)TempPayment;
+            // The typed value is truncated to a whole number of installments. A paid field that
+            // still equals the remaining amount counts as empty, so nothing is split.
+            var tEksiman = TempPayment == RemainingTotal ? 0 : (int)TempPayment;
             if (tEksiman > 0)
             {
                 // CloseScreen is false during the loop so PayClick only lowers the remaining

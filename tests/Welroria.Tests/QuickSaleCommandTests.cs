@@ -736,6 +736,25 @@ namespace Welroria.Tests
             Assert.Equal(100, paid.Payments.Single().Total, 2);
         }
 
+        [Fact]
+        public void TheInstallmentButtonWithNoCountTypedSplitsNothing()
+        {
+            Open().Dispose();
+            PayResponse paid = null;
+            Answering(() => paid = Welroria.Services.AddonService.AddonService.MultiplePaymentService.Pay(new MultiplePayQuery
+            {
+                Total = 100, Date = DateTime.Now, Customer = new QPayCustomer { Name = "Deniz Market" }, CreditCards = new List<QCreditCardSafe>(),
+                Cash = new List<QCashSafe> { new QCashSafe { Name = "Kasa", CurrencySembol = "TL", Rate = 1 } }
+            }), f =>
+            {
+                // The paid field still holds the prefilled 100: that is no count of installments.
+                f.GetType().GetMethod("metroTaksitlendir_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                Pay(f, "metroButtonCari", 100);
+                if (f.Visible) f.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal(100, paid.Payments.Single().Total, 2);
+        }
+
         // ---- the screen and its dialogs ----
 
         /// <summary>The customer QS1 (made once), its id.</summary>
