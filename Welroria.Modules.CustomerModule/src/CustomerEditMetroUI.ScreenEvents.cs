@@ -17,6 +17,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -370,9 +371,10 @@ namespace Welroria.Modules.CustomerModule
             subTitle1.ButtonNewIcon.Visible = false;
 
             Wait.Show();
-            // ScreenLoaded runs as a task, and the continuation has no options, so it also runs
-            // when loading throws; this keeps the wait dialog from staying open.
-            Task.Factory.StartNew(ScreenLoaded).ContinueWith(x =>
+            // ScreenLoaded runs as a task on the form's own thread, as it fills the controls, and
+            // the continuation has no options, so it also runs when loading throws; this keeps the
+            // wait dialog from staying open.
+            Task.Factory.StartNew(ScreenLoaded, CancellationToken.None, TaskCreationOptions.None, TaskScheduler.FromCurrentSynchronizationContext()).ContinueWith(x =>
             {
                 ControlChange.ChangeTabControl(metroTabControl2, 0);
                 ControlChange.ChangeFocusState(metroUnvan);
@@ -385,7 +387,7 @@ namespace Welroria.Modules.CustomerModule
                     metroCariKod_Leave(null, null);
                 }
                 Wait.Close();
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private void metroVNumarasi_Leave(object sender, EventArgs e)

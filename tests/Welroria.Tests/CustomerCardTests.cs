@@ -99,5 +99,22 @@ namespace Welroria.Tests
             }
             Assert.Equal(group, Dao.Single<TBL_CARI>(x => x.CariKod == code).Turnike_Grup_Id);
         }
+
+        [Fact]
+        public void ANewCardIsFilledOnItsWindowThread()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            var threads = new System.Collections.Generic.List<int>();
+            using (var card = new CustomerEditMetroUI(""))
+            {
+                ProductTests.Field<Control>(card, "metroCariKod").TextChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+                card.Show();
+                var until = DateTime.Now.AddSeconds(20);
+                while (card.CariKod.Length == 0 && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            }
+            Assert.NotEmpty(threads);
+            Assert.All(threads, t => Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, t));
+        }
     }
 }
