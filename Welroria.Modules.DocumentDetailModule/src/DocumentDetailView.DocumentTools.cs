@@ -108,13 +108,15 @@ namespace Welroria.Modules.DocumentDetailModule
             {
 
             }
-
-            // The flag is restored only when this handler turned it on; if it was already on, it
-            // is left unchanged. Because the early return above sits inside the try, it skips this
-            // restore and leaves offline mode switched on.
-            if (!oldMode)
+            finally
             {
-                AppServices.ParametreService.eFaturaOffline = oldMode;
+                // The flag is restored only when this handler turned it on; if it was already on,
+                // it is left unchanged. The restore sits in finally, so the early return above
+                // does not skip it.
+                if (!oldMode)
+                {
+                    AppServices.ParametreService.eFaturaOffline = oldMode;
+                }
             }
         }
 

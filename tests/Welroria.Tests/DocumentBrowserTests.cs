@@ -233,6 +233,20 @@ namespace Welroria.Tests
             }
         }
 
+        [Fact]
+        public void TheEInvoicePreviewWithNoDocumentSelectedLeavesOfflineModeAsItWas()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            AppServices.ParametreService.eFaturaOffline = false;
+            using (var view = Shown())
+            {
+                ProductTests.Field<DataGridView>(view, "metroDocumentDetail").CurrentCell = null;
+                Assert.Empty(Dialogs.Answer(() => CustomerTests.Call(view, "toolStripMenuItem6_Click", view, EventArgs.Empty)));
+            }
+            Assert.False(AppServices.ParametreService.eFaturaOffline);
+        }
+
         /// <summary>The browser with no filter (today's documents), shown and listed.</summary>
         internal static DocumentDetailView Shown(QDocumentDetailProperty property = null)
         {
