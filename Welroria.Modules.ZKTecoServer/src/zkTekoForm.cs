@@ -285,10 +285,11 @@ namespace Welroria.Modules.ZKTecoServer
                         listBox1.Items.Insert(0, "Cari geçiş izni yok");
                         SonuclandirilabilirMi = false;
                     }
-                    // The door opens only if every preceding step left this flag true.
+                    // The door opens only if every preceding step left this flag true and a
+                    // terminal read the card ("DEMO" has none).
                     if (SonuclandirilabilirMi)
                     {
-                        bool acildimi = ax.ACUnlock(1, kapiAcsuresi);
+                        bool acildimi = ax != null && ax.ACUnlock(1, kapiAcsuresi);
 
                         if (acildimi)
                         {

@@ -457,6 +457,15 @@ namespace Welroria.Tests
                     Assert.Equal("Turnike Geçiş Sayısı Aşıldı. ", list.Items[0]);
                     Assert.Equal(1, Welroria.Persistance.Data.Dao.Count<Welroria.Infrastructure.Data.Model.Turnike.TBL_TURNIKE_HAREKET>(x => x.KartNo == "5001"));
                     Assert.Equal(1, File.ReadAllLines(journal).Count(x => x.StartsWith("UNLOCK")));
+
+                    // "DEMO" in the door time reads card 123 at the first turnstile (this one; another
+                    // test may have added its own), with no terminal to unlock: the pass is charged
+                    // and logged, and nothing throws.
+                    workspace.Add(new Welroria.Infrastructure.Data.Model.Cari.TBL_CARI { CariKod = "T123", Unvan = "Üye Demo", Barkod = "123", Alan2 = "G", Sube_Id = 1, Para_Birimi_Id = 1, Sorumlu_Id = 1, Durum = true });
+                    Assert.True(workspace.CommitChanges());
+                    ((List<Welroria.Infrastructure.Data.Model.Turnike.TBL_TURNIKE>)Field(form, "Turnikeler")).RemoveAll(x => x.Adi != "Giriş");
+                    ((System.Windows.Forms.Control)Field(form, "txtKapiSuresi")).Text = "DEMO";
+                    Assert.Equal(1, Welroria.Persistance.Data.Dao.Count<Welroria.Infrastructure.Data.Model.Turnike.TBL_TURNIKE_HAREKET>(x => x.KartNo == "123"));
                 }
             }
             finally
