@@ -216,12 +216,14 @@ namespace Welroria.Tests
             listener.Start();
             var proxy = System.Net.WebRequest.DefaultWebProxy;
             System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("127.0.0.1", ((System.Net.IPEndPoint)listener.LocalEndpoint).Port);
-            AppServices.ParametreService.EPrometrikApiKey = Guid.NewGuid().ToString();
+            var key = AppServices.ParametreService.EPrometrikApiKey = Guid.NewGuid().ToString();
+            var sent = new System.Collections.Concurrent.ConcurrentQueue<string>();
             try
             {
-                var sent = System.Threading.Tasks.Task.Run(() => { using (var client = listener.AcceptTcpClient()) return new StreamReader(client.GetStream()).ReadLine(); });
+                System.Threading.Tasks.Task.Run(() => { try { while (true) using (var client = listener.AcceptTcpClient()) sent.Enqueue(new StreamReader(client.GetStream()).ReadLine() ?? ""); } catch (Exception) { } });
                 SelfService.TNBBilgiSorgula("4560001234");
-                Assert.StartsWith("CONNECT eservice.example:443 ", sent.Result);
+                Assert.Contains(sent, x => x.StartsWith("CONNECT eservice.example:443 "));
+                Assert.DoesNotContain(sent, x => x.Contains(key));
             }
             finally
             {
