@@ -420,12 +420,12 @@ namespace Welroria.Business.Data
                 }
 
                 var Odemeler = new List<QSafeRegister>();
-                // Instalments split MainTotal evenly. The first falls on the statement-based due
+                // Instalments split the amount evenly. The first falls on the statement-based due
                 // date, and each later one falls i months after it. For example, 3000 in 3
                 // instalments gives three payments of 1000.
                 if (virmanBilgi.Taksit > 0 && Evrak.Document_Type == (int)Business.Types.EVRAK_TURLERI.KrediKartiIleOdeme)
                 {
-                    var taksitTutar = Evrak.MainTotal / virmanBilgi.Taksit;
+                    var taksitTutar = virmanBilgi.Tutar / virmanBilgi.Taksit;
 
                     for (var i = 0; i < virmanBilgi.Taksit; i++)
                     {

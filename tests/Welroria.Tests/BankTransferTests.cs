@@ -120,6 +120,15 @@ namespace Welroria.Tests
             Assert.Equal(lines[0].Tarih.AddMonths(2).Date, lines[2].Tarih.Date);
             Assert.Equal(90, CARILER.CustomerBalance("BTK3"), 2);
             Assert.Equal(-50, CARILER.CustomerBalance("BTD3"), 2);
+
+            // A dollar card paid in three instalments owes the dollar amount; the other account, that at the rate.
+            if (Dao.Count<TBL_PARA_BIRIMI>(x => x.ParaBirimAdi == "USD") == 0)
+                AppServices.Workspace.Add(new TBL_PARA_BIRIMI { ParaBirimAdi = "USD", ParaBirimSembol = "$", Kur = 30, Sube_Id = 1 });
+            AppServices.Workspace.CommitChanges();
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "BTK5", Unvan = "Dolar Kart", Barkod = "BTK5", CariTuru = "Kredi Kartı", HesapKesimGunu = 10, ParaBirimi = "USD" }, null).Successful);
+            Assert.True(CARILER.VirmanKaydiOlustur(new QVirmanBilgi { KCariKod = "BTK5", HCariKod = "BTC3", Tutar = 90, Kur = 30, Taksit = 3 }).Successful);
+            Assert.Equal(90, CARILER.CustomerBalance("BTK5"), 2);
+            Assert.Equal(-140 - 2700, CARILER.CustomerBalance("BTC3"), 2);
         }
     }
 }
