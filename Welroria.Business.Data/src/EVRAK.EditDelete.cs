@@ -265,6 +265,8 @@ namespace Welroria.Business.Data
                                         // returns a message.
                                         if (!PermissionService.EFaturaYonetim.Value.Sil)
                                         {
+                                            if (FaturaliSevkiyat)
+                                                AppServices.Workspace.AbortChanges();
                                             result.Basarili = false;
                                             result.Mesaj = "e-Fatura gönderilmiş evrakı silmek için e-Fatura yönetimi silme yetkiniz olması gerekiyor. Sistem yöneticiniz ile görüşün.";
                                             return result;
@@ -343,6 +345,10 @@ namespace Welroria.Business.Data
                             }
                             else
                                 result.Basarili = false;
+                            // A refused delete drops the invoice detaching staged above, so that no
+                            // later commit on the shared workspace applies it.
+                            if (!result.Basarili && FaturaliSevkiyat)
+                                AppServices.Workspace.AbortChanges();
                         }
                     }
                 }

@@ -96,6 +96,32 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void AnInvoicedShipmentIsNotDeletedAndTheDocumentsTiedToItStayTied()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "SVK1", Unvan = "Sevkiyat", Barkod = "SVK1" }, null).Successful);
+            var customer = Dao.Single<TBL_CARI>(x => x.CariKod == "SVK1");
+            int sale = DocumentTests.SellForCash("100").Evrak_Id;
+            Func<EVRAK_TURLERI, QDocument, TBL_EVRAK> save = (type, document) =>
+            {
+                document.MainTotal = 10; document.Currency = PARA_BIRIMI.GetMainCurrency; document.Document_Type = (int)type; document.Customer = customer; document.SourceStore = AppServices.CurrentLoggedInUser.Depo.DepoAd;
+                var line = new QProduct { Barkod = "100", StokKod = "100", Amount = 1, DocumentAmount = 1, Unit = "ADET", DocumentUnit = "ADET", CurrencyRate = 1, Fiyat = 10, FiyatVergili = 10, NetFiyat = 10, TaxRate = 0, StoreName = document.SourceStore };
+                int id = EVRAK.Save(new List<QProduct> { line }, document, new List<QSafeRegister> { new QSafeRegister { Name = Welroria.Localization.Properties.Resources.Ekran_MultiplePay_Cari, Payment_Type = (int)PaymentType.CUSTOMER_BALANCE, Kasa_Id = customer.Id, Tutar = 10, SafeCurrency = document.Currency } }, false, null).Evrak_Id;
+                return Dao.Single<TBL_EVRAK>(x => x.Id == id);
+            };
+            // A shipment tied to the sale, then invoiced.
+            var shipment = save(EVRAK_TURLERI.SatışIrsaliyesi, new QDocument { Bagli_UUID = new List<Guid> { Dao.Single<TBL_EVRAK>(x => x.Id == sale).Evrak_Guid } });
+            save(EVRAK_TURLERI.SatışFaturası, new QDocument { Irsaliye_UUID = new List<Guid> { shipment.Evrak_Guid } });
+            Assert.Equal(shipment.Evrak_Guid, Dao.Single<TBL_EVRAK>(x => x.Id == sale).Fatura_UUID);
+
+            Assert.False(EVRAK.Delete(new QDeleteDocumentInfo { DocumentId = shipment.Id }).Basarili);
+            // The next save through the program's shared workspace.
+            Assert.True(AppServices.Workspace.CommitChanges());
+            Assert.Equal(shipment.Evrak_Guid, Dao.Single<TBL_EVRAK>(x => x.Id == sale).Fatura_UUID);
+        }
+
+        [Fact]
         public void ASafesStatementListsItsTransferAndACustomerIsChangedWithItsBalance()
         {
             TestDatabase.Enable();
