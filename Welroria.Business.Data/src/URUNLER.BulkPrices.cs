@@ -414,7 +414,8 @@ namespace Welroria.Business.Data
                     var barkodlar = (from x in Dao.Query<TBL_URUN_BARKOD>(x => x.Urun_Id == productId) select x).ToList();
 
                     // The deletions are only staged here. They reach the database only through the
-                    // commit below, or through a later commit on the same Workspace.
+                    // commit below, or through a later commit on the same Workspace; a refused
+                    // barcode drops them again.
                     foreach (var item in barkodlar)
                     {
                         AppServices.Workspace.Delete<TBL_URUN_BARKOD>(item);
@@ -443,6 +444,7 @@ namespace Welroria.Business.Data
                             }
                             else
                             {
+                                AppServices.Workspace.AbortChanges();
                                 result.Successful = false;
                                 result.ErrorMessage = bar.Barkod + " barkod başka bir ürünün stok kodu olarak tanımlı.";
                                 return result;
@@ -450,6 +452,7 @@ namespace Welroria.Business.Data
                         }
                         else
                         {
+                            AppServices.Workspace.AbortChanges();
                             result.Successful = false;
                             result.ErrorMessage = bar.Barkod + " barkod başka bir ürünün stok kodu olarak tanımlı.";
                             return result;

@@ -153,6 +153,9 @@ namespace Welroria.Tests
             // The next save through the program's shared workspace.
             Assert.True(Welroria.Services.AppServices.Workspace.CommitChanges());
             Assert.Equal(1, Dao.Count<TBL_URUN_BARKOD>(x => x.Barkod == "TK991B1"));
+            Assert.False(URUNLER.BarcodeAdd("TK991", new List<QProductBarcodeUnit> { new QProductBarcodeUnit { Barkod = "150", Birim = "ADET" } }).Successful);
+            Assert.True(Welroria.Services.AppServices.Workspace.CommitChanges());
+            Assert.Equal(1, Dao.Count<TBL_URUN_BARKOD>(x => x.Barkod == "TK991B1"));
         }
 
         [Fact]
