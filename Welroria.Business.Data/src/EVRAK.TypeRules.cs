@@ -496,19 +496,17 @@ namespace Welroria.Business.Data
                             #endregion
 
                             var products = new List<QProduct>();
+                            // With a fiscal POS service present and sending to the register
+                            // enabled, this exception is thrown before the payment is saved.
+                            if (Services.AddonService.AddonService.TaxPOSService is not null && AppServices.ParametreService.PaymentSendTaxRegister && !hata)
+                            {
+                                throw new Exception("Yazarkasa desteği bulunmamaktadır.");
+                            }
                             // Saved with an empty product list, so the document carries only the
                             // payment.
                             if (Save(products, Document, paymentObject, false).Basarili)
                             {
-                                // With a fiscal POS service present and sending to the register
-                                // enabled, the payment is already saved before this exception is
-                                // thrown.
-                                if (Services.AddonService.AddonService.TaxPOSService is not null && AppServices.ParametreService.PaymentSendTaxRegister && !hata)
-                                {
-                                    throw new Exception("Yazarkasa desteği bulunmamaktadır.");
-                                }
-                                else
-                                    return null;
+                                return null;
                             }
                             else
                                 return Resources.ErrorMessage_TahsilatYapilamadi;

@@ -554,6 +554,18 @@ namespace Welroria.Tests
             Assert.NotEqual(part.Id, sale.Id);
             Assert.Equal(total, sale.Toplam_Tutar, 2);
             Assert.Equal(total, Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == sale.Id).Sum(x => x.Ana_Alacak), 2);
+
+            // With payments sent to the register, a part payment is refused before it is booked.
+            AppServices.ParametreService.PaymentSendTaxRegister = true;
+            try
+            {
+                Assert.ThrowsAny<System.Exception>(() => Welroria.Business.Data.EVRAK.RestoranKismiOdeme(5, AppServices.CurrentLoggedInUser.Kasa.Id, table.Id));
+                Assert.Equal(0, Dao.Count<TBL_EVRAK>(x => x.Masa_Id == table.Id && x.Evrak_Tipi == 3));
+            }
+            finally
+            {
+                AppServices.ParametreService.PaymentSendTaxRegister = false;
+            }
         }
 
         [Fact]
