@@ -108,16 +108,16 @@ namespace Welroria.Business.Data
                                         }
                                     }
                                 }
-                                // All document and movement changes are committed first. The
-                                // customer's currency is switched only if that commit succeeds,
-                                // and its failure returns before the customer is touched.
+                                // The customer's currency is switched in the same commit as
+                                // all document and movement changes, so a failure saves none of
+                                // them and returns.
+                                cari.Para_Birimi_Id = Hedef_Doviz_Cinsi_Id;
+                                dao.Refresh(cari);
                                 if (dao.CommitChanges())
                                 {
-                                    cari.Para_Birimi_Id = Hedef_Doviz_Cinsi_Id;
-                                    dao.Refresh(cari);
-                                    // If this second commit fails, the converted amounts stay
-                                    // saved while the customer keeps its old currency. The error
-                                    // text is a fixed string, not a resource.
+                                    // Everything was saved by the commit above, so this one finds
+                                    // nothing left. The error text is a fixed string, not a
+                                    // resource.
                                     if (dao.CommitChanges() == false)
                                     {
                                         response.ErrorMessage = "Cari para birimi çevirilemedi.";
