@@ -54,7 +54,10 @@ namespace Welroria.Business.Data
                         if (kaynakdoviz > 0)
                         {
                             var carihareketleri = Dao.Query<TBL_CARI_HESAP_HAREKET>(a => a.Cari_Id == Cari_Id).ToList();
-                            var cariEvraklar = Dao.Query<TBL_EVRAK>(a => a.Cari_Id == Cari_Id).ToList();
+                            // The customer's own documents, and those of another account that
+                            // hold its movements too (the other side of a transfer).
+                            var hareketEvraklari = carihareketleri.Select(a => a.Evrak_Id).ToList();
+                            var cariEvraklar = Dao.Query<TBL_EVRAK>(a => a.Cari_Id == Cari_Id || hareketEvraklari.Contains(a.Id)).ToList();
                             var baskaynakdoviz = Dao.Query<TBL_PARA_BIRIMI>(a => a.Id == Hedef_Doviz_Cinsi_Id).FirstOrDefault();
                             // Despite the names, baskaynakdoviz holds the target currency and
                             // bashedefdoviz holds the current one; only the target's Kur is used
@@ -103,7 +106,9 @@ namespace Welroria.Business.Data
                                             _ev.Evrak_Orj_Id = Hedef_Doviz_Cinsi_Id;
                                             _ev.Evrak_Orj_Tutar = _ev.Toplam_Tutar / kur.Value;
                                             _ev.Guncelleme_Tarih = Dao.GetDate();
-                                            dao.Refresh(_ev);
+                                            // Another account's document keeps its own figures.
+                                            if (_ev.Cari_Id == Cari_Id)
+                                                dao.Refresh(_ev);
                                             dao.Refresh(hareket);
                                         }
                                     }

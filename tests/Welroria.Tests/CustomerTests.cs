@@ -308,6 +308,9 @@ namespace Welroria.Tests
                 Assert.Equal(-10, due(-1).Value, 2);
                 list.Close();
             }
+            // The other side of the transfer, changed too, keeps its claim at the rate.
+            Assert.Null(CARILER.CariDovizDegistir(Dao.Single<TBL_CARI>(x => x.CariKod == "DVZ2").Id, Dao.Single<TBL_PARA_BIRIMI>(x => x.ParaBirimAdi == "USD").Id).ErrorMessage);
+            Assert.Equal(10, CARILER.CustomerBalance("DVZ2"), 2);
         }
 
         /// <summary>The special-price list of 044, shown and loaded (it loads on a worker task).</summary>
