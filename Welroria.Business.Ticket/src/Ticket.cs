@@ -2228,15 +2228,12 @@ namespace Welroria.Business.Ticket
                                 }
                             }
 
-                            if (EVRAK.Save(new List<QProduct>(), Evrak, KasaKayitlari, false, null, null).Basarili)
-                            {
-                                // Partial-payment receipts are never sent to the fiscal register.
-                                // With fiscal output enabled, this throws after the receipt is
-                                // saved.
-                                if (AddonService.TaxPOSService != null && AppServices.ParametreService.PaymentSendTaxRegister && !Iade)
-                                    throw new Exception("Yazarkasa desteği bulunmamaktadır.");
-                            }
-                            else
+                            // Partial-payment receipts are never sent to the fiscal register.
+                            // With fiscal output enabled, this throws before the receipt is
+                            // saved.
+                            if (AddonService.TaxPOSService != null && AppServices.ParametreService.PaymentSendTaxRegister && !Iade)
+                                throw new Exception("Yazarkasa desteği bulunmamaktadır.");
+                            if (!EVRAK.Save(new List<QProduct>(), Evrak, KasaKayitlari, false, null, null).Basarili)
                                 WelroriaMessage.Show(Screen, Resources.ErrorMessage_TahsilatYapilamadi, Resources.PopupBilgi);
                         }
                         else

@@ -529,6 +529,7 @@ namespace Welroria.Tests
             var table = Table("Kısmi", "P1");
             Assert.True(SaveTicket("Kısmi", table, "100", "110"));
             var form = OpenTicket(table);
+            var ticket = Field<Ticket>(form, "ticket");
             double total = Lines(form).Sum(x => x.Total);
             var pay = Paid(0);
 
@@ -560,6 +561,9 @@ namespace Welroria.Tests
             try
             {
                 Assert.ThrowsAny<System.Exception>(() => Welroria.Business.Data.EVRAK.RestoranKismiOdeme(5, AppServices.CurrentLoggedInUser.Kasa.Id, table.Id));
+                Assert.Equal(0, Dao.Count<TBL_EVRAK>(x => x.Masa_Id == table.Id && x.Evrak_Tipi == 3));
+                // The table screen's own part payment too.
+                Assert.ThrowsAny<System.Exception>(() => ticket.PaymentReceipt(5, AppServices.CurrentLoggedInUser.Kasa.Id));
                 Assert.Equal(0, Dao.Count<TBL_EVRAK>(x => x.Masa_Id == table.Id && x.Evrak_Tipi == 3));
             }
             finally
