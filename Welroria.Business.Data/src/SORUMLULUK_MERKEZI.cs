@@ -102,9 +102,8 @@ namespace Welroria.Business.Data
             }
             catch (Exception ex)
             {
-                // An exception is logged but leaves HataMesaj null, so the response still reports
-                // Basarili = true.
                 Logger.WriteLog(ex, nameof(Sil));
+                response.HataMesaj = ex.Message;
             }
 
             response.Basarili = response.HataMesaj == null;

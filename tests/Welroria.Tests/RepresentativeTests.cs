@@ -134,6 +134,25 @@ namespace Welroria.Tests
             Assert.Equal(0, Dao.Count<TBL_SORUMLULUK_MERKEZI>(x => x.Id == id));
         }
 
+        [Fact]
+        public void ACentreDeleteOnALostDatabaseIsNotReportedAsDone()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            Offline(() => Assert.False(Welroria.Business.Data.SORUMLULUK_MERKEZI.Sil(1).Basarili));
+        }
+
+        /// <summary>Runs with the company's database out of reach (a port where no server listens).</summary>
+        static void Offline(Action run)
+        {
+            var company = Welroria.Infrastructure.LocalSettings.EnabledCompany;
+            string kept = company.DBConnectionString;
+            company.DBConnectionString = kept.Replace("port=3306", "port=1");
+            WorkspaceFactory.Reset();
+            try { run(); }
+            finally { company.DBConnectionString = kept; WorkspaceFactory.Reset(); }
+        }
+
         /// <summary>The centre card, shown once its worker task has loaded the price lists (and the centre).</summary>
         static frmSorumlulukMerkeziEkle Loaded(int id)
         {
