@@ -175,9 +175,8 @@ namespace Welroria.Business.Data
             }
             catch (Exception ex)
             {
-                // As in Sil, a caught exception is only logged, and the response still reports
-                // success.
                 Logger.WriteLog(ex, "Ekle");
+                response.HataMesaj = ex.Message;
             }
 
             response.Basarili = response.HataMesaj == null;

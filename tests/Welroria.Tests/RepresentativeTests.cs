@@ -142,6 +142,14 @@ namespace Welroria.Tests
             Offline(() => Assert.False(Welroria.Business.Data.SORUMLULUK_MERKEZI.Sil(1).Basarili));
         }
 
+        [Fact]
+        public void ACentreSavedOnALostDatabaseIsNotReportedAsSaved()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            Offline(() => Assert.False(Welroria.Business.Data.SORUMLULUK_MERKEZI.EkleVeGuncelle(new Welroria.Business.Data.QSorumlulukMerkeziClass { Id = 1, SorumlulukMerkeziAdi = "Kayıp" }).Basarili));
+        }
+
         /// <summary>Runs with the company's database out of reach (a port where no server listens).</summary>
         static void Offline(Action run)
         {
