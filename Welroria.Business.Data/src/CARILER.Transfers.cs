@@ -602,7 +602,7 @@ namespace Welroria.Business.Data
                 for (int i = j - 1; i >= 0; i--)
                 {
                     // Positions with the same parity as the digit count are doubled, and these
-                    // include the last digit. For the nine-digit input 123456780 the sum is 38, so
+                    // exclude the last digit. For the nine-digit input 123456780 the sum is 38, so
                     // the code becomes 123456782.
                     if (i % 2 == j % 2)
                     {
@@ -617,11 +617,12 @@ namespace Welroria.Business.Data
             }
 
             // A sum that is already a multiple of 10 leaves the input unchanged. Otherwise only
-            // the final character is replaced, even when that character is not a digit.
+            // the final character is replaced, even when that character is not a digit. The sum
+            // holds the old last digit, so the new one is that digit moved by what the sum lacks.
             var lastNumber = sum % 10;
             if (lastNumber != 0)
             {
-                lastNumber = 10 - lastNumber;
+                lastNumber = (cardNumberArray[j - 1] + 10 - lastNumber) % 10;
 
                 cardNumber = cardNumber.Remove(cardNumber.Length - 1, 1) + lastNumber;
             }

@@ -69,6 +69,14 @@ namespace Welroria.Tests
             }
         }
 
+        /// <summary>The check digit is worked out anew, whatever digit the code ended in.</summary>
+        [Fact]
+        public void AGeneratedCodeEndsInItsCheckDigitWhateverItsLastDigitWas()
+        {
+            Assert.Equal("123456782", CARILER.CustomerCodeGenerate("123456789"));
+            Assert.True(CARILER.ValidCustomerCode(CARILER.CustomerCodeGenerate("1073120000000065")));
+        }
+
         [Fact]
         public void MergingTwoCustomersLeavesTheSecondWithTheFirstOnesRecords()
         {
