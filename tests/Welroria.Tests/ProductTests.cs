@@ -192,6 +192,21 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void AProductMergedWithItsVariationsHandsThemToTheOtherProduct()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            Assert.Empty(SaveCard("TK935", "Varyasyonlu"));
+            Assert.Empty(SaveCard("TK936", "Alan Ürün"));
+            var space = Welroria.Services.AppServices.Workspace;
+            space.Add(new TBL_URUN_VARYASYON { Urun_Id = Dao.Single<TBL_URUN>(x => x.StokKod == "TK935").Id, Ad = "Büyük", Fiyat = 5 });
+            Assert.True(space.CommitChanges());
+            Assert.True(URUNLER.Consolidation(new QProductConsolidation { ProductCode = "TK935", NewProductCode = "TK936" }).Successful);
+            int id = Dao.Single<TBL_URUN>(x => x.StokKod == "TK936").Id;
+            Assert.Equal(1, Dao.Count<TBL_URUN_VARYASYON>(x => x.Urun_Id == id && x.Ad == "Büyük"));
+        }
+
+        [Fact]
         public void ASavedCardKeepsAUnitSizesWithTheirBarcodesAPhotoAndThePickedExemptionAndWithholding()
         {
             TestDatabase.Enable();
