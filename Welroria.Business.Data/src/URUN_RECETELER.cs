@@ -536,7 +536,7 @@ namespace Welroria.Business.Data
 
                             if (AppServices.ParametreService.ReceteMaliyetlendir)
                             {
-                                double malzemeMaliyeti = releteItems.Sum(r => (r.Maliyet / (1 + r.KDVOran / 100d) * (r.Miktar * (1 + r.FireOran / 100))));
+                                double malzemeMaliyeti = releteItems.Sum(r => (r.Maliyet / (1 + r.KDVOran / 100d) * r.Miktar));
 
                                 malzemeMaliyeti = malzemeMaliyeti * (1 + UrunKart.Alis_KDV / 100d);
 
