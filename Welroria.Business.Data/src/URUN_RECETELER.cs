@@ -534,7 +534,7 @@ namespace Welroria.Business.Data
                             }
 
 
-                            if (AppServices.ParametreService.ReceteMaliyetlendir)
+                            if (AppServices.ParametreService.ReceteMaliyetlendir && result.ErrorMessage == null)
                             {
                                 double malzemeMaliyeti = releteItems.Sum(r => (r.Maliyet / (1 + r.KDVOran / 100d) * r.Miktar));
 

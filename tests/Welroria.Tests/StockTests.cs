@@ -151,21 +151,27 @@ namespace Welroria.Tests
             Assert.Empty(ProductTests.SaveCard("TK973", "Fireli"));
             var line = new QReceteProductView { Sira = 1, Stokkod = "170", Miktar = 2, Evrak_Miktar = 2, Birim = "ADET", Depo = AppServices.CurrentLoggedInUser.Depo.DepoAd, Maliyet = 10, FireOran = 50 };
             Assert.True(URUN_RECETELER.Save("TK973", new List<QReceteProductView> { line }, "").Basarili);
-            bool costing = AppServices.ParametreService.ReceteMaliyetlendir, fromCard = AppServices.ParametreService.ReceteMaliyetiStokKartindanAl;
+            bool costing = AppServices.ParametreService.ReceteMaliyetlendir, fromCard = AppServices.ParametreService.ReceteMaliyetiStokKartindanAl, control = AppServices.ParametreService.SaleProductAmountControl;
             try
             {
                 AppServices.ParametreService.ReceteMaliyetlendir = true;
                 AppServices.ParametreService.ReceteMaliyetiStokKartindanAl = false;
+                // A production refused for want of stock stages no new cost for a later commit.
+                AppServices.ParametreService.SaleProductAmountControl = true;
+                Assert.False(URUN_RECETELER.UretimYapV2("TK973", 1, "", 0, 0, new List<string>(), null).Successful);
+                AppServices.ParametreService.SaleProductAmountControl = control;
                 Assert.True(URUN_RECETELER.UretimYapV2("TK973", 1, "", 0, 0, new List<string>(), null).Successful);
             }
             finally
             {
+                AppServices.ParametreService.SaleProductAmountControl = control;
                 AppServices.ParametreService.ReceteMaliyetlendir = costing;
                 AppServices.ParametreService.ReceteMaliyetiStokKartindanAl = fromCard;
             }
             // 2 x 1.5 (50 % waste) x 10, and the card's purchase VAT on top.
             var card = Dao.Single<TBL_URUN>(x => x.StokKod == "TK973");
             Assert.Equal(30 * (1 + card.Alis_KDV / 100d), card.Alis_Fiyat, 4);
+            Assert.Equal(1, Dao.Count<TBL_URUN_FIYAT_DEGISIM>(x => x.Urun_Id == card.Id));
         }
 
         [Fact]
