@@ -102,9 +102,8 @@ namespace Welroria.Business.Data
             }
             catch (Exception ex)
             {
-                // An exception is logged but leaves HataMesaj null, so the response still reports
-                // Basarili = true.
                 Logger.WriteLog(ex, nameof(Sil));
+                response.HataMesaj = ex.Message;
             }
 
             response.Basarili = response.HataMesaj == null;
@@ -176,9 +175,8 @@ namespace Welroria.Business.Data
             }
             catch (Exception ex)
             {
-                // As in Sil, a caught exception is only logged, and the response still reports
-                // success.
                 Logger.WriteLog(ex, "Ekle");
+                response.HataMesaj = ex.Message;
             }
 
             response.Basarili = response.HataMesaj == null;
