@@ -327,6 +327,7 @@ namespace Welroria.Reports.ProductZReport
                     DocumentIds.AddRange(uretimIds);
                     DocumentIds.AddRange(countingIds);
                     DocumentIds.AddRange(giderMovementsId);
+                    DocumentIds.AddRange(giderMovementsIadeId);
                     DocumentIds = DocumentIds.Distinct().ToList();
 
                     // Only documents that fall into one of the selected column categories keep

@@ -24,7 +24,7 @@ namespace Welroria.Tests
     public class ReportTests
     {
         /// <summary>Two of a product sold for cash, or bought, as the basket saves them.</summary>
-        static QDocumentEditResponse Save(string code, double amount, EVRAK_TURLERI type)
+        static QDocumentEditResponse Save(string code, double amount, EVRAK_TURLERI type, bool iade = false)
         {
             var user = AppServices.CurrentLoggedInUser;
             double price = Dao.Single<TBL_URUN>(x => x.StokKod == code).Satis_Fiyat;
@@ -42,7 +42,7 @@ namespace Welroria.Tests
             var document = new QDocument
             {
                 MainTotal = total, Currency = PARA_BIRIMI.GetMainCurrency, Document_Type = (int)type,
-                Return = false, SourceStore = user.Depo.DepoAd, TargetStore = user.Depo.DepoAd
+                Return = iade, SourceStore = user.Depo.DepoAd, TargetStore = user.Depo.DepoAd
             };
             var kasa = new List<QSafeRegister>
             {
@@ -148,6 +148,23 @@ namespace Welroria.Tests
             Assert.Equal(before.Satis + 2, after.Satis, 2);
             Assert.Equal(before.Ciro + Price("100") * 2, after.Ciro, 2);
             Assert.Equal(before.Alim + 5, after.Alim, 2);
+        }
+
+        [Fact]
+        public void ProductZReportTakesAnExpenseReturnOffTheExpense()
+        {
+            Login();
+            Func<double> expense = () => new Welroria.Reports.ProductZReport.Report().GetReport(new QProductZQuery
+            {
+                ReportType = EZReportType.ProductBazli, StartDate = DateTime.Now, EndDate = DateTime.Now,
+                LoadControl = new Control(), DisplayColumnNames = Columns<QProductZ>()
+            }, null).ProductsZ.Where(x => x.StokKodu == "120").Sum(x => x.Gider);
+            var before = expense();
+
+            Save("120", 5, EVRAK_TURLERI.Gider);
+            Save("120", 2, EVRAK_TURLERI.Gider, true);
+
+            Assert.Equal(before + 3, expense(), 2);
         }
 
         [Fact]
