@@ -25,7 +25,7 @@ namespace Welroria.Business.Data.Dapper
             var sBarkod = customerRead.Barkod;
             var sIsim = customerRead.Isim;
             List<string> lSutunlar = customerRead.ViewColumnsName;
-            var dtHesapTarih = customerRead.VadeTarih;
+            var dtHesapTarih = customerRead.VadeTarih.Date.AddHours(23).AddMinutes(59).AddSeconds(59);
             var sTelefon = customerRead.Telefon;
             var iCariTipi = customerRead.CariTipi;
             var user = customerRead.User;
@@ -313,9 +313,9 @@ namespace Welroria.Business.Data.Dapper
                                         a_vadesiGelenlerYonetimi + ") as 'Bakiye',";
                                 }
 
-                                // The due-date balance uses the caller's VadeTarih as a strict
-                                // upper bound on chh.Tarih, not the balance date. The optional
-                                // lower bound comes from the start date.
+                                // The due-date balance uses 23:59:59 of the caller's VadeTarih as
+                                // a strict upper bound on chh.Tarih, not the balance date. The
+                                // optional lower bound comes from the start date.
                                 if (lSutunlar.Contains(Resources.Ekran_MusteriArama_Sepet_VadeBakiye) &&
                                     licenseResponse.ActiveLicense)
                                 {

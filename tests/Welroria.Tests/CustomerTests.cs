@@ -313,6 +313,24 @@ namespace Welroria.Tests
             Assert.Equal(10, CARILER.CustomerBalance("DVZ2"), 2);
         }
 
+        [Fact]
+        public void TheDueBalanceAtADueDateCountsTheMovementsOfThatDay()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            foreach (var c in new[] { "VGN1", "VGN2" })
+                Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = c, Unvan = "Vade Günü " + c, Barkod = c, Durum = true }, null).Successful);
+            Assert.True(CARILER.VirmanKaydiOlustur(new QVirmanBilgi { KCariKod = "VGN1", HCariKod = "VGN2", Tutar = 300 }).Successful);
+
+            // The due date as the VİRMAN TARİH menu gives it: the day at midnight.
+            var read = Welroria.Business.Data.Dapper.DCARILER.Getir(new QCustomerRead
+            {
+                CariKod = "VGN1", VadeTarih = DateTime.Today, ViewColumnsName = new List<string> { Welroria.Localization.Properties.Resources.Ekran_MusteriArama_Sepet_VadeBakiye }
+            });
+
+            Assert.Equal(-300, read.Source.Single().VadeBakiye ?? 0, 2);
+        }
+
         /// <summary>The special-price list of 044, shown and loaded (it loads on a worker task).</summary>
         internal static Welroria.Modules.CustomerPriceModule.CustomerPriceView ShownPrices(int customer, int type, int rows)
         {
