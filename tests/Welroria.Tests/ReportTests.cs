@@ -168,6 +168,20 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void MovementTotalsCountANegativeInflowOnceAsAnOutflow()
+        {
+            Login();
+            Func<QReportProduct> row = () => Welroria.Business.Reports.Reports.ProductDetailReport(DateTime.Now, DateTime.Now).SingleOrDefault(x => x.StokKodu == "150") ?? new QReportProduct();
+            var before = row();
+
+            Save("150", -2, EVRAK_TURLERI.Mal_Alim_Fatura);
+
+            var after = row();
+            Assert.Equal(before.Giris, after.Giris, 2);
+            Assert.Equal(before.Cikis + 2, after.Cikis, 2);
+        }
+
+        [Fact]
         public void ProductDetailReportListsTheSaleAsAnOutflowOfTheProduct()
         {
             Login();

@@ -124,7 +124,7 @@ namespace Welroria.Business.Reports
                         // A negative outgoing amount is reversed and counted as incoming. For
                         // example, Ana_Cikis -3 adds 3 to Giris.
                         st.Giris += ps.Urun_Hareket_Ozet.Where(x => x.Depo_Id == StoreId).Where(a => a.Ana_Cikis < 0).Sum(x => x.Ana_Cikis * -1);
-                        st.Giris += ps.Urun_Hareket_Ozet.Where(x => x.Depo_Id == StoreId).Sum(x => x.Ana_Giris);
+                        st.Giris += ps.Urun_Hareket_Ozet.Where(x => x.Depo_Id == StoreId).Where(a => a.Ana_Giris > 0).Sum(x => x.Ana_Giris);
 
                         st.Cikis += ps.Urun_Hareket_Ozet.Where(x => x.Depo_Id == StoreId).Where(a => a.Ana_Giris < 0).Sum(x => x.Ana_Giris * -1);
                     }
@@ -132,7 +132,7 @@ namespace Welroria.Business.Reports
                     {
                         st.Cikis += ps.Urun_Hareket_Ozet.Where(a => a.Ana_Cikis > 0).Sum(x => x.Ana_Cikis);
                         st.Giris += ps.Urun_Hareket_Ozet.Where(a => a.Ana_Cikis < 0).Sum(x => x.Ana_Cikis * -1);
-                        st.Giris += ps.Urun_Hareket_Ozet.Sum(x => x.Ana_Giris);
+                        st.Giris += ps.Urun_Hareket_Ozet.Where(a => a.Ana_Giris > 0).Sum(x => x.Ana_Giris);
                         st.Cikis += ps.Urun_Hareket_Ozet.Where(a => a.Ana_Giris < 0).Sum(x => x.Ana_Giris * -1);
 
                     }
@@ -151,14 +151,14 @@ namespace Welroria.Business.Reports
                         // from the same rules.
                         st.Cikis += ps.Urun_Hareket_Ozet.Where(x => x.Depo_Id == StoreId).Where(a => a.Ana_Cikis > 0).Sum(x => x.Ana_Cikis);
                         st.Giris += ps.Urun_Hareket_Ozet.Where(x => x.Depo_Id == StoreId).Where(a => a.Ana_Cikis < 0).Sum(x => x.Ana_Cikis * -1);
-                        st.Giris += ps.Urun_Hareket_Ozet.Where(x => x.Depo_Id == StoreId).Sum(x => x.Ana_Giris);
+                        st.Giris += ps.Urun_Hareket_Ozet.Where(x => x.Depo_Id == StoreId).Where(a => a.Ana_Giris > 0).Sum(x => x.Ana_Giris);
                         st.Cikis += ps.Urun_Hareket_Ozet.Where(x => x.Depo_Id == StoreId).Where(a => a.Ana_Giris < 0).Sum(x => x.Ana_Giris * -1);
                     }
                     else
                     {
                         st.Cikis += ps.Urun_Hareket_Ozet.Where(a => a.Ana_Cikis > 0).Sum(x => x.Ana_Cikis);
                         st.Giris += ps.Urun_Hareket_Ozet.Where(a => a.Ana_Cikis < 0).Sum(x => x.Ana_Cikis * -1);
-                        st.Giris += ps.Urun_Hareket_Ozet.Sum(x => x.Ana_Giris);
+                        st.Giris += ps.Urun_Hareket_Ozet.Where(a => a.Ana_Giris > 0).Sum(x => x.Ana_Giris);
                         st.Cikis += ps.Urun_Hareket_Ozet.Where(a => a.Ana_Giris < 0).Sum(x => x.Ana_Giris * -1);
                     }
                     outStoks.Add(st);
