@@ -182,6 +182,19 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void DocumentDetailReportAskedForNoReturnsLeavesTheReturnOut()
+        {
+            Login();
+            int sale = Save("140", 1, EVRAK_TURLERI.FIS).Evrak_Id, refund = Save("140", 1, EVRAK_TURLERI.FIS, true).Evrak_Id;
+
+            var report = Welroria.Business.Reports.Reports.DocumentDetailReport(new QDocumentDetailProperty { StartDate = DateTime.Now, EndDate = DateTime.Now, Iade = false, DisplayColumnNames = new List<string>() });
+
+            Assert.True(report.Successful, report.ErrorMessage);
+            Assert.Contains(sale, report.Documents.Select(x => x.DocumentId));
+            Assert.DoesNotContain(refund, report.Documents.Select(x => x.DocumentId));
+        }
+
+        [Fact]
         public void ProductDetailReportListsTheSaleAsAnOutflowOfTheProduct()
         {
             Login();

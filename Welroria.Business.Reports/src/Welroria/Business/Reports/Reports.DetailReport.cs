@@ -217,8 +217,7 @@ namespace Welroria.Business.Reports
                         if (property.DocumentType != null || property.DocumentTypes != null)
                         {
                             // When a type is chosen but returns are not mentioned, returns are
-                            // left out. Iade == false adds no condition of its own and relies on
-                            // this step.
+                            // left out. Iade == false leaves them out in the step below.
                             if (property.Iade == null)
                                 filterZamanSonucu = Dao.And(filterZamanSonucu, a => !a.Iade);
                         }
@@ -226,6 +225,8 @@ namespace Welroria.Business.Reports
                         {
                             if ((bool)property.Iade)
                                 filterZamanSonucu = Dao.And(filterZamanSonucu, a => a.Iade);
+                            else
+                                filterZamanSonucu = Dao.And(filterZamanSonucu, a => !a.Iade);
                         }
                         if (property.SorumlulukMerkeziId != null)
                         {
