@@ -192,6 +192,10 @@ namespace Welroria.Tests
             Assert.True(report.Successful, report.ErrorMessage);
             Assert.Contains(sale, report.Documents.Select(x => x.DocumentId));
             Assert.DoesNotContain(refund, report.Documents.Select(x => x.DocumentId));
+            // The document browser's engine takes the flag the same way.
+            var browser = Welroria.Business.Reports.Dapper.Reports.DocumentDetailReport(new QDocumentDetailProperty { StartDate = DateTime.Now, EndDate = DateTime.Now, Iade = false, DisplayColumnNames = Columns<Welroria.Business.Reports.Dapper.DocumentDetail>() });
+            Assert.Contains(sale, browser.Documents.Select(x => x.DocumentId));
+            Assert.DoesNotContain(refund, browser.Documents.Select(x => x.DocumentId));
         }
 
         [Fact]

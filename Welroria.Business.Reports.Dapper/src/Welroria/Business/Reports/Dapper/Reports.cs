@@ -1179,12 +1179,16 @@ namespace Welroria.Business.Reports.Dapper
                         }
                         whereConditions += DocumentIds;
                     }
-                    // Only true narrows the result to returns. False does not exclude returns.
+                    // True narrows the result to returns, false to the other documents.
                     if (property.Iade != null)
                     {
                         if (property.Iade.Value == true)
                         {
                             whereConditions += $" e.Iade=1 AND ";
+                        }
+                        else
+                        {
+                            whereConditions += $" e.Iade=0 AND ";
                         }
                     }
 
