@@ -24,7 +24,7 @@ namespace Welroria.Tests
     public class ReportTests
     {
         /// <summary>Two of a product sold for cash, or bought, as the basket saves them.</summary>
-        static QDocumentEditResponse Save(string code, double amount, EVRAK_TURLERI type)
+        static QDocumentEditResponse Save(string code, double amount, EVRAK_TURLERI type, bool iade = false)
         {
             var user = AppServices.CurrentLoggedInUser;
             double price = Dao.Single<TBL_URUN>(x => x.StokKod == code).Satis_Fiyat;
@@ -42,7 +42,7 @@ namespace Welroria.Tests
             var document = new QDocument
             {
                 MainTotal = total, Currency = PARA_BIRIMI.GetMainCurrency, Document_Type = (int)type,
-                Return = false, SourceStore = user.Depo.DepoAd, TargetStore = user.Depo.DepoAd
+                Return = iade, SourceStore = user.Depo.DepoAd, TargetStore = user.Depo.DepoAd
             };
             var kasa = new List<QSafeRegister>
             {
@@ -148,6 +148,54 @@ namespace Welroria.Tests
             Assert.Equal(before.Satis + 2, after.Satis, 2);
             Assert.Equal(before.Ciro + Price("100") * 2, after.Ciro, 2);
             Assert.Equal(before.Alim + 5, after.Alim, 2);
+        }
+
+        [Fact]
+        public void ProductZReportTakesAnExpenseReturnOffTheExpense()
+        {
+            Login();
+            Func<double> expense = () => new Welroria.Reports.ProductZReport.Report().GetReport(new QProductZQuery
+            {
+                ReportType = EZReportType.ProductBazli, StartDate = DateTime.Now, EndDate = DateTime.Now,
+                LoadControl = new Control(), DisplayColumnNames = Columns<QProductZ>()
+            }, null).ProductsZ.Where(x => x.StokKodu == "120").Sum(x => x.Gider);
+            var before = expense();
+
+            Save("120", 5, EVRAK_TURLERI.Gider);
+            Save("120", 2, EVRAK_TURLERI.Gider, true);
+
+            Assert.Equal(before + 3, expense(), 2);
+        }
+
+        [Fact]
+        public void MovementTotalsCountANegativeInflowOnceAsAnOutflow()
+        {
+            Login();
+            Func<QReportProduct> row = () => Welroria.Business.Reports.Reports.ProductDetailReport(DateTime.Now, DateTime.Now).SingleOrDefault(x => x.StokKodu == "150") ?? new QReportProduct();
+            var before = row();
+
+            Save("150", -2, EVRAK_TURLERI.Mal_Alim_Fatura);
+
+            var after = row();
+            Assert.Equal(before.Giris, after.Giris, 2);
+            Assert.Equal(before.Cikis + 2, after.Cikis, 2);
+        }
+
+        [Fact]
+        public void DocumentDetailReportAskedForNoReturnsLeavesTheReturnOut()
+        {
+            Login();
+            int sale = Save("140", 1, EVRAK_TURLERI.FIS).Evrak_Id, refund = Save("140", 1, EVRAK_TURLERI.FIS, true).Evrak_Id;
+
+            var report = Welroria.Business.Reports.Reports.DocumentDetailReport(new QDocumentDetailProperty { StartDate = DateTime.Now, EndDate = DateTime.Now, Iade = false, DisplayColumnNames = new List<string>() });
+
+            Assert.True(report.Successful, report.ErrorMessage);
+            Assert.Contains(sale, report.Documents.Select(x => x.DocumentId));
+            Assert.DoesNotContain(refund, report.Documents.Select(x => x.DocumentId));
+            // The document browser's engine takes the flag the same way.
+            var browser = Welroria.Business.Reports.Dapper.Reports.DocumentDetailReport(new QDocumentDetailProperty { StartDate = DateTime.Now, EndDate = DateTime.Now, Iade = false, DisplayColumnNames = Columns<Welroria.Business.Reports.Dapper.DocumentDetail>() });
+            Assert.Contains(sale, browser.Documents.Select(x => x.DocumentId));
+            Assert.DoesNotContain(refund, browser.Documents.Select(x => x.DocumentId));
         }
 
         [Fact]
