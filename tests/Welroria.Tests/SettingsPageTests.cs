@@ -622,5 +622,16 @@ namespace Welroria.Tests
             Assert.Equal("GALRORIX", new ParametreService().EFaturaEntegrator);
             Assert.All(counts, x => Assert.EndsWith("ADET", x));
         }
+
+        /// <summary>The BA/BS letter of the e-mail page, made when none is saved, names the period it is sent for.</summary>
+        [Fact]
+        public void TheDefaultBaBsLetterNamesThePeriodItIsSentFor()
+        {
+            TestDatabase.Enable();
+            new ParametreService().BABSMailFormat = "";
+            string letter = new ParametreService().BABSMailFormat;
+            Assert.Contains("[Donem] dönemine ait", letter);
+            Assert.DoesNotContain("2019", letter);
+        }
     }
 }
