@@ -70,9 +70,9 @@ namespace Welroria.Business.Workflows
         {
             using (MemoryStream ms = new MemoryStream())
             {
-                // Saved as GIF, so colours are reduced to a 256-colour palette and any loaded
-                // format comes back as GIF bytes.
-                value.Save(ms, ImageFormat.Gif);
+                // Saved as PNG, which keeps every colour and the transparency; any loaded format
+                // comes back as PNG bytes.
+                value.Save(ms, ImageFormat.Png);
                 return ms.ToArray();
             }
 

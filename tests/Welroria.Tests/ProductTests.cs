@@ -254,6 +254,28 @@ namespace Welroria.Tests
             Assert.All(sizes, size => Assert.Equal(1, Dao.Count<TBL_URUN_BARKOD>(x => x.Urun_Id == saved.Id && x.Beden_Id == size.Id)));
         }
 
+        /// <summary>The photo of a product shows on its card with its own colours and transparency.</summary>
+        [Fact]
+        public void AProductPhotoKeepsItsColoursAndTransparencyOnTheCard()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            Assert.Empty(SaveCard("TK959", "Fotoğraflı"));
+            var colour = System.Drawing.Color.FromArgb(128, 10, 200, 30);
+            using (var image = new System.Drawing.Bitmap(4, 4))
+            {
+                image.SetPixel(0, 0, colour);
+                image.Save(Welroria.Infrastructure.LocalSettings.ProductPicturePath + "TK959.png", System.Drawing.Imaging.ImageFormat.Png);
+            }
+            using (var c = new MySql.Data.MySqlClient.MySqlConnection(TestDatabase.Server + ";database=" + TestDatabase.Name))
+            {
+                c.Open();
+                new MySql.Data.MySqlClient.MySqlCommand("UPDATE URUNLER SET ResimYolu = 'TK959.png' WHERE StokKod = 'TK959'", c).ExecuteNonQuery();
+            }
+            using (var card = Open("TK959"))
+                Assert.Equal(colour.ToArgb(), ((System.Drawing.Bitmap)Field<PictureBox>(card, "productPicture").Image).GetPixel(0, 0).ToArgb());
+        }
+
         /// <summary>F8 (barcode print) on the sizes tab of a card without sizes prints nothing and keeps the card open.</summary>
         [Fact]
         public void F8OnTheSizesTabOfACardWithoutSizesDoesNotFail()
