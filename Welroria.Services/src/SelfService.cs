@@ -389,7 +389,6 @@ namespace Welroria.Services
                     string serviceUrl = CloudServiceURL.Replace("https", "wss").Replace("http", "ws")
                         + "/ws" + "?key=" + LocalSettings.MachineCode + "&version=" + LocalSettings.AppVersion;
                     await wsClient.ConnectAsync(new Uri(serviceUrl), token).ConfigureAwait(false);
-                    result = true;
 
 
                     ReceiveMessageAsync();
@@ -407,6 +406,7 @@ namespace Welroria.Services
                                 SubeAdi = subeAdi
                             })
                             , token).Wait();
+                result = true;
 
                 if (!SocketConnectionControlMethod)
                 {

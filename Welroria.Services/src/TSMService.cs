@@ -75,7 +75,6 @@ namespace Welroria.Services
                 // "wss"; in the other order it would become "wss" by way of "ws" plus a stray "s".
                 string url = CloudServiceURL.Replace("https", "wss").Replace("http", "ws") + "/ws?key=" + LocalSettings.MachineCode + "&version=" + LocalSettings.AppVersion;
                 await wsClient.ConnectAsync(new Uri(url), token).ConfigureAwait(false);
-                result = true;
 
                 // Not awaited: the receive loop runs on its own and reads from the socket it
                 // captures at start.
@@ -88,8 +87,9 @@ namespace Welroria.Services
             // "A,,B" sends two.
             terminal.Yazarkasa_Seriler = LocalSettings.CashRegisterPOS.FiscalId.Split(',').Where(r => r != null && r.Length > 0).ToList();
             // Blocks until the terminal info is sent. A failure here lands in the catch below, and
-            // result is still true if the connect itself succeeded.
+            // result stays false, so the monitor loop tries again.
             SendAsync(JsonConvert.SerializeObject(terminal), token).Wait();
+            result = true;
 
 
             if (!SocketConnectionControlMethod)
