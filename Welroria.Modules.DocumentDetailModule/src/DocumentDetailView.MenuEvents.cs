@@ -475,9 +475,8 @@ namespace Welroria.Modules.DocumentDetailModule
                         }
                     }
 
-                    // Payments come from Report.Payments, not from the document being processed,
-                    // so the same payment rows are repeated for every exported document.
-                    foreach (var Odeme in Report.Payments.Where(r => true))
+                    // The document's own payments, taken from Report.Payments by document id.
+                    foreach (var Odeme in Report.Payments.Where(r => r.EvrakId == item.DocumentId))
                     {
                         // Payment totals are written as their absolute value in the credit column,
                         // so a refund of -50 is exported as 50.

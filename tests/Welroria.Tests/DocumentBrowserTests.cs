@@ -273,6 +273,32 @@ namespace Welroria.Tests
             Assert.False(AppServices.ParametreService.eFaturaOffline);
         }
 
+        /// <summary>
+        /// The accounting export, handed to the CSV export: each sales invoice of the customer gets
+        /// its own payment as its one credit row.
+        /// </summary>
+        [Fact]
+        public void TheAccountingExportCreditsEachInvoiceWithItsOwnPaymentOnly()
+        {
+            TestDatabase.Enable();
+            TestDatabase.LoadPlugins();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            string code = "MUH" + DateTime.Now.Ticks % 100000000;
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = code, Unvan = "Muhasebe", Barkod = code }, null).Successful);
+            var customer = Dao.Single<TBL_CARI>(x => x.CariKod == code);
+            foreach (int price in new[] { 10, 25 })
+            {
+                var document = new QDocument { MainTotal = price, Currency = PARA_BIRIMI.GetMainCurrency, Document_Type = (int)EVRAK_TURLERI.SatışFaturası, Customer = customer, SourceStore = AppServices.CurrentLoggedInUser.Depo.DepoAd };
+                var line = new QProduct { Barkod = "100", StokKod = "100", Amount = 1, DocumentAmount = 1, Unit = "ADET", DocumentUnit = "ADET", CurrencyRate = 1, Fiyat = price, FiyatVergili = price, NetFiyat = price, TaxRate = 0, StoreName = document.SourceStore };
+                Assert.True(EVRAK.Save(new List<QProduct> { line }, document, new List<QSafeRegister> { new QSafeRegister { Name = Welroria.Localization.Properties.Resources.Ekran_MultiplePay_Cari, Payment_Type = (int)PaymentType.CUSTOMER_BALANCE, Kasa_Id = customer.Id, Tutar = price, SafeCurrency = document.Currency } }, false, null).Basarili);
+            }
+            using (var view = Shown(new QDocumentDetailProperty { CustomerCode = code }))
+                Pick(() => CustomerTests.Call(view, "tESTToolStripMenuItem_Click_1", view, EventArgs.Empty),
+                    f => ProductTests.Field<Control>(f, "panelOptions").Controls.OfType<Button>().Single(b => b.Text == "CSV").PerformClick());
+            var credits = System.IO.File.ReadAllLines("CSV.csv", System.Text.Encoding.GetEncoding(1254)).Skip(1).Select(l => l.Split(';')[7]).Where(c => c.Length > 0);
+            Assert.Equal(new[] { "10", "25" }, credits.OrderBy(c => c));
+        }
+
         /// <summary>The browser with no filter (today's documents), shown and listed.</summary>
         internal static DocumentDetailView Shown(QDocumentDetailProperty property = null)
         {
