@@ -104,9 +104,9 @@ namespace Welroria.Modules.DocumentDetailModule
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                WelroriaMessage.Show(this, Resources.Message_IslemBasarisiz + ex.Message);
             }
             finally
             {

@@ -273,6 +273,31 @@ namespace Welroria.Tests
             Assert.False(AppServices.ParametreService.eFaturaOffline);
         }
 
+        /// <summary>The e-invoice preview that fails on the way (here with no e-invoice module) says so.</summary>
+        [Fact]
+        public void AnEInvoicePreviewThatFailsTellsTheUser()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            int id = DocumentTests.SellForCash("100").Evrak_Id;
+            var slot = typeof(Welroria.Domain.ExtensionService).GetField("eInvoiceOperationModule", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            var installed = slot.GetValue(null);
+            slot.SetValue(null, null);
+            try
+            {
+                using (var view = Shown())
+                {
+                    Select(view, id);
+                    var messages = Dialogs.Answer(() => CustomerTests.Call(view, "toolStripMenuItem6_Click", view, EventArgs.Empty));
+                    Assert.StartsWith(Welroria.Localization.Properties.Resources.Message_IslemBasarisiz, Assert.Single(messages));
+                }
+            }
+            finally
+            {
+                slot.SetValue(null, installed);
+            }
+        }
+
         /// <summary>
         /// The accounting export, handed to the CSV export: each sales invoice of the customer gets
         /// its own payment as its one credit row.
