@@ -409,8 +409,9 @@ namespace Welroria.Modules.EInvoiceModule
                     result.Invoices = invoices;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                result = new RGetInovice { ErrorMessage = ex.Message };
             }
             finally
             {

@@ -167,6 +167,24 @@ namespace Welroria.Tests
             Assert.Equal(stockBefore + 3, Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Id == product.Id).Sum(x => x.Ana_Giris - x.Ana_Cikis), 3);
         }
 
+        /// <summary>With no integrator module the invoice list comes back as a failure, not as nothing.</summary>
+        [Fact]
+        public void TheInvoiceListWithNoIntegratorModuleIsAFailure()
+        {
+            Begin();
+            var slot = typeof(Welroria.Domain.ExtensionService).GetField("eInvoiceModule", BindingFlags.NonPublic | BindingFlags.Static);
+            var installed = slot.GetValue(null);
+            slot.SetValue(null, null);
+            try
+            {
+                Assert.False(AddonService.EInvoiceOperationModule.GetEInvoice(new QGetEInvoiceQuery { StartDate = DateTime.Now, EndDate = DateTime.Now }).Successful);
+            }
+            finally
+            {
+                slot.SetValue(null, installed);
+            }
+        }
+
         /// <summary>An incoming invoice from the supplier: three of the product at 10, VAT 20 %.</summary>
         static NetleEFatura Incoming(Guid guid, TBL_CARI supplier, TBL_URUN product)
         {
