@@ -191,6 +191,7 @@ namespace Welroria.Modules.EInvoiceModule
             catch (Exception errorMessage)
             {
                 Logger.WriteLog(errorMessage, "SendEInvoiceEmail", "", true);
+                result.ErrorMessage = errorMessage.Message;
             }
 
             return result;
