@@ -136,7 +136,7 @@ namespace Welroria.Modules.EInvoiceModule
                                             // may hold several addresses separated by ';'. Each
                                             // part becomes its own recipient. When no manager
                                             // address is configured, no BCC is sent.
-                                            List<string> copyEmails = AppServices.ParametreService.OtomatikYoneticiEmail != null ? AppServices.ParametreService.OtomatikYoneticiEmail.Split(';').ToList() : new List<string>();
+                                            List<string> copyEmails = AppServices.ParametreService.OtomatikYoneticiEmail != null && AppServices.ParametreService.OtomatikYoneticiEmail.Length > 0 ? AppServices.ParametreService.OtomatikYoneticiEmail.Split(';').ToList() : new List<string>();
 
                                             var emailSendResponse = AddonService.EmailService.SendEmail(new QSendEmailQuery
                                             {

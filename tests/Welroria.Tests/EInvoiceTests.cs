@@ -185,6 +185,37 @@ namespace Welroria.Tests
             }
         }
 
+        /// <summary>
+        /// With no manager address for copies (the setting's default), the invoice sent goes to the
+        /// customer's mail address too.
+        /// </summary>
+        [Fact]
+        public void AnInvoiceSentGoesByMailToTheCustomerWithNoManagerCopyAddressSet()
+        {
+            Begin();
+            string folder = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_einvoicemail");
+            var smtp = EmailTests.StartSmtp(folder);
+            try
+            {
+                AppServices.ParametreService.OtomatikYoneticiEmail = "";
+                var customer = Customer("EMUS4", "9876543214");
+                customer.Email = "muhasebe@emus4.test";
+                AppServices.Workspace.Refresh(customer);
+                AppServices.Workspace.CommitChanges();
+
+                var sent = Send(Sell(customer));
+
+                Assert.True(sent.Successful, sent.ErrorMessage);
+                Assert.Contains("X-Rcpt-To: <muhasebe@emus4.test>", File.ReadAllText(Directory.GetFiles(folder).Single()));
+            }
+            finally
+            {
+                smtp.Kill();
+                smtp.WaitForExit();
+                Directory.Delete(folder, true);
+            }
+        }
+
         /// <summary>An incoming invoice from the supplier: three of the product at 10, VAT 20 %.</summary>
         static NetleEFatura Incoming(Guid guid, TBL_CARI supplier, TBL_URUN product)
         {
