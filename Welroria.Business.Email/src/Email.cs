@@ -162,7 +162,7 @@ namespace Welroria.Business.Email {
 							var qSendEmailQuery = new QSendEmailQuery {
 								Attachments = new List<string> {text},
 								Address = list,
-								BCC = (from r in AppServices.ParametreService.OtomatikYoneticiEmail.Split(',') select r).ToList(),
+								BCC = (from r in AppServices.ParametreService.OtomatikYoneticiEmail.Split(',') where r.Length > 0 select r).ToList(),
 								EmailAccount = new QSendEmailAccount {
 									SSLAktif = AppServices.ParametreService.EmailSSLAktif,
 									Password = AppServices.ParametreService.EmailKullaniciSifre,
@@ -204,7 +204,7 @@ namespace Welroria.Business.Email {
 					var emailService = AddonService.EmailService;
 					var qSendEmailQuery = new QSendEmailQuery {
 						Address = toEmailAdress,
-						BCC = (from item in AppServices.ParametreService.OtomatikYoneticiEmail.Split(',') select item)
+						BCC = (from item in AppServices.ParametreService.OtomatikYoneticiEmail.Split(',') where item.Length > 0 select item)
 							.ToList(),
 						EmailAccount = new QSendEmailAccount {
 							SSLAktif = AppServices.ParametreService.EmailSSLAktif,

@@ -304,6 +304,32 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void TheReconciliationMailGoesOutWithNoManagerCopyAddressSet()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            string folder = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_smtpnobcc");
+            var smtp = EmailTests.StartSmtp(folder);
+            try
+            {
+                AppServices.ParametreService.OtomatikYoneticiEmail = "";
+                var customer = Customer("MT2", "Mutabakat Müşterisi", "muhasebe2@musteri.test");
+                var letter = new TBL_CARI_MUTABAKAT { Cari_Id = customer.Id, Donem = "2026/11", eMail_Icerik = "<p>BA 1.250,00</p>" };
+                AppServices.Workspace.Add(letter);
+                Assert.True(AppServices.Workspace.CommitChanges());
+                Assert.Null(AddonService.EmailModule.MutabakatGonder(new QMutabakatGonder { MutabakatId = letter.Id, Email = customer.Email }).HataMesaj);
+                Assert.Contains("X-Rcpt-To: <muhasebe2@musteri.test>", File.ReadAllText(Path.Combine(folder, "1.eml")));
+            }
+            finally
+            {
+                smtp.Kill();
+                smtp.WaitForExit();
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void OnTheUsersListThatTheSaleScreensOpenAUserIsEditedAnotherDeletedAndARolesNewLimitsHoldAtTheNextLogin()
         {
             TestDatabase.Enable();
