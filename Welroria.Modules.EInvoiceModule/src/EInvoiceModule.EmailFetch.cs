@@ -136,7 +136,7 @@ namespace Welroria.Modules.EInvoiceModule
                                             // may hold several addresses separated by ';'. Each
                                             // part becomes its own recipient. When no manager
                                             // address is configured, no BCC is sent.
-                                            List<string> copyEmails = AppServices.ParametreService.OtomatikYoneticiEmail != null ? AppServices.ParametreService.OtomatikYoneticiEmail.Split(';').ToList() : new List<string>();
+                                            List<string> copyEmails = AppServices.ParametreService.OtomatikYoneticiEmail != null && AppServices.ParametreService.OtomatikYoneticiEmail.Length > 0 ? AppServices.ParametreService.OtomatikYoneticiEmail.Split(';').ToList() : new List<string>();
 
                                             var emailSendResponse = AddonService.EmailService.SendEmail(new QSendEmailQuery
                                             {
@@ -191,6 +191,7 @@ namespace Welroria.Modules.EInvoiceModule
             catch (Exception errorMessage)
             {
                 Logger.WriteLog(errorMessage, "SendEInvoiceEmail", "", true);
+                result.ErrorMessage = errorMessage.Message;
             }
 
             return result;
@@ -409,8 +410,9 @@ namespace Welroria.Modules.EInvoiceModule
                     result.Invoices = invoices;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                result = new RGetInovice { ErrorMessage = ex.Message };
             }
             finally
             {
