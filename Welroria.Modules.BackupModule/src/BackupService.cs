@@ -81,18 +81,22 @@ namespace Welroria.Modules.BackupModule
                         {
                             TextFileWorkspace text = new TextFileWorkspace(pathTables, false);
                             typeof(BackupService).GetMethod("StartBackup").MakeGenericMethod(item).Invoke(this, new object[] { text });
-                            text.CommitChanges();
+                            if (!text.CommitChanges())
+                            {
+                                throw new IOException(pathTables);
+                            }
 
                         }
 
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-
+                        Logger.WriteLog(ex, "BackupDatabase", null, false);
+                        result.ErrorMessage = string.Format("{0} tablosu yedeği alınamadı. Log dosyalarını inceleyiniz.", item.Name);
                     }
                 }
 
-                result.Successful = true;
+                result.Successful = result.ErrorMessage == null;
             }
             catch (Exception ex)
             {

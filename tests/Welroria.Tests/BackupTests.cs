@@ -100,6 +100,28 @@ namespace Welroria.Tests
             Directory.Delete(folder, true);
         }
 
+        [Theory]
+        [InlineData("metroYedekAl")]
+        [InlineData("metroButtınYedekAl")]
+        public void BackupThatCannotWriteATablesFileIsNotReportedAsDone(string backupButton)
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            string folder = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_yedek_dolu");
+            // A folder stands where the products' file is to be written.
+            Directory.CreateDirectory(Path.Combine(folder, "15-TBL_URUN.dordarendb"));
+            using (var form = new Form())
+            {
+                var page = new DatabaseTool();
+                form.Controls.Add(page);
+                form.Show();
+                Assert.NotEqual(Resources.Message_IslemBasarili, ClickWithFolder(page, "metroYedekAl_Click", backupButton, folder));
+            }
+            Directory.Delete(folder, true);
+        }
+
         [Fact]
         public void ValueTypedOnTheDiscountParameterPageIsSavedAndReadBackByANewParameterService()
         {
