@@ -504,7 +504,7 @@ namespace Welroria.Modules.BackupModule
                                         val = "{" + val + "}";
                                     }
 
-                                    val = val.Replace("'", "").Replace(",", "");
+                                    val = val.Replace("'", "''");
                                     if (mySql)
                                     {
                                         val = val.Replace("\\", "\\\\");

@@ -68,7 +68,7 @@ namespace Welroria.Tests
             string folder = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_yedek");
             if (Directory.Exists(folder))
                 Directory.Delete(folder, true);
-            AppServices.ParametreService.ParametreKaydet("YedekTesti", @"alındı C:\Yedek");
+            AppServices.ParametreService.ParametreKaydet("YedekTesti", @"alındı 12,5 Ali'nin C:\Yedek");
             var product = Dao.Single<TBL_URUN>(x => x.StokKod == "100");
             string name = product.UrunAdi;
             product.Recete_Katsayi = 0.5;
@@ -93,7 +93,7 @@ namespace Welroria.Tests
 
             var back = Dao.Query<TBL_PARAMETRE>(x => x.Name == "YedekTesti").Single();
             Assert.Equal(parameter.Id, back.Id);
-            Assert.Equal(@"alındı C:\Yedek", back.Value);
+            Assert.Equal(@"alındı 12,5 Ali'nin C:\Yedek", back.Value);
             var restored = Dao.Query<TBL_URUN>(x => x.Id == product.Id).Single();
             Assert.Equal(new object[] { name, 0.5, true }, new object[] { restored.UrunAdi, restored.Recete_Katsayi, restored.Promosyon_Aktif });
             Assert.Equal(products, Dao.Count<TBL_URUN>(x => x.Id > 0));
