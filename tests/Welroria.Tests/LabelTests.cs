@@ -64,6 +64,18 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void ADesignForTwoProductsALabelPrintsThreeProductsOnTwoLabels()
+        {
+            Design();
+            File.WriteAllText(Path.Combine("Designs", "etiket.btw"), "UrunAdet=2\nBarkod=\nBarkod1=\n");
+            LocalSettings.TempBarcodeProductCode = new[] { "100", "150", "160" }.Select(x => new QBarcodeProduct { ProductCode = x, ProductQuantity = 1 }).ToList();
+
+            AddonService.BarcodeOperationView.AddPrintProducts(null);
+
+            Assert.Equal(2, Directory.GetFiles(Labels).Length);
+        }
+
+        [Fact]
         public void TheScreenAddsACodeOnEnterAndPrintsItOnF1()
         {
             Design();

@@ -183,10 +183,10 @@ namespace Welroria.Modules.BartenderModule
                         if(printedFormatCount == 0)
                         format.IdenticalCopiesOfLabel = printTemplate.PrintingProductQuantity.Where(x => x.Key.ToString() == row[Resources.Sepet_DocumentDetail_EvrakGuid].ToString()).Select(x => x.Value).FirstOrDefault();
 
-                                // Example: with UrunAdet 2, rows fill slots 0, 1, 2 and the label
-                                // prints after the third row, so UrunAdet + 1 products share a
+                                // Example: with UrunAdet 2, rows fill slots 0 and 1 and the label
+                                // prints after the second row, so UrunAdet products share a
                                 // label.
-                                if (labelIndex == printedFormatCount)
+                                if (labelIndex >= printedFormatCount - 1)
                                 {
                                     format.PrintOut(false, false);
                                     labelIndex = 0;
