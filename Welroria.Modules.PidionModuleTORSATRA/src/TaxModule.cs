@@ -194,8 +194,8 @@ namespace Welroria.Modules.PidionModuleTORSATRA
                         catch
                         {
                             // Status 272 keeps the user in a prompt loop until it clears; the
-                            // payment is then saved through the SDK only when the card response
-                            // code is 0.
+                            // payment is then saved through the SDK and recorded only when the
+                            // card response code is 0, else the payment fails.
                             int lastException = Status.getStatusLastException();
                             while (lastException == 272)
                             {
@@ -205,6 +205,12 @@ namespace Welroria.Modules.PidionModuleTORSATRA
                             if (Connection.dll.CreditCardResponse_response_code == 0)
                             {
                                 TorsatraSdkLib.fb_bank_pay_SavingPayment((decimal)payment.Total);
+                                tempTicket.Add(payment);
+                            }
+                            else
+                            {
+                                response.Successful = false;
+                                break;
                             }
                         }
 
