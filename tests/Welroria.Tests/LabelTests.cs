@@ -76,6 +76,18 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void TheLastLabelPartlyFilledDoesNotRepeatAProductOfTheLabelBefore()
+        {
+            Design();
+            File.WriteAllText(Path.Combine("Designs", "etiket.btw"), "UrunAdet=2\nStokKodu=\nStokKodu1=\n");
+            LocalSettings.TempBarcodeProductCode = new[] { "100", "150", "160" }.Select(x => new QBarcodeProduct { ProductCode = x, ProductQuantity = 1 }).ToList();
+
+            AddonService.BarcodeOperationView.AddPrintProducts(null);
+
+            Assert.Single(Directory.GetFiles(Labels).SelectMany(File.ReadAllLines), x => x.StartsWith("StokKodu") && x.EndsWith("=150"));
+        }
+
+        [Fact]
         public void TheScreenAddsACodeOnEnterAndPrintsItOnF1()
         {
             Design();

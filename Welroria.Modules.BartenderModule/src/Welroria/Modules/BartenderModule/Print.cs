@@ -194,11 +194,24 @@ namespace Welroria.Modules.BartenderModule
                                 else
                                     labelIndex++;
                     }
-                    // Prints a partly filled last label; any slots it leaves empty keep whatever
-                    // the design already holds.
+                    // Prints a partly filled last label; the slots it leaves empty are cleared
+                    // first, so they do not repeat the products of the label before.
                     if (printedFormatCount > 0 &&
                         labelIndex > 0)
+                    {
+                        for (; labelIndex < printedFormatCount; labelIndex++)
+                            foreach (DataColumn column in printingList.Columns)
+                            {
+                                try
+                                {
+                                    format.SetNamedSubStringValue(column.ColumnName.Replace(" ", "") + labelIndex, "");
+                                }
+                                catch
+                                {
+                                }
+                            }
                         format.PrintOut(false, false);
+                    }
 
                     // Quit without saving, so field values written here never change the design
                     // files.
