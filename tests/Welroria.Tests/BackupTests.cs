@@ -68,7 +68,7 @@ namespace Welroria.Tests
             string folder = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_yedek");
             if (Directory.Exists(folder))
                 Directory.Delete(folder, true);
-            AppServices.ParametreService.ParametreKaydet("YedekTesti", @"alındı C:\Yedek");
+            AppServices.ParametreService.ParametreKaydet("YedekTesti", @"alındı 12,5 Ali'nin C:\Yedek");
             var product = Dao.Single<TBL_URUN>(x => x.StokKod == "100");
             string name = product.UrunAdi;
             product.Recete_Katsayi = 0.5;
@@ -93,10 +93,32 @@ namespace Welroria.Tests
 
             var back = Dao.Query<TBL_PARAMETRE>(x => x.Name == "YedekTesti").Single();
             Assert.Equal(parameter.Id, back.Id);
-            Assert.Equal(@"alındı C:\Yedek", back.Value);
+            Assert.Equal(@"alındı 12,5 Ali'nin C:\Yedek", back.Value);
             var restored = Dao.Query<TBL_URUN>(x => x.Id == product.Id).Single();
             Assert.Equal(new object[] { name, 0.5, true }, new object[] { restored.UrunAdi, restored.Recete_Katsayi, restored.Promosyon_Aktif });
             Assert.Equal(products, Dao.Count<TBL_URUN>(x => x.Id > 0));
+            Directory.Delete(folder, true);
+        }
+
+        [Theory]
+        [InlineData("metroYedekAl")]
+        [InlineData("metroButtınYedekAl")]
+        public void BackupThatCannotWriteATablesFileIsNotReportedAsDone(string backupButton)
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            string folder = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_yedek_dolu");
+            // A folder stands where the products' file is to be written.
+            Directory.CreateDirectory(Path.Combine(folder, "15-TBL_URUN.dordarendb"));
+            using (var form = new Form())
+            {
+                var page = new DatabaseTool();
+                form.Controls.Add(page);
+                form.Show();
+                Assert.NotEqual(Resources.Message_IslemBasarili, ClickWithFolder(page, "metroYedekAl_Click", backupButton, folder));
+            }
             Directory.Delete(folder, true);
         }
 

@@ -183,10 +183,10 @@ namespace Welroria.Modules.BartenderModule
                         if(printedFormatCount == 0)
                         format.IdenticalCopiesOfLabel = printTemplate.PrintingProductQuantity.Where(x => x.Key.ToString() == row[Resources.Sepet_DocumentDetail_EvrakGuid].ToString()).Select(x => x.Value).FirstOrDefault();
 
-                                // Example: with UrunAdet 2, rows fill slots 0, 1, 2 and the label
-                                // prints after the third row, so UrunAdet + 1 products share a
+                                // Example: with UrunAdet 2, rows fill slots 0 and 1 and the label
+                                // prints after the second row, so UrunAdet products share a
                                 // label.
-                                if (labelIndex == printedFormatCount)
+                                if (labelIndex >= printedFormatCount - 1)
                                 {
                                     format.PrintOut(false, false);
                                     labelIndex = 0;
@@ -194,11 +194,24 @@ namespace Welroria.Modules.BartenderModule
                                 else
                                     labelIndex++;
                     }
-                    // Prints a partly filled last label; any slots it leaves empty keep whatever
-                    // the design already holds.
+                    // Prints a partly filled last label; the slots it leaves empty are cleared
+                    // first, so they do not repeat the products of the label before.
                     if (printedFormatCount > 0 &&
                         labelIndex > 0)
+                    {
+                        for (; labelIndex < printedFormatCount; labelIndex++)
+                            foreach (DataColumn column in printingList.Columns)
+                            {
+                                try
+                                {
+                                    format.SetNamedSubStringValue(column.ColumnName.Replace(" ", "") + labelIndex, "");
+                                }
+                                catch
+                                {
+                                }
+                            }
                         format.PrintOut(false, false);
+                    }
 
                     // Quit without saving, so field values written here never change the design
                     // files.
