@@ -142,6 +142,21 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void AnEntegraOrderThatThrowsIsListedAmongTheFailedOrders()
+        {
+            LogIn();
+            var order = JObject.FromObject(EntegraOrder(7003, "veli@ornek.com", EntegraLine("150", "Ürün - 5", 1, 10)));
+            order["invoice_address"] = null;
+            using (var shop = new StandIn("EntegraService", new { user = new { email = "magaza@ornek.com", password = "gizli" }, orders = new[] { order } }))
+            using (var form = EntegraForm(shop, "gizli"))
+            {
+                Call(form, "Basla");
+                var failed = ProductTests.Field<List<Welroria.Modules.TSoftModule.Model.QSiparisHataBilgi>>(form, "hataliSiparisler");
+                Assert.Equal("W7003", failed.Single().SiparisNo);
+            }
+        }
+
+        [Fact]
         public void EntegraSendsTheStockOfEveryProductInBatchesOf200()
         {
             LogIn();

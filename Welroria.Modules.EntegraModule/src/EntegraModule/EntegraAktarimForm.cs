@@ -592,7 +592,17 @@ namespace Welroria.Modules.EntegraModule
                                         });
                                     }
                                 }
-                                catch { }
+                                catch (Exception ex)
+                                {
+                                    // An order that throws is listed too, with the exception's
+                                    // message.
+                                    hataliSiparisler.Add(new QSiparisHataBilgi
+                                    {
+                                        CariAdi = item.firstname + " " + item.lastname,
+                                        SiparisNo = item.no.ToString(),
+                                        Durum = ex.Message,
+                                    });
+                                }
                             }
                         }
                         else if (Sayfa > MaxSayfa)
