@@ -157,6 +157,25 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void EntegraImportsWhileADocumentOfTheBranchHasAShortReferenceStartingWithALetter()
+        {
+            LogIn();
+            var order = EntegraOrder(7004, "ayse@ornek.com", EntegraLine("150", "Ürün - 5", 1, 10));
+            using (var shop = new StandIn("EntegraService", new { user = new { email = "magaza@ornek.com", password = "gizli" }, orders = new[] { order } }))
+            using (var form = EntegraForm(shop, "gizli"))
+            {
+                Call(form, "Basla");
+                using (var c = new MySql.Data.MySqlClient.MySqlConnection(TestDatabase.Server + ";database=" + TestDatabase.Name))
+                {
+                    c.Open();
+                    new MySql.Data.MySqlClient.MySqlCommand("UPDATE EVRAKLAR SET Aciklama10 = 'T1' WHERE Aciklama10 = '7004'", c).ExecuteNonQuery();
+                }
+                ProductListTests.Choose(() => Call(form, "Basla"), null, null);
+            }
+            Assert.Equal(1, Dao.Count<TBL_EVRAK>(x => x.Aciklama10 == "7004"));
+        }
+
+        [Fact]
         public void EntegraSendsTheStockOfEveryProductInBatchesOf200()
         {
             LogIn();

@@ -298,7 +298,7 @@ namespace Welroria.Modules.EntegraModule
                     // single character.
                     if (!SayiMi(numara[0].ToString()))
                     {
-                        intNumara = Welroria.Business.Convert.Translate.ToInt(EvrakNumaralari[i].Substring(6));
+                        intNumara = Welroria.Business.Convert.Translate.ToInt(EvrakNumaralari[i].Substring(Math.Min(6, numara.Length)));
                     }
                     if (intNumara != 0)
                         EvrakNumaralariTamSayi.Add(intNumara);
