@@ -183,6 +183,7 @@ namespace Welroria.Modules.MinimumStockReportModule
             {
                 Enabled = false;
                 Welroria.Services.Message.Wait.Show();
+                QMinimumStockResponse orderResult = null;
                 Task.Factory.StartNew(
                     // Order siparişi oluştur
                     () =>
@@ -190,7 +191,7 @@ namespace Welroria.Modules.MinimumStockReportModule
                         if (AddonService.MinimumStockReportModule != null)
                         {
 
-                            AddonService.MinimumStockReportModule.ImportOrder(new QMinimumStockOrderQuery()
+                            orderResult = AddonService.MinimumStockReportModule.ImportOrder(new QMinimumStockOrderQuery()
                             {
                                 LoadControl = LoadControl,
                                 Reports = result.Reports,
@@ -201,9 +202,9 @@ namespace Welroria.Modules.MinimumStockReportModule
                 {
                     Welroria.Services.Message.Wait.Close();
                     Enabled = true;
-                    // The success message is shown whenever the task ends, with no check of what
-                    // ImportOrder returned and also when the module is absent.
-                    Welroria.Services.Message.WelroriaMessage.Show(this, "Tedarikçi siparişleri oluşturuldu");
+                    // An order that ImportOrder reports as failed shows its message; otherwise, and
+                    // also when the module is absent, the success message is shown.
+                    Welroria.Services.Message.WelroriaMessage.Show(this, orderResult != null && !orderResult.Successful ? orderResult.ErrorMessage : "Tedarikçi siparişleri oluşturuldu");
                     // Under Mono a form disabled and enabled again takes no keys until a control
                     // of it is focused: the wait window gave the focus back while the form was
                     // disabled, and the message does not give it back either.

@@ -320,6 +320,21 @@ namespace Welroria.Tests
                 Steps(() => Welroria.Services.AddonService.AddonService.ProductDetailReportView.OpenView(new QProductDetailViewQuery { ProductId = id, TotalLineLength = 50 }), Keys.F1));
         }
 
+        [Fact]
+        public void MinimumStockScreenShowsWhyItsOrdersWereRefused()
+        {
+            Make();
+            TestDatabase.LoadPlugins();
+            // A user with the view right alone, without the add right.
+            PermissionService.Permissions[PermissionService.MinimumStokRaporYonetim.Key] = new PermissionService.PermissionDetail { Incele = true };
+            try
+            {
+                Assert.Equal(new[] { "metroProductList=0", "message Minimum Stok Rapor Ekle yetkiniz bulunmamaktadır.", "metroProductList=0" },
+                    Steps(() => Welroria.Services.AddonService.AddonService.MinimumStockReportView.OpenView(), Keys.F3));
+            }
+            finally { PermissionService.ResetCache(); }
+        }
+
         /// <summary>
         /// Opens a report screen, and each time it is ready again (enabled, no wait window up)
         /// notes its grids' rows (and "no focus" when no control of it holds the focus) and presses
