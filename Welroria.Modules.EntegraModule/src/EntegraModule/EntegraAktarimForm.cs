@@ -298,7 +298,7 @@ namespace Welroria.Modules.EntegraModule
                     // single character.
                     if (!SayiMi(numara[0].ToString()))
                     {
-                        intNumara = Welroria.Business.Convert.Translate.ToInt(EvrakNumaralari[i].Substring(6));
+                        intNumara = Welroria.Business.Convert.Translate.ToInt(EvrakNumaralari[i].Substring(Math.Min(6, numara.Length)));
                     }
                     if (intNumara != 0)
                         EvrakNumaralariTamSayi.Add(intNumara);
@@ -592,7 +592,17 @@ namespace Welroria.Modules.EntegraModule
                                         });
                                     }
                                 }
-                                catch { }
+                                catch (Exception ex)
+                                {
+                                    // An order that throws is listed too, with the exception's
+                                    // message.
+                                    hataliSiparisler.Add(new QSiparisHataBilgi
+                                    {
+                                        CariAdi = item.firstname + " " + item.lastname,
+                                        SiparisNo = item.no.ToString(),
+                                        Durum = ex.Message,
+                                    });
+                                }
                             }
                         }
                         else if (Sayfa > MaxSayfa)
