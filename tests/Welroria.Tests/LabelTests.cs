@@ -64,19 +64,7 @@ namespace Welroria.Tests
         }
 
         [Fact]
-        public void ADesignForTwoProductsALabelPrintsThreeProductsOnTwoLabels()
-        {
-            Design();
-            File.WriteAllText(Path.Combine("Designs", "etiket.btw"), "UrunAdet=2\nBarkod=\nBarkod1=\n");
-            LocalSettings.TempBarcodeProductCode = new[] { "100", "150", "160" }.Select(x => new QBarcodeProduct { ProductCode = x, ProductQuantity = 1 }).ToList();
-
-            AddonService.BarcodeOperationView.AddPrintProducts(null);
-
-            Assert.Equal(2, Directory.GetFiles(Labels).Length);
-        }
-
-        [Fact]
-        public void TheLastLabelPartlyFilledDoesNotRepeatAProductOfTheLabelBefore()
+        public void ADesignForTwoProductsALabelPrintsThreeProductsOnTwoLabelsWithNoProductRepeated()
         {
             Design();
             File.WriteAllText(Path.Combine("Designs", "etiket.btw"), "UrunAdet=2\nStokKodu=\nStokKodu1=\n");
@@ -84,6 +72,8 @@ namespace Welroria.Tests
 
             AddonService.BarcodeOperationView.AddPrintProducts(null);
 
+            Assert.Equal(2, Directory.GetFiles(Labels).Length);
+            // The partly filled last label does not repeat a product of the label before.
             Assert.Single(Directory.GetFiles(Labels).SelectMany(File.ReadAllLines), x => x.StartsWith("StokKodu") && x.EndsWith("=150"));
         }
 
