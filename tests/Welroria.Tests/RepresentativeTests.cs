@@ -135,19 +135,15 @@ namespace Welroria.Tests
         }
 
         [Fact]
-        public void ACentreDeleteOnALostDatabaseIsNotReportedAsDone()
+        public void ACentreSavedOrDeletedOnALostDatabaseIsNotReportedAsDone()
         {
             TestDatabase.Enable();
             Assert.True(LoginOperation.TryLogin("1", "Admin"));
-            Offline(() => Assert.False(Welroria.Business.Data.SORUMLULUK_MERKEZI.Sil(1).Basarili));
-        }
-
-        [Fact]
-        public void ACentreSavedOnALostDatabaseIsNotReportedAsSaved()
-        {
-            TestDatabase.Enable();
-            Assert.True(LoginOperation.TryLogin("1", "Admin"));
-            Offline(() => Assert.False(Welroria.Business.Data.SORUMLULUK_MERKEZI.EkleVeGuncelle(new Welroria.Business.Data.QSorumlulukMerkeziClass { Id = 1, SorumlulukMerkeziAdi = "Kayıp" }).Basarili));
+            Offline(() =>
+            {
+                Assert.False(Welroria.Business.Data.SORUMLULUK_MERKEZI.EkleVeGuncelle(new Welroria.Business.Data.QSorumlulukMerkeziClass { Id = 1, SorumlulukMerkeziAdi = "Kayıp" }).Basarili);
+                Assert.False(Welroria.Business.Data.SORUMLULUK_MERKEZI.Sil(1).Basarili);
+            });
         }
 
         /// <summary>Runs with the company's database out of reach (a port where no server listens).</summary>
