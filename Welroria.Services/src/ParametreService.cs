@@ -444,8 +444,13 @@ namespace Welroria.Services
                         Value = propertyValue,
                         Sube_Id = Sube_Id
                     };
-                    AppServices.Workspace.Add(pp);
-                    AppServices.Workspace.CommitChanges();
+                    // Tasks of one screen read parameters at once (the day-end report's two): the shared
+                    // workspace takes one save at a time, as two on its one connection hang it.
+                    lock (AppServices.Workspace)
+                    {
+                        AppServices.Workspace.Add(pp);
+                        AppServices.Workspace.CommitChanges();
+                    }
                     return pp;
                 }
                 return prm;
@@ -518,12 +523,16 @@ namespace Welroria.Services
                 // finds nothing, so a fresh row gets inserted below.
                 if (plist.Count > 1)
                 {
-                    foreach (var p in plist)
+                    // One save at a time on the shared workspace, as in ParametreGetir.
+                    lock (AppServices.Workspace)
                     {
-                        AppServices.Workspace.Delete(p);
-                    }
+                        foreach (var p in plist)
+                        {
+                            AppServices.Workspace.Delete(p);
+                        }
 
-                    AppServices.Workspace.CommitChanges();
+                        AppServices.Workspace.CommitChanges();
+                    }
 
                     objprm = Dao.Query<TBL_PARAMETRE>(criteria).FirstOrDefault();
                 }
@@ -549,8 +558,11 @@ namespace Welroria.Services
                         Value = propertyValue,
                         Sube_Id = (merkez ? LocalSettings.FirstOfficeId : LocalSettings.EnabledSubeId)
                     };
-                    AppServices.Workspace.Add(pp);
-                    AppServices.Workspace.CommitChanges();
+                    lock (AppServices.Workspace)
+                    {
+                        AppServices.Workspace.Add(pp);
+                        AppServices.Workspace.CommitChanges();
+                    }
                 }
                 else if (objprm.Value != propertyValue)
                 {
@@ -558,8 +570,11 @@ namespace Welroria.Services
                     objprm.Value = propertyValue;
                     // The new value is assigned before Refresh is called, and the order is kept as
                     // written.
-                    AppServices.Workspace.Refresh(objprm);
-                    AppServices.Workspace.CommitChanges();
+                    lock (AppServices.Workspace)
+                    {
+                        AppServices.Workspace.Refresh(objprm);
+                        AppServices.Workspace.CommitChanges();
+                    }
                 }
                 // The rows cached by ParametreGetir are read again, so the value saved here is
                 // the one read next.
