@@ -1188,7 +1188,7 @@ namespace Welroria.Business.Ticket
                     }
                     rWriterDocumentResponse.PrinterNames = new List<string>();
                     // With no set sales printer and no name given, invoice printers are offered;
-                    // with exactly one, it is chosen and the list is still returned.
+                    // with exactly one, it is chosen and no list is returned.
                     if (Printer == null && (writerDocumentQuery.PrinterName == null || writerDocumentQuery.PrinterName.Length == 0))
                     {
                         List<string> invoicePrinters = Dao.Query<TBL_YAZICI>().Where((TBL_YAZICI x) => x.Fatura_Yazicisi).Select((TBL_YAZICI x) => x.Aciklama).ToList();
@@ -1197,7 +1197,10 @@ namespace Welroria.Business.Ticket
                             writerDocumentQuery.PrinterName = invoicePrinters[0];
                             rWriterDocumentResponse.PrinterNames = new List<string>();
                         }
-                        rWriterDocumentResponse.PrinterNames = invoicePrinters;
+                        else
+                        {
+                            rWriterDocumentResponse.PrinterNames = invoicePrinters;
+                        }
                     }
                     // Printing goes on only when no printer choice is sent back to the caller.
                     if (rWriterDocumentResponse.PrinterNames.Count == 0)

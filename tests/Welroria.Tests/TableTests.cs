@@ -413,6 +413,20 @@ namespace Welroria.Tests
             Assert.All(Dao.Query<TBL_MASA_HAREKET>(x => x.MasaId == table.Id), x => Assert.Equal(2, x.DurumId));
         }
 
+        /// <summary>With no sales printer set, the start data's one invoice printer (FIS) prints the bill with no choice asked.</summary>
+        [Fact]
+        public void WithNoSalesPrinterTheBillIsPrintedOnTheOnlyInvoicePrinter()
+        {
+            Start();
+            AddArea("Fatura", "F", "1+1");
+            Assert.True(SaveTicket("Fatura", Table("Fatura", "F1"), "100"));
+            var started = System.DateTime.Now.AddSeconds(-1);
+            AppServices.ParametreService.SalesPrinterName = "";
+            var result = new TicketModule().WriterDocumentClick(new QWriterDocumentQuery { TableLocation = "Fatura", TableName = "F1" });
+            Assert.Empty(result.PrinterNames);
+            Assert.Single(Printed("FIS", started));
+        }
+
         [Fact]
         public void TheTicketMovesToTheTablePickedOnTheMap()
         {
