@@ -1897,16 +1897,16 @@ namespace Welroria.Business.Basket {
 
                 Update(8);
                 break;
-            // The card price is set from the net price plus tax and the profit rate. Example: 100
-            // at 18 percent with 20 percent profit gives 141.6.
+            // The card price is set from the net price with tax (added unless the net price already
+            // holds it) and the profit rate. Example: 100 at 18 percent with 20 percent profit gives 141.6.
             case 16:  // _KarOrani
 
-                this._kartFiyati = this.NetFiyat * (1 + ((double)this.Vergi / 100.0D)) * (1 + this.KarOrani / 100);
+                this._kartFiyati = (AppServices.ParametreService.FiyatlarKdvDahil && NetFiyatKDVDahilCalissin ? this.NetFiyat : this.NetFiyat * (1 + ((double)this.Vergi / 100.0D))) * (1 + this.KarOrani / 100);
 
                 break;
             // The inverse of case 16. Example: card 141.6 against 118 gives 20.
             case 17:  // _KartFiyati
-                double HesaplananNetFiyat = (NetFiyatKDVDahilCalissin == false ? this.NetFiyat : (this.NetFiyat * (1 + ((double)this.Vergi / 100.0D))));
+                double HesaplananNetFiyat = (AppServices.ParametreService.FiyatlarKdvDahil && NetFiyatKDVDahilCalissin ? this.NetFiyat : (this.NetFiyat * (1 + ((double)this.Vergi / 100.0D))));
                 this._karOrani = (this.KartFiyati - HesaplananNetFiyat) / HesaplananNetFiyat * 100.0;
                 break;
             case 18:  // _Sira

@@ -401,6 +401,26 @@ namespace Welroria.Tests
             }
         }
 
+        /// <summary>
+        /// On a return (an input document) with prices including VAT, the line's net price holds
+        /// its VAT: a card price 20 % over it is a profit rate of 20, and back.
+        /// </summary>
+        [Fact]
+        public void OnAReturnTheCardPriceAndTheProfitRateAreTakenOverTheNetPriceWithItsVatOnce()
+        {
+            using (var form = Open())
+            {
+                Assert.True(AppServices.ParametreService.FiyatlarKdvDahil);
+                Press(form, "100", Keys.Enter);
+                Press(form, null, Keys.F9);
+                var line = Basket(form).Urunler.Single();
+                line.KartFiyati = line.NetFiyat * 1.2;
+                Assert.Equal(20, line.KarOrani, 2);
+                line.KarOrani = 50;
+                Assert.Equal(line.NetFiyat * 1.5, line.KartFiyati, 2);
+            }
+        }
+
         [Fact]
         public void AQuantityOfZeroOnADocumentTypeThatKeepsZeroLinesKeepsTheLinesPrice()
         {
