@@ -126,7 +126,7 @@ namespace Welroria.Modules.StoreModule
                 {
                     Wait.Show();
                     Task.Factory.StartNew(Add, CancellationToken.None, TaskCreationOptions.None, TaskScheduler.FromCurrentSynchronizationContext()).ContinueWith(
-                            (Task antecedent) => { Wait.Close(); },
+                            (Task antecedent) => { Wait.Close(); if (antecedent.IsFaulted) WelroriaMessage.PopUpMessage(Localization.Properties.Resources.Message_IslemBasarisiz); },
                             TaskScheduler.FromCurrentSynchronizationContext()
                         );
                 }

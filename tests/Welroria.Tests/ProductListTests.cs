@@ -291,6 +291,23 @@ namespace Welroria.Tests
             Assert.Equal(0, Dao.Count<TBL_DEPO>(x => x.DepoAd == "YAN DEPO"));
         }
 
+        /// <summary>A save that throws (a customer name typed on a store without one, not chosen) is told as failed.</summary>
+        [Fact]
+        public void AStoreSaveThatThrowsIsToldAsFailed()
+        {
+            Login();
+            using (var edit = new StoreEdit(Dao.Query<TBL_DEPO>(x => x.Cari_Id == null).First().DepoAd))
+            {
+                edit.Show();
+                Loaded();
+                ProductTests.Field<Control>(edit, "metroCariKodu").Text = "Yazılan Cari";
+                var shown = Application.OpenForms.Cast<Form>().ToList();
+                Key(edit, "metroTextKasaAdi_KeyDown", Keys.F1);
+                Loaded();
+                Assert.Contains(Application.OpenForms.Cast<Form>().Except(shown), f => f.GetType().Name == "PopUpForm" && f.Controls[0].Text == Welroria.Localization.Properties.Resources.Message_IslemBasarisiz);
+            }
+        }
+
         /// <summary>A user who may update stores but not add them edits a store and is refused a new one.</summary>
         [Fact]
         public void TheRightToUpdateAStoreEditsOneAndWithoutTheRightToAddNoneIsAdded()
