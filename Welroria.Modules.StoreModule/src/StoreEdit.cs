@@ -73,7 +73,7 @@ namespace Welroria.Modules.StoreModule
                 this.metroVergiNumarasi.Text = depo.DepoVergiNumarasi;
                 this.metroAdres.Text = depo.DepoAdres;
                 this.metroCariKodu.Text = depo.Depo_CariId.HasValue ? CARILER.GetirUnvan(depo.Depo_CariId.Value) : "";
-                this.metroCariKodu.Tag = depo.Depo_CariId;
+                this.metroCariKodu.Tag = depo.Depo_CariId.HasValue ? Persistance.Data.Dao.Scalar<Infrastructure.Data.Model.Cari.TBL_CARI, string>(a => a.CariKod, a => a.Id == depo.Depo_CariId) : null;
             }
         }
 

@@ -308,6 +308,24 @@ namespace Welroria.Tests
             }
         }
 
+        /// <summary>A store linked to a customer keeps that customer when its card is edited and saved.</summary>
+        [Fact]
+        public void AStoreEditedOnItsCardKeepsItsCustomer()
+        {
+            Login();
+            int customer = QuickSaleCommandTests.Customer();
+            Assert.True(DEPOLAR.Add(0, "CARİLİ DEPO", 0, -1, "", "", "", "", "QS1").Successful);
+            using (var edit = new StoreEdit("CARİLİ DEPO"))
+            {
+                edit.Show();
+                Loaded();
+                ProductTests.Field<Control>(edit, "metroUnvan").Text = "Carili Depo Ltd.";
+                Key(edit, "metroTextKasaAdi_KeyDown", Keys.F1);
+                Loaded();
+            }
+            Assert.Equal(customer, Dao.Single<TBL_DEPO>(x => x.DepoAd == "CARİLİ DEPO").Cari_Id);
+        }
+
         /// <summary>A user who may update stores but not add them edits a store and is refused a new one.</summary>
         [Fact]
         public void TheRightToUpdateAStoreEditsOneAndWithoutTheRightToAddNoneIsAdded()
