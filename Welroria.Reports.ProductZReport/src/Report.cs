@@ -647,8 +647,8 @@ namespace Welroria.Reports.ProductZReport
                         }
 
                         // One row is built per distinct size of the movements. A null size stands
-                        // for the product itself. A product or group with no movements in range
-                        // yields no rows at all.
+                        // for the movements without a size. A product or group with no movements
+                        // in range yields no rows at all.
                         foreach (var pbi in Product_Movements.Select(x => x.Beden_Id).Distinct().ToList())
                         {
                             var Temp_Product_Movements = Product_Movements.ToList();
@@ -663,6 +663,7 @@ namespace Welroria.Reports.ProductZReport
                             }
                             else
                             {
+                                Temp_Product_Movements = Temp_Product_Movements.Where(x => x.Beden_Id == null).ToList();
                                 pz.Beden = ps.Beden ?? "";
                             }
 

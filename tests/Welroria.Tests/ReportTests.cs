@@ -24,7 +24,7 @@ namespace Welroria.Tests
     public class ReportTests
     {
         /// <summary>Two of a product sold for cash, or bought, as the basket saves them.</summary>
-        static QDocumentEditResponse Save(string code, double amount, EVRAK_TURLERI type, bool iade = false)
+        static QDocumentEditResponse Save(string code, double amount, EVRAK_TURLERI type, bool iade = false, int? size = null)
         {
             var user = AppServices.CurrentLoggedInUser;
             double price = Dao.Single<TBL_URUN>(x => x.StokKod == code).Satis_Fiyat;
@@ -35,7 +35,7 @@ namespace Welroria.Tests
                 {
                     Barkod = code, StokKod = code, Amount = amount, DocumentAmount = amount, Unit = "ADET", DocumentUnit = "ADET",
                     CurrencyRate = 1, Fiyat = net, FiyatVergili = price, NetFiyat = net, TaxRate = 18, TaxTotal = (price - net) * amount,
-                    StoreName = user.Depo.DepoAd
+                    StoreName = user.Depo.DepoAd, Beden_Id = size
                 }
             };
             double total = price * amount;
@@ -165,6 +165,28 @@ namespace Welroria.Tests
             Save("120", 2, EVRAK_TURLERI.Gider, true);
 
             Assert.Equal(before + 3, expense(), 2);
+        }
+
+        [Fact]
+        public void ProductZReportCountsASaleWithoutASizeOnlyInTheRowWithoutASize()
+        {
+            Login();
+            int id = Dao.Select<TBL_URUN, int>(x => x.Id, x => x.StokKod == "RZB").FirstOrDefault();
+            Assert.True(URUNLER.AddOrUpdate(new QProductView { Id = id, StokKod = "RZB", UrunAdi = "Bedenli", BirimAdi = "ADET", Grup = "RAPOR", Para_Birimi_Adi = "TL", Satis_Fiyat = 118, Satis_KDV = 18, Alis_KDV = 18, Aktif = true }).Successful);
+            id = Dao.Single<TBL_URUN>(x => x.StokKod == "RZB").Id;
+            Assert.True(URUN_BEDENLER.Add(new AddBedenQuery { Urun_Id = id, Bedenler = new List<QBeden> { new QBeden { Beden = "M" } } }).Successful);
+            Func<double> sold = () => new Welroria.Reports.ProductZReport.Report().GetReport(new QProductZQuery
+            {
+                ReportType = EZReportType.ProductBazli, StartDate = DateTime.Now, EndDate = DateTime.Now,
+                LoadControl = new Control(), DisplayColumnNames = Columns<QProductZ>()
+            }, null).ProductsZ.Where(x => x.StokKodu == "RZB").Sum(x => x.Satis);
+            var before = sold();
+
+            Save("RZB", 2, EVRAK_TURLERI.FIS);
+            Save("RZB", 1, EVRAK_TURLERI.FIS, size: URUN_BEDENLER.GetId("M", id));
+
+            // One row without a size and one for size M: each sale once.
+            Assert.Equal(before + 3, sold(), 2);
         }
 
         [Fact]
