@@ -157,6 +157,21 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void AnEntegraOrderLineWithNoModelTakesItsStoreStockCode()
+        {
+            LogIn();
+            var order = JObject.FromObject(EntegraOrder(7005, "ayse@ornek.com", EntegraLine("150", "Ürün - 5", 1, 10)));
+            order["order_product"][0]["model"] = null;
+            using (var shop = new StandIn("EntegraService", new { user = new { email = "magaza@ornek.com", password = "gizli" }, orders = new[] { order } }))
+            using (var form = EntegraForm(shop, "gizli"))
+            {
+                Call(form, "Basla");
+            }
+            var document = Dao.Query<TBL_EVRAK>(x => x.Aciklama10 == "7005").Single();
+            Assert.Equal("150", Dao.Query<TBL_URUN_HAREKET>(x => x.Evrak_Id == document.Id).Single().StokKodu);
+        }
+
+        [Fact]
         public void EntegraImportsWhileADocumentOfTheBranchHasAShortReferenceStartingWithALetter()
         {
             LogIn();

@@ -426,7 +426,7 @@ namespace Welroria.Modules.EntegraModule
                                                 // The stock code prefers model and falls back to
                                                 // store_stock_code. The barcode prefers a non-blank
                                                 // barcode and falls back to store_stock_code.
-                                                var stokKod = p.model.Length > 0 ? p.model : p.store_stock_code;
+                                                var stokKod = p.model != null && p.model.Length > 0 ? p.model : p.store_stock_code;
 
                                                 var source = p.store_stock_code.Length > 0 ? p.store_stock_code : "";
                                                 var barkod = ((p.barcode != null ? p.barcode.Replace("\n", "").Trim() : "").Length > 0) ? p.barcode : source;
