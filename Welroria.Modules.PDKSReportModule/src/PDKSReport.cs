@@ -139,6 +139,8 @@ namespace Welroria.Modules.PDKSReportModule
 						BaslangicTarih = StartDate.Value,
 						BitisTarih = EndDate.Value
 					});
+					if (UserId != null && result.Rapor != null)
+						result.Rapor = result.Rapor.Where((QPDKSRaporDB r) => r.KullaniciId == UserId).ToList();
 				}).ContinueWith(delegate(Task a)
 				{
 					// A null HataMesaj means success. An empty string is neither listed nor shown.

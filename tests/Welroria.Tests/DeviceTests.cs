@@ -412,6 +412,39 @@ namespace Welroria.Tests
                 File.Delete(events);
             }
         }
+
+        [Fact]
+        public void TheAttendanceReportListsOnlyTheUserChosenWithF7()
+        {
+            TestDatabase.Enable();
+            Assert.True(Welroria.Business.Operation.LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            var workspace = Welroria.Services.AppServices.Workspace;
+            var admin = Welroria.Persistance.Data.Dao.Single<Welroria.Infrastructure.Data.Model.Kullanıcı.TBL_KULLANICI>(x => x.Id == 1);
+            var users = new[] { "Veli", "Ali" }.Select(name => new Welroria.Infrastructure.Data.Model.Kullanıcı.TBL_KULLANICI { Ad = name, Soyad = "Kaya", KullaniciAdi = name, Sifre = "7", Kasa_Id = admin.Kasa_Id, Depo_Id = admin.Depo_Id, Sube_Id = admin.Sube_Id, Kullanici_Guid = Guid.NewGuid() }).ToList();
+            workspace.Add(users);
+            Assert.True(workspace.CommitChanges());
+            // A pass of each today (another test's passes are of user 1).
+            foreach (var user in users)
+                workspace.Add(new Welroria.Infrastructure.Data.Model.Kullanıcı.TBL_KULLANICI_PDKS_HAREKET { Guid = Guid.NewGuid(), Kullanici_Id = user.Id, Tarih = DateTime.Today.AddHours(9), Giris = true, Terminal_Id = LocalSettings.Terminal.TerminalId, Sube_Id = admin.Sube_Id });
+            Assert.True(workspace.CommitChanges());
+            using (var report = new Welroria.Modules.PDKSReportModule.PDKSReport())
+            {
+                report.Show();
+                var key = typeof(Welroria.Modules.PDKSReportModule.PDKSReport).GetMethod("Form_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                QuickSaleCommandTests.Answering(() => key.Invoke(report, new object[] { report, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.F7) }), QuickSaleCommandTests.Pick("Veli Kaya"));
+                key.Invoke(report, new object[] { report, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.F1) });
+                var until = DateTime.Now.AddSeconds(20);
+                while (!report.Enabled && DateTime.Now < until)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                var rows = (List<Welroria.Domain.Model.Model.Fingerprint.QPDKSRaporDB>)Field(report, "Rapor");
+                Assert.Equal(new[] { "Veli Kaya", "TOPLAM" }, rows.Select(x => x.AdiSoyadi));
+            }
+        }
+
         [Fact]
         public void TheTurnstileServerChargesAMembersPassOpensTheDoorAndRefusesTheOneOverTheDailyLimit()
         {
