@@ -108,6 +108,9 @@ namespace Welroria.Modules.ZKTecoServer
                         // By default, passes are counted over the whole current day.
                         DateTime GecisSorguTarih = DateTime.Now.Date.Add(new TimeSpan(0, 0, 0));
                         DateTime GecisSorguBitisTarih = DateTime.Now.Date.Add(new TimeSpan(23, 59, 59));
+                        // The pass product and limit start from the turnike's own for every card.
+                        var GecisStokKodu = Turnike.Gecis_StokKodu;
+                        var MaksimumGecis = Turnike.Maksimum_Gecis;
                         if (Cari.Turnike_Grup_Id != null)
                         {
                             var Turnike_Grup_Id_Temp = (int)Cari.Turnike_Grup_Id;
@@ -132,16 +135,16 @@ namespace Welroria.Modules.ZKTecoServer
                                     GecisSorguBitisTarih = DateTime.Now.Date.Add(sQuTurnikeKosul.BitisSaat.TimeOfDay);
                                 }
 
-                                // Group values are written onto the cached turnike object, but
+                                // Group values replace the turnike's for this card only, and
                                 // only when set. An empty code or a zero quantity keeps the
                                 // turnike's own values.
                                 if (turnikeGrup.Gecis_StokKodu != null && turnikeGrup.Gecis_StokKodu.Length > 0)
                                 {
-                                    Turnike.Gecis_StokKodu = turnikeGrup.Gecis_StokKodu;
+                                    GecisStokKodu = turnikeGrup.Gecis_StokKodu;
                                 }
                                 if (turnikeGrup.Gecis_Miktar > 0)
                                 {
-                                    Turnike.Maksimum_Gecis = turnikeGrup.Gecis_Miktar;
+                                    MaksimumGecis = turnikeGrup.Gecis_Miktar;
                                 }
                                 // This is a '|'-separated list of turnike names. When it is
                                 // non-empty, a turnike whose Adi is absent is refused: "A|B"
@@ -180,7 +183,7 @@ namespace Welroria.Modules.ZKTecoServer
                             // The check refuses at the limit. With a maximum of 3 and three passes
                             // logged, the fourth is refused, and a maximum of 0 refuses every
                             // pass.
-                            if (Count >= Turnike.Maksimum_Gecis)
+                            if (Count >= MaksimumGecis)
                             {
                                 listBox1.Items.Insert(0, "Turnike Geçiş Sayısı Aşıldı. ");
 
@@ -198,13 +201,13 @@ namespace Welroria.Modules.ZKTecoServer
                             QProduct prd = new QProduct();
                             // An unknown stock code yields a price and tax rate of 0 through
                             // FirstOrDefault.
-                            double Satis_Fiyat = Dao.Select<TBL_URUN, double>(a => a.Satis_Fiyat,a => a.StokKod == Turnike.Gecis_StokKodu).FirstOrDefault();
+                            double Satis_Fiyat = Dao.Select<TBL_URUN, double>(a => a.Satis_Fiyat,a => a.StokKod == GecisStokKodu).FirstOrDefault();
                             prd.Amount = 1;
                             prd.CurrencyRate = 1;
                             prd.DocumentAmount = 1;
-                            prd.StokKod = Turnike.Gecis_StokKodu;
+                            prd.StokKod = GecisStokKodu;
                             prd.FiyatVergili = Satis_Fiyat;
-                            prd.TaxRate = Dao.Select<TBL_URUN, int>(a => a.Satis_KDV,a => a.StokKod == Turnike.Gecis_StokKodu).FirstOrDefault();
+                            prd.TaxRate = Dao.Select<TBL_URUN, int>(a => a.Satis_KDV,a => a.StokKod == GecisStokKodu).FirstOrDefault();
                             prd.Currency = Evrak.Currency;
                             if (Cari.FiyatTipi_Id != null)
                             {

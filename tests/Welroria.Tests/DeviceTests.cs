@@ -501,6 +501,20 @@ namespace Welroria.Tests
                     ((List<Welroria.Infrastructure.Data.Model.Turnike.TBL_TURNIKE>)Field(form, "Turnikeler")).RemoveAll(x => x.Adi != "Giriş");
                     ((System.Windows.Forms.Control)Field(form, "txtKapiSuresi")).Text = "DEMO";
                     Assert.Equal(1, Welroria.Persistance.Data.Dao.Count<Welroria.Infrastructure.Data.Model.Turnike.TBL_TURNIKE_HAREKET>(x => x.KartNo == "123"));
+
+                    // A member of a group with its own pass product passes; the next card at the
+                    // same turnstile is charged with the turnstile's own product.
+                    var group = new Welroria.Infrastructure.Data.Model.Turnike.TBL_TURNIKE_GRUP { Adi = "Grup", Gecis_StokKodu = "150", Gecis_Miktar = 5 };
+                    workspace.Add(group);
+                    Assert.True(workspace.CommitChanges());
+                    workspace.Add(new Welroria.Infrastructure.Data.Model.Cari.TBL_CARI { CariKod = "T5002", Unvan = "Üye Grup", Barkod = "5002", Alan2 = "G", Sube_Id = 1, Para_Birimi_Id = 1, Sorumlu_Id = 1, Durum = true, Turnike_Grup_Id = group.Id });
+                    workspace.Add(new Welroria.Infrastructure.Data.Model.Cari.TBL_CARI { CariKod = "T5003", Unvan = "Üye Veli", Barkod = "5003", Alan2 = "G", Sube_Id = 1, Para_Birimi_Id = 1, Sorumlu_Id = 1, Durum = true });
+                    Assert.True(workspace.CommitChanges());
+                    foreach (int card in new[] { 5002, 5003 })
+                        type.GetMethod("KapiAc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, card, "127.0.0.1" });
+                    var next = Welroria.Persistance.Data.Dao.Single<Welroria.Infrastructure.Data.Model.Cari.TBL_CARI>(x => x.Barkod == "5003");
+                    var charged = Welroria.Persistance.Data.Dao.Single<Welroria.Infrastructure.Data.Model.Hareket.TBL_EVRAK>(x => x.Cari_Id == next.Id);
+                    Assert.Equal("100", Welroria.Persistance.Data.Dao.Single<Welroria.Infrastructure.Data.Model.Hareket.TBL_URUN_HAREKET>(x => x.Evrak_Id == charged.Id).StokKodu);
                 }
             }
             finally
