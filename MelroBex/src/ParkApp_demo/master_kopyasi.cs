@@ -296,7 +296,7 @@ namespace ParkApp_demo
             byte[] arr2 = null;
 
             // For void and refund, the bank app sends receipts before its final answer. They are
-            // printed as they arrive, and the first message read is returned as the answer.
+            // printed as they arrive, and the final answer (132 at byte 9) is returned.
             if (_cardProcessType == BankCommands.CMD_VOID || _cardProcessType == BankCommands.CMD_REFUND)
                 arr2 = WaitRcpsAndPrintbyretunresponse();
             else
@@ -574,9 +574,9 @@ namespace ParkApp_demo
                     bank_serv.RaiseRemoveDockingAllowed = true;
                     byte[] arr2 = bank_serv.GetAnswer();
 
-                    // Only the first answer is kept for the caller, even when it is a receipt and
-                    // not the final answer.
-                    if (i == 0)
+                    // Only the final answer is kept for the caller; the receipts before it are
+                    // printed below.
+                    if (arr2[9] == 132)
                         firstarr = arr2;
 
                     if (arr2[9] == 132)
