@@ -157,18 +157,20 @@ namespace Welroria.Tests
         }
 
         [Fact]
-        public void AnEntegraOrderLineWithNoModelTakesItsStoreStockCode()
+        public void AnEntegraOrderLineWithNoModelOrNameTakesItsStoreStockCodeAndName()
         {
             LogIn();
-            var order = JObject.FromObject(EntegraOrder(7005, "ayse@ornek.com", EntegraLine("150", "Ürün - 5", 1, 10)));
+            var order = JObject.FromObject(EntegraOrder(7005, "ayse@ornek.com", EntegraLine("150", "Ürün - 5", 1, 10), EntegraLine("WEB-7005", "Web ürünü", 1, 50)));
             order["order_product"][0]["model"] = null;
+            order["order_product"][1]["name"] = null;
             using (var shop = new StandIn("EntegraService", new { user = new { email = "magaza@ornek.com", password = "gizli" }, orders = new[] { order } }))
             using (var form = EntegraForm(shop, "gizli"))
             {
                 Call(form, "Basla");
             }
             var document = Dao.Query<TBL_EVRAK>(x => x.Aciklama10 == "7005").Single();
-            Assert.Equal("150", Dao.Query<TBL_URUN_HAREKET>(x => x.Evrak_Id == document.Id).Single().StokKodu);
+            Assert.Equal(new[] { "150", "WEB-7005" }, Dao.Query<TBL_URUN_HAREKET>(x => x.Evrak_Id == document.Id).Select(x => x.StokKodu).OrderBy(x => x));
+            Assert.Equal("Web Ürünü", Dao.Single<TBL_URUN>(x => x.StokKod == "WEB-7005").UrunAdi);
         }
 
         [Fact]

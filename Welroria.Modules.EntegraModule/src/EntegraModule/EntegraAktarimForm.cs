@@ -453,7 +453,7 @@ namespace Welroria.Modules.EntegraModule
                                                     result.Aktif = true;
                                                     result.StokKod = source;
                                                     result.Barkod = p.barcode == "" ? p.store_stock_code : p.barcode;
-                                                    result.UrunAdi = p.name == "" ? p.store_stock_name : p.name;
+                                                    result.UrunAdi = string.IsNullOrEmpty(p.name) ? p.store_stock_name : p.name;
                                                     // A product name longer than 79 characters is cut to
                                                     // its first 80 characters.
                                                     if (result.UrunAdi.Length > 79)
