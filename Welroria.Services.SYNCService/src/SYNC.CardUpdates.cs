@@ -398,15 +398,18 @@ namespace Welroria.Services.SYNCService
                         }
                         if (bad > 0)
                         {
-                            SetMessage(string.Format(Resources.ErrorMessage_ErrorCustomerBalanceQuantity, bad));
+                            answer.ErrorMessage = string.Format(Resources.ErrorMessage_ErrorCustomerBalanceQuantity, bad);
+                            SetMessage(answer.ErrorMessage);
                         }
                         if (notChange > 0)
                         {
                             SetMessage(string.Format(Resources.Message_CustomerBalanceNonQuantity, notChange));
                         }
+                        answer.Successful = bad == 0;
                     }
                     else
                     {
+                        answer.ErrorMessage = srvCustomerBalanceInfo.ErrorMessage;
                         SetMessage(srvCustomerBalanceInfo.ErrorMessage);
                     }
                     SetMessage(Resources.Ekran_ChooseDate_BitisTarih + ":" + DateTime.Now.ToString());
@@ -417,18 +420,17 @@ namespace Welroria.Services.SYNCService
                     {
                         SetNotifyMessage("Entegre edilemeyen evraklar mevcut. Cari bakiye güncellemesi yapılamadı. İlgili kişilere bilgi veriniz.");
                     }
-                    SetMessage("Lütfen tüm evrakları aktarınız.");
+                    answer.ErrorMessage = "Lütfen tüm evrakları aktarınız.";
+                    SetMessage(answer.ErrorMessage);
                 }
             }
             catch (Exception exc)
             {
                 Logger.WriteLog(exc, "CustomerBalanceSYNC", "", true);
+                answer.ErrorMessage = exc.Message;
                 SetMessage(exc.Message);
             }
 
-            // The answer is returned without Successful or RemainingDocumentsCount ever being set,
-            // so callers get the defaults whatever the outcome; results are conveyed only through
-            // status messages.
             return answer;
         }
 

@@ -349,6 +349,44 @@ namespace Welroria.Tests
             Assert.Equal(12, Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Id == id && x.Depo_Id == user.Depo_Id).Sum(x => x.Ana_Giris - x.Ana_Cikis), 3);
         }
 
+        /// <summary>As SYNCForm does: the integration plug-in of the program folder, logged in to the stand-in.</summary>
+        static Welroria.SYNC.Domain.Model.ISoftwareIntegrationService SYNCLogIn(StandIn service, List<string> log)
+        {
+            LogIn();
+            var user = AppServices.CurrentLoggedInUser;
+            var branch = Dao.Single<Welroria.Infrastructure.Data.Model.TBL_SUBE>(x => x.Id == user.Sube_Id);
+            branch.EntegrasyonEvrakSeri = "WEL";
+            var workspace = WorkspaceFactory.Create();
+            workspace.Refresh(branch);
+            Assert.True(workspace.CommitChanges());
+            Welroria.Infrastructure.LocalSettings.SoftwareIntegrationSettings = new Welroria.Infrastructure.SoftwareIntegrationSetting { ServiceURL = service.Url + "Web.asmx", PerakendeCariKod = "PERAKENDE" };
+            Welroria.SYNC.Domain.ExtensionService.Start();
+            var sync = Welroria.SYNC.Domain.ExtensionService.SoftwareIntegrationService;
+            sync.SetLog += log.Add;
+            sync.Logout();
+            Assert.True(sync.Login(user.KullaniciAdi, user.Sifre, user.Depo.EntegrasyonKodu, user.SorumlulukKodu).Successful, string.Join("\n", log));
+            return sync;
+        }
+
+        [Fact]
+        public void SYNCTellsWhetherTheCustomerBalancesWereTaken()
+        {
+            Welroria.SYNC.Domain.Model.ISoftwareIntegrationService sync;
+            var log = new List<string>();
+            using (var service = new StandIn("SYNCService", new { }))
+            {
+                sync = SYNCLogIn(service, log);
+                Assert.True(sync.CustomerBalanceSYNC().Successful, string.Join("\n", log));
+                // The accounting system holds a balance of a customer this program does not know.
+                File.WriteAllText(service.Data, JsonConvert.SerializeObject(new { customers = new[] { new[] { new object[] { "CustomerCode", "YOK1" }, new object[] { "Balance", 5 } } } }));
+                var missed = sync.CustomerBalanceSYNC();
+                Assert.False(missed.Successful);
+                Assert.Equal("1 cari bakiyesi eşitlenemedi.", missed.ErrorMessage);
+            }
+            // The service is gone: the run throws and says why.
+            Assert.NotNull(sync.CustomerBalanceSYNC().ErrorMessage);
+        }
+
         [Fact]
         public void AFuelStationFileIsImportedAsADocumentOnlyOnce()
         {
