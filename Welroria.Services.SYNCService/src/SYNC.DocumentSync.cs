@@ -197,6 +197,8 @@ namespace Welroria.Services.SYNCService
                         {
                             Logger.WriteLog(ex, "SyncGonderilecekEvrakTurleri DocumentSYNC", "", true);
                             SetMessage("Servis'e gönderilecek evrak türleri hatalı.");
+                            // A list that cannot be read sends no document rather than every type.
+                            qDocument = qDocument.And(x => false);
                         }
                     }
 

@@ -388,6 +388,20 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void SYNCSendsNoDocumentWhileTheTypesToSendCannotBeRead()
+        {
+            using (var service = new StandIn("SYNCService", new { }))
+            {
+                var sync = SYNCLogIn(service, new List<string>());
+                Assert.True(DocumentTests.SellForCash("140").Basarili);
+                AppServices.ParametreService.SyncGonderilecekEvrakTurleri = "1,x";
+                try { sync.DocumentSYNC(new Welroria.SYNC.Domain.Model.QDocumentSYNC()); }
+                finally { AppServices.ParametreService.SyncGonderilecekEvrakTurleri = ""; }
+                Assert.Empty(service.State["documents"]);
+            }
+        }
+
+        [Fact]
         public void AFuelStationFileIsImportedAsADocumentOnlyOnce()
         {
             LogIn();
