@@ -196,7 +196,8 @@ namespace Welroria.Services.SYNCService
                         catch (Exception ex)
                         {
                             Logger.WriteLog(ex, "SyncGonderilecekEvrakTurleri DocumentSYNC", "", true);
-                            SetMessage("Servis'e gönderilecek evrak türleri hatalı.");
+                            response.ErrorMessage = "Servis'e gönderilecek evrak türleri hatalı.";
+                            SetMessage(response.ErrorMessage);
                             // A list that cannot be read sends no document rather than every type.
                             qDocument = qDocument.And(x => false);
                         }
@@ -664,6 +665,7 @@ namespace Welroria.Services.SYNCService
 
                     }
 
+                    response.Successful = response.RemainingDocumentsCount == 0 && response.ErrorMessage == null;
                     if (response.RemainingDocumentsCount > 0 && SetNotifyMessage != null)
                     {
                         SetNotifyMessage("Entegre edilemeyen evraklar mevcut. İlgili kişilere bilgi veriniz.");

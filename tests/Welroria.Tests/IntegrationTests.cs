@@ -388,6 +388,19 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void SYNCSaysTheDocumentsWereSent()
+        {
+            var log = new List<string>();
+            using (var service = new StandIn("SYNCService", new { }))
+            {
+                var sync = SYNCLogIn(service, log);
+                Assert.True(DocumentTests.SellForCash("140").Basarili);
+                Assert.True(sync.DocumentSYNC(new Welroria.SYNC.Domain.Model.QDocumentSYNC()).Successful, string.Join("\n", log));
+                Assert.NotEmpty(service.State["documents"]);
+            }
+        }
+
+        [Fact]
         public void SYNCSendsNoDocumentWhileTheTypesToSendCannotBeRead()
         {
             using (var service = new StandIn("SYNCService", new { }))
@@ -395,7 +408,7 @@ namespace Welroria.Tests
                 var sync = SYNCLogIn(service, new List<string>());
                 Assert.True(DocumentTests.SellForCash("140").Basarili);
                 AppServices.ParametreService.SyncGonderilecekEvrakTurleri = "1,x";
-                try { sync.DocumentSYNC(new Welroria.SYNC.Domain.Model.QDocumentSYNC()); }
+                try { Assert.False(sync.DocumentSYNC(new Welroria.SYNC.Domain.Model.QDocumentSYNC()).Successful); }
                 finally { AppServices.ParametreService.SyncGonderilecekEvrakTurleri = ""; }
                 Assert.Empty(service.State["documents"]);
             }
