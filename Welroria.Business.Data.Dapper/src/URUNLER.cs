@@ -83,7 +83,7 @@ namespace Welroria.Business.Data.Dapper
                 {
                     // The cfu alias only exists after the join is spliced in further down, so this
                     // expression depends on that replacement succeeding.
-                    _fiyatParametreKey = " ISNULL(cfu.Ozel_Fiyat,Satis_Fiyat) ";
+                    _fiyatParametreKey = LocalSettings.EnabledCompany.DBType == DatabaseType.MySQL ? " IFNULL(cfu.Ozel_Fiyat,Satis_Fiyat) " : " ISNULL(cfu.Ozel_Fiyat,Satis_Fiyat) ";
                 }
                 string strSelect = "u.Id,  StokKod, Barkod, UrunAdi, AlternatifUrunAdi, " + _fiyatParametreKey + " as 'Satis_Fiyat', " + _fiyatParametreKey + " AS 'Satis_Fiyat_Kdvli', Alis_KDV, Satis_KDV,  Grup_Id, Birim_Id, Aktif, SeriNoTakip, Alan1, Alan2, MinimumStok, Alan3, Alan4, Renk, Beden, Uretici, Marka, Model, RafNo, Raf_Omru, PLU_No, Maximum_Stok, Puan_Oran, Indirim_Oran, LotTakip, AlisIndirimOran, MuhasebeKodu, En, Boy, Yukseklik, Hacim, Agirlik, CASE WHEN OtomatikIndirimAktif=1 THEN 'true' else 'false' END AS 'OtomatikIndirimAktif', KayitTarih, GuncellemeTarih, EskiKodu as 'EskiKod', ResimYolu, Mensei, KDV_Muafiyet_Kodu as  'KDVMuafiyetKodu', Kar_Orani as 'Kar_Orani', Fiyat_GuncellemeTarih as 'Fiyat_Guncelleme_Tarih', Barkod_Yazdirma_Tarih as 'Barkod_Guncelleme_Tarih', Maliyet_Guncelleme_Tarih, Onay_Bekleyen_Fiyat, Maksimum_Satir_Miktar, Promosyon_Grup as 'PromosyonGrubu', Promosyon_Aktif as 'PromosyonAktif', Evrak_Kontrol_Aktif as 'EvrakKontrolAktif' ";
 
@@ -822,12 +822,10 @@ namespace Welroria.Business.Data.Dapper
 
                     if (_fiyatTipiId != null)
                     {
-                        // The cfu join is spliced in by matching the exact text "as u  WHERE": the
-                        // two spaces come from "FROM URUNLER as u " followed by " WHERE ". It only
-                        // matches when no LEFT JOIN was appended after the alias and a WHERE
-                        // clause exists; otherwise the query still uses cfu.Ozel_Fiyat without
-                        // this join.
-                        strFrom = strFrom.Replace("as u  WHERE", " as u LEFT JOIN CARI_FIYATTIPI_URUNLER as  cfu ON cfu.Urun_Id=u.Id and cfu.Fiyat_Tipi_Id=@Fiyat_Tipi_Id and cfu.Cari_Id IS NULL WHERE ");
+                        // The cfu join is spliced in by matching the exact text "as u  ": the two
+                        // spaces come from "FROM URUNLER as u " followed by " WHERE " or by an
+                        // appended LEFT JOIN. The text is kept for the lot join below.
+                        strFrom = strFrom.Replace("as u  ", "as u  LEFT JOIN CARI_FIYATTIPI_URUNLER as  cfu ON cfu.Urun_Id=u.Id and cfu.Fiyat_Tipi_Id=@Fiyat_Tipi_Id and cfu.Cari_Id IS NULL ");
                     }
 
 
@@ -931,10 +929,9 @@ namespace Welroria.Business.Data.Dapper
                             // The expiry fragment is swapped for the lot columns. This relies on
                             // it having been added, which a code lookup always does.
                             strFrom = strFrom.Replace(strSonKullanmaTarih, strSonKullanmaTarih2);
-                            // This relies on the same "as u  WHERE" text as the price type join.
-                            // When that join was already spliced in, this INNER JOIN is not added,
-                            // yet the lot filter still refers to ul.
-                            strFrom = strFrom.Replace("as u  WHERE", " as u INNER JOIN URUN_LOTPARTI as  ul ON ul.Urun_Id=u.Id WHERE ");
+                            // This relies on the same "as u  " text as the price type join, which
+                            // that join keeps.
+                            strFrom = strFrom.Replace("as u  ", "as u  INNER JOIN URUN_LOTPARTI as  ul ON ul.Urun_Id=u.Id ");
                             urunler = DAL.Query<QProductView>(strFrom, p,new QDapperBaglantiBilgi() { VeritabaniTuru = LocalSettings.EnabledCompany.DBType == DatabaseType.MSSQL ? EVeritabaniBaglantiTuru.MSSQLTuru : EVeritabaniBaglantiTuru.MySQLTuru, VeritabaniBaglantiYolu = LocalSettings.ConnectionString }).ToList();
                             if (urunler.Count == 1)
                             {

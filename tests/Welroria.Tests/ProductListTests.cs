@@ -599,5 +599,34 @@ namespace Welroria.Tests
             }
             Assert.Equal(4, StockTests.Stock("TK998"), 3);
         }
+
+        /// <summary>
+        /// With a price type on the branch, on MySQL: the list, a lot list and a scanned lot number
+        /// each find the product with the price type's own price.
+        /// </summary>
+        [Fact]
+        public void ABranchPriceTypesOwnPriceIsFoundInTheListInALotListAndForAScannedLot()
+        {
+            Login();
+            Assert.Empty(ProductTests.SaveCard("TK989", "Lotlu Fiyatlı"));
+            Assert.Null(CARI_FIYAT_TIPLERI.Add(new QPriceList { PriceName = "BAYİ" }).ErrorMessage);
+            var sube = Welroria.Services.AppServices.AktifSube;
+            int type = Dao.Single<Welroria.Infrastructure.Data.Model.Cari.TBL_CARI_FIYATTIPI>(x => x.FiyatTipi_Ad == "BAYİ").Id, card = Dao.Single<TBL_URUN>(x => x.StokKod == "TK989").Id;
+            Welroria.Services.AppServices.Workspace.Add(new Welroria.Infrastructure.Data.Model.Cari.TBL_CARI_FIYATTIPI_URUN { Urun_Id = card, Fiyat_Tipi_Id = type, Ozel_Fiyat = 42, Sube_Id = sube.Id });
+            Welroria.Services.AppServices.Workspace.Add(new TBL_URUN_LOTPARTI { Urun_Id = card, LotNumarasi = "LOT989", Tarih = DateTime.Today });
+            Assert.True(Welroria.Services.AppServices.Workspace.CommitChanges());
+            sube.Fiyat_Tipi_Id = type;
+            try
+            {
+                Func<Welroria.Business.Data.Dapper.URUNLER.ProductsResponse, double> price = r => { Assert.Null(r.ErrorMessage); return r.Products.Single().Satis_Fiyat; };
+                Assert.Equal(42, price(Welroria.Business.Data.Dapper.URUNLER.Getir("TK989")));
+                Assert.Equal(42, price(Welroria.Business.Data.Dapper.URUNLER.Getir("TK989", null, QListType.LotPartiUrun)));
+                Assert.Equal(42, price(Welroria.Business.Data.Dapper.URUNLER.Getir("LOT989", "", null)));
+            }
+            finally
+            {
+                sube.Fiyat_Tipi_Id = null;
+            }
+        }
     }
 }
