@@ -206,7 +206,7 @@ namespace Welroria.Business.Data.Dapper
 
                             // The cast to int happens before the sign flip, so the balance
                             // maturity is truncated toward zero and then negated.
-                            _donecekNesne.OrtalamaBakiyeVade = (int)(vadeyeAlHazirlar.Count == 0 ? 0 : (vadeyeAlHazirlar.Sum(a => a.Tutar * a.VadeGecenGunSayisi) / vadeyeAlHazirlar.Sum(a => a.Tutar))) * -1;
+                            _donecekNesne.OrtalamaBakiyeVade = (int)(Math.Round(vadeyeAlHazirlar.Sum(a => a.Tutar), 2) == 0 ? 0 : (vadeyeAlHazirlar.Sum(a => a.Tutar * a.VadeGecenGunSayisi) / vadeyeAlHazirlar.Sum(a => a.Tutar))) * -1;
                         }
 
                         eliminatedList.AddRange(currentCariEvraklari);

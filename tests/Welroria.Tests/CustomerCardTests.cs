@@ -123,6 +123,8 @@ namespace Welroria.Tests
             add(other, EVRAK_TURLERI.ODEME_MAKBUZU, -1, 80);
             AppServices.Workspace.CommitChanges();
             Assert.Empty(table());
+            // Asked with its settled rows too, the closed sale gives no balance maturity.
+            Assert.Equal(0, Business.Data.Dapper.FINANS.CariOdemeTablosu(new QCariOdemeTablosu { Cari_Id = cari, SifirOdemelerDahil = true }).OrtalamaBakiyeVade);
         }
 
         [Fact]
