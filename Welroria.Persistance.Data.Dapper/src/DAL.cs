@@ -97,7 +97,9 @@ namespace Welroria.Persistance.Data.Dapper
             var baglantiYolu = dapperBaglantiBilgi.VeritabaniBaglantiYolu;
             if (dapperBaglantiBilgi.VeritabaniTuru == EVeritabaniBaglantiTuru.MySQL)
             {
-                using (IDbConnection dbCon = new MySqlConnection(baglantiYolu))
+                IDbConnection dbCon = new MySqlConnection(baglantiYolu);
+                // An unbuffered result is read after the return, so Dapper closes the connection itself then.
+                using (buffered ? dbCon : null)
                 {
 
                     return dbCon.Query<TFirst, TSecond, TReturn>(query, map, param, transaction, buffered, splitOn, commandTimeout, commandType);
@@ -105,7 +107,8 @@ namespace Welroria.Persistance.Data.Dapper
             }
             else
             {
-                using (IDbConnection dbCon = new SqlConnection(baglantiYolu))
+                IDbConnection dbCon = new SqlConnection(baglantiYolu);
+                using (buffered ? dbCon : null)
                 {
                     return dbCon.Query<TFirst, TSecond, TReturn>(query, map, param, transaction, buffered, splitOn, commandTimeout, commandType);
                 }
