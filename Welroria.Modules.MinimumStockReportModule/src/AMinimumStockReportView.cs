@@ -106,6 +106,7 @@ namespace Welroria.Modules.MinimumStockReportModule
                     });
                 }).ContinueWith(x =>
                 {
+                    if (x.IsFaulted) result = new QMinimumStockResponse { Reports = new List<QMinimumStock>(), ErrorMessage = x.Exception.GetBaseException().Message };
                     // The grid and counters are rebound only on success; a failed query still
                     // replaces result, so F3 would then order from the failed response's Reports.
                     if (result.Successful)
@@ -142,13 +143,17 @@ namespace Welroria.Modules.MinimumStockReportModule
         {
         }
         /// <summary>
-        /// Every command key is passed to Form_KeyDown and then reported as handled, so no key
-        /// reaches the focused control or base processing.
+        /// Every command key is passed to Form_KeyDown. Function keys are then reported as handled;
+        /// other keys go on to the focused control and base processing.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             Form_KeyDown(this, new KeyEventArgs(keyData));
-            return true;
+            if (keyData >= Keys.F1 && keyData <= Keys.F24)
+            {
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
         private void Form_KeyDown(object sender, KeyEventArgs e)
         {
@@ -202,9 +207,9 @@ namespace Welroria.Modules.MinimumStockReportModule
                 {
                     Welroria.Services.Message.Wait.Close();
                     Enabled = true;
-                    // An order that ImportOrder reports as failed shows its message; otherwise, and
-                    // also when the module is absent, the success message is shown.
-                    Welroria.Services.Message.WelroriaMessage.Show(this, orderResult != null && !orderResult.Successful ? orderResult.ErrorMessage : "Tedarikçi siparişleri oluşturuldu");
+                    // An order that threw or that ImportOrder reports as failed shows its message,
+                    // an absent module says so; only a successful order shows the success message.
+                    Welroria.Services.Message.WelroriaMessage.Show(this, x.IsFaulted ? x.Exception.GetBaseException().Message : orderResult == null ? Welroria.Localization.Properties.Resources.ErrorMessage_ModuleNotInstalled : !orderResult.Successful ? orderResult.ErrorMessage : "Tedarikçi siparişleri oluşturuldu");
                     // Under Mono a form disabled and enabled again takes no keys until a control
                     // of it is focused: the wait window gave the focus back while the form was
                     // disabled, and the message does not give it back either.

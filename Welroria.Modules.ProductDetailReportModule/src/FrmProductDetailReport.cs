@@ -156,13 +156,17 @@ namespace Welroria.Modules.ProductDetailReportModule
         }
 
         /// <summary>
-        /// Every key that reaches the form is routed to Form_KeyDown, and returning true marks it
-        /// handled. Because of this, child controls never see keys such as Enter, arrows or typing.
+        /// Every key that reaches the form is routed to Form_KeyDown. Function keys stop here; other
+        /// keys such as Enter, arrows or typing go on to the focused control.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             Form_KeyDown(this, new KeyEventArgs(keyData));
-            return true;
+            if (keyData >= Keys.F1 && keyData <= Keys.F24)
+            {
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void CalculateTotal()
@@ -237,6 +241,7 @@ namespace Welroria.Modules.ProductDetailReportModule
 
                     }).ContinueWith(x =>
                     {
+                        if (x.IsFaulted) result = new QProductDetailResponse { ProductDetails = new List<QProductDetail>(), ErrorMessage = x.Exception.GetBaseException().Message };
                         if (result.Successful)
                         {
 

@@ -333,6 +333,63 @@ namespace Welroria.Tests
                     Steps(() => Welroria.Services.AddonService.AddonService.MinimumStockReportView.OpenView(), Keys.F3));
             }
             finally { PermissionService.ResetCache(); }
+            // Without the report module (107) no order is made, and the screen says so.
+            var slot = typeof(Welroria.Domain.ExtensionService).GetField("minimumStockReportModule", BindingFlags.NonPublic | BindingFlags.Static);
+            var installed = slot.GetValue(null);
+            slot.SetValue(null, null);
+            try
+            {
+                Assert.Equal(new[] { "metroProductList=0", "message Modül yüklü değil.", "metroProductList=0" },
+                    Steps(() => Welroria.Services.AddonService.AddonService.MinimumStockReportView.OpenView(), Keys.F3));
+            }
+            finally { slot.SetValue(null, installed); }
+        }
+
+        /// <summary>
+        /// A key typed in a report screen's grid once it has listed (F1) reaches the grid: Down moves
+        /// the product analysis (071) to the next movement, Right the minimum stock screen (065) to
+        /// the next column.
+        /// </summary>
+        [Fact]
+        public void ReportGridsTakeTheArrowKeys()
+        {
+            Make();
+            TestDatabase.LoadPlugins();
+            int id = Dao.Single<TBL_URUN>(x => x.StokKod == "RPA").Id;
+            Assert.Equal("0,0 -> 1,0", GridKey(() => Welroria.Services.AddonService.AddonService.ProductDetailReportView.OpenView(new QProductDetailViewQuery { ProductId = id, TotalLineLength = 50 }), Keys.Down));
+            Assert.Equal("0,0 -> 0,1", GridKey(() => Welroria.Services.AddonService.AddonService.MinimumStockReportView.OpenView(), Keys.Right));
+        }
+
+        /// <summary>
+        /// Opens a report screen, lists it, types the key in its grid as the message loop hands a key
+        /// on (the form's command keys first, then the grid itself), and gives the grid's current
+        /// cell (row,column) before and after (a screen that lists no row in 30 s, after none).
+        /// </summary>
+        static string GridKey(Action open, Keys key)
+        {
+            string cells = null;
+            var until = DateTime.Now.AddSeconds(30);
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var screen = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                    if (screen == null || !screen.Enabled || Waiting()) return;
+                    var grid = Controls(screen).OfType<DataGridView>().First();
+                    Func<string> cell = () => grid.CurrentCell == null ? "none" : grid.CurrentCell.RowIndex + "," + grid.CurrentCell.ColumnIndex;
+                    if (grid.Rows.Count == 0 && DateTime.Now < until) { Press(screen, Keys.F1); return; }
+                    cells = cell();
+                    var msg = Message.Create(grid.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)key, IntPtr.Zero);
+                    if (!grid.PreProcessMessage(ref msg))
+                        typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { msg });
+                    cells += " -> " + cell();
+                    screen.DialogResult = DialogResult.Cancel;
+                };
+                timer.Start();
+                open();
+                timer.Stop();
+            }
+            return cells;
         }
 
         /// <summary>
