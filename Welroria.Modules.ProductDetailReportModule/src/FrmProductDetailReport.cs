@@ -394,8 +394,8 @@ namespace Welroria.Modules.ProductDetailReportModule
                         AllDocumentTitle.Remove(Resources.EvrakTurleri_OdemeMakbuzu);
                         var SelectedOption = AddonService.OptionsView.OpenDynamicOptions(AllDocumentTitle);
 
-                        this.metroIslemTuru.Text = SelectedOption;
-                        this.DocumentType = (int)Document.GetDocument(this.metroIslemTuru.Text);
+                        this.metroIslemTuru.Text = AllDocumentTitle.Contains(SelectedOption) ? SelectedOption : "";
+                        this.DocumentType = this.metroIslemTuru.Text != "" ? (int)Document.GetDocument(this.metroIslemTuru.Text) : (int?)null;
 
                     }
 

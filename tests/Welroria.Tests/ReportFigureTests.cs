@@ -320,6 +320,25 @@ namespace Welroria.Tests
                 Steps(() => Welroria.Services.AddonService.AddonService.ProductDetailReportView.OpenView(new QProductDetailViewQuery { ProductId = id, TotalLineLength = 50 }), Keys.F1));
         }
 
+        /// <summary>The product analysis's document type (F6) left with Esc sets no filter: F1 lists every movement again.</summary>
+        [Fact]
+        public void ProductAnalysisListsEveryDocumentAfterTheDocumentTypeChoiceIsCancelled()
+        {
+            Make();
+            TestDatabase.LoadPlugins();
+            int id = Dao.Single<TBL_URUN>(x => x.StokKod == "RPA").Id;
+            using (var esc = new Timer { Interval = 200 })
+            {
+                esc.Tick += (s, e) =>
+                {
+                    foreach (var list in Application.OpenForms.OfType<Welroria.Controls.OptionControl.DynamicOptionsList>().Where(f => f.Visible).ToList())
+                        list.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new Message(), Keys.Escape });
+                };
+                esc.Start();
+                Assert.Equal("metroProductList=4", Steps(() => Welroria.Services.AddonService.AddonService.ProductDetailReportView.OpenView(new QProductDetailViewQuery { ProductId = id, TotalLineLength = 50 }), Keys.F6, Keys.F1).Last());
+            }
+        }
+
         [Fact]
         public void MinimumStockScreenShowsWhyItsOrdersWereRefused()
         {
