@@ -319,7 +319,7 @@ namespace Welroria.Business.Data
                     // 28 or 29 February.
                     if (kesimGunu <= SonGun.Date.Day)
                     {
-                        for (; tarih.Day != kesimGunu; tarih = tarih.AddDays(1))
+                        for (; tarih.Day != Math.Min(kesimGunu, DateTime.DaysInMonth(tarih.Year, tarih.Month)); tarih = tarih.AddDays(1))
                         {
                         }
                     }
@@ -752,14 +752,14 @@ namespace Welroria.Business.Data
                 }
 
                 var increased = false;
-                // Existing codes are skipped one at a time. The candidate code here uses the
-                // unpadded number, while the stored counter keeps its padding.
+                // Existing codes are skipped one at a time. Each candidate code keeps the
+                // counter's zero-padded width.
                 while (CariVarmi)
                 {
                     increased = true;
                     var increment = Increment.ToInt() + 1;
 
-                    Sira = Seri + AppServices.ParametreService.CustomerBarcodeFlagCode + "-" + increment;
+                    Sira = Seri + AppServices.ParametreService.CustomerBarcodeFlagCode + "-" + increment.ToString().PadLeft(Increment.Length, '0');
                     Increment = increment.ToString().PadLeft(Increment.Length, '0');
                     CariVarmi = Dao.Count<TBL_CARI>(x => x.CariKod == Sira) > 0;
                 }

@@ -130,5 +130,19 @@ namespace Welroria.Tests
             Assert.Equal(90, CARILER.CustomerBalance("BTK5"), 2);
             Assert.Equal(-140 - 2700, CARILER.CustomerBalance("BTC3"), 2);
         }
+
+        [Fact]
+        public void ACardPaymentAfterAStatementDayTheNextMonthLacksFallsOnThatMonthsLastDay()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "BTK6", Unvan = "Kart", Barkod = "BTK6", CariTuru = "Kredi Kartı", HesapKesimGunu = 30 }, null).Successful);
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "BTT6", Unvan = "Tedarikçi", Barkod = "BTT6" }, null).Successful);
+            // Paid on 31 January, after the card's statement day 30, which February lacks.
+            var invoice = new Welroria.Domain.Model.Model.Invoice.QInvoice { InvoiceDate = new DateTime(2025, 1, 31), SorumlulukMerkezleri = new List<string>() };
+            Assert.True(CARILER.VirmanKaydiOlustur(new QVirmanBilgi { KCariKod = "BTK6", HCariKod = "BTT6", Tutar = 60, Taksit = 1, FaturaBilgi = invoice }).Successful);
+            int card = Dao.Single<TBL_CARI>(x => x.CariKod == "BTK6").Id;
+            Assert.Equal(new DateTime(2025, 2, 28), Dao.Single<TBL_CARI_HESAP_HAREKET>(x => x.Cari_Id == card).Tarih.Date);
+        }
     }
 }

@@ -77,6 +77,19 @@ namespace Welroria.Tests
             Assert.True(CARILER.ValidCustomerCode(CARILER.CustomerCodeGenerate("1073120000000065")));
         }
 
+        /// <summary>A padded counter whose first code is taken proposes the next code padded alike.</summary>
+        [Fact]
+        public void ANewCardSkipsATakenCodeAndKeepsTheCountersPadding()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            string flag = AppServices.ParametreService.CustomerBarcodeFlagCode;
+            AppServices.ParametreService.CariKoduSira = "PAD-0001";
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "PAD" + flag + "-0001", Unvan = "Dolu", Barkod = "PADB1" }, null).Successful);
+            using (var card = ShownCard())
+                Assert.Equal("PAD" + flag + "-0002", card.CariKod);
+        }
+
         [Fact]
         public void MergingTwoCustomersLeavesTheSecondWithTheFirstOnesRecords()
         {
