@@ -128,15 +128,15 @@ namespace Welroria.Business.Data
                     if (updateSorumlulukMerkezi != null)
                     {
                         updateSorumlulukMerkezi.SorumlulukMerkeziAdi = SorumlulukMerkezi.SorumlulukMerkeziAdi;
-                        // The price type is matched by name ignoring case. An unknown name gives
-                        // FirstOrDefault's 0, not null, and an empty or null name clears the link.
-                        updateSorumlulukMerkezi.FiyatTipi_Id = SorumlulukMerkezi.FiyatTipi != null && SorumlulukMerkezi.FiyatTipi.Length > 0 ? Dao.Query<TBL_CARI_FIYATTIPI>(x => x.FiyatTipi_Ad.ToLower() == SorumlulukMerkezi.FiyatTipi.ToLower()).Select(x => x.Id).FirstOrDefault() : (int?)null;
+                        // The price type is matched by name ignoring case. An unknown, empty or
+                        // null name clears the link.
+                        updateSorumlulukMerkezi.FiyatTipi_Id = SorumlulukMerkezi.FiyatTipi != null && SorumlulukMerkezi.FiyatTipi.Length > 0 ? Dao.Query<TBL_CARI_FIYATTIPI>(x => x.FiyatTipi_Ad.ToLower() == SorumlulukMerkezi.FiyatTipi.ToLower()).Select(x => (int?)x.Id).FirstOrDefault() : (int?)null;
 
                         // The account is matched by exact Unvan. An empty name leaves the existing
-                        // Cari_Id unchanged instead of clearing it, and an unknown name stores 0.
+                        // Cari_Id unchanged instead of clearing it, and an unknown name clears it.
                         if (SorumlulukMerkezi.CariAdi != null && SorumlulukMerkezi.CariAdi.Length > 0)
                         {
-                            updateSorumlulukMerkezi.Cari_Id = Dao.Select<TBL_CARI, int>(r => r.Id, r => r.Unvan == SorumlulukMerkezi.CariAdi)
+                            updateSorumlulukMerkezi.Cari_Id = Dao.Select<TBL_CARI, int?>(r => r.Id, r => r.Unvan == SorumlulukMerkezi.CariAdi)
                                  .FirstOrDefault();
                         }
 
@@ -157,12 +157,12 @@ namespace Welroria.Business.Data
                     var newSorumlulukMerkezi = new TBL_SORUMLULUK_MERKEZI();
 
                     newSorumlulukMerkezi.SorumlulukMerkeziAdi = SorumlulukMerkezi.SorumlulukMerkeziAdi;
-                    newSorumlulukMerkezi.FiyatTipi_Id= SorumlulukMerkezi.FiyatTipi != null && SorumlulukMerkezi.FiyatTipi.Length > 0 ? Dao.Query<TBL_CARI_FIYATTIPI>(x => x.FiyatTipi_Ad.ToLower() == SorumlulukMerkezi.FiyatTipi.ToLower()).Select(x => x.Id).FirstOrDefault() : (int?)null;
+                    newSorumlulukMerkezi.FiyatTipi_Id= SorumlulukMerkezi.FiyatTipi != null && SorumlulukMerkezi.FiyatTipi.Length > 0 ? Dao.Query<TBL_CARI_FIYATTIPI>(x => x.FiyatTipi_Ad.ToLower() == SorumlulukMerkezi.FiyatTipi.ToLower()).Select(x => (int?)x.Id).FirstOrDefault() : (int?)null;
 
                     if (SorumlulukMerkezi.CariAdi != null && SorumlulukMerkezi.CariAdi.Length > 0)
                     {
                         // New rows keep a null Cari_Id unless an account name is given.
-                        newSorumlulukMerkezi.Cari_Id = Dao.Select<TBL_CARI, int>(r => r.Id, r => r.Unvan == SorumlulukMerkezi.CariAdi)
+                        newSorumlulukMerkezi.Cari_Id = Dao.Select<TBL_CARI, int?>(r => r.Id, r => r.Unvan == SorumlulukMerkezi.CariAdi)
                              .FirstOrDefault();
                     }
                     AppServices.Workspace.Add<TBL_SORUMLULUK_MERKEZI>(newSorumlulukMerkezi);

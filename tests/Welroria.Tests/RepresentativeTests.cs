@@ -135,6 +135,30 @@ namespace Welroria.Tests
         }
 
         [Fact]
+        public void ACentreNamingAnAccountOrPriceListThatNoRowHasIsSavedWithoutThatLink()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            // Added, then edited, with an account title typed on the card that no customer has.
+            int id = -1;
+            foreach (var name in new[] { "Merkez Y", "Merkez Z" })
+            {
+                using (var card = Loaded(id))
+                {
+                    ProductTests.Field<Control>(card, "metroAd").Text = name;
+                    ProductTests.Field<Control>(card, "metroCariKodu").Text = "Olmayan Cari";
+                    Assert.Empty(Dialogs.Answer(() => CustomerTests.Call(card, "Screen_KeyDown", card, new KeyEventArgs(Keys.F1))));
+                }
+                var saved = Dao.Single<TBL_SORUMLULUK_MERKEZI>(x => x.SorumlulukMerkeziAdi == name);
+                Assert.Null(saved.Cari_Id);
+                id = saved.Id;
+            }
+            // A price list that no row has (the card lists only existing ones).
+            Assert.True(Welroria.Business.Data.SORUMLULUK_MERKEZI.EkleVeGuncelle(new Welroria.Business.Data.QSorumlulukMerkeziClass { Id = id, SorumlulukMerkeziAdi = "Merkez Z", FiyatTipi = "Olmayan Liste" }).Basarili);
+            Assert.Null(Dao.Single<TBL_SORUMLULUK_MERKEZI>(x => x.Id == id).FiyatTipi_Id);
+        }
+
+        [Fact]
         public void ACentreSavedOrDeletedOnALostDatabaseIsNotReportedAsDone()
         {
             TestDatabase.Enable();
