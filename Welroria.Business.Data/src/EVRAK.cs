@@ -24,23 +24,23 @@ namespace Welroria.Business.Data
 
         public static int AkaryakitEvrakIdGetir(QAkaryakitEvrakGetir akaryakitEvrakGetir)
         {
-            // The query uses strict > and <, so the window covers the day but not exactly 00:00:00
-            // or 23:59:59. If no document matches, the result is 0.
+            // The window covers the whole day, 00:00:00 and 23:59:59 included. If no document
+            // matches, the result is 0.
             DateTime Tarih = akaryakitEvrakGetir.Tarih.Date.Add(new TimeSpan(00, 00, 00));
             DateTime Tarih1 = akaryakitEvrakGetir.Tarih.Date.Add(new TimeSpan(23, 59, 59));
 
-            return Dao.Select<TBL_EVRAK, int>(a => a.Id, a => a.Evrak_Tarih > Tarih && a.Evrak_Tarih < Tarih1 && a.Sube_Id == akaryakitEvrakGetir.Sube_Id && a.Cari_Id == akaryakitEvrakGetir.Cari_Id && a.Evrak_Tipi == akaryakitEvrakGetir.Evrak_Tipi).FirstOrDefault();
+            return Dao.Select<TBL_EVRAK, int>(a => a.Id, a => a.Evrak_Tarih >= Tarih && a.Evrak_Tarih <= Tarih1 && a.Sube_Id == akaryakitEvrakGetir.Sube_Id && a.Cari_Id == akaryakitEvrakGetir.Cari_Id && a.Evrak_Tipi == akaryakitEvrakGetir.Evrak_Tipi).FirstOrDefault();
         }
 
         public static List<string> GetirAkaryakitIslemNumaralar(QAkaryakitIslemNumaralar akaryakitIslemNumaralar)
         {
-            // Same day window as AkaryakitEvrakIdGetir, with both ends excluded.
+            // Same day window as AkaryakitEvrakIdGetir, with both ends included.
             DateTime Tarih = akaryakitIslemNumaralar.Tarih.Date.Add(new TimeSpan(00, 00, 00));
             DateTime Tarih1 = Tarih.Date.Add(new TimeSpan(23, 59, 59));
 
             // Returns every fuel transaction number for the branch on that day. The result is an
             // empty list when there are none.
-            return Dao.Select<TBL_YAKIT_HAREKET, string>(a => a.Islem_Numarasi, a => a.Tarih > Tarih && a.Tarih < Tarih1 && a.Sube_Id == akaryakitIslemNumaralar.Sube_Id).ToList();
+            return Dao.Select<TBL_YAKIT_HAREKET, string>(a => a.Islem_Numarasi, a => a.Tarih >= Tarih && a.Tarih <= Tarih1 && a.Sube_Id == akaryakitIslemNumaralar.Sube_Id).ToList();
         }
 
         public static bool DocumentOutput(Welroria.Business.Types.EVRAK_TURLERI DocumentType, bool Return = false)

@@ -354,21 +354,7 @@ namespace Welroria.Tests
         {
             LogIn();
             var user = AppServices.CurrentLoggedInUser;
-            // What the fuel settings screen (085, Turpak) saves for the branch.
-            var settings = WorkspaceFactory.Create();
-            settings.Add(new Welroria.Infrastructure.Data.Model.TBL_YAKIT_AKTARIM_AYAR
-            {
-                Aktarim_Format = "TURPAKXML", Sube_Id = AppServices.AktifSube.Id, Evrak_Tipi = (int)Welroria.Business.Types.EVRAK_TURLERI.FIS,
-                Filo_Evrak_Tipi = (int)Welroria.Business.Types.EVRAK_TURLERI.FIS, Filo_CariKodu = "", Nakit_Kasa_Id = user.Kasa_Id, GruplandirilacakFiloAdi = ""
-            });
-            // The fuel sold (product 150) at 20 % VAT on its card.
-            var product = Dao.Single<TBL_URUN>(x => x.StokKod == "150");
-            product.Satis_KDV = 20;
-            settings.Refresh(product);
-            Assert.True(settings.CommitChanges());
-            // The fuel lines carry tax rate -1 (the product's own), which the company's allowed
-            // rates (sale parameters) must list for a document to be saved.
-            AppServices.ParametreService.SirketKDVIzinliOran += ",-1";
+            FuelStation();
             // 20 litres of product 150 at 42.50, paid in cash, by attendant tag P7; read twice,
             // then a second file of the same day: 10 litres more by the same attendant.
             foreach (var file in new[] { "5001 20000", "5001 20000", "5002 10000" })
@@ -400,6 +386,49 @@ namespace Welroria.Tests
             Assert.Equal(1275, Dao.Query<TBL_CARI_HESAP_HAREKET>(x => x.Evrak_Id == documentId && x.Kasa_Id == user.Kasa_Id).Sum(x => x.Ana_Alacak), 2);
             int customer = document.Cari_Id.Value;
             Assert.Equal("Pompacı Şükrü", Dao.Single<TBL_CARI>(x => x.Id == customer).Unvan);
+        }
+
+        [Fact]
+        public void AFuelSaleAtMidnightIsImportedOnceAndTheDaysDocumentDatedByItsDayAloneTakesTheNextSale()
+        {
+            LogIn();
+            FuelStation();
+            // 5 litres by attendant tag P8 at 00:00:00 on 1 March 2025, read twice, then 5 more at 09:00.
+            Func<string, string, string> file = (receipt, time) => "<?xml version=\"1.0\"?><Satislar><SaleDetails><ReceiptNr>" + receipt + "</ReceiptNr><DateTime>20250301" + time +
+                "</DateTime><UnitPrice>4250</UnitPrice><FuelType>150</FuelType><PaymentType>1</PaymentType><Amount>5000</Amount><ECRPlate>35ABC35</ECRPlate></SaleDetails>" +
+                "<TagDetails><TagNr>P8</TagNr><Plate>Pompacı Ali</Plate><FleetCode>F1</FleetCode><FleetName>Filo</FleetName></TagDetails></Satislar>";
+            for (int i = 0; i < 2; i++)
+                Assert.True(AKARYAKIT.AkaryakitVeriAl(new QAkaryakitVeriAl { Xml = file("5101", "000000") }).Basarili);
+            int line = Dao.Query<TBL_YAKIT_HAREKET>(x => x.Islem_Numarasi == "5101").Single().Urun_Hareket_Id;
+            int made = Dao.Single<TBL_URUN_HAREKET>(x => x.Id == line).Evrak_Id;
+            // The day's document dated by its day alone, as an e-invoice's issue date leaves it.
+            var document = Dao.Single<TBL_EVRAK>(x => x.Id == made);
+            document.Evrak_Tarih = new DateTime(2025, 3, 1);
+            var workspace = WorkspaceFactory.Create();
+            workspace.Refresh(document);
+            Assert.True(workspace.CommitChanges());
+            Assert.True(AKARYAKIT.AkaryakitVeriAl(new QAkaryakitVeriAl { Xml = file("5102", "090000") }).Basarili);
+            Assert.Equal(2, Dao.Count<TBL_URUN_HAREKET>(x => x.Evrak_Id == made));
+        }
+
+        /// <summary>What the fuel settings screen (085, Turpak) saves for the branch, and the fuel product's VAT.</summary>
+        static void FuelStation()
+        {
+            var user = AppServices.CurrentLoggedInUser;
+            var settings = WorkspaceFactory.Create();
+            settings.Add(new Welroria.Infrastructure.Data.Model.TBL_YAKIT_AKTARIM_AYAR
+            {
+                Aktarim_Format = "TURPAKXML", Sube_Id = AppServices.AktifSube.Id, Evrak_Tipi = (int)Welroria.Business.Types.EVRAK_TURLERI.FIS,
+                Filo_Evrak_Tipi = (int)Welroria.Business.Types.EVRAK_TURLERI.FIS, Filo_CariKodu = "", Nakit_Kasa_Id = user.Kasa_Id, GruplandirilacakFiloAdi = ""
+            });
+            // The fuel sold (product 150) at 20 % VAT on its card.
+            var product = Dao.Single<TBL_URUN>(x => x.StokKod == "150");
+            product.Satis_KDV = 20;
+            settings.Refresh(product);
+            Assert.True(settings.CommitChanges());
+            // The fuel lines carry tax rate -1 (the product's own), which the company's allowed
+            // rates (sale parameters) must list for a document to be saved.
+            AppServices.ParametreService.SirketKDVIzinliOran += ",-1";
         }
 
         [Fact]
