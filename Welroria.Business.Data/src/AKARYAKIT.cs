@@ -396,9 +396,9 @@ namespace Welroria.Business.Data
 
                                 // A new shift is opened, starting at the sale time, unless this
                                 // user already has one on this branch that started within that
-                                // calendar day.
-                                if (Dao.Query<TBL_VARDIYA_HAREKET>(a => a.Kullanici_Id == User.Id && a.Sube_Id == Sube_Id && a.Baslangic_Tarih > VardiyaTarih
-                                    && a.Baslangic_Tarih < VardiyaBitisTarih && (a.Bitis_Tarih == null || a.Bitis_Tarih < VardiyaBitisTarih)).FirstOrDefault() == null)
+                                // calendar day, 00:00:00 and 23:59:59 included.
+                                if (Dao.Query<TBL_VARDIYA_HAREKET>(a => a.Kullanici_Id == User.Id && a.Sube_Id == Sube_Id && a.Baslangic_Tarih >= VardiyaTarih
+                                    && a.Baslangic_Tarih <= VardiyaBitisTarih && (a.Bitis_Tarih == null || a.Bitis_Tarih <= VardiyaBitisTarih)).FirstOrDefault() == null)
                                 {
                                     TBL_VARDIYA_HAREKET VardiyaH = new TBL_VARDIYA_HAREKET();
                                     VardiyaH.Baslangic_Tarih = Urun.Tarih;
@@ -447,10 +447,10 @@ namespace Welroria.Business.Data
                             Document.Total = Document.MainTotal;
                             Document.Currency = PARA_BIRIMI.GetMainCurrency;
                             // A cost centre is only resolved when one is set. An unknown name
-                            // leaves Id 0.
+                            // leaves it unset.
                             if (Translate.NullToString(Urun.SorumlulukMerkezi).Length > 0)
                             {
-                                Document.SorumlulukMerkezi_Id = Dao.Select<TBL_SORUMLULUK_MERKEZI, int>(a => a.Id, a => a.SorumlulukMerkeziAdi == Urun.SorumlulukMerkezi).FirstOrDefault();
+                                Document.SorumlulukMerkezi_Id = Dao.Select<TBL_SORUMLULUK_MERKEZI, int?>(a => a.Id, a => a.SorumlulukMerkeziAdi == Urun.SorumlulukMerkezi).FirstOrDefault();
                             }
                             var Edit = EVRAK.Save(Products, Document, Payments, false, null, User);
                             if (!Edit.Basarili)

@@ -611,7 +611,7 @@ namespace Welroria.Business.Data
                                                     {
                                                         guncelVade = ayinSonGunu;
                                                     }
-                                                    else for (; guncelVade.Day != Evrak.Cari.HesapKesimGunu; guncelVade = guncelVade.AddDays(1)) ;
+                                                    else for (; guncelVade.Day != Math.Min(Evrak.Cari.HesapKesimGunu, DateTime.DaysInMonth(guncelVade.Year, guncelVade.Month)); guncelVade = guncelVade.AddDays(1)) ;
                                                     kasa.Date = guncelVade;
                                                 }
                                             }

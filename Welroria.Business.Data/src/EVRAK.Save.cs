@@ -912,8 +912,9 @@ namespace Welroria.Business.Data
                                                         // Walks forward from today until the day of month
                                                         // matches. On the 20th with day 15, this lands on
                                                         // the 15th of the next month. Today itself counts if
-                                                        // it already matches.
-                                                        while (hesapKesimTarihi.Day != Evrak.Customer.HesapKesimGunu)
+                                                        // it already matches. A next month that lacks the
+                                                        // day ends the walk on its last day.
+                                                        while (hesapKesimTarihi.Day != Math.Min(Evrak.Customer.HesapKesimGunu, DateTime.DaysInMonth(hesapKesimTarihi.Year, hesapKesimTarihi.Month)))
                                                         {
                                                             hesapKesimTarihi = hesapKesimTarihi.AddDays(1);
                                                         }

@@ -241,9 +241,9 @@ namespace Welroria.Business.Data
                 SubeId = AppServices.CurrentLoggedInUser.Sube_Id;
 
             StoreAddResponse response = new StoreAddResponse();
-            // A null or empty CariKodu leaves the account null. A code with no matching account
-            // gives 0, not null.
-            int? Cari_Id = (Convert.Translate.NullToString(CariKodu).Length > 0) ? Dao.Select<TBL_CARI, int>(a => a.Id,
+            // A null or empty CariKodu, or a code with no matching account, leaves the account
+            // null.
+            int? Cari_Id = (Convert.Translate.NullToString(CariKodu).Length > 0) ? Dao.Select<TBL_CARI, int?>(a => a.Id,
                 a => a.CariKod == CariKodu).FirstOrDefault() : (int?)null;
 
             var item = Dao.SingleWithCache<TBL_DEPO>(

@@ -389,7 +389,7 @@ namespace Welroria.Tests
         }
 
         [Fact]
-        public void AFuelSaleAtMidnightIsImportedOnceAndTheDaysDocumentDatedByItsDayAloneTakesTheNextSale()
+        public void AFuelSaleAtMidnightIsImportedOnceAndTheDaysDocumentDatedByItsDayAloneAndTheShiftItOpenedTakeTheNextSale()
         {
             LogIn();
             FuelStation();
@@ -409,6 +409,30 @@ namespace Welroria.Tests
             Assert.True(workspace.CommitChanges());
             Assert.True(AKARYAKIT.AkaryakitVeriAl(new QAkaryakitVeriAl { Xml = file("5102", "090000") }).Basarili);
             Assert.Equal(2, Dao.Count<TBL_URUN_HAREKET>(x => x.Evrak_Id == made));
+            // The attendant's one shift of the day, opened at midnight.
+            int seller = Dao.Single<Welroria.Infrastructure.Data.Model.Kullanıcı.TBL_KULLANICI>(x => x.Cari_Id == document.Cari_Id).Id;
+            Assert.Equal(1, Dao.Count<Welroria.Infrastructure.Data.Model.TBL_VARDIYA_HAREKET>(x => x.Kullanici_Id == seller));
+        }
+
+        [Fact]
+        public void AFuelSaleWhoseSettingsNameACentreThatNoRowHasIsSavedWithoutIt()
+        {
+            LogIn();
+            FuelStation();
+            // A centre typed on the fuel settings screen that no centre card has.
+            var settings = WorkspaceFactory.Create();
+            foreach (var row in Dao.Query<Welroria.Infrastructure.Data.Model.TBL_YAKIT_AKTARIM_AYAR>(x => x.Sube_Id == AppServices.AktifSube.Id).ToList())
+            {
+                row.SorumlulukMerkezi = "Olmayan Merkez";
+                settings.Refresh(row);
+            }
+            Assert.True(settings.CommitChanges());
+            Assert.True(AKARYAKIT.AkaryakitVeriAl(new QAkaryakitVeriAl { Xml = "<?xml version=\"1.0\"?><Satislar><SaleDetails><ReceiptNr>5201</ReceiptNr><DateTime>20250302100000" +
+                "</DateTime><UnitPrice>4250</UnitPrice><FuelType>150</FuelType><PaymentType>1</PaymentType><Amount>5000</Amount><ECRPlate>35ABC35</ECRPlate></SaleDetails>" +
+                "<TagDetails><TagNr>P9</TagNr><Plate>Pompacı Veli</Plate><FleetCode>F1</FleetCode><FleetName>Filo</FleetName></TagDetails></Satislar>" }).Basarili);
+            int line = Dao.Query<TBL_YAKIT_HAREKET>(x => x.Islem_Numarasi == "5201").Single().Urun_Hareket_Id;
+            int made = Dao.Single<TBL_URUN_HAREKET>(x => x.Id == line).Evrak_Id;
+            Assert.Null(Dao.Single<TBL_EVRAK>(x => x.Id == made).SorumlulukMerkezi_Id);
         }
 
         /// <summary>What the fuel settings screen (085, Turpak) saves for the branch, and the fuel product's VAT.</summary>

@@ -291,6 +291,15 @@ namespace Welroria.Tests
             Assert.Equal(0, Dao.Count<TBL_DEPO>(x => x.DepoAd == "YAN DEPO"));
         }
 
+        /// <summary>A store naming a customer code that no row has is saved without a customer, not with id 0.</summary>
+        [Fact]
+        public void AStoreNamingACustomerCodeThatNoRowHasIsSavedWithoutACustomer()
+        {
+            Login();
+            Assert.True(DEPOLAR.Add(0, "CARISIZ DEPO", 0, -1, "", "", "", "", "OLMAYAN").Successful);
+            Assert.Null(Dao.Single<TBL_DEPO>(x => x.DepoAd == "CARISIZ DEPO").Cari_Id);
+        }
+
         /// <summary>A user who may update stores but not add them edits a store and is refused a new one.</summary>
         [Fact]
         public void TheRightToUpdateAStoreEditsOneAndWithoutTheRightToAddNoneIsAdded()
