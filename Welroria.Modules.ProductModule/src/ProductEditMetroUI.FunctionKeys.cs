@@ -636,6 +636,13 @@ namespace Welroria.Modules.ProductModule {
                             {
                                 Logger.WriteLog(ex, "UrunFiyatGuncelle", "", false);
                             }
+                            // A new card, as after F5 or F7, takes the inserted product's Id
+                            // and code, so its child tables are saved under it.
+                            if (Id == 0)
+                            {
+                                Id = Donus.Id;
+                                StokKodTemp = StokKod;
+                            }
                             // Child tables are written only when their data was loaded. Otherwise
                             // the save counts as successful with just the product row.
                             if (DigerTabloVerilerGeldi)

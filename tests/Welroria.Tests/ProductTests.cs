@@ -404,6 +404,27 @@ namespace Welroria.Tests
             Assert.Equal(1, Dao.Count<TBL_URUN>(x => x.StokKod == "TK961"));
         }
 
+        [Fact]
+        public void F7CopiesTheCardsLoadedUnitsToTheNewProduct()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            Assert.Empty(SaveCard("TK963", "Birimi Kopyalanacak"));
+            int first = Dao.Single<TBL_URUN>(x => x.StokKod == "TK963").Id;
+            Assert.True(URUN_BIRIMLER.SaveUnit(new QProductUnitSaveQuery { ProductId = first, Units = new List<QProductUnit> { new QProductUnit { BirimAdi = "KG", Miktar = 12 } } }).Successful);
+            using (var card = Open("TK963"))
+            {
+                // A tab past the second loads the card's units and the other tables.
+                Field<TabControl>(card, "metroTabControl2").SelectedTab = Field<TabPage>(card, "metroBirimler");
+                Press(card, Keys.F7);
+                Field<Control>(card, "metroStokKodu").Text = "TK964";
+                Assert.Empty(Dialogs.Answer(() => Press(card, Keys.F1)));
+            }
+            int copy = Dao.Single<TBL_URUN>(x => x.StokKod == "TK964").Id;
+            Assert.Equal("KG", URUN_BIRIMLER.GetProductUnit(copy).Single().BirimAdi);
+            Assert.Equal("KG", URUN_BIRIMLER.GetProductUnit(first).Single().BirimAdi);
+        }
+
         /// <summary>The texts of the pop-up notes (WelroriaMessage.PopUpMessage) open now.</summary>
         internal static List<string> Notes()
         {
