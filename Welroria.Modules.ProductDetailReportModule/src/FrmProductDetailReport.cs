@@ -176,11 +176,10 @@ namespace Welroria.Modules.ProductDetailReportModule
             metroToplamCiro.Text = result.ProductDetails.Where(a => a.DocumentType != null && a.DocumentType.ToLower().Contains("satış") ).Sum(x => x.Total).ToString("N2");
             metroToplamIskonto.Text = result.ProductDetails.Where(a => a.DocumentType != null && a.DocumentType.ToLower().Contains("satış")).Sum(x => x.Discount).ToString("N2");
             metroToplamIslemSayisi.Text = result.ProductDetails.Where(a => a.DocumentType != null && a.DocumentType.ToLower().Contains("satış")).Count().ToString();
-            // The average divides the summed sales prices by the count of all rows, not only sales
-            // rows, so non-sales rows lower it. Example: two sales at 10 and 20 plus one other row
-            // gives 30 / 3 = 10.00. With no rows at all it shows "0.0" instead of dividing by
-            // zero.
-            metroToplamOrtalamaFiyat.Text = result.ProductDetails.Count == 0 ? "0.0" : (result.ProductDetails.Where(a => a.DocumentType != null && a.DocumentType.ToLower().Contains("satış")).Sum(x => x.ProductPrice) / result.ProductDetails.Count).ToString("N2");
+            // The average divides the summed sales prices by the count of sales rows, so other
+            // rows do not lower it. Example: two sales at 10 and 20 plus one other row gives
+            // 30 / 2 = 15.00, and no sales rows give 0.00. With no rows at all it shows "0.0".
+            metroToplamOrtalamaFiyat.Text = result.ProductDetails.Count == 0 ? "0.0" : result.ProductDetails.Where(a => a.DocumentType != null && a.DocumentType.ToLower().Contains("satış")).Select(x => x.ProductPrice).DefaultIfEmpty().Average().ToString("N2");
 
         }
 

@@ -288,8 +288,10 @@ namespace Welroria.Modules.ReceteModule
                         {
                             URUN_RECETELER.Delete(this.StokKod, metroReceteler.Text, delete_row.StokKod, delete_row.LotNumarasi);
                         }
-                        // Only the document-unit amounts are summed; for example, lot lines of 2
-                        // and 3 give Evrak_Miktar 5. Miktar keeps the value of the kept row.
+                        // Both amounts are summed; for example, lot lines of 2 and 3 give
+                        // Evrak_Miktar 5. Miktar is summed first, as setting the document amount
+                        // can change the kept row's Miktar.
+                        var miktar = this.SelectedBasket.Urunler.Where(a => a.StokKod == stokKodu).Sum(x => x.Miktar);
                         keep_row.EvrakBirimMiktar = this.SelectedBasket.Urunler.Where(a => a.StokKod == stokKodu).Sum(x => x.EvrakBirimMiktar);
                         keep_row.LotNumarasi = "";
                         products.Add(new QReceteProductView
@@ -302,7 +304,7 @@ namespace Welroria.Modules.ReceteModule
                             KdvOran = keep_row.Vergi,
                             FireOran = keep_row.FireOran,
                             Depo = keep_row.Depo,
-                            Miktar = keep_row.Miktar,
+                            Miktar = miktar,
                             Maliyet = keep_row.VergiliFiyat,
                             Stokkod = keep_row.StokKod,
                             LotNumarasi = keep_row.LotNumarasi,

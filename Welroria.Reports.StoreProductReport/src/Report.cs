@@ -97,14 +97,17 @@ namespace Welroria.Reports.StoreProductReport
 
                     foreach (TBL_DEPO drDepo in allDepos)
                     {
-                        dt.Columns.Add(drDepo.DepoAd, typeof(double));
+                        // A name already taken by a column gets the depot's Id in brackets, so two
+                        // depots of one name each have a column.
+                        string depoAd = dt.Columns.Contains(drDepo.DepoAd) ? drDepo.DepoAd + " [" + drDepo.Id + "]" : drDepo.DepoAd;
+                        dt.Columns.Add(depoAd, typeof(double));
                         birimIndex.Add(drDepo.Id);
 
                         // When any unit record exists, every depot gets a second "(2)" column
                         // right after its own.
                         if (birimKayit.Count > 0)
                         {
-                            dt.Columns.Add(drDepo.DepoAd + "(2)", typeof(double));
+                            dt.Columns.Add(depoAd + "(2)", typeof(double));
                             birimIndex.Add(drDepo.Id);
                         }
                     }
@@ -116,7 +119,8 @@ namespace Welroria.Reports.StoreProductReport
                     foreach (int item in ListingMyDepoIndex)
                     {
                         // A depot is found by matching its name to the column name at this index,
-                        // so two depots with the same name resolve to the first one.
+                        // so the column of a second depot of one name, which carries its Id,
+                        // matches none.
                         int depo_id = allDepos.Where(x => x.DepoAd == dt.Columns[item].ColumnName).Select(x => x.Id).FirstOrDefault();
                         if (depo_id > 0)
                         {

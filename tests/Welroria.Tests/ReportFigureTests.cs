@@ -339,6 +339,25 @@ namespace Welroria.Tests
             }
         }
 
+        /// <summary>The product analysis's average price is that of A's sales rows alone: its purchase row does not lower it.</summary>
+        [Fact]
+        public void ProductAnalysisAveragesThePriceOfTheSalesRowsAlone()
+        {
+            Make();
+            int id = Dao.Single<TBL_URUN>(x => x.StokKod == "RPA").Id;
+            using (var form = new Welroria.Modules.ProductDetailReportModule.FrmProductDetailReport(null))
+            {
+                var response = new Welroria.Report.ProductDetailReport.Report().GetReport(new QProductDetailQuery
+                {
+                    ProductId = id, StartDate = From, EndDate = To, LoadControl = new Control(), DisplayColumnNames = Columns<QProductDetail>()
+                });
+                SetField(form, "result", response);
+                form.GetType().GetMethod("CalculateTotal", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                // The receipt, its return and the invoice were each at 118 with VAT; the purchase at 59.
+                Assert.Equal(118.ToString("N2"), Field<Control>(form, "metroToplamOrtalamaFiyat").Text);
+            }
+        }
+
         [Fact]
         public void MinimumStockScreenShowsWhyItsOrdersWereRefused()
         {

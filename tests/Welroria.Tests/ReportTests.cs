@@ -261,6 +261,20 @@ namespace Welroria.Tests
             Assert.Equal(before - 2, stock(), 2);
         }
 
+        /// <summary>Two stores of one name (as two branches may each have): the report lists each under a column of its own.</summary>
+        [Fact]
+        public void StoreStockReportListsTwoStoresOfOneName()
+        {
+            Login();
+            for (int i = 0; i < 2; i++)
+                Assert.True(DEPOLAR.Add(0, "İkiz Depo", 0, -1, "", "", "", "", "").Successful);
+
+            var response = new Welroria.Reports.StoreProductReport.Report().GetReport(new QStoreProductQuery { ProductsCode = new List<string> { "100" } });
+
+            Assert.True(response.Successful, response.ErrorMessage);
+            Assert.Equal(Dao.Query<TBL_DEPO>().Count(), response.Report.Columns.Cast<DataColumn>().Skip(8).Count(x => !x.ColumnName.EndsWith("(2)")));
+        }
+
         [Fact]
         public void PriceListReportListsTheProductsWithTheirSalesPrices()
         {

@@ -250,6 +250,49 @@ namespace Welroria.Tests
             Assert.Equal(first + 2, Stock("170"), 3);
         }
 
+        /// <summary>
+        /// The recipe screen's grouped save (LOT GRUPLAYARAK SAKLA) makes one line of an
+        /// ingredient's two lot lines: of one kept by the kilo and used by the piece (half a kilo),
+        /// 2 and 3 pieces make 5 pieces and 2.5 kg, the quantity the screen loads again.
+        /// </summary>
+        [Fact]
+        public void TheGroupedSaveOfARecipeKeepsTheSumOfAnIngredientsLotLines()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            Assert.Empty(ProductTests.SaveCard("TK985", "Lotlu Mamul"));
+            Assert.True(URUNLER.AddOrUpdate(new QProductView { StokKod = "TK986", UrunAdi = "Lotlu Malzeme", BirimAdi = "KG", Para_Birimi_Adi = "TL", Satis_Fiyat = 5, Aktif = true, LotTakip = true }).Successful);
+            string store = AppServices.CurrentLoggedInUser.Depo.DepoAd;
+            var lines = new[] { 2.0, 3.0 }.Select((pieces, i) => new QReceteProductView
+            {
+                Sira = i + 1, Stokkod = "TK986", Miktar = pieces / 2, Evrak_Miktar = pieces, Birim = "ADET", Depo = store, LotNumarasi = "L985" + i, ExpirationDate = DateTime.Today
+            }).ToList();
+            Assert.True(URUN_RECETELER.Save("TK985", lines, "").Basarili);
+            // Each lot on a line of its own, as the screen keeps them with lines not collected.
+            bool collect = AppServices.ParametreService.CollectSameLine;
+            AppServices.ParametreService.CollectSameLine = false;
+            try
+            {
+                Dialogs.Answer(() =>
+                {
+                    using (var view = new Welroria.Modules.ReceteModule.ReceteView("TK985", 0))
+                    {
+                        view.Show();
+                        Application.DoEvents();
+                        Menu(view, "lOTGRUPLAYARAKSAKLAToolStripMenuItem_Click");
+                    }
+                });
+            }
+            finally
+            {
+                AppServices.ParametreService.CollectSameLine = collect;
+            }
+            var line = URUN_RECETELER.Read("", "TK985").Products.Single();
+            Assert.Equal(5, line.Evrak_Miktar.Value, 3);
+            Assert.Equal(2.5, line.Miktar, 3);
+        }
+
         static void Key(Form view, Keys key)
         {
             view.GetType().GetMethod("ReceteView_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { view, new KeyEventArgs(key) });
