@@ -2694,8 +2694,8 @@ namespace Welroria.Business.Ticket
                 else
                 {
                     // An unknown code is tried as a customer barcode, either exactly or with its
-                    // zeros removed.
-                    string Barkod = Dao.Select<TBL_CARI, string>(a => a.CariKod, a => a.Barkod == ProductCode || a.Barkod.Replace("0", "") == ProductCode).FirstOrDefault();
+                    // leading zeros removed.
+                    string Barkod = Dao.Select<TBL_CARI, string>(a => a.CariKod, a => a.Barkod == ProductCode || a.Barkod.EndsWith(ProductCode) && a.Barkod.Replace("0", "") == ProductCode.Replace("0", "")).FirstOrDefault();
 
                     if (Barkod != null && Barkod.Length > 0)
                     {

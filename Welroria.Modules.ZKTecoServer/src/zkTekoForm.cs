@@ -96,9 +96,9 @@ namespace Welroria.Modules.ZKTecoServer
             if (Turnike != null)
             {
                 var SonuclandirilabilirMi = true;
-                // A card matches a barkod exactly or with every zero removed. For example, barkod
-                // "00123" and barkod "1023" both match card 123.
-                var Cari = Dao.Query<TBL_CARI>(a => a.Barkod == kartNumarasi || a.Barkod.Replace("0", "") == kartNumarasi).FirstOrDefault();
+                // A card matches a barkod exactly or with its leading zeros removed. For example,
+                // barkod "00123" matches card 123 and barkod "1023" does not.
+                var Cari = Dao.Query<TBL_CARI>(a => a.Barkod == kartNumarasi || a.Barkod.EndsWith(kartNumarasi) && a.Barkod.Replace("0", "") == kartNumarasi.Replace("0", "")).FirstOrDefault();
                 if (Cari != null)
                 {
                     // Only customers whose Alan2 is "G" may pass. Any other value refuses entry

@@ -515,6 +515,14 @@ namespace Welroria.Tests
                     var next = Welroria.Persistance.Data.Dao.Single<Welroria.Infrastructure.Data.Model.Cari.TBL_CARI>(x => x.Barkod == "5003");
                     var charged = Welroria.Persistance.Data.Dao.Single<Welroria.Infrastructure.Data.Model.Hareket.TBL_EVRAK>(x => x.Cari_Id == next.Id);
                     Assert.Equal("100", Welroria.Persistance.Data.Dao.Single<Welroria.Infrastructure.Data.Model.Hareket.TBL_URUN_HAREKET>(x => x.Evrak_Id == charged.Id).StokKodu);
+
+                    // Card 987 is the member whose barcode has it behind leading zeros, not the one
+                    // whose barcode only drops to it with its inner zeros removed.
+                    workspace.Add(new Welroria.Infrastructure.Data.Model.Cari.TBL_CARI { CariKod = "T90807", Unvan = "Üye Başka", Barkod = "90807", Alan2 = "G", Sube_Id = 1, Para_Birimi_Id = 1, Sorumlu_Id = 1, Durum = true });
+                    workspace.Add(new Welroria.Infrastructure.Data.Model.Cari.TBL_CARI { CariKod = "T000987", Unvan = "Üye Sıfırlı", Barkod = "000987", Alan2 = "G", Sube_Id = 1, Para_Birimi_Id = 1, Sorumlu_Id = 1, Durum = true });
+                    Assert.True(workspace.CommitChanges());
+                    type.GetMethod("KapiAc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, 987, "127.0.0.1" });
+                    Assert.Equal(new[] { "T000987" }, new[] { "T90807", "T000987" }.Where(code => Welroria.Persistance.Data.Dao.Count<Welroria.Infrastructure.Data.Model.Hareket.TBL_EVRAK>(x => x.Cari.CariKod == code) > 0));
                 }
             }
             finally
