@@ -324,6 +324,27 @@ namespace Welroria.Tests
             Assert.Equal(new[] { "10", "25" }, credits.OrderBy(c => c));
         }
 
+        [Fact]
+        public void LinesThatFailToLoadAreNotKeptEmptyAndTheNextClickLoadsThem()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            int id = DocumentTests.SellForCash("130").Evrak_Id;
+
+            using (var view = Shown())
+            {
+                Select(view, id);
+                // The first click finds the database out of reach (a port where no server listens).
+                var company = Welroria.Infrastructure.LocalSettings.EnabledCompany;
+                string kept = company.DBConnectionString;
+                company.DBConnectionString = kept.Replace("port=3306", "port=1");
+                try { CustomerTests.Call(view, "Grid_CellClick", view, new DataGridViewCellEventArgs(0, 0)); }
+                finally { company.DBConnectionString = kept; }
+                CustomerTests.Call(view, "Grid_CellClick", view, new DataGridViewCellEventArgs(0, 0));
+                Assert.Single(view.SelectedDocument.DocumentProductDetail);
+            }
+        }
+
         /// <summary>The browser with no filter (today's documents), shown and listed.</summary>
         internal static DocumentDetailView Shown(QDocumentDetailProperty property = null)
         {

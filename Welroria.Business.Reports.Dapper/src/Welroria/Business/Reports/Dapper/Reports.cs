@@ -300,6 +300,9 @@ namespace Welroria.Business.Reports.Dapper
             catch (Exception ex)
             {
                 Logger.WriteLog(ex, "DocumentDetail", ex.Message, true);
+                // Lines that failed to load come back as no lists, not as empty or partial ones.
+                ProductDetails = null;
+                Countings = null;
             }
 
             DocumentInfo.DocumentProductDetail = ProductDetails;
