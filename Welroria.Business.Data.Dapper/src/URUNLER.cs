@@ -194,7 +194,7 @@ namespace Welroria.Business.Data.Dapper
                 if (LocalSettings.EnabledCompany.DBType==DatabaseType.MySQL)
                 {
                     strSonKullanmaTarih = ",(CASE WHEN LENGTH(Raf_Omru)>0   AND Raf_Omru != 0 THEN CAST((DATE_ADD(NOW(), INTERVAL Raf_Omru DAY)) AS CHAR(100)) ELSE NULL END) as 'SonKullanmaTarih'";
-                    strBarkodlar = ",  cast(IFNULL((SELECT  GROUP_CONCAT(',' + g.Barkod )FROM URUN_BARKODLAR g WHERE g.Urun_Id = u.Id  ),'')  as char(2000)) AS 'Barkodlar' ";
+                    strBarkodlar = ",  cast(IFNULL((SELECT  GROUP_CONCAT(g.Barkod )FROM URUN_BARKODLAR g WHERE g.Urun_Id = u.Id  ),'')  as char(2000)) AS 'Barkodlar' ";
                     strGrup = strGrup.Replace("ISNULL(", "IFNULL(");
                     strEskiFiyat = strEskiFiyat.Replace("'1998-03-20 00:00:00'", "CAST('1998-03-20 00:00:00' AS DATETIME)").Replace("ISNULL(","IFNULL(").Replace("TOP 1","").Replace("order by ufd.Tarih Desc", "order by ufd.Tarih Desc LIMIT 1");
                 }

@@ -644,6 +644,17 @@ namespace Welroria.Tests
             Assert.Equal(4, StockTests.Stock("TK998"), 3);
         }
 
+        [Fact]
+        public void TheExtraBarcodesColumnListsTheBarcodesAsTheyAreOnMySql()
+        {
+            Login();
+            Assert.Empty(ProductTests.SaveCard("TK987", "Ek Barkodlar"));
+            Assert.True(URUNLER.BarcodeAdd("TK987", new List<QProductBarcodeUnit> { new QProductBarcodeUnit { Barkod = "01234", Birim = "ADET" }, new QProductBarcodeUnit { Barkod = "TK987B", Birim = "ADET" } }).Successful);
+            var found = Welroria.Business.Data.Dapper.URUNLER.Getir("**TK987", new List<string> { Welroria.Localization.Properties.Resources.Sepet_Urun_Barkodlar });
+            Assert.Null(found.ErrorMessage);
+            Assert.Equal(new[] { "01234", "TK987B" }, found.Products.Single().Barkodlar.Split(',').OrderBy(x => x));
+        }
+
         /// <summary>
         /// With a price type on the branch, on MySQL: the list, a lot list and a scanned lot number
         /// each find the product with the price type's own price.
