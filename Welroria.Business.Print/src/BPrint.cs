@@ -727,7 +727,7 @@ namespace Welroria.Business.Print
                         UrunModel = uh.Urun.Model == null ? "" : uh.Urun.Model,
                         UrunBoy = uh.Urun.Boy == null ? "" : uh.Urun.Boy,
                         UrunMarka = uh.Urun.Marka == null ? "" : uh.Urun.Marka,
-                        UrunRafOmru = uh.Urun.Model == null ? "" : uh.Urun.Model,
+                        UrunRafOmru = uh.Urun.Raf_Omru == null ? "" : uh.Urun.Raf_Omru,
                         UrunPLUNO = uh.Urun.PLU_No == null ? "" : uh.Urun.PLU_No,
                         UrunUretici = uh.Urun.Uretici == null ? "" : uh.Urun.Uretici,
                         UrunYukseklik = uh.Urun.Yukseklik == null ? "" : uh.Urun.Yukseklik,
@@ -780,15 +780,13 @@ namespace Welroria.Business.Print
                     ticketItems = ticketItems.Where(r => r.UrunEvrakMiktar != 0).ToList();
                     var MergingTempList = new List<QProductParameter>();
                     // Lines are merged by description, alternative description, unit, VAT rate and
-                    // responsibility centre. The lookup on the next line ignores the centre, so
-                    // lines from different centres with the same key join every group that
-                    // matches.
+                    // responsibility centre.
                     foreach (var ua in ticketItems.Where(x => x.UrunEvrakMiktar > 0 &&
                     ((x.UrunAlternatifAciklama != null && x.UrunAlternatifAciklama.Length > 0) || (x.UrunAciklama != null && x.UrunAciklama.Length > 0))).Select(x => new Tuple<string,string,string,double,string>(x.UrunAciklama,x.UrunAlternatifAciklama,x.UrunBirim,x.UrunKdvOran, x.UrunSorumlulukMerkezi)).Distinct().ToList())
                     {
                         // The alternative description takes precedence as the match key; the plain
-                        // description is used only when the line has none.
-                        var itemsTemp = ticketItems.Where(x => (x.UrunAlternatifAciklama != null && x.UrunAlternatifAciklama.Length > 0 ? x.UrunAlternatifAciklama == ua.Item2 : x.UrunAciklama == ua.Item1) && x.UrunBirim == ua.Item3 && x.UrunKdvOran == ua.Item4).ToList();
+                        // description is used only when the line and the group have none.
+                        var itemsTemp = ticketItems.Where(x => (x.UrunAlternatifAciklama != null && x.UrunAlternatifAciklama.Length > 0 ? x.UrunAlternatifAciklama == ua.Item2 : (ua.Item2 == null || ua.Item2.Length == 0) && x.UrunAciklama == ua.Item1) && x.UrunBirim == ua.Item3 && x.UrunKdvOran == ua.Item4 && x.UrunSorumlulukMerkezi == ua.Item5).ToList();
                         var tQProductListParameter = new QProductParameter()
                         {
                             UrunSorumlulukMerkezi = ua.Item5,
@@ -801,12 +799,13 @@ namespace Welroria.Business.Print
                             UrunBirim = ua.Item3,
                             UrunFiyat = itemsTemp.Sum(x => x.UrunFiyat * x.UrunMiktar) / itemsTemp.Sum(x => x.UrunMiktar),
                             UrunVergiliFiyat = itemsTemp.Sum(x => x.UrunVergiliFiyat * x.UrunMiktar) / itemsTemp.Sum(x => x.UrunMiktar),
-                            UrunVergiliTutar = itemsTemp.Sum(x => x.UrunVergiliTutar * x.UrunMiktar) / itemsTemp.Sum(x => x.UrunMiktar),
+                            UrunVergiliTutar = itemsTemp.Sum(x => x.UrunVergiliTutar),
                             UrunVergiliFiyatAnaParaBirimi = itemsTemp.Sum(x => x.UrunVergiliFiyatAnaParaBirimi * x.UrunMiktar) / itemsTemp.Sum(x => x.UrunMiktar),
                             UrunFiyatAnaParaBirimi = itemsTemp.Sum(x => x.UrunFiyatAnaParaBirimi * x.UrunMiktar) / itemsTemp.Sum(x => x.UrunMiktar),
                             UrunVergiliIndirimliFiyat = itemsTemp.Sum(x => x.UrunVergiliIndirimliFiyat * x.UrunMiktar) / itemsTemp.Sum(x => x.UrunMiktar),
                             UrunIndirimOran = itemsTemp.Sum(x => x.UrunIndirimOran) / (itemsTemp.Count),
                             UrunIskontoTutar = itemsTemp.Sum(x => x.UrunIskontoTutar),
+                            UrunIskontoTutarVergilerHaric = itemsTemp.Sum(x => x.UrunIskontoTutarVergilerHaric),
                             UrunKdvOran = ua.Item4,
                             UrunKdvTutar = itemsTemp.Sum(x => x.UrunKdvTutar),
                             UrunMiktar = itemsTemp.Sum(x => x.UrunMiktar),
@@ -828,8 +827,8 @@ namespace Welroria.Business.Print
                         MergingTempList.Add(tQProductListParameter);
                     }
                     // Lines without any description cannot be merged and are passed through
-                    // unchanged. UrunAciklama is read without a null check here.
-                    foreach (var rr in ticketItems.Where(x => x.UrunEvrakMiktar > 0 && (x.UrunAlternatifAciklama == null || x.UrunAlternatifAciklama.Length == 0) && x.UrunAciklama.Length == 0).ToList())
+                    // unchanged.
+                    foreach (var rr in ticketItems.Where(x => x.UrunEvrakMiktar > 0 && (x.UrunAlternatifAciklama == null || x.UrunAlternatifAciklama.Length == 0) && (x.UrunAciklama == null || x.UrunAciklama.Length == 0)).ToList())
                     {
                         MergingTempList.Add(rr);
                     }

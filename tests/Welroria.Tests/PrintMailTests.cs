@@ -440,5 +440,116 @@ namespace Welroria.Tests
                 File.ReadAllLines(file).Select(x => x.TrimEnd()).Where(x => x.Length > 0));
             File.Delete(file);
         }
+
+        /// <summary>Keeps the tables that an invoice design ("printer#design.repx") is given: no report module is in the build.</summary>
+        class ReportRecorder : IPrintReportModule
+        {
+            public List<System.Data.DataTable> Tables;
+            public QPrintReportResponse Print(QPrintReportQuery query) { Tables = query.Tables; return new QPrintReportResponse { Successful = true }; }
+            public QPrintReportResponse ShowDesigner(QPrintReportQuery query) { return Print(query); }
+        }
+
+        /// <summary>Product 100 with an alternative name, shelf life and model, merged invoice lines on or off; both set back after the action.</summary>
+        static void WithProductAndMerging(bool merge, Action action)
+        {
+            var product = Dao.Single<TBL_URUN>(x => x.StokKod == "100");
+            product.AlternatifUrunAdi = "Peynir"; product.Raf_Omru = "365"; product.Model = "M1";
+            AppServices.Workspace.Refresh(product);
+            Assert.True(AppServices.Workspace.CommitChanges());
+            AppServices.ParametreService.InvoiceAlternativeProductNameCombine = merge;
+            try { action(); }
+            finally
+            {
+                AppServices.ParametreService.InvoiceAlternativeProductNameCombine = false;
+                product.AlternatifUrunAdi = product.Raf_Omru = product.Model = null;
+                AppServices.Workspace.Refresh(product);
+                AppServices.Workspace.CommitChanges();
+            }
+        }
+
+        [Fact]
+        public void AMergedInvoiceAddsTheLinesOfOneAlternativeNameAndCentreAndPrintsALineWithNoNameOrDescriptionAsItIs()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            AppServices.ParametreService.SalesPrinterName = "";
+            string file = Path.Combine(Path.GetTempPath(), TestDatabase.Name + "_birlesik.txt");
+            var printer = FilePrinter("Birleşik Fatura", file, "", "[Urun:Adi] [Urun:Miktar]\r\n", "");
+            printer.Fatura_Dizayn = true;
+            AppServices.Workspace.Refresh(printer);
+            Assert.True(AppServices.Workspace.CommitChanges());
+            var customer = Customer("FT2", "Birleşik Müşteri", null);
+            var centre = new Welroria.Infrastructure.Data.Model.TBL_SORUMLULUK_MERKEZI { SorumlulukMerkeziAdi = "Mutfak" };
+            AppServices.Workspace.Add(centre);
+            Assert.True(AppServices.Workspace.CommitChanges());
+            WithProductAndMerging(true, () =>
+            {
+                int id = Save(EVRAK_TURLERI.SatışFaturası, customer, new QProduct { StokKod = "100", Amount = 2, Fiyat = 10, FiyatVergili = 11.8, TaxRate = 18, TaxTotal = 3.6 },
+                    new QProduct { StokKod = "100", Amount = 3, Fiyat = 10, FiyatVergili = 11.8, TaxRate = 18, TaxTotal = 5.4 },
+                    new QProduct { StokKod = "110", Amount = 1, Fiyat = 50, FiyatVergili = 59, TaxRate = 18, TaxTotal = 9 });
+                // No line has a description at all (NULL), as the lines saved before the column came (025);
+                // the first is in a responsibility centre.
+                using (var c = new MySql.Data.MySqlClient.MySqlConnection(LocalSettings.ConnectionString))
+                {
+                    c.Open();
+                    var command = new MySql.Data.MySqlClient.MySqlCommand("UPDATE URUN_HAREKETLERI SET Satir_Aciklama = NULL WHERE Evrak_Id = @id", c);
+                    command.Parameters.AddWithValue("@id", id);
+                    Assert.Equal(3, command.ExecuteNonQuery());
+                    command = new MySql.Data.MySqlClient.MySqlCommand("UPDATE URUN_HAREKETLERI SET SorumlulukMerkezi_Id = @centre WHERE Evrak_Id = @id ORDER BY Id LIMIT 1", c);
+                    command.Parameters.AddWithValue("@centre", centre.Id);
+                    command.Parameters.AddWithValue("@id", id);
+                    Assert.Equal(1, command.ExecuteNonQuery());
+                }
+                Welroria.Business.Print.BPrint.PrintTicket(id, "Birleşik Fatura");
+            });
+            // Product 100's lines merge under its alternative name, one line a centre; 110, with no
+            // alternative name or description, is printed as it is and joins no merged line.
+            Assert.Equal(new[] { "Peynir 2", "Peynir 3", "Ürün - 1 1" }, File.ReadAllLines(file).Select(x => x.Trim()).Where(x => x.Length > 0));
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void AnInvoiceDesignGetsTheProductsShelfLifeAndAMergedLineTheSumOfItsLinesTaxedTotalsAndDiscounts()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            AppServices.ParametreService.SalesPrinterName = "";
+            var printer = FilePrinter("Fatura Tasarımı", "Yazıcı#fatura.repx", "", "", "");
+            printer.Fatura_Dizayn = true;
+            AppServices.Workspace.Refresh(printer);
+            Assert.True(AppServices.Workspace.CommitChanges());
+            var customer = Customer("FT3", "Tasarım Müşterisi", null);
+            var field = typeof(Welroria.Domain.ExtensionService).GetField("printReportModule", BindingFlags.NonPublic | BindingFlags.Static);
+            var recorder = new ReportRecorder();
+            var before = field.GetValue(null);
+            field.SetValue(null, recorder);
+            try
+            {
+                Func<bool, System.Data.DataTable> print = merge =>
+                {
+                    WithProductAndMerging(merge, () =>
+                    {
+                        int id = Save(EVRAK_TURLERI.SatışFaturası, customer, new QProduct { StokKod = "100", Amount = 2, Fiyat = 10, FiyatVergili = 11.8, TaxRate = 18, TaxTotal = 3.6 },
+                            new QProduct { StokKod = "100", Amount = 3, Fiyat = 10, FiyatVergili = 11.8, TaxRate = 18, TaxTotal = 5.22, DiscountTotal = 1.18 });
+                        Welroria.Business.Print.BPrint.PrintTicket(id, "Fatura Tasarımı");
+                    });
+                    return recorder.Tables[1];
+                };
+                // Each line as it is: the shelf life of the product, not its model.
+                Assert.Equal(new[] { "365", "365" }, print(false).Rows.Cast<System.Data.DataRow>().Select(r => r["UrunRafOmru"]));
+                // Merged: the taxed total of 5 at 11,80 is the two lines' 23,60 and 35,40 added, and
+                // the discount without tax (1,18 with it) is kept.
+                var merged = print(true).Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal(5d, (double)merged["UrunMiktar"]);
+                Assert.Equal(59d, Math.Round((double)merged["UrunVergiliTutar"], 2));
+                Assert.Equal(1d, Math.Round((double)merged["UrunIskontoTutarVergilerHaric"], 2));
+            }
+            finally
+            {
+                field.SetValue(null, before);
+            }
+        }
     }
 }
