@@ -164,13 +164,13 @@ namespace Welroria.Business.Data
                         };
 
                         // For a foreign-currency customer, the rate is taken as the ratio of
-                        // main-currency balance to balance. A zero balance gives NaN, and the
-                        // currency's own rate is then kept. A zero balance over a nonzero main
-                        // balance gives Infinity, which the NaN test does not catch.
+                        // main-currency balance to balance. A zero balance gives NaN, or
+                        // Infinity over a nonzero main balance, and the currency's own rate is
+                        // then kept.
                         if (!Evrak.Currency.AnaParaBirimi)
                         {
                             var kur = Cari.Ana_Bakiye / Cari.Bakiye;
-                            if (kur.ToString() != "NaN")
+                            if (kur.ToString() != "NaN" && !double.IsInfinity(kur))
                             {
                                 Evrak.Currency.Para_Birimi_Kur = kur;
                             }
@@ -181,9 +181,9 @@ namespace Welroria.Business.Data
                         Evrak.Return = !DevirBilgi.Alacak;
                         Evrak.Discount = 0;
                         // MainTotal is in the main currency. A balance of 100 at a rate of 30
-                        // gives 3000.
+                        // gives 3000; Total stays 100, in the customer's currency.
                         Evrak.MainTotal = DevirBilgi.Bakiye * Evrak.Currency.Para_Birimi_Kur;
-                        Evrak.Total = Evrak.MainTotal;
+                        Evrak.Total = DevirBilgi.Bakiye;
 
                         var Odemeler = new List<QSafeRegister>();
                         Odemeler.Add(new QSafeRegister

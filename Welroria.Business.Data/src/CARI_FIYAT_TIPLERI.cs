@@ -263,12 +263,13 @@ namespace Welroria.Business.Data
 
                 DataTable tablo = new DataTable();
                 // Column 0 holds the group name and columns from 1 follow the price list order;
-                // the save method relies on this layout.
+                // the save method relies on this layout. A list whose name an earlier one has is
+                // headed by its name and id, as the save method reads it.
                 tablo.Columns.Add("Grup Adı");
 
                 foreach (var item in fiyatTipiListesi)
                 {
-                    tablo.Columns.Add(item.FiyatTipi_Ad);
+                    tablo.Columns.Add(item.FiyatTipi_Ad != null && tablo.Columns.Contains(item.FiyatTipi_Ad) ? item.FiyatTipi_Ad + " (" + item.Id + ")" : item.FiyatTipi_Ad);
                 }
 
                 foreach (var ug in urunGruplari)
@@ -340,9 +341,9 @@ namespace Welroria.Business.Data
                     for (int i = 1; i < Tablo.Columns.Count; i++)
                     {
                         // Each column after the first is matched to a price list by its header,
-                        // which is the list name written by the read method; an unmatched header
-                        // yields id 0.
-                        int Fiyat_Liste_Id = fiyatTipiListesi.Where(a => a.FiyatTipi_Ad == Tablo.Columns[i].ColumnName).Select(a => a.Id).FirstOrDefault();
+                        // which is the list name, or name and id, written by the read method; an
+                        // unmatched header yields id 0.
+                        int Fiyat_Liste_Id = fiyatTipiListesi.Where(a => a.FiyatTipi_Ad == Tablo.Columns[i].ColumnName || a.FiyatTipi_Ad + " (" + a.Id + ")" == Tablo.Columns[i].ColumnName).Select(a => a.Id).FirstOrDefault();
 
                         //Kolon 1'den itbaren başlıyor
 

@@ -334,6 +334,30 @@ namespace Welroria.Tests
             Assert.Equal(10, CARILER.CustomerBalance("DVZ2"), 2);
         }
 
+        /// <summary>A carry-over given to a dollar customer whose dollars are even but whose lira are not is booked at the dollar's rate.</summary>
+        [Fact]
+        public void ACarryOverForADollarCustomerWithNoDollarsLeftIsBookedAtTheDollarsRate()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            TestDatabase.LoadPlugins();
+            if (Dao.Count<TBL_PARA_BIRIMI>(x => x.ParaBirimAdi == "USD") == 0)
+                AppServices.Workspace.Add(new TBL_PARA_BIRIMI { ParaBirimAdi = "USD", ParaBirimSembol = "$", Kur = 30, Sube_Id = 1 });
+            AppServices.Workspace.CommitChanges();
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "DVR1", Unvan = "Devir TL", Barkod = "DVR1" }, null).Successful);
+            Assert.True(CARILER.AddOrUpdate(new VIEW_CARI { CariKod = "DVR2", Unvan = "Devir USD", Barkod = "DVR2", ParaBirimi = "USD" }, null).Successful);
+            // 10 dollars come in at 30 and go out at 35: no dollars are left, but 50 lira are.
+            Assert.True(CARILER.VirmanKaydiOlustur(new QVirmanBilgi { KCariKod = "DVR1", HCariKod = "DVR2", Tutar = 300, Kur = 30 }).Successful);
+            Assert.True(CARILER.VirmanKaydiOlustur(new QVirmanBilgi { KCariKod = "DVR2", HCariKod = "DVR1", Tutar = 10, Kur = 35 }).Successful);
+            Assert.Equal(0, CARILER.CustomerBalance("DVR2"), 2);
+
+            var response = CARILER.CariDevirBakiye(new QDevirBilgi { CariKod = "DVR2", Bakiye = 20 });
+            Assert.True(response.Successful, response.ErrorMessage);
+            var customer = Dao.Query<TBL_CARI>(x => x.CariKod == "DVR2", x => x.Cari_Hesap_Hareketler).Single();
+            Assert.Equal(20, Math.Abs(customer.Bakiye), 2);
+            Assert.Equal(-50 + 30 * customer.Bakiye, customer.Ana_Bakiye, 2);
+        }
+
         [Fact]
         public void TheDueBalanceAtADueDateCountsTheMovementsOfThatDay()
         {

@@ -386,6 +386,40 @@ namespace Welroria.Tests
             Assert.Equal(15, Dao.Single<TBL_URUN_GRUP_INDIRIM>(x => x.Grup_Id == group.Id).Indirim_Oran);
         }
 
+        /// <summary>Two price lists of one name each get a column in the rate table, and each column's rate is saved for its own list.</summary>
+        [Fact]
+        public void TwoPriceListsOfOneNameEachGetAColumnAndTheirOwnRate()
+        {
+            Login();
+            var group = Dao.Query<TBL_URUN_GRUP>(x => x.Ust_Grup_Id == null).First();
+            Assert.Null(CARI_FIYAT_TIPLERI.Add(new QPriceList { PriceName = "KAMPANYA" }).ErrorMessage);
+            Assert.Null(CARI_FIYAT_TIPLERI.Add(new QPriceList { PriceName = "KAMPANYA" }).ErrorMessage);
+            var lists = Dao.Query<Welroria.Infrastructure.Data.Model.Cari.TBL_CARI_FIYATTIPI>(x => x.FiyatTipi_Ad == "KAMPANYA").Select(x => x.Id).ToList();
+            try
+            {
+                using (var form = new GrupBazliIndirimTanimlama(new QGetirGrupveFiyatListesiBazliIskontoOran { AnaGrubaGoreIskonto = true }))
+                {
+                    Assert.Empty(Dialogs.Answer(() => { form.Show(); Loaded(); }));
+                    var table = (System.Data.DataTable)((BindingSource)ProductTests.Field<DataGridView>(form, "metroReportsList").DataSource).DataSource;
+                    var columns = table.Columns.Cast<System.Data.DataColumn>().Where(c => c.ColumnName.StartsWith("KAMPANYA")).ToList();
+                    Assert.Equal(2, columns.Count);
+                    var row = table.Rows.Cast<System.Data.DataRow>().Single(r => (string)r[0] == group.Grup_isim);
+                    row[columns[0]] = 5;
+                    row[columns[1]] = 7;
+                    Assert.Contains(Welroria.Localization.Properties.Resources.Message_IslemBasarili, Dialogs.Answer(() => Key(form, "GrupBazliIndirimTanimlama_KeyDown", Keys.F2)));
+                }
+                Assert.Equal(new[] { 5, 7 }, lists.Select(l => Dao.Single<TBL_URUN_GRUP_INDIRIM>(x => x.Grup_Id == group.Id && x.Fiyat_Tipi_Id == l).Indirim_Oran).OrderBy(x => x));
+            }
+            finally
+            {
+                foreach (var rate in Dao.Query<TBL_URUN_GRUP_INDIRIM>(x => lists.Contains(x.Fiyat_Tipi_Id)).ToList())
+                    Welroria.Services.AppServices.Workspace.Delete(rate);
+                foreach (var list in Dao.Query<Welroria.Infrastructure.Data.Model.Cari.TBL_CARI_FIYATTIPI>(x => lists.Contains(x.Id)).ToList())
+                    Welroria.Services.AppServices.Workspace.Delete(list);
+                Assert.True(Welroria.Services.AppServices.Workspace.CommitChanges());
+            }
+        }
+
         [Fact]
         public void AProductGroupIsSavedListedAndDeleted()
         {
