@@ -31,8 +31,32 @@ namespace Welroria.Modules.CSVModule
 
         public List<string> GetRow(string rowtext)
         {
-            // No quoting is handled, so a semicolon inside a value splits it into two fields.
-            return rowtext.Split(';').ToList();
+            // A value in quotes keeps its semicolons and line breaks, and "" in it stands for one
+            // quote, as Export writes it. A row that ends inside quotes gives null.
+            List<string> fields = new List<string>();
+            StringBuilder field = new StringBuilder();
+            bool quoted = false;
+            for (int i = 0; i < rowtext.Length; i++)
+            {
+                if (rowtext[i] == '"' && (quoted || field.Length == 0))
+                {
+                    if (quoted && i + 1 < rowtext.Length && rowtext[i + 1] == '"')
+                        field.Append(rowtext[++i]);
+                    else
+                        quoted = !quoted;
+                }
+                else if (rowtext[i] == ';' && !quoted)
+                {
+                    fields.Add(field.ToString());
+                    field.Clear();
+                }
+                else
+                {
+                    field.Append(rowtext[i]);
+                }
+            }
+            fields.Add(field.ToString());
+            return quoted ? null : fields;
         }
 
         public QImportResult Import()
@@ -59,6 +83,17 @@ namespace Welroria.Modules.CSVModule
                     for (int i = 0; i < lastRemovedRow + 1; i++)
                     {
                         data.RemoveAt(0);
+                    }
+
+                    // A quoted value with a line break goes on over the next lines, which are
+                    // joined back into its row.
+                    for (int i = 0; i < data.Count - 1; i++)
+                    {
+                        while (i + 1 < data.Count && GetRow(data[i]) == null)
+                        {
+                            data[i] = data[i] + Environment.NewLine + data[i + 1];
+                            data.RemoveAt(i + 1);
+                        }
                     }
 
                     DataTable dt = new DataTable();
@@ -186,10 +221,12 @@ namespace Welroria.Modules.CSVModule
                         temprow = "";
                         for (int colindex = 0; colindex < dataSource.Columns.Count; colindex++)
                         {
-                            // Values are written without quoting, so a value that contains a
-                            // semicolon or a line break shifts the columns when the file is read
-                            // back.
-                            temprow = temprow + String.Format("{0};", dataRow[colindex].ToString());
+                            // A value with a semicolon, a quote or a line break is written in
+                            // quotes, its quotes doubled, so Import reads it back in its column.
+                            string cell = dataRow[colindex].ToString();
+                            if (cell.IndexOfAny(new[] { ';', '"', '\r', '\n' }) >= 0)
+                                cell = "\"" + cell.Replace("\"", "\"\"") + "\"";
+                            temprow = temprow + String.Format("{0};", cell);
                         }
                         temprow = temprow.Substring(0, temprow.Length - 1);
                         streamWriter.WriteLine(temprow);

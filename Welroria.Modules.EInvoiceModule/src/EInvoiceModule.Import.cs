@@ -300,13 +300,12 @@ namespace Welroria.Modules.EInvoiceModule
                         }
 
                         document.InvoiceNumber = docNumber;
-                        // True only for outgoing invoices, and only when the parameter lists at
-                        // least one non-empty document type. Which types are listed is not
-                        // checked.
+                        // True only for outgoing invoices, and only when the parameter lists
+                        // this document's type.
                         document.IskontoKDVDahil = importEInvoiceQuery.GidenFaturalar
                             ? (AppServices.ParametreService.IskontoKDVDahilCalisacakEvrakTurler
                                   .Split(',')
-                                  .Where(a => a != "")
+                                  .Where(a => a == document.Document_Type.ToString())
                                   .Count() > 0
                                 ? true
                                 : false)

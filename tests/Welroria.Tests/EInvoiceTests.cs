@@ -167,6 +167,39 @@ namespace Welroria.Tests
             Assert.Equal(stockBefore + 3, Dao.Query<TBL_URUN_HAREKET_OZET>(x => x.Urun_Id == product.Id).Sum(x => x.Ana_Giris - x.Ana_Cikis), 3);
         }
 
+        /// <summary>
+        /// An outgoing invoice with a line discount, not yet in the program, is taken in as a sales
+        /// invoice (0) while the discount-with-VAT setting lists only purchase invoices (1): the
+        /// discount stays as the invoice gives it, without VAT.
+        /// </summary>
+        [Fact]
+        public void AnOutgoingInvoiceTakenInAddsNoVatToItsDiscountWhenTheSettingListsOtherTypes()
+        {
+            Begin();
+            var sent = Send(Sell(Customer("EMUS1", "9876543210")));
+            var invoice = AddonService.EInvoiceOperationModule.GetEInvoice(new QGetEInvoiceQuery { GidenFaturalar = true, EFaturaGuid = new Guid(sent.UniqueId), StartDate = DateTime.Now, EndDate = DateTime.Now }).Invoices.Single();
+            invoice.UniqueId = Guid.NewGuid().ToString();
+            invoice.FaturaNo = "POR" + DateTime.Now.Year + (DateTime.Now.Ticks % 1000000000).ToString("D9");
+            invoice.Urunler.Single().IskontoTutar = 10;
+            invoice.FaturaToplam -= 11.8;
+            invoice.VergiToplami -= 1.8;
+            string before = AppServices.ParametreService.IskontoKDVDahilCalisacakEvrakTurler;
+            AppServices.ParametreService.IskontoKDVDahilCalisacakEvrakTurler = "1";
+            try
+            {
+                var imported = AddonService.EInvoiceOperationModule.ImportEInvoice(new QImportEInvoiceQuery { Invoice = invoice, GidenFaturalar = true });
+                Assert.True(imported.Successful, imported.ErrorMessage);
+            }
+            finally
+            {
+                AppServices.ParametreService.IskontoKDVDahilCalisacakEvrakTurler = before;
+            }
+            int id = Dao.Single<TBL_EVRAK>(x => x.EFatura_Guid == invoice.UniqueId).Id;
+            var line = Dao.Query<TBL_URUN_HAREKET>(x => x.Evrak_Id == id).Single();
+            Assert.False(line.IskontoKDVDahil);
+            Assert.Equal(10, line.Iskonto_Tutar, 2);
+        }
+
         /// <summary>With no integrator module the invoice list comes back as a failure, not as nothing.</summary>
         [Fact]
         public void TheInvoiceListWithNoIntegratorModuleIsAFailure()

@@ -217,6 +217,34 @@ namespace Welroria.Tests
         }
 
         /// <summary>
+        /// A card's name with a semicolon, quotes and a line break goes out as CSV and comes back
+        /// through the take-in whole (over the name given meanwhile), with the price after it in
+        /// its own column.
+        /// </summary>
+        [Fact]
+        public void ANameWithASemicolonAndALineBreakComesBackWholeFromCsv()
+        {
+            TestDatabase.Enable();
+            Assert.True(LoginOperation.TryLogin("1", "Admin"));
+            var card = Card("150");
+            string name = "Çay; Kahve 12\" Set" + Environment.NewLine + "2'li";
+            card.UrunAdi = name;
+            AppServices.Workspace.Refresh(card);
+            Assert.True(AppServices.Workspace.CommitChanges());
+            using (var list = OpenList())
+            {
+                var csv = Written(() => Answer(() => Command(list, "_X"), "CSV")).Single(f => f.EndsWith("CSV.csv"));
+                var renamed = Card("150");
+                renamed.UrunAdi = "Başka ad";
+                AppServices.Workspace.Refresh(renamed);
+                Assert.True(AppServices.Workspace.CommitChanges());
+                Answer(() => Command(list, "_U"), "CSV", csv);
+                Assert.Equal(name, Card("150").UrunAdi);
+                Assert.Equal(card.Satis_Fiyat, Card("150").Satis_Fiyat);
+            }
+        }
+
+        /// <summary>
         /// The take-in matches the file's columns to the card's fields by their titles: a title that
         /// is no field is passed over; with "previous data kept on import" on, a card keeps the fields
         /// the file has no column for, and a purchase price is taken in with its purchase VAT added;
